@@ -1,0 +1,27 @@
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation
+{
+	/// <summary>
+	/// 偏差の値が 0 ～ 10000 の範囲内の場合、正常値とする CheckDoubleContAna 派生クラス。
+	/// </summary> 
+	public class CheckDoubleDeviation0To10000 : CheckDoubleContAna
+	{
+
+		/// <summary>
+		/// コンストラクタ。
+		/// </summary>
+		/// <param name="dData">初期データ値</param>
+		public CheckDoubleDeviation0To10000(double dData )
+			: base(dData,
+				0.0,
+				10000.0,
+				4,
+				UnitManager.E_ValueType.eDeviation
+				)
+		{
+		}
+
+	}
+}

@@ -1,0 +1,28 @@
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+
+
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation
+{
+	/// <summary>
+	/// 偏差の値が -最大 ~ 最大 の範囲内の場合、正常値とする CheckDoubleContAna 派生クラス。
+	/// </summary> 
+	public class CheckDoubleDeviationFull : CheckDoubleContAna
+	{
+
+		/// <summary>
+		/// コンストラクタ。
+		/// </summary>
+		/// <param name="dData">初期データ値</param>
+		public CheckDoubleDeviationFull(double dData )
+			: base(dData,
+				double.MinValue,
+				double.MaxValue,
+				4,
+				UnitManager.E_ValueType.eDeviation
+				)
+		{
+		}
+
+	}
+}

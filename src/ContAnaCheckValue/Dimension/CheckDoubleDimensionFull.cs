@@ -1,0 +1,27 @@
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension
+{
+	/// <summary>
+	/// 寸法の値が -最大 ~ 最大 の範囲内の場合、正常値とする CheckDoubleContAna 派生クラス。
+	/// </summary> 
+	public class CheckDoubleDimensionFull : CheckDoubleContAna
+	{
+
+		/// <summary>
+		/// コンストラクタ。
+		/// </summary>
+		/// <param name="dData">初期データ値</param>
+		public CheckDoubleDimensionFull(double dData )
+			: base(dData,
+				double.MinValue,
+				double.MaxValue,
+				4,
+				UnitManager.E_ValueType.eDimension
+				)
+		{
+		}
+
+	}
+}

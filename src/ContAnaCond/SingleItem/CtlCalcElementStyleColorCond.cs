@@ -1,0 +1,129 @@
+using System;
+using System.ComponentModel;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem
+                 .CalcElementStyle
+{
+    /// <summary>
+    /// Colour-only version of the row. Column 1 holds the colour picker, and columns 2 and 3 stay
+    /// empty so the cells stay aligned with the header above.
+    /// </summary>
+    public class CtlCalcElementStyleColorCond : UserControl
+    {
+
+        public CtlCalcElementStyleColorCond()
+        {
+            InitializeComponent();
+        }
+
+
+        /// <summary>
+        /// ラベルのリソースキー
+        /// </summary>
+        [Description("ラベルのリソースキーを指定します")]
+        [Category("MultiLanguage")]
+        public string LabelResKey { 
+            // Forwards to the label's ResKey. The designer sets it empty with placeholder text, so
+            // the host must supply a key for the row to show its multilingual name.
+            get { return lblShapeName.ResKey; }
+            set { lblShapeName.ResKey = value; }
+        }
+
+        /// <summary>
+        /// Passes obj straight to the colour picker without a null check here.
+        /// </summary>
+        public void InitData(CheckColor obj)
+        {
+            txtLineStyleColor.InitData(obj);
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+
+        /// <summary> 
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.tlpCalcElementStyleSingle = new System.Windows.Forms.TableLayoutPanel();
+            this.lblShapeName = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangLabel();
+            this.txtLineStyleColor = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputColor();
+            this.tlpCalcElementStyleSingle.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tlpCalcElementStyleSingle
+            // 
+            this.tlpCalcElementStyleSingle.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            this.tlpCalcElementStyleSingle.ColumnCount = 4;
+            this.tlpCalcElementStyleSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
+            this.tlpCalcElementStyleSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 80F));
+            this.tlpCalcElementStyleSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
+            this.tlpCalcElementStyleSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 141F));
+            this.tlpCalcElementStyleSingle.Controls.Add(this.lblShapeName, 0, 0);
+            this.tlpCalcElementStyleSingle.Controls.Add(this.txtLineStyleColor, 1, 0);
+            this.tlpCalcElementStyleSingle.Location = new System.Drawing.Point(0, 0);
+            this.tlpCalcElementStyleSingle.Name = "tlpCalcElementStyleSingle";
+            this.tlpCalcElementStyleSingle.RowCount = 1;
+            this.tlpCalcElementStyleSingle.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpCalcElementStyleSingle.Size = new System.Drawing.Size(586, 28);
+            this.tlpCalcElementStyleSingle.TabIndex = 0;
+            // 
+            // lblShapeName
+            // 
+            this.lblShapeName.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblShapeName.Location = new System.Drawing.Point(4, 1);
+            this.lblShapeName.Name = "lblShapeName";
+            this.lblShapeName.ResKey = "";
+            this.lblShapeName.Size = new System.Drawing.Size(214, 26);
+            this.lblShapeName.TabIndex = 0;
+            this.lblShapeName.Text = "LabelResKey";
+            this.lblShapeName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtLineStyleColor
+            // 
+            this.txtLineStyleColor.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.txtLineStyleColor.Location = new System.Drawing.Point(225, 4);
+            this.txtLineStyleColor.Name = "txtLineStyleColor";
+            this.txtLineStyleColor.Size = new System.Drawing.Size(74, 19);
+            this.txtLineStyleColor.TabIndex = 1;
+            this.txtLineStyleColor.TabStop = false;
+            this.txtLineStyleColor.UseVisualStyleBackColor = false;
+            // 
+            // CtlCalcElementStyleColorCond
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.tlpCalcElementStyleSingle);
+            this.Name = "CtlCalcElementStyleColorCond";
+            this.Size = new System.Drawing.Size(531, 28);
+            this.tlpCalcElementStyleSingle.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        private System.Windows.Forms.TableLayoutPanel tlpCalcElementStyleSingle;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangLabel lblShapeName;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputColor txtLineStyleColor;
+        #endregion
+    }
+}

@@ -1,0 +1,35 @@
+using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaDataDefinition;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
+using Brasanor.Selrazo.Tims.Document;
+using Brasanor.Selrazo.Tims.Log;
+using Brasanor.Selrazo.Calc2d;
+using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
+using Brasanor.Selrazo.Tims.Resource;
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common.Selector
+{
+    /// <summary>ZAxsis、XAxsis用選択クラス</summary>
+    /// <remarks>insFile.xmlに登録された文字から、Z軸データを開放するために使用する。</remarks>
+    public class ZAxsisXAxsisSelector : AbstractSelector
+    {
+        /// <summary>１つ目の列番号を返す</summary>
+        /// <value>１つ目の列番号</value>
+        public override int FirstPosition()
+        {
+            // On two-column rows column 2 clamps to 1, giving the pair 1 then 0.
+            return 2;
+        }
+
+        /// <summary>２つ目の列番号を返す</summary>
+        /// <value>２つ目の列番号</value>
+        public override int SecondPosition()
+        {
+            // On three-column rows, column 2 is read first and column 0 second.
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar
+{
+    /// <summary>
+    /// Start and end indexes are serialized through the XML properties, not through the fields
+    /// marked NonSerialized.
+    /// </summary>
+    public class PolarHighlightingCond
+    {
+
+        #region フィールド
+
+        [NonSerialized]
+        private int miStartIndex = 0;
+
+        [NonSerialized]
+        private int miEndIndex = 0;
+
+        #endregion
+
+        #region プロパティ
+
+        /// <summary>
+        /// 開始インデックス
+        /// </summary>
+        [XmlElement(ElementName = "StartIndex")]
+        public int StartIndex
+        {
+            get { return miStartIndex; }
+            set { miStartIndex = value; }
+        }
+
+        /// <summary>
+        /// 終了インデックス
+        /// </summary>
+        [XmlElement(ElementName = "EndIndex")]
+        public int EndIndex
+        {
+            get { return miEndIndex; }
+            set { miEndIndex = value; }
+        }
+        #endregion
+    }
+}

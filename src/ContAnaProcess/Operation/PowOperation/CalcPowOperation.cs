@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+
+using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Compile;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcLine2D;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcLine3D;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcPoint2D;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcPoint3D;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.DerivativeCalc;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.SysCond;
+using Brasanor.Selrazo.Tims.SysCond.FileVersion;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.PowOperation
+{
+    /// <summary>
+    /// 計算演算項目
+    /// </summary>
+    [Serializable]
+    //ベキ乗演算処理
+    public class CalcPowOperation : OperationElement
+    {
+        #region フィールドデータ
+        /// <summary>コンポーネントアイコン</summary>
+        static System.Drawing.Icon moIcon = new System.Drawing.Icon(typeof(CalcPowOperation), "CalcPowOperation.ico");
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public CalcPowOperation()
+            :base(E_OperationParameterType.Standard)
+        {
+        }
+
+        #endregion
+
+        #region プロパティ
+
+        /// <summary>解析処理タイプ</summary>
+        public override E_ContAnaProcessType ProcessType
+        {
+            get
+            {
+                return E_ContAnaProcessType.PowOperation;
+            }
+        }
+
+        /// <summary>解析処理名称の言語リソースキー</summary>
+        public override string ResKeyContAnaProcessName
+        {
+            get
+            {
+                return "Res_PowOperation";
+            }
+        }
+
+        /// <summary>解析処理アイコン</summary>
+        public override Icon Icon
+        {
+            get { return moIcon; }
+        }
+
+        #endregion
+
+        #region 解析処理登録用計算結果取得処理
+
+        /// <summary>
+        /// 解析処理登録用計算点を生成する
+        /// </summary>
+        /// <returns>解析処理クラスインスタンス</returns>
+        public override BaseContAnaProcess CreateContAnaProcess()
+        {
+            return new CalcPowOperation();
+        }
+
+        /// <summary>
+        /// 計算バッファへ点を追加する
+        /// </summary>
+        /// <param name="obj">計算点</param>
+        public override void AddCalcPoint(CalcPointInputTypeResult obj)
+        {
+            // Once two operands are held, the second slot is replaced and the first is kept, so
+            // the base at index 0 survives while the exponent changes.
+            if (CalcPointBuffer.Count == 2)
+                CalcPointBuffer.RemoveAt(1);
+
+            CalcPointBuffer.Add(obj);
+        }
+
+        /// <summary>
+        /// 計算を行うかを調べる
+        /// </summary>
+        public override bool IsExecute
+        {
+            get
+            {
+                // Execute reads indexes 0 and 1, so it must not run until both base and exponent
+                // are present.
+                if (CalcPointBuffer.Count >= 2)
+                    return true;
+                else
+                    return false;
+            }
+        }
+        #endregion
+
+        #region 演算の実行
+
+        /// <summary>
+        /// 出力データを算出する
+        /// </summary>
+        protected override void Execute()
+        {
+            //バッファの最初の点を取得し、解析対象結果取得インタフェースに変換する
+            CalcInputParameter.IParameterResult left = (CalcInputParameter.IParameterResult)CalcPointBuffer[0];
+
+            //バッファの次の点を取得し、解析対象結果取得インタフェースに変換する
+            CalcInputParameter.IParameterResult right = (CalcInputParameter.IParameterResult)CalcPointBuffer[1];
+
+            // Math.Pow gives NaN for a negative base with a non-integer exponent, for example
+            // Pow(-8, 1.0/3), and Infinity for Pow(0, -1).
+            double calcValue;
+            //演算結果を結果バッファに入れる
+            calcValue = Math.Pow(left.ParameterResult, right.ParameterResult);
+
+            // 結果チェック
+            if (double.IsInfinity(calcValue) == true)
+            {
+                // In this class the infinite result takes E0114801, while NaN takes E0114800; the
+                // order of these codes is the reverse of the other operations.
+                throw new TimsErrorException("E0114801");
+            }
+            else if (double.IsNaN(calcValue) == true)
+            {
+                // A NaN result, such as from a negative base raised to a fractional power, is
+                // reported as E0114800.
+                throw new TimsErrorException("E0114800");
+            }
+
+            // A finite result outside the allowed range reuses the infinity code E0114801.
+            ValueRangeCheck("E0114801", calcValue);
+
+            // 値を戻り値用にセット
+            SetParameter(calcValue);
+
+        }
+        #endregion
+
+        #region ログ情報
+
+        /// <summary>
+        /// ログ情報
+        /// </summary>
+        public override string InfoLogId
+        {
+            get { return "I0114800"; }
+        }
+
+        #endregion
+
+        #region ヘルプ
+
+        /// <summary>
+        /// CHM内のページ名を取得
+        /// </summary>
+        public override int HelpMapId
+        {
+            get { return 1607080500; }
+        }
+
+        #endregion
+
+        #region バージョン管理
+
+        /// <summary>
+        /// バージョン情報から処理を更新する
+        /// </summary>
+        /// <param name="oVersionInfo">バージョン情報</param>
+        public override void UpdateVersion(VersionInfo oVersionInfo)
+        {
+            base.UpdateVersion(oVersionInfo);
+
+            // パラメータが従来の動作("Result1"")に依存しているので、それを改める
+            if (oVersionInfo.IsOld(E_DocumentVersion.ver_5_18_1_0))
+            {
+                // Documents saved before ver_5_18_1_0 relied on the earlier "Result1" parameter
+                // behaviour, so their parameter indexes are reset after the base update has run.
+                ReSetParamIndexUpdateVer();  // #34630
+            }
+        }
+
+        #endregion
+    }
+}
