@@ -1,0 +1,7 @@
+// Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+namespace C1.Win.C1Command
+{
+    public partial class C1CommandDock : System.Windows.Forms.Control
+    {
+    }
+}

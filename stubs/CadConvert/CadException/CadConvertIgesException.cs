@@ -1,0 +1,7 @@
+// Stand-in for the maker's CadConvert DXF/IGES library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.CadConvert.CadException
+{
+    public partial class CadConvertIgesException : System.Exception
+    {
+    }
+}

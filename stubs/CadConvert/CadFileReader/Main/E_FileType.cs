@@ -1,0 +1,9 @@
+// Stand-in for the maker's CadConvert DXF/IGES library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
+{
+    public enum E_FileType
+    {
+        DXF,
+        IGES
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
+{
+    public enum E_InterpolationType
+    {
+        A,
+        ACenterDeltaA,
+        ACenterDeltaArec,
+        AutoXZ,
+        DataSizeTypeMAX,
+        DataSizeTypeMAX_1,
+        DistanceFromBegin,
+        FixDistanceContinue,
+        FixSectionCCW,
+        FixSectionCW,
+        FixedX,
+        FixedZ,
+        NearCalc_Mapping,
+        NoChange,
+        NoSet,
+        None,
+        NotComplement,
+        PolarItemA_Fixed,
+        PolarItemA_MistakenMapping,
+        PolarItemR_Fixed,
+        PolarItemR_MistakenMapping,
+        Polar_Aing,
+        Polar_Aing_Rev,
+        Polar_Rdec,
+        R,
+        RectItemX_Mapping,
+        RectItemZ_Mapping,
+        Uninterpolated,
+        X,
+        XEqualInterval,
+        XFixed,
+        XZEqualInterval,
+        XZauto,
+        Z,
+        ZEqualInterval,
+        ZFixed
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Calc2d.Element
+{
+    public partial interface IRPoint2d
+    {
+    }
+}

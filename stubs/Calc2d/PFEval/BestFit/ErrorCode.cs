@@ -1,0 +1,16 @@
+// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Calc2d.PFEval.BestFit
+{
+    public enum ErrorCode
+    {
+        DiscontinuePointMaxOver,
+        IrregularPoint,
+        MaximumCount,
+        NaN,
+        NoError,
+        None,
+        OverRotato,
+        StepLimit,
+        Stop
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Calc2d.PFEval.BestFit
+{
+    public enum ProgressStatus
+    {
+        CalcProcessing,
+        Result
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Calc2d.PFEval.Element
+{
+    public enum E_PFEvalGetElementType
+    {
+        All,
+        Begin,
+        BothSide,
+        End,
+        Middle
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the host program's Connection library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Connection.Collation
+{
+    public enum E_CoordinateMode
+    {
+        Machine
+    }
+}

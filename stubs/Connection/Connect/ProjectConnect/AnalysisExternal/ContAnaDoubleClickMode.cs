@@ -1,0 +1,5 @@
+// Stand-in for the host program's Connection library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Connection.Connect.ProjectConnect.AnalysisExternal
+{
+    public delegate void ContAnaDoubleClickMode();
+}

@@ -1,0 +1,13 @@
+// Stand-in for the host program's Connection library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Connection.Connect.ProjectConnect.AnalysisExternal
+{
+    public enum E_TranslateRondProcess
+    {
+        Flatness,
+        FlatnessSurf,
+        RoundnessSurf,
+        RoundnessX,
+        StraightnessR,
+        StraightnessZ
+    }
+}

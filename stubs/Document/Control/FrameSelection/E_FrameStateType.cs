@@ -1,0 +1,10 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Control.FrameSelection
+{
+    public enum E_FrameStateType
+    {
+        Active,
+        EntireSelected,
+        ReCalcFrameSelection
+    }
+}

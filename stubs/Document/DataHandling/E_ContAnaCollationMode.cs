@@ -1,0 +1,8 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.DataHandling
+{
+    public enum E_ContAnaCollationMode
+    {
+        SynthesisOutline
+    }
+}

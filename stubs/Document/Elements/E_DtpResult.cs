@@ -1,0 +1,14 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Elements
+{
+    public enum E_DtpResult
+    {
+        Error,
+        Excess,
+        NC,
+        NG,
+        Normal,
+        NotOutPut,
+        OK
+    }
+}

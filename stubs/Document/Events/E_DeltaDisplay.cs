@@ -1,0 +1,12 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Events
+{
+    public enum E_DeltaDisplay
+    {
+        Coord,
+        Cursor,
+        Display,
+        NonDisplay,
+        Opratable
+    }
+}

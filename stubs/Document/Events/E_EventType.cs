@@ -1,0 +1,11 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Events
+{
+    public enum E_EventType
+    {
+        Change,
+        Cond,
+        ContAnalysis,
+        FormData_ContentModifed
+    }
+}

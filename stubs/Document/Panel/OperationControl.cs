@@ -1,0 +1,7 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Panel
+{
+    public partial class OperationControl : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.SmartToolBar
+{
+    public enum E_FrameShapeType
+    {
+        ContAna,
+        E_RECT,
+        NO_MOVE_WIDTH,
+        RectangularAnalysisResultAggregateTable
+    }
+}

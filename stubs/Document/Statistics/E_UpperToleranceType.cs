@@ -1,0 +1,10 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Statistics
+{
+    public enum E_UpperToleranceType
+    {
+        Number,
+        S,
+        UnusedTolerance
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Document.Statistics.QDas
+{
+    public partial class CompositeDataQDas
+    {
+    }
+}

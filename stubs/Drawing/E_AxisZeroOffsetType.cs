@@ -1,0 +1,15 @@
+// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Drawing
+{
+    public enum E_AxisZeroOffsetType
+    {
+        Both,
+        Bottom,
+        CenterOffset,
+        HalfLabelNum,
+        Middle,
+        No_Offset,
+        None,
+        ZeroPoint
+    }
+}

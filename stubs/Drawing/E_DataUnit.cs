@@ -1,0 +1,23 @@
+// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Drawing
+{
+    public enum E_DataUnit
+    {
+        Angle,
+        Default,
+        Degree,
+        Metric,
+        MicroRadian,
+        Micron,
+        Milli,
+        MilliMeter,
+        Millimeter,
+        Millimetre,
+        Minute,
+        None,
+        Pixel,
+        Pulse,
+        Radian,
+        Umit
+    }
+}

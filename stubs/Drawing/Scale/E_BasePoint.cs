@@ -1,0 +1,8 @@
+// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.Drawing.Scale
+{
+    public enum E_BasePoint
+    {
+        LC
+    }
+}

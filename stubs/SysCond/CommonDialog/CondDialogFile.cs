@@ -1,0 +1,7 @@
+// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
+{
+    public partial class CondDialogFile
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SysCond
+{
+    public enum E_CdcArcCondType
+    {
+        Angle,
+        Arc,
+        Point,
+        Range
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SysCond.OptionManage
+{
+    public enum E_Option_Common
+    {
+        TD_014,
+        WorkContentsComment
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SysCond.OptionManage
+{
+    public enum E_Option_ContAna
+    {
+        AngleRange,
+        BestfitAsphere,
+        Cad,
+        Calculation,
+        Check,
+        CircumferenceDesignate_Polar,
+        ContAna_DP1,
+        Contour,
+        ContourAna,
+        ContourAnalysis,
+        CreateAnaly,
+        Cylinder,
+        CylinderCam,
+        DataCheckWithDesignData,
+        E_Option_ContAna_Cylinder,
+        HighlightingDisplay,
+        MEA_M07,
+        MeasDataPitchCalc,
+        NCAnalysis,
+        NominalDataReplace,
+        NotSet,
+        OptContour,
+        OptProfile,
+        Option_Cont,
+        OrthogonalApplyContAna,
+        PolarCalcRangeHighlighting,
+        PolarCoordOffSet,
+        PolarRect,
+        ShapeAnalysis,
+        ToEnd_PolarCoordOffset,
+        TransformScrewToPlane,
+        Usershapedataimport,
+        X軸ピッチ,
+        鏡筒誤差輪描き解析
+    }
+}

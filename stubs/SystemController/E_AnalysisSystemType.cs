@@ -1,0 +1,14 @@
+// Stand-in for the host program's SystemController (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SystemController
+{
+    public enum E_AnalysisSystemType
+    {
+        BasicOptionSpecification,
+        ContAna,
+        Cpu,
+        Form,
+        SingleSystem,
+        Surf,
+        XYZ
+    }
+}
