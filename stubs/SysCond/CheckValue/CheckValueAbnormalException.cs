@@ -1,7 +1,18 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
+
 namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
 {
-    public partial class CheckValueAbnormalException : System.Exception
+    /// <summary>
+    /// Thrown when a setting value breaks its rules.
+    /// </summary>
+    [Serializable]
+    public class CheckValueAbnormalException : Exception
     {
+        /// <summary>With a message.</summary>
+        public CheckValueAbnormalException(string sMessage = null)
+            : base(sMessage)
+        {
+        }
     }
 }

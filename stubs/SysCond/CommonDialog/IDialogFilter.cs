@@ -1,7 +1,15 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
 {
-    public partial interface IDialogFilter
+    /// <summary>
+    /// A file type of the file dialogs.
+    /// </summary>
+    public interface IDialogFilter
     {
+        /// <summary>Resource key of the file type text.</summary>
+        string Description { get; }
+
+        /// <summary>Extension without dot.</summary>
+        string Extension { get; }
     }
 }

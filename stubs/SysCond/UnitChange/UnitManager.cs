@@ -1,7 +1,68 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using Brasanor.Selrazo.Tims.SysCond.UnitChange.ContAna;
+
 namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
 {
-    public partial class UnitManager
+    /// <summary>
+    /// The unit setting and the unit change of each kind of value.
+    /// </summary>
+    public static class UnitManager
     {
+        #region Enum
+        /// <summary>
+        /// Kinds of values, in groups: lengths (stored µm), angles (stored radian), angles shown as
+        /// degree-minute-second, radians, micrometres, percentages, plain numbers.
+        /// </summary>
+        public enum E_ValueType
+        {
+            ANA_RCOORDINATE, ANA_XVALUE, ANA_ZVALUE, BinGridLength, CenterInterval, ContAnaError,
+            ContAnaValueDeviation, ContAnaValueDimension, ContAnaValueX, ContAnaValueZ,
+            ContAna_PlanPrfSetPolarRadius, ContAna_PlanPrfSetRectX, ContAna_PlanPrfSetRectY, Coordinate,
+            DetectorDistance, Deviation, Dimension, Disp_STYLUS_ARM_LENGTH, Distance, E_Length,
+            E_ValueDimensionStep, E_ValueSelrazoStep, E_ValueZStep, ExtractThresholdPitch, H_Amp, Height,
+            LENGTH, LOGICAL_DISTANCE, Length, LengthError, LengthIncrementalQuantity, MeasPitch,
+            MeasPitchIndexMode, Pitch, PointInterval, Position, Radius, RrCoord, RxCoord, RzCoord,
+            SmallLength, X, Z, Z_Axis, eDeviation, eDimension, eX, eZ, mm, pp_PointInterval, 合否判定偏差,
+            ANA_ACOORDINATE, Angle, Angle002, AngleFull, AngleMm, ContAngle, ContAna_PlanPrfSetPolarAngle,
+            DegreeNoLoop, DevelopAngle, E_ValueDegreeStep, RxAngleRad, T_Angle, eAngle,
+            DMS, Degree_DMS,
+            RADIAN, Rad, Radian,
+            MicroMeter, MicroMeterDiff, MicroMeterShow, um,
+            PERCENTAGE, Percent,
+            BASEINCH, ContAnaOperation, CorrectionCoefficient, D104, D105, D107, D108, Disp_RATIO_VALUE,
+            Double, E_500, ExposureTime, Force, LensMagnification, LongMul100, Magnification, Number,
+            Rankings, Rate, Speed, T_Axis, Time, U_PARA, U_SECONDARY_MODULUS, Unknown, Zoom_Pixel, eCount,
+            none
+        }
+        #endregion
+
+        #region Field
+        private static readonly IUnitChange moLength = new UnitChangeContLength();
+        private static readonly IUnitChange moAngle = new UnitChangeContAngle(false);
+        private static readonly IUnitChange moDms = new UnitChangeContAngle(true);
+        private static readonly IUnitChange moRadian = new UnitChangeScale(1.0, "rad", 0);
+        private static readonly IUnitChange moMicroMeter = new UnitChangeScale(1.0, "\u00B5m", 0);
+        private static readonly IUnitChange moPercent = new UnitChangeScale(1.0, "%", 0);
+        private static readonly IUnitChange moPlain = new UnitChangeScale(1.0, string.Empty, 0);
+        #endregion
+
+        #region Property
+        /// <summary>Unit in which lengths are shown.</summary>
+        public static E_LengthUnitType LengthUnit { get; set; }
+        #endregion
+
+        #region Method
+        /// <summary>The unit change of the kind eValueType.</summary>
+        public static IUnitChange UnitChange(E_ValueType eValueType)
+        {
+            return eValueType < E_ValueType.ANA_ACOORDINATE ? moLength
+                : eValueType < E_ValueType.DMS ? moAngle
+                : eValueType < E_ValueType.RADIAN ? moDms
+                : eValueType < E_ValueType.MicroMeter ? moRadian
+                : eValueType < E_ValueType.PERCENTAGE ? moMicroMeter
+                : eValueType < E_ValueType.BASEINCH ? moPercent
+                : moPlain;
+        }
+        #endregion
     }
 }

@@ -1,7 +1,38 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.UnitChange.ContAna
 {
-    public partial class UnitChangeContLength
+    /// <summary>
+    /// Lengths: stored in µm, shown in mm or inch after UnitManager.LengthUnit.
+    /// </summary>
+    public class UnitChangeContLength : UnitChangeScale
     {
+        /// <summary>A length unit change.</summary>
+        public UnitChangeContLength()
+            : base(1.0, null, 0)
+        {
+        }
+
+        /// <summary>µm to mm, or to inch.</summary>
+        protected override double Factor
+        {
+            get { return IsInch ? UnitChangeFunction.UMToInch(1.0) : UnitChangeFunction.UMToMM(1.0); }
+        }
+
+        /// <summary>An inch has one digit more.</summary>
+        protected override int DigitOffset
+        {
+            get { return IsInch ? 1 : 0; }
+        }
+
+        /// <summary>"mm" or "inch".</summary>
+        public override string UnitString
+        {
+            get { return IsInch ? "inch" : "mm"; }
+        }
+
+        private static bool IsInch
+        {
+            get { return UnitManager.LengthUnit == E_LengthUnitType.Inch; }
+        }
     }
 }
