@@ -1,7 +1,46 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+using System.Windows.Forms;
+
 namespace C1.Win.C1Command
 {
-    public partial class C1CommandControl : global::C1.Win.C1Command.C1Command
+    /// <summary>
+    /// A command that shows a control in the toolbar.
+    /// </summary>
+    public partial class C1CommandControl : C1Command
     {
+        #region Properties
+        /// <summary>The control shown for the command.</summary>
+        public Control Control { get; set; }
+        /// <summary>Frame style.</summary>
+        public HotFrameEnum HotFrame { get; set; }
+
+        /// <summary>True when the command and its control can be used.</summary>
+        public override bool Enabled
+        {
+            get { return base.Enabled; }
+            set
+            {
+                base.Enabled = value;
+                if (this.Control != null)
+                {
+                    this.Control.Enabled = value;
+                }
+            }
+        }
+        #endregion
+
+        #region Items
+        /// <summary>
+        /// Hosts the control (an empty item when there is none).
+        /// </summary>
+        internal override ToolStripItem MakeItem(C1CommandLink oLink, bool tMenu)
+        {
+            if (this.Control == null)
+            {
+                return base.MakeItem(oLink, tMenu);
+            }
+            return this.Attach(new ToolStripControlHost(this.Control), oLink);
+        }
+        #endregion
     }
 }

@@ -1,7 +1,112 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace C1.Win.C1Command
 {
-    public partial class C1ToolBar : System.Windows.Forms.Control
+    /// <summary>
+    /// A toolbar showing its links as buttons (a ToolStrip underneath).
+    /// </summary>
+    public partial class C1ToolBar : Control
     {
+        #region Fields
+        private readonly ToolStrip moStrip = new ToolStrip();
+        private bool mtHorizontal = true;
+        private bool mtWrap;
+        private int mnMinButtonSize;
+        #endregion
+
+        #region Constructors
+        /// <summary>
+        /// Makes an empty toolbar.
+        /// </summary>
+        public C1ToolBar()
+        {
+            this.CommandLinks = new C1CommandLinks(this.Rebuild);
+            this.moStrip.Dock = DockStyle.Fill;
+            this.moStrip.GripStyle = ToolStripGripStyle.Hidden;
+            this.moStrip.CanOverflow = false;
+            this.Controls.Add(this.moStrip);
+            this.AutoSize = true;
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>The links shown as buttons.</summary>
+        public C1CommandLinks CommandLinks { get; }
+        /// <summary>The holder of the commands.</summary>
+        public C1CommandHolder CommandHolder { get; set; }
+        /// <summary>Border edges.</summary>
+        public ToolBarBorder Border { get; } = new ToolBarBorder();
+        /// <summary>Customisation allowed.</summary>
+        public CustomizeOptionsFlags CustomizeOptions { get; set; }
+        /// <summary>Visual style.</summary>
+        public VisualStyle VisualStyle { get; set; }
+        /// <summary>Visual style.</summary>
+        public VisualStyle VisualStyleBase { get; set; }
+        /// <summary>Colour of a highlighted button's text.</summary>
+        public Color ForeHiColor { get; set; }
+        /// <summary>Button look forced when horizontal.</summary>
+        public bool ButtonLookEnforceHorz { get; set; }
+        /// <summary>Button look forced when vertical.</summary>
+        public bool ButtonLookEnforceVert { get; set; }
+
+        /// <summary>True: the toolbar shows a grip to move it.</summary>
+        public bool Movable
+        {
+            get { return this.moStrip.GripStyle == ToolStripGripStyle.Visible; }
+            set { this.moStrip.GripStyle = value ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden; }
+        }
+
+        /// <summary>True: buttons in a row; false: in a column.</summary>
+        public bool Horizontal { get { return this.mtHorizontal; } set { this.mtHorizontal = value; this.SetLayoutStyle(); } }
+        /// <summary>True: buttons wrap onto more rows.</summary>
+        public bool Wrap { get { return this.mtWrap; } set { this.mtWrap = value; this.SetLayoutStyle(); } }
+
+        /// <summary>Smallest size of a button in pixels.</summary>
+        public int MinButtonSize
+        {
+            get { return this.mnMinButtonSize; }
+            set
+            {
+                this.mnMinButtonSize = value;
+                int lnImage = System.Math.Max(value - 8, 8);
+                this.moStrip.ImageScalingSize = new Size(lnImage, lnImage);
+            }
+        }
+        #endregion
+
+        #region Layout
+        /// <summary>
+        /// The toolbar's size follows its buttons.
+        /// </summary>
+        public override Size GetPreferredSize(Size oProposedSize)
+        {
+            return this.moStrip.GetPreferredSize(oProposedSize);
+        }
+
+        /// <summary>
+        /// Lays the buttons out in a row, a column or wrapped.
+        /// </summary>
+        private void SetLayoutStyle()
+        {
+            this.moStrip.LayoutStyle = this.mtWrap ? ToolStripLayoutStyle.Flow
+                : this.mtHorizontal ? ToolStripLayoutStyle.HorizontalStackWithOverflow : ToolStripLayoutStyle.VerticalStackWithOverflow;
+        }
+
+        /// <summary>
+        /// Makes the buttons of the links afresh.
+        /// </summary>
+        private void Rebuild()
+        {
+            this.moStrip.SuspendLayout();
+            this.CommandLinks.Fill(this.moStrip.Items, false);
+            this.moStrip.ResumeLayout();
+            if (this.AutoSize)
+            {
+                this.Size = this.GetPreferredSize(Size.Empty);
+            }
+        }
+        #endregion
     }
 }

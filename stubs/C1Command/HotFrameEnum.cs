@@ -1,7 +1,13 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
 namespace C1.Win.C1Command
 {
-    public partial class HotFrameEnum
+    /// <summary>
+    /// How a hosted control's frame is drawn.
+    /// </summary>
+    public enum HotFrameEnum
     {
+        None,
+        Default,
+        Always
     }
 }

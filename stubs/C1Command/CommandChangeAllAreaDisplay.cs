@@ -1,7 +1,0 @@
-// Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
-namespace C1.Win.C1Command
-{
-    public partial class CommandChangeAllAreaDisplay
-    {
-    }
-}
