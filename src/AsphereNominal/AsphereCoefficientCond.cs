@@ -1,6 +1,4 @@
 using System;
-using Brasanor.Selrazo.Tims.SerializationTools.CsvConverter;
-using Brasanor.Selrazo.Tims.SerializationTools.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Exponential;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

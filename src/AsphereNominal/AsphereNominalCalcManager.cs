@@ -1,22 +1,17 @@
 using System;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Calc.Common.MaxMinAve;
-using Brasanor.Selrazo.Calc2d.Calc.DataProcess.DataSampling;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.FormLayerBackup;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FirstItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Nominal;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Calc2d.Calc.Common;
-using Brasanor.Selrazo.Tims.SerializationTools.CsvConverter;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Tims.SysCond.SavedInDocument;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Calc2d.Element.Operator;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AsphereNominal
 {

@@ -1,5 +1,4 @@
 using System;
-using Brasanor.Selrazo.Tims.SerializationTools.CsvConverter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CollationDir;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FirstItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Nominal;

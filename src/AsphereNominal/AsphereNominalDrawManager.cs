@@ -6,22 +6,13 @@ using System.Linq;
 using System.Text;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormEllementCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.Element;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using System.Drawing.Printing;
-using Brasanor.Selrazo.Tims.Drawing.Toolkit.ControlCenter;
-using Brasanor.Selrazo.Tims.Drawing.Toolkit.DrawElement.LayerOperation;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.DisposeTool;
-using Brasanor.Selrazo.Tims.Drawing.Toolkit.Base;
-using Brasanor.Selrazo.CalcSurf.SurfaceData.DataStructure;
-using Brasanor.Selrazo.CalcSurf.SurfaceData.DataStructure.SurfaceData;
-using Brasanor.Selrazo.Calc2d.Calc.Operate;
-using Brasanor.Selrazo.CalcSurf.Common.CtrlPoint;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AsphereNominal
 {

@@ -1,9 +1,7 @@
 using System;
-using Brasanor.Selrazo.Tims.SerializationTools.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Exponential;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.SerializationTools.CsvConverter;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AsphereNominal
 {

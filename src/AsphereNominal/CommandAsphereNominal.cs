@@ -1,12 +1,8 @@
 using Brasanor.Selrazo.Tims.Log;
 using System.Reflection;
-using Brasanor.Selrazo.Tims.SerializationTools.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Drawing.ViewFigure;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Accessor;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Backup;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Nominal;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AsphereNominal

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.NumInput;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 

@@ -11,7 +11,6 @@ using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Collections.Generic;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.CalcSurf.Surface;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CylinderData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput

@@ -2,7 +2,6 @@ using System;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResource;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Helper;
 using Brasanor.Selrazo.Tims.ContAna.DrawItem;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData

@@ -33,7 +33,6 @@ using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SysCond.UnitChange.UnitManager;
 using C1.Win.C1Command;
 using MaxMinAve = Brasanor.Selrazo.Calc2d.Calc.Common.MaxMinAve;
 

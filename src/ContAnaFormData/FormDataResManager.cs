@@ -1,4 +1,3 @@
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
 {

@@ -12,7 +12,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
-using Brasanor.Selrazo.CalcSurf.Converter;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.Dtp;

@@ -11,7 +11,6 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Calc2d.Calc.Common.MaxMinAve;
-using Brasanor.Selrazo.Tims.Drawing.Elements;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 {

@@ -8,18 +8,11 @@ using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
-using Brasanor.Selrazo.Tims.ContAna.MeasurementSetting.PropertyType;
-using Brasanor.Selrazo.Tims.ContAna.UserControls.ContAnaControls.AutoProcessEdit;
 using Brasanor.Selrazo.Tims.DisposeTool;
-using Brasanor.Selrazo.Tims.Document.DeviceProfile;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
-using Brasanor.Selrazo.Tims.GenericException;
-using Brasanor.Selrazo.Tims.GenericException.Resources;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.Tool;
 using C1.Win.C1Command;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame

@@ -18,7 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ModeChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ColorSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle;
-using Brasanor.Selrazo.Tims.ContAna.UserControl;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using Brasanor.Selrazo.Tims.Document.File.Zip;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.Dtp;
-using Brasanor.Selrazo.Tims.Dtp.Message;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay;
 using Brasanor.Selrazo.Tims.Resource;

@@ -21,7 +21,7 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputResultSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.DisplayController;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.DisplayController;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;

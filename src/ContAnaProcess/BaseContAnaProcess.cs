@@ -7,12 +7,10 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.CalcSurf;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCrossProfile;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DisplaySetRevival;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Recalc;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataControl;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
@@ -20,8 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.C
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ParameterDisplaySetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaSetTotalPofile;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaSurfInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.Document.Elements;
@@ -37,7 +33,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.SystemController.Message;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor;
 
 

@@ -1,5 +1,4 @@
 using System.Reflection;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DispPolarMidPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Document.Command;

@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaMng;
-using Brasanor.Selrazo.Tims.Document.FileIO;
-using Brasanor.Selrazo.Tims.Document.Resources;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
 

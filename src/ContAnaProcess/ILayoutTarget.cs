@@ -1,5 +1,4 @@
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDraw.ResultDraw.Record;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrameElement;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
 {

@@ -6,28 +6,14 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DetailCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DimensionLineElementLabel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataContainer;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.ContAna.ControlPackage;
-using Brasanor.Selrazo.Tims.ContAna.Exception;
-using Brasanor.Selrazo.Tims.ContAna.Resource;
-using Brasanor.Selrazo.Tims.ContAna.StepInfo;
-using Brasanor.Selrazo.Tims.ContAna.Switch;
-using Brasanor.Selrazo.Tims.Document.DocumentFile.Item;
-using Brasanor.Selrazo.Tims.Drawing.DrawComponent.Shape;
-using Brasanor.Selrazo.Tims.Drawing.Graphic;
-using Brasanor.Selrazo.Tims.DtpGUI.ResourceManager;
-using Brasanor.Selrazo.Tims.GUIElements.Element;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.Resource.ContAna;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.SystemController.ControlPackage.SelectUnitPackage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing
 {

@@ -3,11 +3,9 @@ using System.Text;
 using C1.Win.C1Command;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaAlgorithm;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FrameEvent;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem.EnableState;
 
 namespace Brasanor.Selrazo.Tims.ContAna.MenuItem

@@ -8,19 +8,14 @@ using makeDInterface = Brasanor.Selrazo.CadConvert.Interface;
 using DrawControl = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
 
 
-using Brasanor.Selrazo.Tims.Data;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.CadConvert;
-using Brasanor.Selrazo.Tims.Dtp.DcComparisonDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
-using Brasanor.Selrazo.Tims.ContAna.Coordinate;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
-using Brasanor.Selrazo.Tims.ContAna.InspectDrawer;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.MoveControl;
-using Brasanor.Selrazo.Tims.Log.OperationLog;
 
 using CopyData = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.CopyData;
 using GridViewElements = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter.Radius1to11Info;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter.StylusGeneralInfo;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter.StylusRadiusInfo;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.DefaultMeasureSettingFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Calc2d.Element;

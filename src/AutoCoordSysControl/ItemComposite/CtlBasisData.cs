@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
-using Brasanor.Selrazo.Tims.ContAna.FindLine;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
@@ -19,7 +18,6 @@ using System.Drawing.Imaging;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Drawing.Drawing2D;
-using Brasanor.Selrazo.Tims.Drawing.ToolBar.Control;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
 {

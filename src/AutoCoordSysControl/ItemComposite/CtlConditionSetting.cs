@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.BestFit;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;

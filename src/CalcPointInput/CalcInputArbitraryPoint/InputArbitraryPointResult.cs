@@ -5,7 +5,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormCondition.Shape.FormData;
 using Brasanor.Selrazo.Tims.Drawing;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.Drawing.CoordSys;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.ParameterComponent;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall
 {

@@ -16,12 +16,10 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Scope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
-using Brasanor.Selrazo.CalcSurf.Calc.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall
 {

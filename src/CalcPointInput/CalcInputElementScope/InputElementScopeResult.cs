@@ -8,7 +8,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.Drawing;
 using System.Collections.Generic;
-using Brasanor.Selrazo.CalcSurf.Surface;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;

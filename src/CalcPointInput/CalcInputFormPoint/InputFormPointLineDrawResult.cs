@@ -1,9 +1,7 @@
 using System;
 
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SysCond.UnitConverter.UnitSetting;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.Trace;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;

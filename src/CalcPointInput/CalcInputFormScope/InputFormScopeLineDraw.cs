@@ -4,18 +4,14 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.Log;
 
-using Brasanor.Selrazo.Tims.Xml;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.Security;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
-using Brasanor.Selrazo.Tims.Measure;
-using Brasanor.Selrazo.Tims.Operation;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;
@@ -26,16 +22,9 @@ using Brasanor.Selrazo.CadConvert;
 
 using Brasanor.Selrazo.Tims.Dtp;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.CommonSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Number;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult.ContAnaResultFile;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaForm;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaForm.ContAnaFormFile;
 
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 

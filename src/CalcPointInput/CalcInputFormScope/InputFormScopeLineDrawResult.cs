@@ -3,18 +3,13 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 
-using Brasanor.Selrazo.Tims.Xml;
 
-using Brasanor.Selrazo.Tims.Security;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Tims.SysCond.DataDirectory;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Measure;
-using Brasanor.Selrazo.Tims.Operation;
 
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;
@@ -23,16 +18,9 @@ using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.CalcSurf;
 using Brasanor.Selrazo.CadConvert;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.CommonSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Number;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult.ContAnaResultFile;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaForm;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaForm.ContAnaFormFile;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 
 using Brasanor.Selrazo.Tims.Dtp;

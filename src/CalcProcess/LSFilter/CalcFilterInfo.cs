@@ -1,7 +1,6 @@
 using Brasanor.Selrazo.CalcSurf.CommonCalc;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
-using Brasanor.Selrazo.CalcSurf.CommonData;
 
 
 

@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Calc2d.Exception;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Calc.Filter;
 using Brasanor.Selrazo.CalcSurf.CommonCalc.Filter;
-using Brasanor.Selrazo.CalcSurf.CommonData;
 
 
 

@@ -1,4 +1,3 @@
-using Brasanor.Selrazo.Tims.SysCond.CheckValue.Check;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Operation

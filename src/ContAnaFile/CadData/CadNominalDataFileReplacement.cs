@@ -19,7 +19,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReplaceReader;
-using Brasanor.Selrazo.Tims.Log.Event;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;

@@ -5,7 +5,6 @@ using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CylinderImport;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData
 {

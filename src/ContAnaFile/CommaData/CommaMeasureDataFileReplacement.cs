@@ -1,4 +1,3 @@
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataDefinition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common.Cutter;
 using Brasanor.Selrazo.Tims.Document.Elements;

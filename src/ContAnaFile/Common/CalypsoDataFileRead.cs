@@ -8,7 +8,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.IO;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.Resource.Logs;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common
 {

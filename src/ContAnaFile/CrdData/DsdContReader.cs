@@ -1,5 +1,4 @@
 using System;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Machine;
 using Brasanor.Selrazo.Tims.Document.File.DsdData;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
@@ -15,12 +14,11 @@ using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.SystemController.SystemControl;
+using static Brasanor.Selrazo.Tims.SystemController.SystemControl;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using System.Collections.Generic;
-using Brasanor.Selrazo.Tims.Document.File.Zip.Embedded;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData
 {

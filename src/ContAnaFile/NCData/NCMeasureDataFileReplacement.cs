@@ -1,5 +1,4 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataDefinition;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common.Cutter;

@@ -1,13 +1,9 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataDefinition;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaSave;
 using Brasanor.Selrazo.Tims.Document; 
 using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
-using Brasanor.Selrazo.Tims.Resource.Logs;
 using Brasanor.Selrazo.Tims.Resource;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.Log;

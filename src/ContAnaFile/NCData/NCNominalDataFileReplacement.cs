@@ -1,4 +1,3 @@
-using Brasanor.Selrazo.Tims.ContAna.AutoCoordinateSys.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.Document.Elements;

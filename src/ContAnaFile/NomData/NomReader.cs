@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
-using Brasanor.Selrazo.Tims.SysCond.Exception;
 using Brasanor.Selrazo.Tims.SysCond.IO;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using DocFileResource = Brasanor.Selrazo.Tims.Document.File.Resource.Resources;

@@ -12,7 +12,7 @@ using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.IO;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common.Cutter;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CollationDir.CollationDirCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CollationDir.CollationDirCond;
 using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NomData

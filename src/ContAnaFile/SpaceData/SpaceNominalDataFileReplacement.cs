@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Resources.String;
-using Brasanor.Selrazo.Tims.ContAna.Resources.String;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;

@@ -1,5 +1,3 @@
-using Brasanor.Selrazo.Tims.Resources.String;
-using Brasanor.Selrazo.Tims.ContAna.Resources.String;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.TabData

@@ -1,6 +1,4 @@
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Resources.String;
-using Brasanor.Selrazo.Tims.ContAna.Resources.String;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;

@@ -6,8 +6,6 @@ using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar;
-using Brasanor.Selrazo.Tims.Dtp.Data.Measure;
-using Brasanor.Selrazo.Tims.Drawing.Figure;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using System.Xml.Serialization;

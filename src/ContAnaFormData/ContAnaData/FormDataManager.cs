@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Whole.AngleBasePoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar;
@@ -21,7 +20,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.Vector;
 using Brasanor.Selrazo.Calc2d.Calc.Common.Constant;
 using Brasanor.Selrazo.Calc2d.Calc.Common.MaxMinAve;
-using Brasanor.Selrazo.Calc2d.Element.PointArray;
 using PFEval = Brasanor.Selrazo.Calc2d.PFEval;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData

@@ -6,13 +6,8 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Document.File.FileBase;
-using Brasanor.Selrazo.Tims.Document.View;
-using Brasanor.Selrazo.Tims.Document.View.Super;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
-using Brasanor.Selrazo.Tims.SysCond.SystemModel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NCData;

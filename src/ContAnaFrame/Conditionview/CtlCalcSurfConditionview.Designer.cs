@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.Dtp.Drawing;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.Dtp.Drawing.Components;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview
 {

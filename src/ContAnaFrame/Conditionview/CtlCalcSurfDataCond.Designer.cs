@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.Dtp.Drawing;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview
 {

@@ -1,8 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.Document.Command;
-using Brasanor.Selrazo.Tims.Dtp.ToolBar.DrawingCenterTool;
-using Brasanor.Selrazo.Tims.Dtp.ToolBar.HandTool;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 

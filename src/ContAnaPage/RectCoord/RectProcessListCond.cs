@@ -11,8 +11,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Sys = Brasanor.Selrazo.Tims.SysCond;
 using ContAnaProcess = Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using ContAnaPage = Brasanor.Selrazo.Tims.ContAna.ContAnaPage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.TransformAasphereInfo;
-using Brasanor.Selrazo.Tims.Dtp.Form.Converter;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.Dtp;
 

@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Calc.JudgeElement;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.OperationDisplayCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.PerpendicularFoot;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CrossPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CenterPoint;

@@ -1,10 +1,7 @@
 using System.Reflection;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommand;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FrameEquidistantForm;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FrameRectForm;
 
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;

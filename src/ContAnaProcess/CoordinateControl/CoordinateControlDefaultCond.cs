@@ -1,9 +1,7 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SaveData;
 using Brasanor.Selrazo.Tims.SysCond.IniFileVersion;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.AdjustMentArea;
 using Brasanor.Selrazo.Tims.SysCond;
 using System.Xml.Serialization;
 

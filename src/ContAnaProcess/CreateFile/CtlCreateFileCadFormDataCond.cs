@@ -2,8 +2,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CadFileType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CadData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.DXF;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Form.CadData;
 using Brasanor.Selrazo.Tims.SysCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile

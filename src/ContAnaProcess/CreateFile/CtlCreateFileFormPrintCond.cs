@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Form.FormPrint;
 using Brasanor.Selrazo.Tims.SysCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile

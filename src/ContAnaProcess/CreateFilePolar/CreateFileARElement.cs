@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaPanel.CalcResultListPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaStatement;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
@@ -15,7 +12,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutputPolar;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.Form;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar

@@ -11,7 +11,6 @@ using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaStatement;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar
 {

@@ -8,20 +8,15 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.PosCoordNum;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Transition;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Transition.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.Elements;
 
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
-using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Extract;
 using Brasanor.Selrazo.Calc2d.Exception;
 using Brasanor.Selrazo.Calc2d.Element;
 
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.DrawingData;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.Document.Control;

@@ -15,7 +15,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AngleRange;
 using Brasanor.Selrazo.Tims.ContAna.CalcProcess.CalcPolarPoint;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormDataAccessor;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

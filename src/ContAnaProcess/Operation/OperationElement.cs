@@ -8,7 +8,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation
     using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementDisplay;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementParameter;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-    using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
+    using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaOption;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;

@@ -21,10 +21,8 @@ using Brasanor.Selrazo.Tims.Document.Statistics;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.QDasOutputSetting;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDAsOutputSetting;
 
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Tolerance;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
 

@@ -10,7 +10,7 @@ using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation;
 
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator;
@@ -18,7 +18,6 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
-using Brasanor.Selrazo.Tims.ContAna.DataEditDtp;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.EditDisplayCond;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.ToolBar;
@@ -26,7 +25,6 @@ using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.MoveControl;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.ZoomControl;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationData;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements.Common;
-using Brasanor.Selrazo.Tims.ContAna.BaseDrawDtp;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.SysCond.ApplicationProperty;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 

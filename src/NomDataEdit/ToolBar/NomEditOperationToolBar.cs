@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.NomDataDrawControl;
 using Brasanor.Selrazo.Tims.Log;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.ToolBar

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brasanor.Selrazo.CalcSurf.BasicGraphics.Point.Calc;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using System.Security.Permissions;
 

@@ -1,25 +1,17 @@
 using System;
 using System.Drawing;
-using Brasanor.Selrazo.Calc2d.Calc.AngleInNear3Points;
-using Brasanor.Selrazo.Calc2d.Calc.ApproxLineVectorArrayData;
-using Brasanor.Selrazo.Calc2d.Calc.LineVectorInformation;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
-using Brasanor.Selrazo.Calc2d.Calc.VectorRotation;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFigure.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
-using Brasanor.Selrazo.Tims.ContAna.ToleranceCheck;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SystemController.PFEval;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Sigma;
 using System.Collections.Generic;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 

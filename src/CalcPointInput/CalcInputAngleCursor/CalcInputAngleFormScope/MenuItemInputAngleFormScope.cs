@@ -1,5 +1,4 @@
 using System.Reflection;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFigure.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Log;

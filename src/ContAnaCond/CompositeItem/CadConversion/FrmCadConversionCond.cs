@@ -1,15 +1,10 @@
 using System.Windows.Forms;
 
 using Brasanor.Selrazo.Tims.SysCond;
-using Brasanor.Selrazo.Tims.Drawing.Draw;
-using Brasanor.Selrazo.Tims.Log.LogTools;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.Drawing.GraphType;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CadConversion.CadConversionCheck;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ProjectionLengthUnit;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Collation;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CadConversion
 {

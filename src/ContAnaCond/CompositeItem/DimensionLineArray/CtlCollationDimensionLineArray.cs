@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon.Base;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DimensionLine;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.SystemController.Com.MultiLanguage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.FormDataAddRemove{
 public partial class FrmAddRemoveContAnaFromData : ContAnaFormCondSetButtonBase {

@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon.Base.KeysCondWordID;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplaySetting;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Global;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Tool.ToolGeneralSettings;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon.Base;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Task;
-using Brasanor.Selrazo.Tims.Drawing.Base;
 using System.Drawing.Imaging;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.CheckValue.Base;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Attributes;

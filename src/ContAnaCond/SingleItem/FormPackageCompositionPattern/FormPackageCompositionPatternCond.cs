@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.IniFile;
-using Brasanor.Selrazo.Tims.SysCond.ReadWriteSetting;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormPackageCompositionPattern
 {

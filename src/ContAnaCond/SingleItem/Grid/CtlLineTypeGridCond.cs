@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.GridStandard.GridStandardCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.GridStandard.GridStandardCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid

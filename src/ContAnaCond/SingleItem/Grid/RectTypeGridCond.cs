@@ -8,7 +8,6 @@ using Drawing = System.Drawing;
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.YAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.ZAxis;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Brasanor.Selrazo.Attributes.ResourceKeyAttr;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 

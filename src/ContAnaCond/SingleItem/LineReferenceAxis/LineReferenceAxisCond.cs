@@ -1,6 +1,5 @@
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.GeneralCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LineReferenceAxis
 {

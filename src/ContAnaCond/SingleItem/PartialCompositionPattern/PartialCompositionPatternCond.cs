@@ -1,5 +1,4 @@
 using System;
-using Brasanor.Selrazo.Tims.Drawing.StraightLineData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Attributes;

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.GeneralCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PlaceNumberRoundOff
 {

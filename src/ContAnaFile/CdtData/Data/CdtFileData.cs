@@ -8,20 +8,12 @@ using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.IO;
-using Brasanor.Selrazo.Tims.SysCond.Log;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.SysCond.StartupInfo;
-using Brasanor.Selrazo.Tims.SysCond.Sys;
 using Brasanor.Selrazo.Tims.Connection;
-using Brasanor.Selrazo.Tims.Connection.Dll.Plc;
-using Brasanor.Selrazo.Tims.SystemController.Function;
-using Brasanor.Selrazo.Tims.SystemController.Utilities;
-using Brasanor.Selrazo.Tims.Log.Dll;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData.Data;
-using Brasanor.Selrazo.Tims.ContAna.Data;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData.Data
 {

@@ -1,6 +1,4 @@
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataDefinition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.Log;

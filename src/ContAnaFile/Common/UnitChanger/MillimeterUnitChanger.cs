@@ -4,7 +4,6 @@ using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.Resource.Logs;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common.UnitChanger
 {

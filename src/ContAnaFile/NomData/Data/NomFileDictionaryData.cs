@@ -5,7 +5,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CollationDir.CollationDirCond;
 using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NomData.Data

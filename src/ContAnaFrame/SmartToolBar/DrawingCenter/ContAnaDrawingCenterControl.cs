@@ -1,8 +1,6 @@
 using System;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.Dtp.ToolBar.DrawingCenterTool;
-using Brasanor.Selrazo.Tims.Dtp.ToolBar.HandTool;
 using Brasanor.Selrazo.Tims.Drawing;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.DrawingCenter

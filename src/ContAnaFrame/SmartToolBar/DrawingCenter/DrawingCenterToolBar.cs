@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.DrawingData;
 using Brasanor.Selrazo.Tims.Document.SmartToolBar;
 using Brasanor.Selrazo.Tims.Log; 
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;

@@ -1,6 +1,5 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar;
 using Brasanor.Selrazo.Tims.Document.SmartToolBar;
-using Brasanor.Selrazo.Tims.Document.EditHistory.Button;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using System;

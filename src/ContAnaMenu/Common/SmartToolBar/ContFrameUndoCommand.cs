@@ -2,7 +2,6 @@ using System.Reflection;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult.GenerateData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.SmartToolBar
 {

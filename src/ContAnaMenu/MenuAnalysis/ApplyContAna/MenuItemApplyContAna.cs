@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brasanor.Selrazo.CalcSurf.BasicGraphics.Point.Calc;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CloneContAnaManager;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuSystemCondition.SelectFormCondition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Document.Command;
@@ -15,7 +13,6 @@ using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.SysCond.DirectoryController;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna

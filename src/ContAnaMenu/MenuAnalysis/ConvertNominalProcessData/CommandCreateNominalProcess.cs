@@ -1,11 +1,7 @@
 using Brasanor.Selrazo.Tims.Document.Control;
-using Brasanor.Selrazo.Tims.Document.EditHistory.Button;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Document.Menu.Command;
 using Brasanor.Selrazo.Tims.DisposeTool;
-using Brasanor.Selrazo.Tims.Dtp.Calc;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
-using Brasanor.Selrazo.Tims.Drawing.Commands.Drawing;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ConvertNominalProcessData
 {
     /// <summary>

@@ -8,17 +8,13 @@ using Brasanor.Selrazo.Tims.Document.Events;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Document;
-using Brasanor.Selrazo.Tims.Drawing.Draws;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Document.Elements.FrameItem;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItemManager.SinglePitch.Angle;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem.DisplayItemsInfo;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem.DisplayItemsInfo;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Page.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.CommandFormData;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 

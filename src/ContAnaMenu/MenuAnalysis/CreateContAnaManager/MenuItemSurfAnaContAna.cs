@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Reflection;
 
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
-using Brasanor.Selrazo.Tims.Document.Action;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Manager;
@@ -15,7 +14,6 @@ using Brasanor.Selrazo.Tims.SystemController;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaSymbol;
 using Brasanor.Selrazo.Tims.Log;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager

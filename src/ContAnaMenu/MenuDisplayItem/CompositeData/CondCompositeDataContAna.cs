@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Tims.Document.File.Zip;
 using Brasanor.Selrazo.Tims.Document.Elements;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay.ElementDisplayCompositeData;
 using Brasanor.Selrazo.Tims.SerializationTools;

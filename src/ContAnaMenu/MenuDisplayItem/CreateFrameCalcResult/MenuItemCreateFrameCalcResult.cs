@@ -1,5 +1,4 @@
 using System.Reflection;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.FormDataCond.CondCreateFormData;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;

@@ -4,10 +4,7 @@ using System.Text;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.ContAna.CommonFrame;
 using Brasanor.Selrazo.Tims.Document.File;
-using Brasanor.Selrazo.Tims.Document.File.Conditions;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
-using Brasanor.Selrazo.Tims.Document.File.XmlNamespace;
-using Brasanor.Selrazo.Tims.Document.FrameBase.Frame;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.SmartToolBar;
 using Brasanor.Selrazo.Tims.Document.Statistics.StatisticsContAna;
@@ -20,7 +17,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameColla
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCollationResult.FileWrite;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.ProcessSet.AnalysisResult;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.QDasOutputSetting;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;

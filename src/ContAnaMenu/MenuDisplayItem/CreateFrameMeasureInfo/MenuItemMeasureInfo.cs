@@ -2,7 +2,6 @@ using System.Reflection;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Dtp;
-using Brasanor.Selrazo.Tims.Dtp.Message;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay;
 using Brasanor.Selrazo.Tims.Log;

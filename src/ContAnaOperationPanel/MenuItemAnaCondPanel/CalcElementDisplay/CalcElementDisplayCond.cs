@@ -6,10 +6,6 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Elements;
-using Brasanor.Selrazo.Tims.Document.Elements.MarkElement;
-using Brasanor.Selrazo.Tims.Document.Elements.GeometricFigure;
-using Brasanor.Selrazo.Tims.Document.Elements.MarkElement.DimensionLineElement;
-using Brasanor.Selrazo.Tims.Document.Drawing.DrawingTools;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SystemController;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompCond.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SlideTreeView;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.ContAna.Process;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 

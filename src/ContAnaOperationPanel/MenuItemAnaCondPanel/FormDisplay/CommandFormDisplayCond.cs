@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.Display4020;
 using Brasanor.Selrazo.Tims.Log;
 using FormDisplayCollationCond = Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplay.Collation.FormDisplayCollationCond;
 using CommandFormDisplayCollationCond = Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplay.Collation.CommandFormDisplayCollationCond;

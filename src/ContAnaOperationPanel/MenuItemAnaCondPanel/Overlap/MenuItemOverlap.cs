@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Drawing;
 
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Overlap;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;

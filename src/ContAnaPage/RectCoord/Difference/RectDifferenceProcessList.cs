@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CalcEnd;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaPage;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataArea;
@@ -15,10 +14,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.StepDiff;
 
 using Attr = Brasanor.Selrazo.Attributes.StandardSerializableAttribute;
 using XmlIgnore = System.Xml.Serialization.XmlIgnoreAttribute;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Mode;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.FormPositionSetUp;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.MicroArea;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaPage.RectCoord.Difference
 {

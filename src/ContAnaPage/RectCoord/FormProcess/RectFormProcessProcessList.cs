@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPackageComposition;

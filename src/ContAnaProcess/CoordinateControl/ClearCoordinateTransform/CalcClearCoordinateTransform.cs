@@ -8,7 +8,6 @@ using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SystemController;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SysCond.ConvenientSetup;
 using Brasanor.Selrazo.Tims.Dtp;
 
 using Brasanor.Selrazo.Tims.ContAna;
@@ -16,7 +15,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 
 using Brasanor.Selrazo.Calc2d.Element;

@@ -8,10 +8,8 @@ using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.SysCond.ConvenientSetup;
 
 using Brasanor.Selrazo.Tims.ContAna;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;

@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.ParallelMove;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.Dtp.Attribute;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings
 {

@@ -1,14 +1,10 @@
 using System;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Form;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.Calc.Calc2D;
 using Brasanor.Selrazo.Calc2d.Calc.Line;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.ZAxis;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.RValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.WValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.ParallelMoveValueSet
 {

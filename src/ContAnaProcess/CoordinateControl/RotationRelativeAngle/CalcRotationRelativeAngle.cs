@@ -2,25 +2,18 @@ using System;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
-using Brasanor.Selrazo.Calc2d.Error;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Calc2d.Calc.Point.CrossPoint;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaStorage;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.CadConvert.DataElement;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ProlongTransfer;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionpanel;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using System.Drawing;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDate;
-using Brasanor.Selrazo.Tims.ContAna.CoordinateTransfer;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.RotationRelativeAngle

@@ -7,14 +7,11 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NCData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcessData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.ResultElementData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.IO;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.TimsErrorMessage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData

@@ -18,7 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
 
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.DrawingData;
 
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation;
 using Brasanor.Selrazo.Calc2d.Exception;
@@ -27,8 +26,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.PitchOutput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDrawHelper;
 using Brasanor.Selrazo.Tims.Document.Elements;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint

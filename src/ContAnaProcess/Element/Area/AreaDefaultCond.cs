@@ -6,10 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Area;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.ActionIcon;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.NumericInput;
-using Brasanor.Selrazo.Tims.SysCond.ResKey;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area
 {

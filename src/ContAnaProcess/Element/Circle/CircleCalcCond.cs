@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CircleCalcCond;
-using Brasanor.Selrazo.Tims.SysCond.TimsSerialize;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.CondForm;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle

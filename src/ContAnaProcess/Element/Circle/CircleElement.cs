@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.ZAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Deviation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataSuper;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CircleGeometric;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Dimension;

@@ -1,7 +1,6 @@
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.DistanceAndRatio
 {
     using System.Windows.Forms;
-    using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.DistanceAndRatio;
     using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
     using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
     using Brasanor.Selrazo.Tims.SysCond.CheckValue;

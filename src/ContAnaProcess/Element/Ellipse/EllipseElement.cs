@@ -7,7 +7,6 @@ using Brasanor.Selrazo.Tims.SerializationTools;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondGrid;
 
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
@@ -18,10 +17,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.XAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.ZAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Vector;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.DrawItem;
-using Brasanor.Selrazo.Tims.ContAna.DrawItem.MultiLanguage.Component.CondDialog;
 
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;

@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCode.ErrorCode;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCode;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaLog.ErrorLog;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Deviation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;

@@ -15,7 +15,6 @@ using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormTime;
 using System.Collections.Generic;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw

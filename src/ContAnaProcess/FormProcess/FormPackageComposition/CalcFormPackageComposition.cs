@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using System.Drawing;
 
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.IrregularFormObject;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;

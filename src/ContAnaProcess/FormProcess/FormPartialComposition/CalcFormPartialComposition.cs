@@ -7,9 +7,8 @@ using Brasanor.Selrazo.Tims.ContAna.CalcProcess.PartialComposition;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialCompositionPattern;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormData;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementCursorBand;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialCompositionPattern;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CursorBand;
 using Brasanor.Selrazo.Tims.Drawing;

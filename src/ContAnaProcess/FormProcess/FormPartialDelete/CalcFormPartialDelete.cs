@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.Profile;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CalcCondInformation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialDeletePattern;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
@@ -20,7 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SystemController.CadData;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDelete

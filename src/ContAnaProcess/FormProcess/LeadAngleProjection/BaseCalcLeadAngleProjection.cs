@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ProcessDispRecalc;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;

@@ -4,7 +4,6 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.StatisticOperation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.SysCond.Exception;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Sys = Brasanor.Selrazo.Tims.SysCond;
 

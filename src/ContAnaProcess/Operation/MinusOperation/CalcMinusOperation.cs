@@ -1,14 +1,7 @@
 using System;
 using System.Drawing;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Compile;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcLine2D;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcLine3D;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcPoint2D;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.CalcPoint3D;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.DerivativeCalc;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;

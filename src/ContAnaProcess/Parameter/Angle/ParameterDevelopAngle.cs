@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataManager.ResultData;
 using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle

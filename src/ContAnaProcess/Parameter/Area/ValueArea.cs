@@ -1,11 +1,9 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Area;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DimensionLineElementLabel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DimensionLineExtension;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Common;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
-using Brasanor.Selrazo.Tims.ContAna.Drawing.Base;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 

@@ -1,10 +1,7 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
-using Brasanor.Selrazo.Tims.Drawing.Operator;
-using Brasanor.Selrazo.Tims.Attributes.Localize;
 using Brasanor.Selrazo.Tims.Attributes;
-using Brasanor.Selrazo.Tims.Attributes.Control;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;

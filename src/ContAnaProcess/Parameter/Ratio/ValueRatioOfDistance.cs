@@ -4,9 +4,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Operation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Common;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Length.TwoLine.Distance.LineLine;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Length.TwoLine.Distance.LineLine.Parallel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Length.TwoLine.Distance.LineLine.Perpendicular;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Ratio

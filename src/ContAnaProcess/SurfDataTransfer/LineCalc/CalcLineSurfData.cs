@@ -6,32 +6,18 @@ using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Attributes;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Manage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SysCond.LanguagePack.Manage;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Resource;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Sufix;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.SysCond.Manage.ContData;
-using Brasanor.Selrazo.Tims.SysCond.Common.CommonElement.NumericUpDown;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.BoreCalc.BoreCalcSurfDataCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CalcPointInputCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.BoreCalc.SurfDataClassify;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.SysCond.Manage.StandardPoint;
-using Brasanor.Selrazo.Tims.SysCond.LanguagePack.DictionaryEditor.ResourceEditor.MultiLanguageItem;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
-using Brasanor.Selrazo.Tims.SysCond.FileVersion.Manage;
-using Brasanor.Selrazo.Tims.SysCond.Manage.MachineProfile;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ScopeSelect;
 
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
@@ -39,15 +25,7 @@ using Brasanor.Selrazo.Calc2d.Calc;
 using Brasanor.Selrazo.Calc2d.Calc.Point;
 using Brasanor.Selrazo.Calc2d.Calc.Line;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.BoreCalc;
-using Brasanor.Selrazo.Tims.Drawing.Drawing2d;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.ControlBase;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.DataGridViewColumn;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.LineCalc.BoreCalcLineSurfDataCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.SideCalc;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.SysCond.Calculation.Syscon.ValueCheck;
-using Brasanor.Selrazo.Tims.SysCond.Manage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.LineCalc
 {

@@ -10,17 +10,14 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult.SurfaceData;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond;
-using Brasanor.Selrazo.Tims.SysCond.JudgeUnit;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.ProgressDialog;
-using Brasanor.Selrazo.Tims.SysCond.CondDataManager;
 using Brasanor.Selrazo.Tims.SystemController;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalCalc

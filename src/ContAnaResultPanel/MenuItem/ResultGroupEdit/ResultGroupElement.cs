@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.Document.Command;
-using Brasanor.Selrazo.Tims.Document.Command.Commands;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ParameterDisplaySetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Recalc;

@@ -1,6 +1,5 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.ContAna.Dictionary;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Log;

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Attributes.TypeConverter;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.EditDisplayCond

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Attributes.TypeConverter;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.EditDisplayCond

@@ -7,7 +7,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements.Common;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Controls.ResComboBox;
 using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements

@@ -7,11 +7,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.NomData;
-using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.HelperClass;
-using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.Form;
-using Brasanor.Selrazo.Tims.Drawing.Enumerate;
-using Brasanor.Selrazo.Tims.Drawing.Scales;
 using Brasanor.Selrazo.Attributes;
 using ContAnaNom = Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.CheckDoubleCalculator2;
 

@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.CommonFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem.DisplayItemsInfo;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem.DisplayItemsInfo;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
 using Brasanor.Selrazo.Attributes;

@@ -11,8 +11,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Calc2d.Intersect;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RecipeSetting.DisplaySetting;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult.DrawInfo
 {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Printing;
-using Brasanor.Selrazo.Tims.Document.Entity;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.DrawInfo
 {

@@ -5,7 +5,6 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
-using Brasanor.Selrazo.Tims.SysCond.CommonDialog.WindowsFileDialog;
 using Brasanor.Selrazo.Tims.SysCond.IO.DelimiterFile;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

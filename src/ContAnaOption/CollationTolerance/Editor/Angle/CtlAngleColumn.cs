@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Editor.Common;
-using Brasanor.Selrazo.Tims.SysCond.Check;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Editor.Angle

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.SysCond.Check;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;

@@ -1,19 +1,14 @@
 using System;
 using System.Drawing;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview.Panel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview.Panel.DeviationPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.CalcElementDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Setup;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.Document.File.Info;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ErrorBand;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ParameterDisplaySetting;
@@ -26,7 +21,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcPointCatalog;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Output.DeviationInfo {
     /// <summary>

@@ -1,17 +1,12 @@
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CalcResultCond.Upper.DisplayInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DataParameter;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MltForm;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
-using Brasanor.Selrazo.Calc2d.Dimension;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using System;
 using System.Drawing;
 using Brasanor.Selrazo.CalcSurf;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.DeviationPoint

@@ -11,7 +11,6 @@ using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.ContAnaElementCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MaxDeviation
 {

@@ -7,18 +7,14 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.LineCoordValSyncType;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.PointCoordValDispMode;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.DrawItem;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.ActionIcon;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.NumericInput;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.PitchCrossAngle
 {

@@ -16,8 +16,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Calc2d.Element.Vector;
-using Brasanor.Selrazo.Calc2d.Element.Point;
 
 using AreaCalc = Brasanor.Selrazo.Calc2d.Calc.Area.Area;
 

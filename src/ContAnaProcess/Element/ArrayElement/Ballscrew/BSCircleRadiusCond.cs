@@ -1,5 +1,4 @@
 using System;
-using Brasanor.Selrazo.Tims.SysCond.Condition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using System.Xml.Serialization;

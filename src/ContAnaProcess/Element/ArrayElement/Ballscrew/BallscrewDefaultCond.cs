@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.SysCond.Condition;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;

@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.BallScrew;
 
 using Brasanor.Selrazo.Tims.DisposeTool;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point;
@@ -21,7 +20,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Res;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

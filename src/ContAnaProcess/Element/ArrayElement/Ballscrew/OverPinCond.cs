@@ -5,11 +5,8 @@ using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Calc2d.Element;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.Condition;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Res;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.StepCond;
 
 using Brasanor.Selrazo.Tims.Log;
 

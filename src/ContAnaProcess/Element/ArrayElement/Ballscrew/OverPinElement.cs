@@ -15,7 +15,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.SysCond.FileName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew
 {

@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using E_Type = Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond.E_Type;
 

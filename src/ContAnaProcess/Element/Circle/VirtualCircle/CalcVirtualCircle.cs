@@ -9,7 +9,6 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.CalcSurf.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.VirtualCircle

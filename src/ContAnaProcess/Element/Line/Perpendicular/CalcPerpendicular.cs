@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI.TwoElement;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.UserControl.Element.Line;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Perpendicular

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.MultiLanguageResource;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.UserControl.Element.Line;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.VirtualLine

@@ -16,7 +16,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Position;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

@@ -11,7 +11,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.E
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI.TwoElement;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;

@@ -5,7 +5,6 @@ using System.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcessResultInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI.TwoElement;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle;

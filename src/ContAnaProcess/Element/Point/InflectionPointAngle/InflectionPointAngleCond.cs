@@ -8,10 +8,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalcPointInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 
-using Brasanor.Selrazo.Core.Tims.Connection;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.InflectionPointAngle
 {

@@ -1,10 +1,8 @@
 #region 使用定義
 using System;
 using System.Xml.Serialization;
-using Brasanor.Compare;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
-using Brasanor.Selrazo.Tims.SysCond.DefaultDataSetter;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 

@@ -8,9 +8,7 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Attributes;
 
-using Brasanor.Selrazo.Core.Tims.Connection;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.SystemController.Control;
 
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
@@ -24,7 +22,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalcPointInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 
 using Brasanor.Selrazo.Calc2d.Element;
@@ -35,7 +32,6 @@ using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 using Brasanor.Selrazo.Tims.SysCond;
-using Brasanor.Selrazo.Tims.BaseForm;
 using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.Dtp;
 

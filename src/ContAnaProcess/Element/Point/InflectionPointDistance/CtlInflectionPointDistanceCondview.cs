@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.SysCond.Function;
-using Brasanor.Selrazo.Tims.SysCond.Condition.Normal;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.Log;
 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.SysCond.SysCondCheckValue;
-using Brasanor.Selrazo.Tims.SysCond.SysCondConstant.SysCondConstantParameters;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.RecallElementPoint

@@ -3,18 +3,12 @@ using System.Windows.Forms;
 
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCode;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCode.ErrorCode;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaErrorCode;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaLog.ErrorLog;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDetailGroup.GeometricElement;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Calc2d.Calc.Point.MaxMinPoint;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint.RMaxPointAR
 {

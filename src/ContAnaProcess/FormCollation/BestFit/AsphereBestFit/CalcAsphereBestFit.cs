@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.SysCond.MessageBoxManager;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.AsphereBestFit;
@@ -12,7 +11,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.BestFit;
 using Brasanor.Selrazo.Tims.DisposeTool;
 
-using Brasanor.Selrazo.Tims.Document.TimsDocument;
 
 using Brasanor.Selrazo.Calc2d.PFEval.PeakBestFit;
 using Brasanor.Selrazo.Calc2d.Calc.Point;

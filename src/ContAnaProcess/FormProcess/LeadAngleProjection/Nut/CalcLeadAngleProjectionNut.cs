@@ -1,25 +1,17 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.Document.Utility;
 using C1.Win.C1Command;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Drawing;
-using Brasanor.Selrazo.Tims.Document.Generic.DataSrcOwner;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LeadAngleProjection;
-using Brasanor.Selrazo.Tims.ContAna.CalcProcess.LeadAngleProjection;
 using Brasanor.Selrazo.Tims.Document;
-using Brasanor.Selrazo.Tims.Document.Format.Dxf;
-using Brasanor.Selrazo.Tims.Document.Elements.FormObject;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Control;
-using Brasanor.Selrazo.Tims.Document.Elements.Association;
-using Brasanor.Selrazo.Tims.Document.Control.DocumentOperation.Interface;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Document.Command;
 

@@ -1,9 +1,6 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
-using Brasanor.Selrazo.Tims.Drawing.Operator;
-using Brasanor.Selrazo.Tims.Attributes.Localize;
 using Brasanor.Selrazo.Tims.Attributes;
-using Brasanor.Selrazo.Tims.Attributes.Control;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Common;

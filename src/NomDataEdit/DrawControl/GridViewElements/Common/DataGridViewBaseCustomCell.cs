@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Attributes;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Controls;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Controls.ResComboBox;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements.Common

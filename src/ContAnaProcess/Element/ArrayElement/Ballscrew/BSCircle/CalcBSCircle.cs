@@ -18,8 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.ArraySearch;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Position;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

@@ -7,14 +7,12 @@ using Brasanor.Selrazo.Attributes;
 
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.BallScrew;
-using Brasanor.Selrazo.Tims.SystemController.ContAna.Data;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Res;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew.BSConstCircle

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using Brasanor.Selrazo.Attributes;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.PitchCircle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;

@@ -3,38 +3,29 @@ using System.Collections.Generic;
 using System.Drawing;
 
 using Brasanor.Selrazo.Tims.Connection;
-using Brasanor.Selrazo.Tims.Connection.Exception;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Drawing;
 
 using Brasanor.Selrazo.Tims.Document;
-using Brasanor.Selrazo.Tims.Document.DocumentTime;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.Log.CaseLogBase.LogItem.ContAna;
-using Brasanor.Selrazo.Tims.Log.ExceptionProcess;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
 using Brasanor.Selrazo.Tims.SysCond;
-using Brasanor.Selrazo.Tims.SysCond.Exception;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCoordinate;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemCalcParameterPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.StatisticCaptionCond;
+using static Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Calc.Line;
 using Brasanor.Selrazo.Calc2d.Calc.Line.Line;
 using Brasanor.Selrazo.Calc2d.Calc.Line.LeastAreaLine;
-using Brasanor.Selrazo.Calc2d.Calc.Point.DataManager.Point;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
 
@@ -43,7 +34,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbnormalRemove;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbsoluteDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.PitchCrossAngle;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.ArrayPitch;
 
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope;
 

@@ -7,9 +7,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Velvovex.Document.SmartToolBar;
-using Brasanor.Selrazo.Velvovex.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Velvovex.Log;
-using Brasanor.Selrazo.Velvovex.SysCond.MultiLanguage.Component;
 namespace Brasanor.Selrazo.Velvovex.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay
 {
     public class AllAreaDisplayToolBar : SmartToolBarControl, IDisplayControllerToolBar, IMLangComponent

@@ -1,8 +1,5 @@
 using Brasanor.Selrazo.Velvovex.Document;
 using Brasanor.Selrazo.Velvovex.Document.SmartToolBar;
-using Brasanor.Selrazo.Velvovex.Log;
-using Brasanor.Selrazo.Velvovex.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Velvovex.SysCond.MultiLanguage.Component;
 using C1.Win.C1Command;
 using System;
 using System.Reflection;
