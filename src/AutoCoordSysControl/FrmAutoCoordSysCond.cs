@@ -12,6 +12,7 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite;
+using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl
 {

@@ -21,6 +21,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.SystemController;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
+using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl
 {

@@ -22,6 +22,8 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
 using Brasanor.Selrazo.Tims.Drawing;
+using CalcInputAngleCursor = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor;
+using CollationDraw = Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput

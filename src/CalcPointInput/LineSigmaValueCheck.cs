@@ -1,6 +1,7 @@
 using System;
 using Brasanor.Selrazo.Calc2d.Calc.Distance;
 using Brasanor.Selrazo.Calc2d.Element;
+using DistanceDC = Brasanor.Selrazo.Calc2d.Calc.Distance.DistanceDC;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput
 {

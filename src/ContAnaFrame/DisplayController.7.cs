@@ -27,6 +27,7 @@ using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Drawing.Scale;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using HandTool = Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.HandTool;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame {
     public abstract partial class DisplayController : DisposableType, IEventCancellation, IDisplayController, IResultDrawControl, IElementSelectionControl {

@@ -15,6 +15,7 @@ using Brasanor.Selrazo.Tims.Document.Statistics.QDas;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.QDasOutputSetting;
 
 using Brasanor.Selrazo.Tims.SerializationTools;
+using KfieldDefinition = Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
 {

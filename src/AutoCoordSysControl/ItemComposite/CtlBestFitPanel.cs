@@ -5,6 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
 {

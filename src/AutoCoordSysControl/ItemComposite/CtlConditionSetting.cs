@@ -20,6 +20,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
 {

@@ -11,6 +11,7 @@ using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 {

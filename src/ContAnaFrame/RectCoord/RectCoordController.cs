@@ -16,6 +16,7 @@ using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using UnitChange = Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord
 {

@@ -4,6 +4,7 @@ using Brasanor.Selrazo.Calc2d.Calc.Point;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LineReferenceAxis;
+using PerpendicularFoot = Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+using CommonEnum = Brasanor.Selrazo.Tims.Document.Elements.CommonEnum;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual
 {

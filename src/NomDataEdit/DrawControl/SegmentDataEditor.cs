@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 
-using ContAnaFormData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 
 using GridViewElements = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements;
 
@@ -14,6 +13,7 @@ using GridViewElements = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.G
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
 {
+    using ContAnaFormData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
     /// <summary>
     /// セグメント代入クラス
     /// </summary>

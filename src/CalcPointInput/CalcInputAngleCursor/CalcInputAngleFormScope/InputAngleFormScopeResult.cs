@@ -14,6 +14,7 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.CalcInputAngleFormScope
 {

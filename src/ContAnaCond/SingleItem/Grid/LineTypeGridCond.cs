@@ -4,13 +4,13 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 using DrawingPen = System.Drawing.Pen;
-using Drawing = System.Drawing;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
 {
+	using Drawing = System.Drawing;
 
 	/// <summary>
 	/// 直線タイプグリッド条件のクラスです。

@@ -4,7 +4,6 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 using DrawingPen = System.Drawing.Pen;
-using Drawing = System.Drawing;
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
@@ -13,6 +12,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
 {
+	using Drawing = System.Drawing;
 
 	/// <summary>
 	/// Binary serialization skips the NonSerialized check fields. Only the style fields and the

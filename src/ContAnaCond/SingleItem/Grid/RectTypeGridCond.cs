@@ -4,7 +4,6 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 using DrawingPen = System.Drawing.Pen;
-using Drawing = System.Drawing;
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;
@@ -12,6 +11,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.ZAxis;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
 {
+	using Drawing = System.Drawing;
 	/// <summary>
 	/// Binary serialization drops the NonSerialized check fields, so only the style fields would
 	/// survive that path.

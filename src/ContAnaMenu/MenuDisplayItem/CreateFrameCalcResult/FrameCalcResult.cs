@@ -18,6 +18,7 @@ using Brasanor.Selrazo.Tims.Document.Statistics.Teschart;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using FontStyleSetting = Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.FontStyleSetting;
 #endregion
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult

@@ -1,6 +1,7 @@
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using RightClickMenu = Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplayChange
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
+using InterpolationFileOutputPolar = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutputPolar;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormDataAR
 {

@@ -10,6 +10,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Resource;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using LambdaSFilterType = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarDetail
 {

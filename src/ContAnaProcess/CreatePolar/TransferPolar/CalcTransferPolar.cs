@@ -20,6 +20,7 @@ using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Resource;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using LambdaSFilterType = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar
 {

@@ -16,6 +16,7 @@ using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.Vector;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Difference
 {

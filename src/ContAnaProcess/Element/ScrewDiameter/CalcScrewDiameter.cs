@@ -35,6 +35,9 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PeakValley;
 using SelrazoContAnaSearchThreshold = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.ContAnaInputSearchThreshold;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Calc2d.Exception;
+using CrossPoint = Brasanor.Selrazo.Calc2d.Calc.Point.CrossPoint;
+using MidPoint = Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ScrewDiameter

@@ -19,6 +19,7 @@ using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition

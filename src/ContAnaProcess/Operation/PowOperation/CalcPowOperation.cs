@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using CalcInputParameter = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.PowOperation
 {

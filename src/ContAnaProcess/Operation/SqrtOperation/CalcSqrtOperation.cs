@@ -7,6 +7,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using CalcInputParameter = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.SqrtOperation
 {

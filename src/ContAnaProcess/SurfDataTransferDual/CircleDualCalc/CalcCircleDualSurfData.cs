@@ -34,6 +34,9 @@ using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
+using CalcPolarPoint = Brasanor.Selrazo.Tims.ContAna.CalcProcess.CalcPolarPoint;
+using Circle = Brasanor.Selrazo.Calc2d.Calc.Circle.Circle;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual.CircleDualCalc
 {

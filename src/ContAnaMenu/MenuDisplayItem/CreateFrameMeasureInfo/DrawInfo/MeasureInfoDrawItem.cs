@@ -19,6 +19,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameM
     using Brasanor.Selrazo.Tims.SysCond.DateTime;
     using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
     using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+    using MeasureFormData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 
     /// <summary>
     /// 測定情報描画クラス

@@ -19,6 +19,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 using AreaCalc = Brasanor.Selrazo.Calc2d.Calc.Area.Area;
+using DistanceDC = Brasanor.Selrazo.Calc2d.Calc.Distance.DistanceDC;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataArea
 {

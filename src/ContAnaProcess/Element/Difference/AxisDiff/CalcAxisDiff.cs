@@ -21,6 +21,7 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.Point;
+using MidPoint = Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Difference.AxisDiff
 {
