@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCommon;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.BestFit;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
@@ -21,6 +20,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
 {

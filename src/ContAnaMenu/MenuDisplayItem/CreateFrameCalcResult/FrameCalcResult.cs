@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.FormDataCond.CondDrawCalcResult;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult.DrawInfo;
@@ -19,6 +18,7 @@ using Brasanor.Selrazo.Tims.Document.Statistics.Teschart;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using FontStyleSetting = Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.FontStyleSetting;
 #endregion
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult

@@ -7,7 +7,6 @@ using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.ContAnaCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.CalcElementDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
@@ -35,6 +34,9 @@ using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
+using CalcPolarPoint = Brasanor.Selrazo.Tims.ContAna.CalcProcess.CalcPolarPoint;
+using Circle = Brasanor.Selrazo.Calc2d.Calc.Circle.Circle;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual.CircleDualCalc
 {
