@@ -754,7 +754,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput
                 case E_ContAnaCoordinateMode.Collation:
                     CollationDraw.CollationDrawController oCollationDrawController;
                     // コレーションの現在の表示極性の切り替えを行う
-					if ( oRecalcDisplaySetRevivalCond.CollationMode == E_CollationMode.SubstantialLength )
+					if ( oRecalcDisplaySetRevivalCond.CollationMode == E_CollationMode.SubstantialDraw )
                     {
 						oCollationDrawController = moFrameContAna.FrameDisplayManager.SubstantialDrawController;
                     }

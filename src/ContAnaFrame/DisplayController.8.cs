@@ -46,6 +46,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
         [NonSerialized]
         private PointD moDispZoom = new PointD(1.0, 1.0);
 
+        [NonSerialized]
+        private EventHandler<EventArgs> bf;
+
         public event EventHandler<EventArgs> ChangeImageUpdateEvent
         {
             add

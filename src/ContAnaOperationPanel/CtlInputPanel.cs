@@ -1342,7 +1342,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
             {
                 // Only true is set here. False comes from MenuEnableCheckAllClear, which must run
                 // first.
-                if (ContAnaSystemCond.GetInstance.OperationCond.CursorStandardLimitless != E_CursorStandardLimitless.NONE)
+                if (ContAnaSystemCond.GetInstance.OperationCond.CursorStandardLimitless != E_CursorStandardLimitless.Standard)
                 {
                     this.cmdStandardLimitless.Checked = true;
                 }

@@ -967,10 +967,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             {
                 // A dimension line operation in progress is ended before the context menu opens.
                 this.moFrameContAna.ActiveController.ClearDimesionLineOperation();
-                // Rect and PolarCoord show every display toggle. Other modes hide the leader and
+                // RectCoord and PolarCoord show every display toggle. Other modes hide the leader and
                 // geometric figure toggles. Visibility is set before Enabled and Checked, and the
                 // menu is shown last, so it opens in its final state.
-                if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Rect
+                if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord
                     || this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.PolarCoord)
                 {
                     // 表示変更メニューを表示する
@@ -1028,7 +1028,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             // 全レイアウト削除が可能な場合は、表示要素削除を表示する
             if (this.cmuAllLayoutDelete.Enabled)
             {
-                if ((e.DisplayMode == E_ContAnaCoordinateMode.Rect
+                if ((e.DisplayMode == E_ContAnaCoordinateMode.RectCoord
                     || e.DisplayMode == E_ContAnaCoordinateMode.PolarCoord))
                 {
                     // 全要素寸法線削除を表示する
@@ -1316,7 +1316,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
         public void GroupDisplay(E_ContAnaCoordinateMode eDisplayMode)
         {
             // 座標モードが「矩形座標」「極座標」の場合
-            if ((eDisplayMode == E_ContAnaCoordinateMode.Rect
+            if ((eDisplayMode == E_ContAnaCoordinateMode.RectCoord
                 || eDisplayMode == E_ContAnaCoordinateMode.PolarCoord))
             {
                 // 活性化（表示）
@@ -1353,7 +1353,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
         /// </summary>
         private void SetGroupDisplayIcon()
         {
-            if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Rect
+            if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord
                 || this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.PolarCoord)
             {
                 // In other modes the icon is not changed, because the button is hidden there.

@@ -257,7 +257,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing
 		{
 			base.CheckData();
 
-			// An Unknown shape is accepted here with nothing to check, but drawing and
+			// A None shape is accepted here with nothing to check, but drawing and
 			// initialising still reject it.
 			if ( ShapeType == E_ElementRecallType.Circle )
 			{
@@ -267,7 +267,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing
 			{
 				DimensionLinePoint.CheckData();
 			}
-			else if ( ShapeType == E_ElementRecallType.Uknown )
+			else if ( ShapeType == E_ElementRecallType.None )
 			{ }
 			else
 			{

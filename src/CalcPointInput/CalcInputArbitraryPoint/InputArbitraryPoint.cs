@@ -95,9 +95,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
             double dX, dZ;
 
             // 標準モードの場合は相対座標で計算機を表示
-            if (FrameContAna.DisplayMode == E_ContAnaCoordinateMode.SmCoordinateMode)
+            if (FrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
             {
-                // In SM mode the calculator returns offsets, so the cursor origin is added to turn
+                // In RectCoord mode the calculator returns offsets, so the cursor origin is added to turn
                 // them into absolute X and Z.
                 DialogResult oDialogResult = ContAnaFormCalculator2.ShowCaluculator();
                 if (oDialogResult != DialogResult.OK)

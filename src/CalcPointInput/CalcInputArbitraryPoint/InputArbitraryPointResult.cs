@@ -45,9 +45,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
         {
             get
             {
-                // Only SM mode converts between the two systems using the shape's coordinate info;
+                // Only RectCoord mode converts between the two systems using the shape's coordinate info;
                 // other modes use the point unchanged.
-                if (this.BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.SmCoordinateMode)
+                if (this.BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
                 {
                     return PointArrayData
                         .PointArray_PointArray
@@ -68,7 +68,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
 
             set
             {
-                if (this.BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.SmCoordinateMode)
+                if (this.BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
                 {
                     // Inverse of the getter: a C2 value is turned back to C1 before storing, so a
                     // set then get gives the same point.

@@ -243,12 +243,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall
                 return false;
             }
 
-            if (obj.Status == E_ProcessCondition.NonCalc || obj.Status == E_ProcessCondition.CalcError)
+            if (obj.Status == E_ProcessCondition.None || obj.Status == E_ProcessCondition.CalcError)
             {
                 return false;
             }
 
-            if (obj.ElementRecallType == E_ElementRecallType.NONE)
+            if (obj.ElementRecallType == E_ElementRecallType.None)
             {
                 return false;
             }

@@ -110,9 +110,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
         /// </summary>
         public override E_CursorType MousePointerType
         {
-            // Any vertical/horizontal setting other than VEREXT falls back to the horizontal
+            // Any vertical/horizontal setting other than Vertical falls back to the horizontal
             // cursor.
-            get { return (E_CursorVerticalHorizontal.VEREXT == CursorVerticalHorizontal) ?
+            get { return (E_CursorVerticalHorizontal.Vertical == CursorVerticalHorizontal) ?
                  E_CursorType.VEREXT : E_CursorType.HOREXT; }
         }
         /// <summary>

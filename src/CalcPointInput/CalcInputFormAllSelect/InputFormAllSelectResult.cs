@@ -38,7 +38,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
         {
             get 
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawStartPoint);
                 }
@@ -49,7 +49,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
             }
             set 
             { 
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     Coord1DrawStartPoint = PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
                 }
@@ -73,7 +73,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
         {
             get
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawEndPoint);
                 }
@@ -84,7 +84,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
             }
             set
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     Coord1DrawEndPoint = PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
                 }

@@ -192,7 +192,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
         {
             double value;
 
-            if (E_ContAnaCoordinateMode.Machine == FrameContAna.DisplayMode)
+            if (E_ContAnaCoordinateMode.RectCoord == FrameContAna.DisplayMode)
             {
                 if (E_CursorVerticalHorizontal.Vertical == CursorVerticalHorizontal)
                 {

@@ -53,12 +53,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
         [System.Xml.Serialization.XmlIgnore]
         private IRPoint2d Coord2DrawPoint
         {
-            // In Map mode the stored point is converted from system 1 to system 2 using the
+            // In RectCoord mode the stored point is converted from system 1 to system 2 using the
             // shape's coordinate info; in any other mode it is returned unchanged.
             get
             {
                 // ２側?
-                if (BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Map)
+                if (BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
                 {
                     // 指定頂点に対する２次元座標情報
                     return Calc2d.Calc.PointArrayData.PointArrayData.PointArray_PointArray.CalcCreateC1toC2((IRCoord2dInfo)ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawPoint);
@@ -68,12 +68,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
                     return Coord1DrawPoint;
                 }
             }
-            // The inverse of the getter: in Map mode the given system-2 point is converted back to
+            // The inverse of the getter: in RectCoord mode the given system-2 point is converted back to
             // system 1 before it is stored, so the getter returns it converted again.
             set
             {
                 // ２側?
-                if (BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Map)
+                if (BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
                 {
                     // 指定頂点に対する２次元座標情報
                     Coord1DrawPoint = Calc2d.Calc.PointArrayData.PointArrayData.PointArray_PointArray.CalcCreateC2toC1((IRCoord2dInfo)ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);

@@ -36,7 +36,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
             // unchanged.
             if (oFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Collation)
             {
-                if (oFrameContAna.CollationMode == E_CollationMode.Substantial)
+                if (oFrameContAna.CollationMode == E_CollationMode.SubstantialDraw)
                 {
                     calcPointInputType = new InputFormPointSubstantialDraw(oFrameContAna);
                 }

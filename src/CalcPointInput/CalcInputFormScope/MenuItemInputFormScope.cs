@@ -34,7 +34,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 			// records FormScope as the current input type.
 			if(oFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Collation)
 			{
-				if(oFrameContAna.CollationMode == E_CollationMode.Substantial)
+				if(oFrameContAna.CollationMode == E_CollationMode.SubstantialDraw)
 				{
 					oTempObj = new InputFormScopeSubstantialDraw(oFrameContAna);
 				}

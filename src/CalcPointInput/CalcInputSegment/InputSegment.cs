@@ -72,9 +72,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment
             {
                 // Band mode always shows a select cursor. Otherwise, candidate-select mode shows
                 // the normal cursor, and limitless mode shows a cursor that matches the direction.
-                if (this.CursorVerticalHorizontal == CursorInputBand.E_CursorVerticalHorizontal.Vertical)
+                if (this.CursorVerticalHorizontal == E_CursorVerticalHorizontal.Vertical)
                 {
-                    if (this.CursorStandardLimitless == E_CursorStandardLimitless.CursorInputBandMode)
+                    if (this.CursorStandardLimitless == E_CursorStandardLimitless.Standard)
                     {
                         return E_CursorType.SelectVertical;
                     }
@@ -89,7 +89,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment
                 }
                 else
                 {
-                    if (this.CursorStandardLimitless == E_CursorStandardLimitless.CursorInputBandMode)
+                    if (this.CursorStandardLimitless == E_CursorStandardLimitless.Standard)
                     {
                         return E_CursorType.SelectHorizontal;
                     }
@@ -275,7 +275,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment
 
             // 入力画面の生成
             double dValue;
-            if (this.CursorVerticalHorizontal == CursorInputBand.E_CursorVerticalHorizontal.Vertical)
+            if (this.CursorVerticalHorizontal == E_CursorVerticalHorizontal.Vertical)
             {
                 CheckDoubleXMinusLimitToPlusLimit oCheckData = new CheckDoubleXMinusLimitToPlusLimit(0.0);
                 CheckDoubleCalculator moCalculatorForm = new CheckDoubleCalculator();
@@ -314,7 +314,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment
             Point2d oClickPoint = null;
             // Only the searched axis carries the value. The other coordinate is 0.0 because the
             // limitless search runs along a single direction.
-            if (this.CursorVerticalHorizontal == CursorInputBand.E_CursorVerticalHorizontal.Vertical)
+            if (this.CursorVerticalHorizontal == E_CursorVerticalHorizontal.Vertical)
             {
                 oClickPoint = new Point2d(dValue, 0.0);
             }
@@ -432,7 +432,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputSegment
                 // 選択モードの解除
                 this.SelectMode = false;
             }
-            else if (this.CursorStandardLimitless == E_CursorStandardLimitless.CursorInputBandMode)
+            else if (this.CursorStandardLimitless == E_CursorStandardLimitless.Standard)
             {
                 // CursorInputBandのリミット範囲内で演算対象となる格納インデックスを取得
                 this.miActivePoint = ContAnaManager.SearchFormPoint(ContAnaManager.FormDataManager.SelectFormPointList(), oClickPoint, oCursorInputBand);

@@ -40,7 +40,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
                 if (moAngleBasePointData.AngleBasePointFromElement != null)
                 {
                     E_ProcessCondition eStatus = moAngleBasePointData.AngleBasePointFromElement.Status;
-                    if (eStatus == E_ProcessCondition.Noprocess || eStatus == E_ProcessCondition.CalcError)
+                    if (eStatus == E_ProcessCondition.None || eStatus == E_ProcessCondition.CalcError)
                     {
                         return moAngleBasePointData.ArbitraryPoint.Point2d();
                     }

@@ -45,7 +45,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         public string GetNextLabel(ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond.E_Type eType)
         {
             // Undefined has no label, so it gets an empty string and no counter change.
-            if (eType != ElementLabelNameCond.E_Type.Undefined)
+            if (eType != ElementLabelNameCond.E_Type.None)
             {
                 //ラベル文字列取得
                 string tempLabel =

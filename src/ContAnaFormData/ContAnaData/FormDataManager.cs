@@ -340,7 +340,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
                     return PolarAllDataBounds.DataBounds();
 
                 case E_ContAnaCoordinateMode.Collation:
-                    if (eCollationMode == E_CollationMode.Substantial)
+                    if (eCollationMode == E_CollationMode.SubstantialDraw)
                     {
                         return SubstantialCollationAllDataBounds.DataBounds();
                     }

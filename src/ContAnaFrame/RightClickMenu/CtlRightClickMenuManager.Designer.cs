@@ -1435,7 +1435,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu
             this.mtIsFormOperate = false;
 
             if(moFrameContAna.ContAnaManager.IsAvailableManual == false &&
-                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Basic &&
+                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord &&
                 ContAnaMenuTool.IsSelectFormEnabled)
             {
                 this.cmdSelectFormMenu.Text = SysCond.MultiLanguage.ResManager.GetString("Res_TargetForm");
@@ -1468,7 +1468,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu
             }
 
             if(moFrameContAna.ContAnaManager.IsAvailableManual == false &&
-                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Basic &&
+                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord &&
                 ContAnaMenuTool.IsBasicState)
             {
                 this.cmdCoordSynchroMode.Text = SysCond.MultiLanguage.ResManager.GetString(new ContAnaOperationPanel.MenuItemSettingPanel.MenuItemCoordSynchroMode().ResKey);
@@ -1569,7 +1569,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu
             }
 
             if(moFrameContAna.ContAnaManager.IsAvailableManual == false &&
-                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Basic &&
+                moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord &&
                 ContAnaMenuTool.IsCondPanelState)
             {
                 this.cmdCalcKindAddDel.Text = SysCond.MultiLanguage.ResManager.GetString(new ContAnaOperationPanel.MenuItemAnaCondPanel.CalcKindAddDel.MenuItemCalcKindAddDel().ResKey);

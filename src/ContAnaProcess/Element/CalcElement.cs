@@ -700,7 +700,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
         public override void MakeRecallList(List<BaseContAnaProcess> oResultElements, BaseContAnaProcess oActiveProcess,
             IElementSelectionControl oElementSelection, IRPoint2d oSearchPoint)
         {
-            if (ElementRecallType == E_ElementRecallType.NONE)
+            if (ElementRecallType == E_ElementRecallType.None)
             {
                 return;
             }

@@ -381,7 +381,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation
             oOperationSum.Copy(oCond.ParameterList[E_ParameterType.OperationSum]);
 
             ///パラメータ項目種別（Result and Standard)
-            if (E_OperationParameterType.Result == this.meOperationParameterType)
+            if (E_OperationParameterType.Standard == this.meOperationParameterType)
             {
                 ///演算結果を項目に登録
                 ParameterList.Add(E_ParameterType.OperationResult, oOperationResult);
@@ -390,8 +390,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation
             {
                 ///演算結果を項目に登録（平均，最大，最小，標準偏差，総和）
                 ParameterList.Add(E_ParameterType.OperationAverage, oOperationAverage);
-                // A Standard item holds the five statistics Average, Max, Min, Std and Sum; only a
-                // Result item holds OperationResult.
+                // A Statistics item holds the five statistics Average, Max, Min, Std and Sum; only a
+                // Standard item holds OperationResult.
                 ParameterList.Add(E_ParameterType.OperationMax, oOperationMax);
                 ParameterList.Add(E_ParameterType.OperationMin, oOperationMin);
                 ParameterList.Add(E_ParameterType.OperationStd, oOperationStd);

@@ -322,10 +322,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
                 // line-element draw object, for both get and set.
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         return moSubstantialDimensionLineDraw;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         return moLineDimensionLineDraw;
                 }
@@ -334,11 +334,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
             {
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         moSubstantialDimensionLineDraw = value;
                         break;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         moLineDimensionLineDraw = value;
                         break;
@@ -384,10 +384,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
 
             switch (ConllationMode)
             {
-                case E_CollationMode.Substantial: //実質照合フレームの値
+                case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                     IsInitSubstantialDimensionLine = true;
                     break;
-                case E_CollationMode.LineElement: //要素照合フレームの値
+                case E_CollationMode.LineDraw: //要素照合フレームの値
                 default:
                     IsInitLineDimensionLine = true;
                     break;

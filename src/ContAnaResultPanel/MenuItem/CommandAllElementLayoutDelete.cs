@@ -35,7 +35,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem { public cla
             {
                 case E_CalcResultAreaOutputType.RectPolar:
                     {
-                        if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Rect)
+                        if (this.moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
                         {
                             return true;
                         }

@@ -111,9 +111,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar
 
         public override void Init()
         {
-            // None means the condition has not been set yet, as on a newly created process. It
+            // AngleRangeAuto, the default, means the condition has not been set yet, as on a newly created process. It
             // becomes AngleRangeNone here, and a value already restored is left as it is.
-            if (AngleRangeCond.Type == AngleRangeCond.E_AngleRangeType.None)
+            if (AngleRangeCond.Type == AngleRangeCond.E_AngleRangeType.AngleRangeAuto)
             {
                 //新規作成時
                 AngleRangeCond.Type = AngleRangeCond.E_AngleRangeType.AngleRangeNone;

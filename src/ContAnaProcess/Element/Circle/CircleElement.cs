@@ -194,7 +194,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle
 			ParameterList.Add(E_ParameterType.Radius, uRadius);
 			// For any other type, the deviation-based keys are never added. They are still copied
 			// above but then discarded.
-			if (eType == E_CircleParameterType.全圓幾何元素)
+			if (eType == E_CircleParameterType.Average)
 			{
 				ParameterList.Add(E_ParameterType.Roundness, uRoundness);
 				ParameterList.Add(E_ParameterType.ProfileLine, uProfileLine);

@@ -365,10 +365,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Difference
             this.DifferenceCalcCond.Copy(oDiffelenceDefault.DifferenceCalcCond);
             switch (eDifferenceParameterType)
             {
-                // Only the Twisted type gets the angle, radius and unrolled-angle parameters. The
+                // Only the AxisDiff type gets the angle, radius and unrolled-angle parameters. The
                 // three-argument SetParameter writes ADiff and RDiff, so it needs an element built
                 // this way.
-                case E_DifferenceParameterType.Twisted:
+                case E_DifferenceParameterType.AxisDiff:
                     {
 
                         ParameterValue oValueXDiff = new ValueXDiff();

@@ -129,7 +129,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Distance
             this.DisplayCondArray.Copy(moDefault.DisplayCondArray);       // 表示条件
 
             // パラメータテーブルのデフォルト値設定
-            if (eType == E_DistanceParameterType.XY)
+            if (eType == E_DistanceParameterType.Distance)
             {
                 var value = new ValueLen();
                 value.Copy(moDefault.ParameterList[E_ParameterType.Len]);

@@ -439,11 +439,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line
             ParameterList.Add(E_ParameterType.X, uParameterValueX);
             ParameterList.Add(E_ParameterType.Z, uParameterValueZ);
             ParameterList.Add(E_ParameterType.LineAngle, uParameterValueLineAngle);
-            // Only the Deviation type registers Straightness, ProfileLine, Max, Min and
-            // StandardDeviation. The overload that takes a Deviation indexes all five, so calling
+            // Only the Average type registers Straightness, ProfileLine, Max, Min and
+            // StandardDeviation. The overload that takes a deviation indexes all five, so calling
             // it on another type throws KeyNotFoundException. The instances above are created for
             // every type, but only the added ones are kept.
-            if (eType == E_LineParameterType.Deviation)
+            if (eType == E_LineParameterType.Average)
             {
                 ParameterList.Add(E_ParameterType.Straightness, uParameterValueStraightness);
                 ParameterList.Add(E_ParameterType.ProfileLine, uParameterValueProfileLine);

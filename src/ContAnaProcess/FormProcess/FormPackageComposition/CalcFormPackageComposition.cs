@@ -310,7 +310,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPackageCo
                     // Without an axis pattern there is nothing to order or orient the forms by, so
                     // execution is refused.
                     if (this.FormPackageCompositionCond.FormPackageCompositionPatternCond.PatternType
-                        == FormPackageCompositionPatternCond.E_FormPackageCompositionPatternType.None)
+                        == FormPackageCompositionPatternCond.E_FormPackageCompositionPatternType.PatternReset)
                     {
                         return false;
                     }

@@ -256,9 +256,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDe
             IFormPointResult oFormPointResult = CalcPointBuffer.CalcPointList[0] as IFormPointResult;
             PointArray2d oPointArray = null;
 
-            // Front keeps indices 0 through the picked index; Back keeps the picked index through
+            // Pattern0 keeps indices 0 through the picked index; Pattern1 keeps the picked index through
             // the last point. The picked point stays in both.
-            if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Front)
+            if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Pattern0)
             {
                 oPointArray = PointArray2d.FromToPoint(
                     ContAnaManager.FormDataManager.FormPointList(CoordinateMode, FormNumber), 0, oFormPointResult.PointIndex);
@@ -283,7 +283,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDe
 
             // The range boundaries repeat the ones used for the kept array above; both must change
             // together or the break indices drift.
-            if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Front)
+            if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Pattern0)
             {
                 nStart = 0;
                 nEnd = oFormPointResult.PointIndex;
@@ -300,7 +300,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDe
             foreach (int no in moDiscontinuity)
             {
                 // Only breaks strictly after nStart are kept, so a break on the first kept point
-                // is dropped. With a Back cut at index 40, a break at 60 becomes 20 and a break at
+                // is dropped. With a Pattern1 cut at index 40, a break at 60 becomes 20 and a break at
                 // 40 is discarded.
                 if (no > nStart && no <= nEnd)
                 {
@@ -422,7 +422,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDe
             {
                 PointArray2d oPointArray = null;
 
-                if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Front)
+                if (PatternCond.PatternType == PartialDeletePatternCond.E_PartialDeletePatternType.Pattern0)
                 {
                     oPointArray = PointArray2d.FromToPoint(
                         ContAnaManager.FormDataManager.FormPointList(CoordinateMode, FormNumber), 0, oFormPointResult.PointIndex);

@@ -114,9 +114,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
 
             // メインタイトル
             ccAdditional.MainTitle = SysCond.MultiLanguage.ResManager.GetString(this.moAddCond.MainResKey);
-            // FocusAt decides which dialog slot holds the main value: E_First puts it in slot 1,
+            // FocusAt decides which dialog slot holds the main value: E_Up puts it in slot 1,
             // anything else in slot 2, with the extra value in the other slot.
-            if (this.moAddCond.FocusAt == ContAnaNom.E_FocusControl.E_First)
+            if (this.moAddCond.FocusAt == ContAnaNom.E_FocusControl.E_Up)
             {
                 // FocusPosition follows the slot of the main value, so the focused field is always
                 // the cell's own number.
@@ -162,7 +162,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
             // The result is written back only on OK; on cancel both values keep their old data.
             if (FormCalculator2.ShowCaluculator(ccAdditional) == DialogResult.OK)
             {
-                if (this.moAddCond.FocusAt == ContAnaNom.E_FocusControl.E_First)
+                if (this.moAddCond.FocusAt == ContAnaNom.E_FocusControl.E_Up)
                 {
                     // Slot 1 holds the main value in this branch, matching the setup above.
                     double dResultTarget = FormCalculator2.Value1;

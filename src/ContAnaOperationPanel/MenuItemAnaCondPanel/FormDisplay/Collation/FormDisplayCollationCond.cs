@@ -52,7 +52,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPan
             foreach (E_CollationLine eCollationLineType in oEnumFormDataCollationCondTypeArray)
             {
                 FormDataStyleCond oFormDataStyleCond = new FormDataStyleCond();
-                oFormDataStyleCond.ContAnaLineStyle = eCollationLineType.GetLineStyle();
+                oFormDataStyleCond.ContAnaLineStyle = CollationLineAttribute.GetLineStyle(eCollationLineType);
                 this.moFormDataCollationCondList.Add(eCollationLineType, oFormDataStyleCond);
             }
         }

@@ -605,7 +605,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataAr
              this.CalcPointIndex,
              this.Coord2Circle,
              this.PreviewIndex == 0,
-             eLayer == E_TargetLayer.UI ? oAreaCond.DisplayColor : oColor,
+             eLayer == E_TargetLayer.Result ? oAreaCond.DisplayColor : oColor,
              oAreaCond.Style);
         }
         #endregion

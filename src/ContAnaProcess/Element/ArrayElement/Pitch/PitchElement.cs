@@ -608,7 +608,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 			#region List用ParameterList
 
 			// The four fixed entries are Sum, MaxPitch, MinPitch and AveragePitch; everything
-			// beyond them is one X1Diff+n entry per spacing, so DataCount is how many spacing
+			// beyond them is one Pitch1+n entry per spacing, so DataCount is how many spacing
 			// entries are currently present.
 			int DataCount = ParameterList.Count - 4;
 
@@ -622,10 +622,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 				{
 					// List用 パラメータ作成
 					var valueXDiff = new ValueXDiff();
-					// Spacing keys are consecutive enum values from X1Diff, so spacing n uses
-					// X1Diff + n; this requires those enum members to stay contiguous and in
+					// Spacing keys are consecutive enum values from Pitch1, so spacing n uses
+					// Pitch1 + n; this requires those enum members to stay contiguous and in
 					// order.
-					E_ParameterType key = E_ParameterType.X1Diff + iCount;
+					E_ParameterType key = E_ParameterType.Pitch1 + iCount;
 					valueXDiff.Copy(lastObject[key]);
 					ParameterList.Add(key, valueXDiff);
 				}
@@ -636,7 +636,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 				// PitchDiffCount spacing entries before their Actual values are written below.
 				for (int iCount = PitchDiffCount; iCount < DataCount; iCount++)
 				{
-					E_ParameterType key = E_ParameterType.X1Diff + iCount;
+					E_ParameterType key = E_ParameterType.Pitch1 + iCount;
 					ParameterList.Remove(key);
 				}
 			}
@@ -650,7 +650,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 			// the index runs past the end.
 			for (int iCount = 0; iCount < PitchDiffCount; iCount++)
 			{
-				E_ParameterType Key = E_ParameterType.X1Diff + iCount;
+				E_ParameterType Key = E_ParameterType.Pitch1 + iCount;
 				ParameterList[Key].Actual = Math.Abs(differences[iCount].X);
 			}
 
@@ -667,7 +667,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 
 				var coord1Difference = new DimensionLineDrawX(coord2Point1, coord2Point2, Coord1XAxisCosine);
 
-				E_ParameterType Key = E_ParameterType.X1Diff + iCount;
+				E_ParameterType Key = E_ParameterType.Pitch1 + iCount;
 				ParameterList[Key].DimensionLineDraw.DrawInfoCopy(coord1Difference);
 			}
 
@@ -703,7 +703,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 			valueAvePitch.Copy(oParameterList[E_ParameterType.AveragePitch]);
 			for (int i = 0; i < PitchDiffMax; i++)
 			{
-				var eKey = E_ParameterType.X1Diff + i;
+				var eKey = E_ParameterType.Pitch1 + i;
 				obj[i].Copy(oParameterList[eKey]);
 			}
 
@@ -713,7 +713,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 			ParameterList.Add(E_ParameterType.AveragePitch, valueAvePitch);
 			for (int i = 0; i < PitchDiffMax; i++)
 			{
-				var eKey = E_ParameterType.X1Diff + i;
+				var eKey = E_ParameterType.Pitch1 + i;
 				ParameterList.Add(eKey, obj[i]);
 			}
 		}
@@ -748,7 +748,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 			// the number of spacings actually measured.
 			for (int i = PitchDiffCount; i < PitchDiffMax; i++)
 			{
-				var key = E_ParameterType.X1Diff + i;
+				var key = E_ParameterType.Pitch1 + i;
 				ParameterList.Remove(key);
 			}
 		}

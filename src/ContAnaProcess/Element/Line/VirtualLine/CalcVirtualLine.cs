@@ -290,7 +290,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.VirtualLine
                     // Auto picks an axis. A line parallel to one axis has no crossing with it, so
                     // the other axis is used. Otherwise the crossing nearer the origin by R is
                     // used, and on a tie X is chosen.
-                    case Tims.ContAna.ContAnaCond.SingleItem.LineReferenceAxis.LineReferenceAxisCond.E_LineReferenceAxisType.Auto:
+                    case Tims.ContAna.ContAnaCond.SingleItem.LineReferenceAxis.LineReferenceAxisCond.E_LineReferenceAxisType.AutoDistinction:
                         
                         if (Selrazo.Calc2d.Element.JudgeConstant.IsAngleZero(
                                 Selrazo.Calc2d.Calc.Angle.CrossAngle.CrossAngle_LineLine.Calc(

@@ -213,10 +213,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point
                 else
                 {
                     oAxisDeviation = Mzi.Calc2d.Calc.StandardDeviation.StandardDeviationPoint.Calc(cPointArray);
-                    // In UpperN mode the axis is chosen from the extent of the cloud. For X span 2
+                    // In AutoDistinction mode the axis is chosen from the extent of the cloud. For X span 2
                     // and Z span 10, dXLength < dZLength picks X, the narrower spread. A tie picks
                     // Z.
-                    if (eDeviationDirection == PointDirectionCalcCond.E_DirectionType.UpperN)
+                    if (eDeviationDirection == PointDirectionCalcCond.E_DirectionType.AutoDistinction)
                     {
                         double dXLength = Math.Abs(oAxisDeviation.X.Max - oAxisDeviation.X.Min);
                         double dZLength = Math.Abs(oAxisDeviation.Z.Max - oAxisDeviation.Z.Min);
