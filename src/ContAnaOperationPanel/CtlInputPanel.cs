@@ -958,7 +958,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
         private void SetCursorOriginPointEnabled()
         {
             //平面図表示時以外は使用不可
-            if (moFrameContAna.DisplayMode == E_CoordinateSystem.Planar)
+            if (moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
             {
                 this.cmdCursorOriginPoint.Enabled = ContAnaMenuTool.IsBasicState;
             }
@@ -974,7 +974,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
         private void SetCursorOriginPointClearEnabled()
         {
             //平面図表示時以外は使用不可
-            if (moFrameContAna.DisplayMode == E_CoordinateSystem.Planar)
+            if (moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
             {
                 // Clear depends only on whether a cursor origin is active, not on IsBasicState.
                 this.cmdCursorOriginPointClear.Enabled = moFrameContAna.ContAnaManager.CursorOriginPointManager.CursorOriginPointData.Active;
@@ -991,7 +991,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
         private void SetAngleBasePointEnabled()
         {
             //平面図表示時
-            if (moFrameContAna.DisplayMode == E_CoordinateSystem.Planar)
+            if (moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
             {
                 // The angle base point can only be offered while one of the angle input commands
                 // is enabled.
@@ -1300,7 +1300,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
             if (oLastProcess.CalcPointBuffer.LastInputTypeResult == null) { return false; }
 
             //現在の表示モードが平面図か
-            if (moFrameContAna.DisplayMode != E_CoordinateSystem.Planar) { return false; }
+            if (moFrameContAna.DisplayMode != E_ContAnaCoordinateMode.RectCoord) { return false; }
             //自動実行スクリプトモードかどうか
             if (moFrameContAna.ContAnaManager.IsAvailableManual == true) { return false; }
             //通常時かどうか
