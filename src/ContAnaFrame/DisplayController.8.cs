@@ -12,7 +12,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
     using Brasanor.Selrazo.Tims.Document.Command;
     using Brasanor.Selrazo.Tims.Document.Manager;
     using Brasanor.Selrazo.Tims.Drawing;
-    using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+    using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
     using Brasanor.Selrazo.Tims.SysCond.CheckValue;
     using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
     using C1.Win.C1Command;
@@ -45,6 +45,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
         private RectangleD moCurrentViewData = new RectangleD(0.0, 0.0, 1.0, 1.0);
         [NonSerialized]
         private PointD moDispZoom = new PointD(1.0, 1.0);
+
+        [NonSerialized]
+        private EventHandler<EventArgs> bf;
 
         public event EventHandler<EventArgs> ChangeImageUpdateEvent
         {
