@@ -1,7 +1,53 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
+using System.IO;
+using Brasanor.Selrazo.Tims.SerializationTools;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+
 namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
 {
-    public partial class IniFileVersionManager
+    /// <summary>
+    /// Reads and writes settings files as XML (XmlSerializer).
+    /// </summary>
+    public static class IniFileVersionManager
     {
+        /// <summary>Reads an object of oType from sFileName; a missing file throws IniFileLoadSaveException, bad XML TimsXmlSerializerException.</summary>
+        public static object LoadIniFile(string sFileName, Type oType)
+        {
+            if (!File.Exists(sFileName))
+            {
+                throw new IniFileLoadSaveException("No settings file " + sFileName);
+            }
+            using (FileStream oStream = File.OpenRead(sFileName))
+            {
+                return TimsXmlSerializer.DeserializeObject(oStream, oType);
+            }
+        }
+
+        /// <summary>Writes oData to sFileName (folder created, file replaced whole); an IO failure throws IniFileLoadSaveException.</summary>
+        public static void DelaySaveIniFile(string sFileName, object oData)
+        {
+            string sTemporary = sFileName + ".tmp";
+            try
+            {
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(sFileName)));
+                using (FileStream oStream = File.Create(sTemporary))
+                {
+                    TimsXmlSerializer.SerializeObject(oStream, oData);
+                }
+                File.Copy(sTemporary, sFileName, true);
+                File.Delete(sTemporary);
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                throw new IniFileLoadSaveException("Cannot write " + sFileName, e);
+            }
+        }
+
+        /// <summary>Shows the error of a settings file to the user.</summary>
+        public static void ShowMessage(TimsException oException)
+        {
+            oException.ShowMessage();
+        }
     }
 }
