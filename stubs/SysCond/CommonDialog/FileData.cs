@@ -1,7 +1,24 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System.Windows.Forms;
+
 namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
 {
-    public partial class FileData
+    /// <summary>
+    /// Outcome of a file dialog.
+    /// </summary>
+    public class FileData
     {
+        /// <summary>Outcome oResult with the chosen file sFileName.</summary>
+        public FileData(DialogResult oResult, string sFileName)
+        {
+            Result = oResult;
+            FileName = sFileName;
+        }
+
+        /// <summary>How the dialog ended.</summary>
+        public DialogResult Result { get; }
+
+        /// <summary>The chosen file with its folder.</summary>
+        public string FileName { get; }
     }
 }

@@ -1,7 +1,28 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
+
 namespace Brasanor.Selrazo.Tims.SysCond.FileVersion
 {
-    public partial class FileVersionManager
+    /// <summary>
+    /// Versions that this program writes: newer than every E_DocumentVersion change.
+    /// </summary>
+    public static class FileVersionManager
     {
+        /// <summary>Version of documents.</summary>
+        public static VersionInfo Document
+        {
+            get { return Newest(); }
+        }
+
+        /// <summary>Version of ContAna data files.</summary>
+        public static VersionInfo ContAnaData
+        {
+            get { return Newest(); }
+        }
+
+        private static VersionInfo Newest()
+        {
+            return new VersionInfo(new Version(1, Enum.GetValues(typeof(E_DocumentVersion)).Length + 1));
+        }
     }
 }

@@ -7,7 +7,7 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
 {
     /// <summary>
-    /// Reads and writes settings files as XML (XmlSerializer).
+    /// Reads and writes settings files as XML (XmlSerializer); beside each file, "name.ver" holds its IniFileVersionCond.
     /// </summary>
     public static class IniFileVersionManager
     {
@@ -18,30 +18,47 @@ namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
             {
                 throw new IniFileLoadSaveException("No settings file " + sFileName);
             }
+            object oData = Read(sFileName, oType);
+            IIniFileData oIniData = oData as IIniFileData;
+            if (oIniData != null)
+            {
+                oIniData.UpdateVersion(File.Exists(sFileName + ".ver") ? (IniFileVersionCond)Read(sFileName + ".ver", typeof(IniFileVersionCond)) : new IniFileVersionCond());
+            }
+            return oData;
+        }
+
+        /// <summary>Writes oData to sFileName (folder created, file replaced whole); an IO failure throws IniFileLoadSaveException.</summary>
+        public static void DelaySaveIniFile(string sFileName, object oData)
+        {
+            try
+            {
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(sFileName)));
+                Write(sFileName, oData);
+                Write(sFileName + ".ver", IniFileVersionCond.Current());
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                throw new IniFileLoadSaveException("Cannot write " + sFileName, e);
+            }
+        }
+
+        private static object Read(string sFileName, Type oType)
+        {
             using (FileStream oStream = File.OpenRead(sFileName))
             {
                 return TimsXmlSerializer.DeserializeObject(oStream, oType);
             }
         }
 
-        /// <summary>Writes oData to sFileName (folder created, file replaced whole); an IO failure throws IniFileLoadSaveException.</summary>
-        public static void DelaySaveIniFile(string sFileName, object oData)
+        private static void Write(string sFileName, object oData)
         {
             string sTemporary = sFileName + ".tmp";
-            try
+            using (FileStream oStream = File.Create(sTemporary))
             {
-                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(sFileName)));
-                using (FileStream oStream = File.Create(sTemporary))
-                {
-                    TimsXmlSerializer.SerializeObject(oStream, oData);
-                }
-                File.Copy(sTemporary, sFileName, true);
-                File.Delete(sTemporary);
+                TimsXmlSerializer.SerializeObject(oStream, oData);
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
-            {
-                throw new IniFileLoadSaveException("Cannot write " + sFileName, e);
-            }
+            File.Copy(sTemporary, sFileName, true);
+            File.Delete(sTemporary);
         }
 
         /// <summary>Shows the error of a settings file to the user.</summary>
