@@ -138,9 +138,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.FormDataAddRem
 
             if (tModified)
             {//-- 渓流項目数が変わり処理方法に影響がある場合のみ再描画
-                // Redraws only when something changed and the manager is in absolute-coordinate
+                // Redraws only when something changed and the manager is in rectangular-coordinate
                 // mode.
-                if( FormDataManager.ProcessCoordinateMode.AbsoluteCoordinate == moFrameContAna.ContAnaManager.FormDataManager.ActiveProcessCoordinateMode )
+                if( E_ContAnaCoordinateMode.RectCoord == moFrameContAna.ContAnaManager.FormDataManager.ActiveProcessCoordinateMode )
                 {
                     moFrameContAna.InitDataArea();
                 }
