@@ -45,7 +45,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
                     StylusRadiusList.Add( oMeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR10 );
                     StylusRadiusList.Add( oMeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR11 );
 
-                    if ( oMeasureData.MeasDataInfo.MeasDetector == E_MeasDetectorType.Len )
+                    if ( oMeasureData.MeasDataInfo.MeasDetector == E_DetectorContAna.MeasDetectorCont )
                     {
                         // Len検出器
 

@@ -97,7 +97,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
 
             // X軸平行モードでも測定速度は表示
             // Dxを考慮してX軸ピッチ位置決め方式の時は非表示にする
-            if (!oData.MeasureData.MeasDataInfo.IsMeasIndexMethodAvailable || oData.MeasureData.MeasDataInfo.ScanMethod != E_DxScanMethodCont.AxisXPositionSpecifyType)
+            if (!oData.MeasureData.MeasDataInfo.IsMeasIndexMethodAvailable || oData.MeasureData.MeasDataInfo.ScanMethod != E_ScanMethodContAna.Index)
             {
                 // Speed is hidden only when index mode is on and the scan method is X-axis
                 // position-specify. Six decimals are used here, against three for positions.

@@ -278,7 +278,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 
                 case E_ContAnaCoordinateMode.Collation:
                     ZoomToolBar.ModeZoomSettings  = CollationZoomSettings;
-                    if (moFrameContAna.CollationMode == E_ContAnaCollationMode.SynthesisOutline)
+                    if (moFrameContAna.CollationMode == E_CollationMode.SubstantialDraw)
                     {
                         ZoomToolBar.ProportionalEnabled = true;
                     }

@@ -1689,8 +1689,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
 
             // SlightMove reports which direction button 1 stands for under the current cursor
             // direction and form. Button 2 below uses the opposite mapping.
-            E_SlightMove eSlightMove = moFrameContAna.ActiveController.SlightMove(ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal, nFormNumber);
-            if (eSlightMove == E_SlightMove.Forward)
+            DisplayController.E_SlightMove eSlightMove = moFrameContAna.ActiveController.SlightMove(ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal, nFormNumber);
+            if (eSlightMove == DisplayController.E_SlightMove.SlightMoveFoward)
             {
                 this.OnMenuItemFrameProcessInputSlightMove_Click(cctMoveForward, null);
             }
@@ -1713,8 +1713,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 return;
             }
 
-            E_SlightMove eSlightMove = moFrameContAna.ActiveController.SlightMove(ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal, nFormNumber);
-            if (eSlightMove == E_SlightMove.Forward)
+            DisplayController.E_SlightMove eSlightMove = moFrameContAna.ActiveController.SlightMove(ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal, nFormNumber);
+            if (eSlightMove == DisplayController.E_SlightMove.SlightMoveFoward)
             {
                 this.OnMenuItemFrameProcessInputSlightMove_Click(cctMoveBack, null);
             }

@@ -269,7 +269,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
             CalcPointInputTypeResult iter = null;
             if (oFrameContAna.DisplayMode == E_ContAnaCoordinateMode.Collation)
             {
-                if (oFrameContAna.CollationMode == CollationMode.SubstantialDraw)
+                if (oFrameContAna.CollationMode == E_CollationMode.SubstantialDraw)
                 {
                     iter = new InputFormAllSelectSubstantialDrawResult(oFrameContAna);
                 }

@@ -393,7 +393,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
             IRPoint2d oPoint;
             // The intersection point is taken from the drawing control that matches the current
             // collation mode.
-            if (ConllationMode == ConllationModeEnum.Substantial)
+            if (ConllationMode == E_CollationMode.SubstantialDraw)
             {
                 oPoint = this.BaseContAnaProcess.ContAnaManager.FormDataManager.SubstantialDrawControl.IteractionPoint(ResultIndex);
             }
@@ -434,7 +434,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
             Point2d oVectol = new Point2d();
             IRPoint2d oCardinal;
             DimensionLineDrawFixedPositionCollation oDimensionLineDraw;
-            if (ConllationMode == ConllationModeEnum.Substantial)
+            if (ConllationMode == E_CollationMode.SubstantialDraw)
             {
                 oCardinal = this.BaseContAnaProcess.ContAnaManager.FormDataManager.SubstantialDrawControl.IteractionPoint(ResultIndex);
                 // The cast holds because both constructors supply

@@ -586,8 +586,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual
             var hFmData = ContAnaManager.FormDataManager.FormDataInfoList[FormNumber];
             IRPointArray2d hpCoord1 = hFmData.Coord1PointList;
             meTravelLengthType = oDualSurfDataCond.TravelLengthTypeAna;
-            // Any reserve length type other than Inside is recorded as outside.
-            if (oDualSurfDataCond.ReserveLenTypeCond.ReserveLenType == E_ReserveLenType.Inside)
+            // Any reserve length type other than InSide is recorded as outside.
+            if (oDualSurfDataCond.ReserveLenTypeCond.ReserveLenType == ContAnaCond.SingleItem.ReserveLenType.ReserveLenTypeCond.E_ReserveLenType.InSide)
             {
                 mtIsInside = true;
             }

@@ -41,7 +41,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
 
                 if (Repeat)
                 {
-                    if (CursorVerticalHorizontal == E_StandardCursorAngle.Vertical)
+                    if (CursorVerticalHorizontal == E_CursorVerticalHorizontal.Vertical)
                         return E_CursorType.VerticalRepeat;
                     else
                         return E_CursorType.HorizontalRepeat;

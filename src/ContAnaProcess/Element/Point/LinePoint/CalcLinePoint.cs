@@ -241,10 +241,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.LinePoint
 
                 Line2d line = null;
 
-                // XAxis builds a vertical line at X = XValue, pointing along Z. Any other type
+                // X builds a vertical line at X = XValue, pointing along Z. Any other type
                 // builds a horizontal line at Z = ZValue, pointing along X. For example, with
-                // XAxis and XValue 5 the result is where the chosen line crosses X = 5.
-                if (this.LinePointCoordinateCond.PointCoordinateCond.Type == CoordinateType.XAxis)
+                // X and XValue 5 the result is where the chosen line crosses X = 5.
+                if (this.LinePointCoordinateCond.PointCoordinateCond.Type == PointCoordinateCond.E_CoordinateType.X)
                 {
                     line = new Line2d(new Point2d(this.LinePointCoordinateCond.XValue, 0), SerializableVector2d.Vector2dZAxis());
                 }
