@@ -141,9 +141,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		/// <param name="oResultCalcData">結果出力選択が「従属結果素子」であった場合</param>
 		public void Add(IResultCalcData oResultCalcData)
 		{
-			// Only results whose output type is SelectResult are accepted. Any other result is
+			// Only results whose output type is RectPolar are accepted. Any other result is
 			// ignored without an error.
-			if (oResultCalcData.ResultOutputType == E_ResultOutputType.SelectResult)
+			if (oResultCalcData.ResultOutputType == E_CalcResultAreaOutputType.RectPolar)
 			{
 				this.ResultGroupList.Add(oResultCalcData);
 			}
@@ -151,7 +151,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		/// <summary>結果グループから結果を削除する</summary>
 		public void Remove(IResultCalcData oResultCalcData)
 		{
-			if (oResultCalcData.ResultOutputType == E_ResultOutputType.SelectResult)
+			if (oResultCalcData.ResultOutputType == E_CalcResultAreaOutputType.RectPolar)
 			{
                 SearchRemove(oResultCalcData, ResultGroupList);
 		    }

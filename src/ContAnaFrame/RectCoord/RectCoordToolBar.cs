@@ -49,10 +49,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord
             moFrameContAna = oFrameContAna;
             moFrameContAnaToolBar = moFrameContAna.FrameContAnaToolBar;
 
-            // DataMode edits the RectCoordController's grid condition; any other mode edits the
+            // RectCoord edits the RectCoordController's grid condition; any other mode edits the
             // SubstantialDrawController's. The choice is made only here, and every handler works
             // on the reference stored now.
-            if (moFrameContAna.DisplayMode == MotDrawMode.DataMode)
+            if (moFrameContAna.DisplayMode == E_ContAnaCoordinateMode.RectCoord)
             {
                 moController = moFrameContAna.FrameDisplayManager.RectCoordController.RectGridCond;
             }
