@@ -175,9 +175,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope
         {
             get
             {
-                if (ContAnaConstant.COORDINATE_MODE_CONVERT == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
-                    // In convert mode the stored point is mapped into the converted system of the
+                    // In RectCoord mode the stored point is mapped into the converted system of the
                     // current form. Any other mode returns it unchanged, so drawing and hit
                     // testing follow the active mode.
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawStartPoint);
@@ -189,7 +189,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope
             }
             set
             {
-                if (ContAnaConstant.COORDINATE_MODE_CONVERT == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     // Converts back to actual size before storing, so the serialized point does
                     // not depend on the coordinate mode in use when it was set.
@@ -236,7 +236,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope
         {
             get
             {
-                if (ContAnaConstant.COORDINATE_MODE_CONVERT == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawStopPoint);
                 }
@@ -247,7 +247,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope
             }
             set
             {
-                if (ContAnaConstant.COORDINATE_MODE_CONVERT == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     Coord1DrawStopPoint = PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
                 }
