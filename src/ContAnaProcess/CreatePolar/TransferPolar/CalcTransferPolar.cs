@@ -5,17 +5,13 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Smoothing;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
-using Brasanor.Selrazo.Calc2d.Polar;
-using Brasanor.Selrazo.Tims.Calc.RectPolar;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcProcess.LSFilter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AngleRange;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaConst;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferRect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Elements;
@@ -24,6 +20,7 @@ using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Resource;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using LambdaSFilterType = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar
 {

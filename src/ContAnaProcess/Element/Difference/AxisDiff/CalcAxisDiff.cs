@@ -6,21 +6,14 @@ using System.Drawing;
 using Attr = Brasanor.Selrazo.Attributes.StandardSerializableAttribute;
 using XmlElement = System.Xml.Serialization.XmlElementAttribute;
 using XmlIgnore = System.Xml.Serialization.XmlIgnoreAttribute;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaAxis;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CalcInfo;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CalcPointResult;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Develop;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI.TwoElement;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.CalcPointResult;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.DimensionLineResult.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.GroupParameter.XYRDifference;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
@@ -28,6 +21,7 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.Point;
+using MidPoint = Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Difference.AxisDiff
 {
