@@ -147,6 +147,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
         {
             get { return moIcon; }
         }
+        /// <summary>
+        /// プロセスの作用対象データ名を返す（親データの名前）
+        /// </summary>
+        public override string TargetDataName
+        {
+            get { return ParentDataList[0].DisplayNameForError; }
+        }
         #endregion
 
 

@@ -133,6 +133,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         }
 
         /// <summary>
+        /// システム単位での小数点以下桁数
+        /// </summary>
+        [XmlIgnore]
+        public int Digit
+        {
+            get { return UnitManager.UnitChange(ValueType).CalcDigit(CheckActual.Digit); }
+        }
+
+        /// <summary>
         /// 実績文字列取得
         /// </summary>
         public string ActualToSystemString

@@ -130,6 +130,20 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
         }
 
         /// <summary>
+        /// システム単位での小数点以下桁数（ToSystemString が出す桁数）
+        /// </summary>
+        [XmlIgnore]
+        public int Digit
+        {
+            get
+            {
+                string sValue = ToSystemString(ValueType, 0.0);
+                int iSeparator = sValue.IndexOfAny(new[] { '.', ',' });
+                return (iSeparator < 0) ? 0 : sValue.Length - iSeparator - 1;
+            }
+        }
+
+        /// <summary>
         /// 照合種別
         /// </summary>
         public E_CollationType CollationType
