@@ -22,6 +22,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.SystemController;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using NominalFormData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl
 {

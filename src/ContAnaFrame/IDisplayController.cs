@@ -10,6 +10,7 @@ using Brasanor.Selrazo.Tims.Drawing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Security.Permissions;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 {

@@ -8,6 +8,7 @@ using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp;
+using MenuToolBar = Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame

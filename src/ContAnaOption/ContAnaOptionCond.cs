@@ -80,7 +80,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption
         /// コントロール値の設定
         /// </summary>
         /// <param name="list"></param>
-        public void CondTreeNode(CondTreeNodeList list, FrmContAnaOption oFrm)
+        internal void CondTreeNode(CondTreeNodeList list, FrmContAnaOption oFrm)
         {
             // 照合許容値
             ToleranceCond.CondTreeNode(list, oFrm);

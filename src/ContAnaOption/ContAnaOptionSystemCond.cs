@@ -69,7 +69,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption
         /// <summary>ツリーノードビューの組み立て</summary>
         /// <param name="list">ツリーノードリスト</param>
         /// <param name="oFrm">オプション画面</param>
-        public void CondTreeNode( CondTreeNodeList list, FrmContAnaOption oFrm )
+        internal void CondTreeNode( CondTreeNodeList list, FrmContAnaOption oFrm )
         {
             // Only the lead-angle projection settings add nodes to the option tree; the file names
             // and the table index do not.

@@ -228,8 +228,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
         /// <param name="eLayer"></param>
         public override void SelectDraw(IResultDrawControl obj, E_TargetLayer eLayer)
         {
-            Draw(obj, eLayer, CalcPointInputTypeResult.SelectNoneColor, 
-                            CalcPointInputTypeResult.SelectMark);
+            Draw(obj, eLayer, SelectNoneColor, 
+                            SelectMark);
         }
         
         /// <summary>
@@ -241,8 +241,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
         {
             // The active mark is drawn by index, so it follows PointIndex even when the stored
             // draw points are stale.
-            obj.DrawCollationCalcPoint(eLayer, this.PointIndex, CalcPointInputTypeResult.SelectMark, 
-                                                                CalcPointInputTypeResult.SelectColor);
+            obj.DrawCollationCalcPoint(eLayer, this.PointIndex, SelectMark, 
+                                                                SelectColor);
         }	
 
 		/// <summary>

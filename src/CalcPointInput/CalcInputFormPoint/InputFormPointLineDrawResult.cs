@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
+using CheckValue = Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
 {

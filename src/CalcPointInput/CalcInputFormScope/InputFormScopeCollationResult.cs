@@ -273,8 +273,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
         /// <param name="eLayer"></param>
         public override void SelectDraw(IResultDrawControl obj, E_TargetLayer eLayer)
         {
-            Draw(obj, eLayer, CalcPointInputTypeResult.SelectNoneColor, CalcPointInputTypeResult.SelectNoneColor,
-                            CalcPointInputTypeResult.SelectMark, CalcPointInputTypeResult.SelectMark);            
+            Draw(obj, eLayer, SelectNoneColor, SelectNoneColor,
+                            SelectMark, SelectMark);            
         }
         
         /// <summary>
@@ -287,9 +287,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
             // Only the end point gets the selected colour, because moving a range shifts only the
             // end point.
             obj.DrawCollationCalcPoint(eLayer, this.StartPointIndex, 
-                                CalcPointInputTypeResult.SelectMark, CalcPointInputTypeResult.SelectNoneColor);
+                                SelectMark, SelectNoneColor);
             obj.DrawCollationCalcPoint(eLayer, this.EndPointIndex,
-                                CalcPointInputTypeResult.SelectMark, CalcPointInputTypeResult.SelectColor);
+                                SelectMark, SelectColor);
         }
 
 		/// <summary>

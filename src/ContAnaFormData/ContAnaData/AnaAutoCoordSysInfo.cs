@@ -140,7 +140,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
         /// <summary>シリアライズ処理の前に行うべき処理を行う</summary>
         /// <param name="oContAnaManager">エンジン</param>
-        public void SerializePreProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializePreProcess(ContAnaManager oContAnaManager)
         {
             // The calculation element itself is never serialized, so it is stored as an index into
             // the engine's result list. With no element, an empty string marks "none".
@@ -157,7 +157,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
         /// <summary>シリアライズ処理の後に行うべき処理を行う</summary>
         /// <param name="oContAnaManager">エンジン</param>
-        public void SerializeAfterProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializeAfterProcess(ContAnaManager oContAnaManager)
         {
             // Run after the engine's result list has been restored, because the stored index is
             // resolved against that list. With a null or empty index the element field is left

@@ -13,7 +13,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
         /// <summary>エンジン</summary>
         [System.NonSerialized]
-        private ContAnaProcess.ContAnaManager moContAnaManager;
+        private ContAnaManager moContAnaManager;
 
         /// <summary>カーソル原点データを保持する</summary>
         [System.NonSerialized]
@@ -27,7 +27,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		}
 
         /// <summary>コンストラクタ引数付き</summary>
-        public CursorOriginPointManager(ContAnaProcess.ContAnaManager oContAnaManager)
+        public CursorOriginPointManager(ContAnaManager oContAnaManager)
         {
             moContAnaManager = oContAnaManager;
         }
@@ -36,7 +36,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
         /// <summary>エンジンクラス</summary>
         [System.Xml.Serialization.XmlIgnore]
-        public ContAnaProcess.ContAnaManager ContAnaManager
+        public ContAnaManager ContAnaManager
         {
             get { return moContAnaManager; }
         }

@@ -21,7 +21,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
 	    /// <summary>エンジン</summary>
         [NonSerialized]
-        private ContAnaProcess.ContAnaManager moContAnaManager;
+        private ContAnaManager moContAnaManager;
 
         /// <summary>結果グループ素子インデックスのリスト</summary>
         private SerializableCollection<ResultGroupListInfo> moSerializeOnlyResultElementGroupElementIndexList = new SerializableCollection<ResultGroupListInfo>();
@@ -44,7 +44,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
 	    /// <summary>エンジンクラス</summary>
 	    [System.Xml.Serialization.XmlIgnore]
-        public ContAnaProcess.ContAnaManager ContAnaManager
+        public ContAnaManager ContAnaManager
 	    {
             get { return moContAnaManager; }
 	    }
@@ -92,7 +92,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		#region publicメソッドリスト
 
         /// <summary>コンストラクタstring</summary>
-        public ResultGroupManager(ContAnaProcess.ContAnaManager oContAnaManager)
+        public ResultGroupManager(ContAnaManager oContAnaManager)
         {
             this.moContAnaManager = oContAnaManager;
 		}
@@ -227,7 +227,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 	    #region シリアライズ系メソッド
 
         /// <summary>シリアライズ前の処理を行う</summary>
-        public void SerializePreProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializePreProcess(ContAnaManager oContAnaManager)
         {
             // First pass: collect the group elements so that the second pass can refer to them by
             // position in this list.
@@ -277,7 +277,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         }
 
         /// <summary>シリアライズ後の処理を行う</summary>
-        public void SerializeAfterProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializeAfterProcess(ContAnaManager oContAnaManager)
         {
             // The engine reference is restored first, because the index lookups below use its
             // result list.

@@ -147,6 +147,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
         {
             get { return moIcon; }
         }
+
+        /// <summary>
+        /// プロセスの作用対象データ名を返す
+        /// </summary>
+        public override string TargetDataName
+        {
+            get { return ParentDataList[0].DisplayNameForError; }
+        }
         #endregion
 
 

@@ -13,6 +13,7 @@ using Brasanor.Selrazo.Tims.SysCond.Path;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.SystemController;
+using Brasanor.Selrazo.Tims.Document.File.Zip;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+using StatusBar = Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FormDataOverview
 {

@@ -26,7 +26,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaPage.RectCoord
         /// コンストラクタ
         /// </summary>
         public RectProcessList()
-            : base(global::Brasanor.Selrazo.Tims.ContAna.E_FunctionProcessType.Point)
+            : base(global::Brasanor.Selrazo.Tims.ContAna.ContAnaPage.E_FunctionProcessType.Point)
         {
             //オリジナル
             ProcessPage oPage = new CustomProcessList();

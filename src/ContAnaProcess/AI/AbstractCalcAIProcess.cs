@@ -33,6 +33,7 @@ using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI
 {

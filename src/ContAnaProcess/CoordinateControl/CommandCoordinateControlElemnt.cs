@@ -50,7 +50,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl
         /// </summary>
         protected override void ExecuteProcess()
         {
-            this.moTimsLog.Debug("ExecuteProcess");
+            moTimsLog.Debug("ExecuteProcess");
 
             // 現在の表示基準位置を保管
             this.moCurrentViewBasePoint = this.FrameContAna.ActiveController.DrawManager.CurrentViewBasePoint;
@@ -92,7 +92,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl
         /// </summary>
         protected override void UndoProcess()
         {
-            this.moTimsLog.Debug("UndoProcess");
+            moTimsLog.Debug("UndoProcess");
 
             // 座標系を戻す
             this.UpdateCoordinateInfo(((CoordinateControlElemnt)this.BaseContAnaProcess).FormCoordinateInfo);
@@ -132,7 +132,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl
         /// <param name="tCalcCondChange"></param>
         public override void UpdateProcess(bool tCalcCondChange)
         {
-            this.moTimsLog.Debug("UpdateProcess");
+            moTimsLog.Debug("UpdateProcess");
             // 座標系情報を更新
             this.UpdateCoordinateInfo(((CoordinateControlElemnt)this.BaseContAnaProcess).ResultFormCoordinateInfo);
         }

@@ -15,6 +15,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Calc2d;
+using Calc = Brasanor.Selrazo.Calc2d.Calc;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile

@@ -26,6 +26,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CollationDir;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementDisplay;
+using CalcInputFormAllSelect = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using CalcInputFormScope = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFileCollation
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer
 {
     /// <summary>

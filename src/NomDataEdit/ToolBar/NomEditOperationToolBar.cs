@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using Brasanor.Selrazo.Tims.Log;
+using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
 
 namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.ToolBar
 {

@@ -1,3 +1,5 @@
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.GridStandard;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.PolarGrid
 {
     partial class CtlPolarGridCond

@@ -3,6 +3,7 @@ using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using CheckValue = Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationPolar
 {

@@ -1,6 +1,7 @@
 using System;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using CheckValue = Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LabelName
 {

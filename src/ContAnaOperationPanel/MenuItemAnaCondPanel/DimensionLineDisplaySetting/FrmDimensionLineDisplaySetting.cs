@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SlideTreeView;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
+using CondForm = Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.DimensionLineDisplaySetting
 {

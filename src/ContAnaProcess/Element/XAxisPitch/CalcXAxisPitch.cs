@@ -209,7 +209,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
         /// プロセスを生成する
         /// </summary>
         /// <returns>輪郭測定プロセス</returns>
-        public override Element.BaseContAnaProcess CreateContAnaProcess()
+        public override BaseContAnaProcess CreateContAnaProcess()
         {
             CalcXAxisPitch CalcXAxisPitch = new CalcXAxisPitch();
             // The constructor already added the four base parameters, so the list is cleared
@@ -829,7 +829,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
         {
             // During recalculation the base length from the last run is kept, so lines stay where
             // they were placed.
-            if (!Tims.ContAna.ContAnaManager.IsRecalculation)
+            if (!this.ContAnaManager.IsRecalculation)
             {
                 this.BaseLengthExecute = this.BaseLength;
             }

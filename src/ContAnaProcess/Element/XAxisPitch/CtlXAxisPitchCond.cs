@@ -9,6 +9,7 @@ using Brasanor.Selrazo.Tims.SysCond;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
 {
+	using Point = System.Drawing.Point;
 	/// <summary>
 	/// サンプル数・サンプルピッチパラメータ画面
 	/// </summary>

@@ -1,3 +1,4 @@
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CursorBand;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialComposition
 {
     partial class CtlFormPartialCompositionCondview

@@ -26,6 +26,7 @@ using Brasanor.Selrazo.Calc2d.Calc.Point;
 using Brasanor.Selrazo.Calc2d.Calc.Line;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Tims.Drawing;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.LineCalc
 {

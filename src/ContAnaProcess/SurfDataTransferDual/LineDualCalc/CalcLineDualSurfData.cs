@@ -291,7 +291,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual.Line
 			// before the first calculation.
 			if ((moPreviewStartPoint != null) && (moPreviewEndPoint != null))
 			{
-				oResultDrawControl.DrawFigureLine(eLayer, moPreviewStartPoint, moPreviewEndPoint, Color.Red, 1f, System.Drawing.Drawing2D.DashStyle.Dash);
+				oResultDrawControl.DrawFigureLine(eLayer, moPreviewStartPoint, moPreviewEndPoint, Color.Red, 1f, System.Drawing.Drawing2D.DashStyle.Dash, Brasanor.Selrazo.Tims.Drawing.ArrowCup.ArrowCup_None);
 			}
 		}
 

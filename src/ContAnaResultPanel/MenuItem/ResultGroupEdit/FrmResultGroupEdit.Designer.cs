@@ -43,7 +43,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ResultGroupE
             this.clkMoveToGroup = new global::C1.Win.C1Command.C1CommandLink();
             this.ctlInputStringGroup = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputStringLabel();
             this.btnReset = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangButton();
-            this.trvCalcArea = new global::Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ResultGroupEdit.CalcResTreeView();
+            this.trvCalcArea = new global::Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.CalcResTreeView();
             ((System.ComponentModel.ISupportInitialize)(this.chdResultGroupEdit)).BeginInit();
             this.SuspendLayout();
             // 

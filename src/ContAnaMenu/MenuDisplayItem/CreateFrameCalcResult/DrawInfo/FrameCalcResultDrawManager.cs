@@ -11,6 +11,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using CondDraw = Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.CondDraw;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult.DrawInfo
 {

@@ -20,6 +20,7 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 using AreaCalc = Brasanor.Selrazo.Calc2d.Calc.Area.Area;
 using DistanceDC = Brasanor.Selrazo.Calc2d.Calc.Distance.DistanceDC;
+using DisplayArray = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataArea
 {

@@ -18,6 +18,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 using AreaCalc = Brasanor.Selrazo.Calc2d.Calc.Area.Area;
+using DisplayArray = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.LineDataArea
 {

@@ -126,7 +126,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.ContactCir
         /// インスタンス生成
         /// </summary>
         /// <returns></returns>
-        public override Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.BaseContAnaProcess CreateContAnaProcess()
+        public override Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.BaseContAnaProcess CreateContAnaProcess()
         {
             return new CalcContactCircle();
         }

@@ -14,6 +14,7 @@ using Calc2d = Brasanor.Selrazo.Calc2d;
 using TimsExceptions = Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using VerInfo = Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.Document.Elements;
+using ElementLabelName = Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.ContactLine
 {

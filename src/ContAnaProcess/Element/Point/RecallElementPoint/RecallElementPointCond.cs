@@ -7,6 +7,7 @@ using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using XAxis = Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.RecallElementPoint
 {

@@ -26,7 +26,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Editor.
         {
             // The table is always taken from a fresh default condition, not from
             // oToleranceGradeCond, so each call replaces it with a new default ISO 2768 table.
-            this.moToleranceTable = Data.ContAnaOptionCond.NewDefault().ToleranceCond.Iso2768ToleranceTables;
+            this.moToleranceTable = ContAnaOptionCond.NewDefault().ToleranceCond.Iso2768ToleranceTables;
 
             this.moToleranceGradeCond = oToleranceGradeCond;
             this.cboCollationToleranceGrade.InitData(this.moToleranceGradeCond.CheckEnumToleranceGrade);

@@ -9,6 +9,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew.BSConstCircle
 {
+    using Point = System.Drawing.Point;
     /// <summary>
     /// 円弧半径条件表示
     /// </summary>

@@ -6,8 +6,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Velvovex.Document.SmartToolBar;
-namespace Brasanor.Selrazo.Velvovex.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay
+using Brasanor.Selrazo.Tims.Document.SmartToolBar;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay
 {
     public class AllAreaDisplayToolBar : SmartToolBarControl, IDisplayControllerToolBar, IMLangComponent
 	{

@@ -1,5 +1,7 @@
 using Brasanor.Selrazo.Velvovex.Document;
-using Brasanor.Selrazo.Velvovex.Document.SmartToolBar;
+using Brasanor.Selrazo.Tims.Document.SmartToolBar;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using C1.Win.C1Command;
 using System;
 using System.Reflection;
@@ -7,8 +9,8 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Velvovex.ContAna.ContAnaCond.CompositeItem.ParameterStyle;
-namespace Brasanor.Selrazo.Velvovex.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterStyle;
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle
 {
     public class ParameterStyleToolBar : SmartToolBarControl, IDisplayControllerToolBar, IMLangComponent
 	{
@@ -48,7 +50,7 @@ namespace Brasanor.Selrazo.Velvovex.ContAna.ContAnaFrame.SmartToolBar.ParameterS
                 paramStyleSettingForm.ResKey = "Res_FontSettings";
                 // The dialog edits a clone, so the live style is untouched until the command
                 // applies it. A cancelled dialog simply drops the clone.
-                Brasanor.Selrazo.Velvovex.ContAna.ContAnaMenu.Common.CondDraw.CondReferenceInfoStyle cond = moFrameContAna.CondDrawContAna.CondReferenceInfoStyle.Clone();
+                Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.CondDraw.CondReferenceInfoStyle cond = moFrameContAna.CondDrawContAna.CondReferenceInfoStyle.Clone();
 
                 // Reference data is added before analysis data, which fixes their order in the
                 // dialog.
