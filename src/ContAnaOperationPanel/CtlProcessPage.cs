@@ -1,6 +1,7 @@
 using C1.Win.C1Command;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputNone;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaPage;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Document.Elements;

@@ -264,7 +264,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaMa
 							oCommandArray.Add(oFrameSizeChange);
 
 							// 극좌표에 대한 정보가 있다면 편심 가능한 모드로 설정
-							if (ContAnaManager.HasPolarCoordInfo(oFrameCont.ContAnaManager.ParentData()))
+							if (ContAnaManager.HasPolarCoordInfo(oFrameCont.ContAnaManager.ParentData(0)))
 							{
 								CommandChangePolarCoordDisplayMode oCommandChangePolarCoordDisplayMode = new CommandChangePolarCoordDisplayMode(oFrameCont);
 								oCommandChangePolarCoordDisplayMode.Execute();

@@ -1,5 +1,6 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Command;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Log;
