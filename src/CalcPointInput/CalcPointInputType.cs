@@ -136,7 +136,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput
             // the press falls through to the derived class.
             if (moLastRectScopeResult != null)
             {
-                var eLastResultElementModifyName = moLastRectScopeResult.GetPositionLocation(oDisplayController, oClickPoint);
+                var eLastResultElementModifyName = moLastRectScopeResult.GetPositionLocation((IElementSelectionControl)oDisplayController, oClickPoint);
                 E_BasePointLocation eBasePointLocation;
                 // Only the eight frame handles start a resize; any other hit returns with the flag
                 // still false, so the press is treated as a normal pick.
@@ -196,7 +196,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput
             {
                 if (moLastRectScopeResult != null)
                 {
-                    var eLastResultElementModifyName = moLastRectScopeResult.GetPositionLocation(oDisplayController, oClickPoint);
+                    var eLastResultElementModifyName = moLastRectScopeResult.GetPositionLocation((IElementSelectionControl)oDisplayController, oClickPoint);
 
                     switch (eLastResultElementModifyName)
                     {

@@ -258,7 +258,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
             }
 
             this.moActiveElements =
-                this.ContAnaManager.CalcResultElementRecall(oDisplayController, oClickPoint, this.FrameContAna.DisplayMode, true);
+                this.ContAnaManager.CalcResultElementRecall((IElementSelectionControl)oDisplayController, oClickPoint, this.FrameContAna.DisplayMode, true);
             if (this.moActiveElements == null)
             {
                 return;
@@ -318,7 +318,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
             {
                 // Candidates follow the cursor and are redrawn on every move, unless the move was
                 // over a resize handle.
-                this.moActiveElements = ContAnaManager.CalcResultElementRecall(oDisplayController, oClickPoint, FrameContAna.DisplayMode, true);
+                this.moActiveElements = ContAnaManager.CalcResultElementRecall((IElementSelectionControl)oDisplayController, oClickPoint, FrameContAna.DisplayMode, true);
                 OnCalcPointDraw();
             }
         }

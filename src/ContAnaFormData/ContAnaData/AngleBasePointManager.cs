@@ -112,7 +112,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
             // for the active process before returning the frame to normal operation.
             ContAnaSystemCond.GetInstance.OperationCond.AngleCalcPointInputTypeLastValue(oFrameContAna.ContAnaManager.ActiveProcess);
             ContAnaSystemCond.GetInstance.OperationCond.InputType = ContAnaSystemCond.GetInstance.OperationCond.AngleCalcPointInputType;
-            ContAnaSystemCond.GetInstance.OperationCond.SetFirstInputType(oFrameContAna.ContAnaManager.ActiveProcess);
+            ContAnaSystemCond.GetInstance.OperationCond.SetFirstInputType((BaseContAnaProcess)oFrameContAna.ContAnaManager.ActiveProcess);
             oFrameContAna.OperationStateChangeNormal();
             oFrameContAna.ContAnaManager.OnNextPointInput();
             // The document is marked changed only when no manual process is running.

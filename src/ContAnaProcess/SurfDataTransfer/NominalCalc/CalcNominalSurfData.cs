@@ -347,9 +347,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalC
                 // accessor assumes the buffer holds two entries.
                 if (this.CalcPointBuffer[0].FormNumber == 0)
                 {
-                    return this.CalcPointBuffer[1];
+                    return (IFormScopeAllResult)this.CalcPointBuffer[1];
                 }
-                return this.CalcPointBuffer[0];
+                return (IFormScopeAllResult)this.CalcPointBuffer[0];
             }
         }
 
@@ -393,9 +393,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalC
             {
                 if (this.CalcPointBuffer[0].FormNumber == 0)
                 {
-                    return this.CalcPointBuffer[0];
+                    return (IFormScopeAllResult)this.CalcPointBuffer[0];
                 }
-                return this.CalcPointBuffer[1];
+                return (IFormScopeAllResult)this.CalcPointBuffer[1];
             }
         }
 
