@@ -1332,8 +1332,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
                 }
 
                 //元データ取得
-                SerializablePoint2d tOrigin = SerializablePoint2d.OriginPoint();
-                SerializableVector2d tVector = SerializableVector2d.Vector2dXAxis();
+                Point2d tOrigin = SerializablePoint2d.OriginPoint();
+                Vector2d tVector = SerializableVector2d.Vector2dXAxis();
                 return new Coord2dInfo(tOrigin, tVector);
             }
         }
