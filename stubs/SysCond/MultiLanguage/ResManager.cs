@@ -3,5 +3,12 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage
 {
     public partial class ResManager
     {
+        /// <summary>
+        /// Text of a resource key: the key itself (no text dictionary in the stand-in).
+        /// </summary>
+        public static string GetString(string sKey)
+        {
+            return sKey;
+        }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
-    public partial class ListControlItemCollection
+    /// <summary>
+    /// Items of a list control.
+    /// </summary>
+    public partial class ListControlItemCollection : System.Collections.ObjectModel.Collection<IListControlItem>
     {
     }
 }

@@ -1,7 +1,16 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
-    public partial class MLangButton : System.Windows.Forms.Button
+    /// <summary>
+    /// A button whose text is the text of its resource key.
+    /// </summary>
+    public partial class MLangButton : System.Windows.Forms.Button, IMLangComponent
     {
+        private string msResKey;
+        /// <summary>Resource key of the text.</summary>
+        public string ResKey { get { return this.msResKey; } set { this.msResKey = value; this.LoadResource(); } }
+        /// <summary>Shows the text of the resource key.</summary>
+        public void LoadResource() { MLangText.Load(this, this.msResKey); }
+        protected override void OnCreateControl() { base.OnCreateControl(); this.LoadResource(); }
     }
 }

@@ -1,7 +1,10 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
-    public partial class MLangNormalButton : System.Windows.Forms.UserControl
+    /// <summary>
+    /// A button of the maker's control set.
+    /// </summary>
+    public partial class MLangNormalButton : System.Windows.Forms.Button
     {
     }
 }

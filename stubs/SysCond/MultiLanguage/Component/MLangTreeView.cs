@@ -1,6 +1,9 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
+    /// <summary>
+    /// A tree view of the maker's control set.
+    /// </summary>
     public partial class MLangTreeView : System.Windows.Forms.TreeView
     {
     }
