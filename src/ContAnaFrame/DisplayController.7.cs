@@ -23,10 +23,11 @@ using Brasanor.Selrazo.Tims.Document.Events;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Drawing.Scale;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using HandTool = Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.HandTool;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame {
     public abstract partial class DisplayController : DisposableType, IEventCancellation, IDisplayController, IResultDrawControl, IElementSelectionControl {

@@ -9,10 +9,8 @@ using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.SerializationTools;
-using Brasanor.Selrazo.CalcSurf.Calc.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Tims.Connection.Collation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData.CalcPointBitArraySorts;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using PointArray_PointArray = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData.PointArray_PointArray;
@@ -38,7 +36,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
         {
             get 
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawStartPoint);
                 }
@@ -49,7 +47,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
             }
             set 
             { 
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     Coord1DrawStartPoint = PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
                 }
@@ -73,7 +71,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
         {
             get
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawEndPoint);
                 }
@@ -84,7 +82,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect
             }
             set
             {
-                if (E_CoordinateMode.Machine == BaseContAnaProcess.CoordinateMode)
+                if (E_ContAnaCoordinateMode.RectCoord == BaseContAnaProcess.CoordinateMode)
                 {
                     Coord1DrawEndPoint = PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
                 }
