@@ -16,7 +16,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     /// <summary>
     /// Base of the form data: keeps the parent/child links, the condition and the names, and runs the recalculation down the children
     /// </summary>
-    public abstract class AbstractFormData : IFormData
+    public abstract class AbstractFormData : IFormData, IAnalysisResultData
     {
         #region ----- Variable -----
         /// <summary>Parent data</summary>
@@ -155,6 +155,12 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public void MakeParentDataLink()
         {
             MakeParentDataLink(DocumentManager.ActiveDocument.Document);
+        }
+
+        /// <summary>Index of this data in a document</summary>
+        public int GetDataIndex(Document oDocument)
+        {
+            return oDocument.FormDataIndex(this);
         }
 
         /// <summary>Whether the data is a parent of this, at any depth</summary>

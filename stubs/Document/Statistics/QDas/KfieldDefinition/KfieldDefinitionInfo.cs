@@ -1,7 +1,66 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+using System.Collections.Generic;
+
 namespace Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition
 {
-    public partial class KfieldDefinitionInfo
+    /// <summary>
+    /// Q-DAS K-field definitions by key
+    /// </summary>
+    public class KfieldDefinitionInfo
     {
+        /// <summary>K-field items by key</summary>
+        public Dictionary<string, KfieldItem> GetKfieldItem { get; } = new Dictionary<string, KfieldItem>();
+    }
+
+    /// <summary>
+    /// Definition of one K-field
+    /// </summary>
+    public class KfieldItem
+    {
+        /// <summary>Description</summary>
+        public string FieldDescription { get; set; } = "";
+        /// <summary>Type text</summary>
+        public string Typ { get; set; } = "";
+        /// <summary>Most characters</summary>
+        public int Length { get; set; }
+        /// <summary>Whether deleted</summary>
+        public bool IsDelete { get; set; }
+        /// <summary>Setting state by measurement type</summary>
+        public Dictionary<MeasurementType, EnableOrDisable> IsSelectQDasSetting { get; } = new Dictionary<MeasurementType, EnableOrDisable>();
+        /// <summary>Values to choose from</summary>
+        public KfieldSelectValue SelectValue { get; } = new KfieldSelectValue();
+    }
+
+    /// <summary>
+    /// Values to choose from for a K-field
+    /// </summary>
+    public class KfieldSelectValue
+    {
+        /// <summary>Texts shown</summary>
+        public List<string> SelectionValueDisplay { get; } = new List<string>();
+    }
+
+    /// <summary>
+    /// Setting state of a K-field
+    /// </summary>
+    public enum EnableOrDisable
+    {
+        /// <summary>Editable</summary>
+        Enable,
+        /// <summary>Shown read only</summary>
+        SelectReadOnly,
+        /// <summary>Hidden</summary>
+        Invisible
+    }
+
+    /// <summary>
+    /// Holder of the K-field definitions
+    /// </summary>
+    public class KfieldDefinitionManager
+    {
+        /// <summary>Instance</summary>
+        public static KfieldDefinitionManager GetInstance { get; } = new KfieldDefinitionManager();
+        /// <summary>Definitions</summary>
+        public KfieldDefinitionInfo KfieldDefine { get; set; } = new KfieldDefinitionInfo();
     }
 }
