@@ -8,17 +8,11 @@ using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.CalcSurf.GeometryData;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.WorkThickness;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.DepthSearch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DisplaySetRevival;
-using Brasanor.Selrazo.Tims.CollectList;
 using Brasanor.Selrazo.Tims.Log;
-using Brasanor.Selrazo.Tims.SVIDCollect;
 using Brasanor.Selrazo.Tims.SerializationTools;
-using Brasanor.Selrazo.DisposeTool;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.Events;
 using Brasanor.Selrazo.Tims.Document.SmartToolBar;
@@ -28,6 +22,8 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
 using Brasanor.Selrazo.Tims.Drawing;
+using CalcInputAngleCursor = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor;
+using CollationDraw = Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput
@@ -754,7 +750,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput
                 case E_ContAnaCoordinateMode.Collation:
                     CollationDraw.CollationDrawController oCollationDrawController;
                     // コレーションの現在の表示極性の切り替えを行う
-					if ( oRecalcDisplaySetRevivalCond.CollationMode == E_CollationMode.SubstantialLength )
+					if ( oRecalcDisplaySetRevivalCond.CollationMode == E_CollationMode.SubstantialDraw )
                     {
 						oCollationDrawController = moFrameContAna.FrameDisplayManager.SubstantialDrawController;
                     }

@@ -5,7 +5,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Log;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall
@@ -243,12 +243,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall
                 return false;
             }
 
-            if (obj.Status == E_ProcessCondition.NonCalc || obj.Status == E_ProcessCondition.CalcError)
+            if (obj.Status == E_ProcessCondition.None || obj.Status == E_ProcessCondition.CalcError)
             {
                 return false;
             }
 
-            if (obj.ElementRecallType == E_ElementRecallType.NONE)
+            if (obj.ElementRecallType == E_ElementRecallType.None)
             {
                 return false;
             }

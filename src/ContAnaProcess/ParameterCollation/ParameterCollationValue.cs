@@ -21,10 +21,8 @@ using Brasanor.Selrazo.Tims.Document.Statistics;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.QDasOutputSetting;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDAsOutputSetting;
 
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Tolerance;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
 
@@ -322,10 +320,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
                 // line-element draw object, for both get and set.
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         return moSubstantialDimensionLineDraw;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         return moLineDimensionLineDraw;
                 }
@@ -334,11 +332,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
             {
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         moSubstantialDimensionLineDraw = value;
                         break;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         moLineDimensionLineDraw = value;
                         break;
@@ -384,10 +382,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
 
             switch (ConllationMode)
             {
-                case E_CollationMode.Substantial: //実質照合フレームの値
+                case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                     IsInitSubstantialDimensionLine = true;
                     break;
-                case E_CollationMode.LineElement: //要素照合フレームの値
+                case E_CollationMode.LineDraw: //要素照合フレームの値
                 default:
                     IsInitLineDimensionLine = true;
                     break;

@@ -3,17 +3,14 @@ using System.Drawing;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Smoothing;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
-using Brasanor.Selrazo.Calc2d.Polar;
-using Brasanor.Selrazo.Tims.Calc.RectPolar;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcProcess.LSFilter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaConst;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferRect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.Resource;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using LambdaSFilterType = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarDetail
 {

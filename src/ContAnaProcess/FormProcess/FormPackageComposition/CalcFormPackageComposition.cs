@@ -6,7 +6,6 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using System.Drawing;
 
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.IrregularFormObject;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
@@ -310,7 +309,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPackageCo
                     // Without an axis pattern there is nothing to order or orient the forms by, so
                     // execution is refused.
                     if (this.FormPackageCompositionCond.FormPackageCompositionPatternCond.PatternType
-                        == FormPackageCompositionPatternCond.E_FormPackageCompositionPatternType.None)
+                        == FormPackageCompositionPatternCond.E_FormPackageCompositionPatternType.PatternReset)
                     {
                         return false;
                     }
