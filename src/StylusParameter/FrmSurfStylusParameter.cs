@@ -5,12 +5,11 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter.StylusGeneralInfo;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter.StylusRadiusInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.DefaultMeasureSettingFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.GlobalFormData;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Calc2d.Element;
+using UnitChange = Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.ContAna.StylusParameter
 {

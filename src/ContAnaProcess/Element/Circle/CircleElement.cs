@@ -10,7 +10,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.ZAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Deviation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDataSuper;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CircleGeometric;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Dimension;
@@ -194,7 +193,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle
 			ParameterList.Add(E_ParameterType.Radius, uRadius);
 			// For any other type, the deviation-based keys are never added. They are still copied
 			// above but then discarded.
-			if (eType == E_CircleParameterType.全圓幾何元素)
+			if (eType == E_CircleParameterType.Average)
 			{
 				ParameterList.Add(E_ParameterType.Roundness, uRoundness);
 				ParameterList.Add(E_ParameterType.ProfileLine, uProfileLine);

@@ -9,11 +9,8 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Dimension;
-using Brasanor.Selrazo.Tims.Drawing.Element.Common;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.SerializationTools.Collections;
-using Brasanor.Selrazo.Tims.Drawing.Serialize.Common.Element;
-using Brasanor.Selrazo.Tims.SystemController.Common;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Calc2d.Calc.Point.CrossPoint;
 using Brasanor.Selrazo.Calc2d.Exception;
@@ -129,7 +126,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Distance
             this.DisplayCondArray.Copy(moDefault.DisplayCondArray);       // 表示条件
 
             // パラメータテーブルのデフォルト値設定
-            if (eType == E_DistanceParameterType.XY)
+            if (eType == E_DistanceParameterType.Distance)
             {
                 var value = new ValueLen();
                 value.Copy(moDefault.ParameterList[E_ParameterType.Len]);

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.Profile;
-using Brasanor.Selrazo.Calc2d.Tools;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CalcCondInformation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormCompositionPattern;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
@@ -22,6 +19,7 @@ using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using ContAnaData = Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition

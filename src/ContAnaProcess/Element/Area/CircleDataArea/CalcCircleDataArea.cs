@@ -17,10 +17,9 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
-using Brasanor.Selrazo.Calc2d.Element.Point;
-using Brasanor.Selrazo.Calc2d.Element.Vector;
 
 using AreaCalc = Brasanor.Selrazo.Calc2d.Calc.Area.Area;
+using DistanceDC = Brasanor.Selrazo.Calc2d.Calc.Distance.DistanceDC;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataArea
 {
@@ -605,7 +604,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataAr
              this.CalcPointIndex,
              this.Coord2Circle,
              this.PreviewIndex == 0,
-             eLayer == E_TargetLayer.UI ? oAreaCond.DisplayColor : oColor,
+             eLayer == E_TargetLayer.Result ? oAreaCond.DisplayColor : oColor,
              oAreaCond.Style);
         }
         #endregion
