@@ -29,9 +29,8 @@ namespace Brasanor.Selrazo.Calc2d.Element
         #endregion
 
         #region Access
-        /// <summary>Point at an index.</summary>
-        public Point2d this[int nIndex] { get { return moPoints[nIndex]; } set { moPoints[nIndex] = value; } }
-        IRPoint2d IRPointArray2d.this[int nIndex] { get { return moPoints[nIndex]; } }
+        /// <summary>Point at an index; a point that is not a Point2d is stored as a copy, null marks an unused entry.</summary>
+        public IRPoint2d this[int nIndex] { get { return moPoints[nIndex]; } set { moPoints[nIndex] = value == null ? null : value as Point2d ?? new Point2d(value); } }
         /// <summary>Number of points.</summary>
         public int Length() { return moPoints.Length; }
         /// <summary>Point at an index.</summary>
@@ -39,21 +38,21 @@ namespace Brasanor.Selrazo.Calc2d.Element
         #endregion
 
         #region Static helpers
-        /// <summary>Points from nFrom to nTo (both included) taking every nStep-th one.</summary>
-        public static IRPointArray2d FromToPoint(IRPointArray2d oPoints, int nFrom, int nTo, int nStep = 1)
+        /// <summary>Points from nFrom to nTo (both included, backwards when nFrom &gt; nTo) taking every nStep-th one.</summary>
+        public static PointArray2d FromToPoint(IRPointArray2d oPoints, int nFrom, int nTo, int nStep = 1)
         {
-            return new PointArray2d(Enumerate(oPoints, nFrom, nTo, Math.Max(1, nStep)));
+            return new PointArray2d(Enumerate(oPoints, nFrom, nTo, nStep));
         }
 
         /// <summary>Part of the points: all, the first, last or middle dPercent %, or both ends (dPercent/2 % each).</summary>
-        public static IRPointArray2d PointExtraction(IRPointArray2d oPoints, E_PointArrayGetElementType eType, double dPercent)
+        public static PointArray2d PointExtraction(IRPointArray2d oPoints, E_PointArrayGetElementType eType, double dPercent)
         {
             int[] ln = null;
             return PointExtraction(oPoints, eType, dPercent, ref ln);
         }
 
         /// <summary>As above; nScopeIndex receives the start index of each extracted part in the result.</summary>
-        public static IRPointArray2d PointExtraction(IRPointArray2d oPoints, E_PointArrayGetElementType eType, double dPercent, ref int[] nScopeIndex)
+        public static PointArray2d PointExtraction(IRPointArray2d oPoints, E_PointArrayGetElementType eType, double dPercent, ref int[] nScopeIndex)
         {
             var lo = new List<IRPoint2d>();
             foreach (int i in ExtractionIndices(oPoints.Length(), eType, dPercent, out nScopeIndex)) lo.Add(oPoints[i]);
@@ -108,10 +107,11 @@ namespace Brasanor.Selrazo.Calc2d.Element
             return Enumerate(i => oPoints[i], oPoints.Length(), nFrom, nTo, nStep);
         }
 
-        /// <summary>Items nFrom..nTo (clamped to 0..nLength-1) taking every nStep-th one.</summary>
+        /// <summary>Items nFrom..nTo (clamped to 0..nLength-1, backwards when nFrom &gt; nTo) taking every nStep-th one.</summary>
         internal static IEnumerable<T> Enumerate<T>(Func<int, T> oGet, int nLength, int nFrom, int nTo, int nStep)
         {
-            for (int i = Math.Max(0, nFrom); i <= Math.Min(nTo, nLength - 1); i += Math.Max(1, nStep)) yield return oGet(i);
+            int nDir = nFrom > nTo ? -1 : 1, nLast = Math.Max(0, Math.Min(nTo, nLength - 1));
+            for (int i = Math.Max(0, Math.Min(nFrom, nLength - 1)); nLength > 0 && (i - nLast) * nDir <= 0; i += nDir * Math.Max(1, nStep)) yield return oGet(i);
         }
         #endregion
     }

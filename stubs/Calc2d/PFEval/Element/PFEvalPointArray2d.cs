@@ -26,9 +26,8 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
         }
 
         /// <summary>Point at an index.</summary>
-        public PFEvalPoint2d this[int nIndex] { get { return moPoints[nIndex]; } set { moPoints[nIndex] = value; } }
+        public IRPFEvalPoint2d this[int nIndex] { get { return moPoints[nIndex]; } set { moPoints[nIndex] = value as PFEvalPoint2d ?? new PFEvalPoint2d(value, value.EvalDirection); } }
         IRPoint2d IRPointArray2d.this[int nIndex] { get { return moPoints[nIndex]; } }
-        IRPFEvalPoint2d IRPFEvalPointArray2d.this[int nIndex] { get { return moPoints[nIndex]; } }
         /// <summary>Number of points.</summary>
         public int Length() { return moPoints.Length; }
         /// <summary>Point at an index.</summary>

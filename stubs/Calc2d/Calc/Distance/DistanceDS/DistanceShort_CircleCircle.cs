@@ -1,7 +1,13 @@
 // Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+using System;
+using Brasanor.Selrazo.Calc2d.Element;
+
 namespace Brasanor.Selrazo.Calc2d.Calc.Distance.DistanceDS
 {
-    public partial class DistanceShort_CircleCircle
+    /// <summary>Shortest distance between two circles.</summary>
+    public static class DistanceShort_CircleCircle
     {
+        /// <summary>|centre distance - both radii|.</summary>
+        public static double Calc(IRCircle2d oCircle1, IRCircle2d oCircle2) { return Math.Abs(oCircle1.CenterPoint.Distance(oCircle2.CenterPoint) - oCircle1.Radius - oCircle2.Radius); }
     }
 }

@@ -1,7 +1,18 @@
 // Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Calc2d.Exception;
+
 namespace Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint
 {
-    public partial class MidPoint_PointLine
+    /// <summary>Midpoint of a point and a line.</summary>
+    public static class MidPoint_PointLine
     {
+        /// <summary>Point halfway between the point and its foot on the line; PointOnLine when the point lies on it.</summary>
+        public static Point2d Calc(IRPoint2d oPoint, IRLine2d oLine)
+        {
+            Point2d oFoot = Geometry2d.Foot(oPoint, oLine);
+            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(CalcPointErrorCode_MidPoint.PointOnLine);
+            return MidPoint_PointPoint.Calc(oPoint, oFoot);
+        }
     }
 }
