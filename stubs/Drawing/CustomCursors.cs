@@ -1,7 +1,0 @@
-// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.Drawing
-{
-    public partial class CustomCursors
-    {
-    }
-}
