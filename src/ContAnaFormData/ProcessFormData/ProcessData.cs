@@ -147,8 +147,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
         {
             get { return moIcon; }
         }
+
         /// <summary>
-        /// プロセスの作用対象データ名を返す（親データの名前）
+        /// プロセスの作用対象データ名を返す
         /// </summary>
         public override string TargetDataName
         {
