@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Brasanor.Selrazo.Tims.Drawing;
+using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
 
@@ -166,7 +166,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.Drawing
         /// 描画エリアのカーソルを設定する
         /// </summary>
         /// <param name="eCursorType">カーソルの種類</param>
-        public void SetCursor(CustomCursors.E_CursorType eCursorType)
+        public void SetCursor(E_CursorType eCursorType)
         {
             moViewPanel.SetCursor(eCursorType);
         }
