@@ -1,0 +1,36 @@
+namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
+{
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// 誤差帯条件コントロールクラスです
+    /// </summary>
+    public partial class CtlErrorBandCond : UserControl
+    {
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        public CtlErrorBandCond()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// 初期化処理
+        /// </summary>
+        /// <param name="obj">誤差帯条件</param>
+        public void InitData(ErrorBandCond obj)
+        {
+            this.ctlRectVerticalWidth.InitData(obj.CheckRectVerticalWidth);
+            this.ctlRectVerticalHeight.InitData(obj.CheckRectVerticalHeight);
+            this.ctlRectHorizontalWidth.InitData(obj.CheckRectHorizontalWidth);
+            this.ctlRectHorizontalHeight.InitData(obj.CheckRectHorizontalHeight);
+            this.ctlAngleRadius.InitData(obj.CheckAngleRadius);
+            this.ctlAngleTheta.InitData(obj.CheckAngleTheta);
+            this.ctlPolarVerticalWidth.InitData(obj.CheckPolarVerticalWidth);
+            this.ctlPolarVerticalHeight.InitData(obj.CheckPolarVerticalHeight);
+            this.ctlPolarHorizontalWidth.InitData(obj.CheckPolarHorizontalWidth);
+            this.ctlPolarHorizontalHeight.InitData(obj.CheckPolarHorizontalHeight);
+        }
+    }
+}
