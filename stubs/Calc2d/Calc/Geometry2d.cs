@@ -43,6 +43,14 @@ namespace Brasanor.Selrazo.Calc2d.Calc
             return new Point2d(oBase.X + t * oDir.X, oBase.Z + t * oDir.Z);
         }
 
+        /// <summary>Foot of the perpendicular from a point off the line; oOnLine is thrown for a point on it.</summary>
+        internal static Point2d FootOff(IRPoint2d oPoint, IRLine2d oLine, CalcErrorCode oOnLine)
+        {
+            Point2d oFoot = Foot(oPoint, oLine);
+            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(oOnLine);
+            return oFoot;
+        }
+
         /// <summary>Crossing of two lines; null when they are parallel.</summary>
         internal static Point2d Cross(IRLine2d oLine1, IRLine2d oLine2)
         {

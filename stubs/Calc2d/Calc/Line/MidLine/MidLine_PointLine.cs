@@ -11,8 +11,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Line.MidLine
         /// <summary>Line parallel to oLine through the midpoint of the point and its foot; PointOnLine when the point lies on the line.</summary>
         public static Line2d Calc(IRPoint2d oPoint, IRLine2d oLine)
         {
-            Point2d oFoot = Geometry2d.Foot(oPoint, oLine);
-            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(CalcLineErrorCode_MidLine.PointOnLine);
+            Point2d oFoot = Geometry2d.FootOff(oPoint, oLine, CalcLineErrorCode_MidLine.PointOnLine);
             return new Line2d(MidPoint_PointPoint.Calc(oPoint, oFoot), oLine.Direction);
         }
     }

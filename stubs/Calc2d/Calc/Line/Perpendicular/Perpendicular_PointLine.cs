@@ -10,8 +10,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Line.Perpendicular
         /// <summary>Line from the point through its foot on oLine (based at the foot); PointOnLine when the point lies on the line.</summary>
         public static Line2d Calc(IRPoint2d oPoint, IRLine2d oLine)
         {
-            Point2d oFoot = Geometry2d.Foot(oPoint, oLine);
-            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(CalcLineErrorCode_Perpendicular.PointOnLine);
+            Point2d oFoot = Geometry2d.FootOff(oPoint, oLine, CalcLineErrorCode_Perpendicular.PointOnLine);
             return new Line2d(oFoot, new Vector2d(oPoint, oFoot));
         }
     }

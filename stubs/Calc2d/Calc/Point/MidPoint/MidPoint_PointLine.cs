@@ -10,8 +10,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint
         /// <summary>Point halfway between the point and its foot on the line; PointOnLine when the point lies on it.</summary>
         public static Point2d Calc(IRPoint2d oPoint, IRLine2d oLine)
         {
-            Point2d oFoot = Geometry2d.Foot(oPoint, oLine);
-            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(CalcPointErrorCode_MidPoint.PointOnLine);
+            Point2d oFoot = Geometry2d.FootOff(oPoint, oLine, CalcPointErrorCode_MidPoint.PointOnLine);
             return MidPoint_PointPoint.Calc(oPoint, oFoot);
         }
     }

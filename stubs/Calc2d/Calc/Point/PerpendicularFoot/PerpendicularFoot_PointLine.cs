@@ -10,9 +10,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot
         /// <summary>Foot; PointOnLine when the point lies on the line.</summary>
         public static IRPoint2d Calc(IRPoint2d oPoint, IRLine2d oLine)
         {
-            Point2d oFoot = Geometry2d.Foot(oPoint, oLine);
-            if (JudgeConstant.IsLengthZero(oFoot.Distance(oPoint))) throw new TimsCalcException(CalcPointErrorCode_PerpendicularFoot.PointOnLine);
-            return oFoot;
+            return Geometry2d.FootOff(oPoint, oLine, CalcPointErrorCode_PerpendicularFoot.PointOnLine);
         }
 
         /// <summary>Foot, also for a point on the line.</summary>
