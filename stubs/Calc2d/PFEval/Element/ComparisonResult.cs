@@ -1,7 +1,55 @@
 // Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+using System;
+using System.Collections.Generic;
+
 namespace Brasanor.Selrazo.Calc2d.PFEval.Element
 {
+    /// <summary>Result of comparing a measured profile with the design: the per-point results and their statistics.</summary>
     public partial class ComparisonResult
     {
+        /// <summary>Results with the index of the largest and smallest deviation, their average and standard deviation.</summary>
+        public ComparisonResult(List<PointReturnData> oList, int nMax, int nMin, double dAverage, double dStandardDeviation)
+        {
+            PointReturnDataList = oList;
+            Max = nMax;
+            Min = nMin;
+            Average = dAverage;
+            StandardDeviation = dStandardDeviation;
+        }
+
+        /// <summary>Per design point results.</summary>
+        public List<PointReturnData> PointReturnDataList { get; private set; }
+        /// <summary>Index of the largest deviation (-1 when none is valid).</summary>
+        public int Max { get; private set; }
+        /// <summary>Index of the smallest deviation (-1 when none is valid).</summary>
+        public int Min { get; private set; }
+        /// <summary>Average deviation.</summary>
+        public double Average { get; private set; }
+        /// <summary>Population standard deviation of the deviations.</summary>
+        public double StandardDeviation { get; private set; }
+        /// <summary>True when any point is out of tolerance.</summary>
+        public bool NGStatus { get { return PointReturnDataList.Exists(o => o.Status() == PointReturnData.E_Status.NG); } }
+
+        /// <summary>Drops the results.</summary>
+        public void ClearData() { PointReturnDataList.Clear(); Max = Min = -1; Average = StandardDeviation = 0.0; }
+
+        /// <summary>Result of the valid points of a list, with their statistics.</summary>
+        internal static ComparisonResult Make(List<PointReturnData> oList)
+        {
+            int nMax = -1, nMin = -1, nCount = 0;
+            double dSum = 0.0, dSquares = 0.0;
+            for (int i = 0; i < oList.Count; i++)
+            {
+                if (!oList[i].IsValid || !oList[i].IsUsed) continue;
+                double d = oList[i].Deviation;
+                if (nMax < 0 || d > oList[nMax].Deviation) nMax = i;
+                if (nMin < 0 || d < oList[nMin].Deviation) nMin = i;
+                dSum += d;
+                dSquares += d * d;
+                nCount++;
+            }
+            double dAverage = nCount == 0 ? 0.0 : dSum / nCount;
+            return new ComparisonResult(oList, nMax, nMin, dAverage, nCount == 0 ? 0.0 : Math.Sqrt(Math.Max(0.0, dSquares / nCount - dAverage * dAverage)));
+        }
     }
 }
