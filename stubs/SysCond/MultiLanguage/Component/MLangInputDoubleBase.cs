@@ -1,7 +1,68 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System.Globalization;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
-    public partial class MLangInputDoubleBase : System.Windows.Forms.Control
+    /// <summary>
+    /// A text box editing a double value holder in the shown unit of its kind (the holder checks the range).
+    /// </summary>
+    public partial class MLangInputDoubleBase : MLangInputTextBase
     {
+        /// <summary>The bound value.</summary>
+        public ICheckDouble GetData { get; private set; }
+        /// <summary>True: zero is refused.</summary>
+        public bool IsNonZero { get; set; }
+        /// <summary>Text of the calculator's title.</summary>
+        public string CalculatorString { get; set; }
+
+        /// <summary>
+        /// Binds the value and shows it.
+        /// </summary>
+        public void InitData(ICheckDouble oData)
+        {
+            this.GetData = oData;
+            this.DisplayValue();
+        }
+
+        protected override string ValueText()
+        {
+            return this.GetData == null ? null : ShownText(this.GetData, this.GetData.Data);
+        }
+
+        protected override bool Apply(string sText)
+        {
+            if (this.GetData == null)
+            {
+                return false;
+            }
+            double ldValue = ReadShownText(this.GetData, sText);
+            if (this.IsNonZero && ldValue == 0.0)
+            {
+                return false;
+            }
+            this.GetData.Data = ldValue;
+            return true;
+        }
+
+        /// <summary>
+        /// A value of the holder's kind as text in the shown unit, with the holder's digits.
+        /// </summary>
+        internal static string ShownText(ICheckDouble oData, double dValue)
+        {
+            IUnitChange loUnit = UnitManager.UnitChange(oData.ValueType);
+            return loUnit.ToSystemString(dValue, loUnit.CalcDigit(oData.Digit));
+        }
+
+        /// <summary>
+        /// A text in the shown unit of the holder's kind as a value.
+        /// </summary>
+        internal static double ReadShownText(ICheckDouble oData, string sText)
+        {
+            IUnitChange loUnit = UnitManager.UnitChange(oData.ValueType);
+            double ldShown = loUnit.IsDms ? UnitChangeFunction.DmsToDeg(sText) : double.Parse(sText, NumberStyles.Float, CultureInfo.CurrentCulture);
+            return loUnit.FromSystem(ldShown, loUnit.CalcDigit(oData.Digit));
+        }
     }
 }
