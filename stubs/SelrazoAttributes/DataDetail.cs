@@ -3,5 +3,16 @@ namespace Brasanor.Selrazo.Attributes
 {
     public partial class DataDetail
     {
+        /// <summary>Row of a data detail list</summary>
+        public DataDetail(string sTitle, string sValue)
+        {
+            Title = sTitle;
+            Value = sValue;
+        }
+
+        /// <summary>Title</summary>
+        public string Title { get; set; }
+        /// <summary>Value</summary>
+        public string Value { get; set; }
     }
 }

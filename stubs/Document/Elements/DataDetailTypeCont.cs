@@ -1,7 +1,62 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
-    public partial class DataDetailTypeCont
+    /// <summary>
+    /// Keys of the data detail rows
+    /// </summary>
+    public enum DataDetailTypeCont
     {
+        AbnormalPointsRemovalFilterName,
+        AbnormalPointsRemovalMethod,
+        ArmHeight,
+        ArmLength,
+        DataName,
+        EdgePartMeas,
+        EndPos,
+        ExposureTime,
+        ImportFileName,
+        IndexMode_AFGain,
+        IndexMode_AFMode,
+        IndexMode_PointRate,
+        Label,
+        LensMagnification,
+        LensRegistrationName,
+        LensSerialNumber,
+        LinePitch,
+        MachineAdapterInfo,
+        MeanCalc,
+        MeasForce,
+        MeasRange,
+        MeasStylusComment,
+        MeasureDate,
+        MeasureDir,
+        MeasureLength,
+        MeasurePitch,
+        MeasureSpeed,
+        MeasureTime,
+        MeasurementMode,
+        MinutePitch,
+        PhaseCorrection,
+        PickupDir,
+        ReferenceDataName,
+        RondcomAxisTCounter,
+        SamplingMethod,
+        ScanMethod,
+        StartPos,
+        StylusAvgWidth,
+        StylusRadiusR1,
+        StylusRadiusR10,
+        StylusRadiusR11,
+        StylusRadiusR2,
+        StylusRadiusR3,
+        StylusRadiusR4,
+        StylusRadiusR5,
+        StylusRadiusR6,
+        StylusRadiusR7,
+        StylusRadiusR8,
+        StylusRadiusR9,
+        ZAxisOriginPosition,
+        ZCorrectionCoef,
+        vName
     }
 }

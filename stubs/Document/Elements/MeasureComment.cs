@@ -1,7 +1,66 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+using System.Collections.Generic;
+
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
-    public partial class MeasureComment
+    /// <summary>
+    /// Comments of measured data: titled comments, lot number and sample number
+    /// </summary>
+    public class MeasureComment
     {
+        /// <summary>Titled comments</summary>
+        public List<MeasureCommentItem> List { get; set; } = new List<MeasureCommentItem>();
+        /// <summary>Lot number</summary>
+        public string LotNumber { get; set; } = "";
+        /// <summary>Sample number</summary>
+        public int SampleNumber { get; set; }
+
+        /// <summary>Replaces missing texts with empty ones</summary>
+        public void CheckData()
+        {
+            if (List == null) List = new List<MeasureCommentItem>();
+            if (LotNumber == null) LotNumber = "";
+            foreach (MeasureCommentItem oItem in List)
+            {
+                if (oItem.Title == null) oItem.Title = "";
+                if (oItem.CommentValue == null) oItem.CommentValue = "";
+            }
+        }
+
+        /// <summary>Detail rows: the titled comments and the lot number</summary>
+        public DataDetailListCollection CondDetail()
+        {
+            DataDetailListCollection oDetail = new DataDetailListCollection();
+            foreach (MeasureCommentItem oItem in List) oDetail.Add(oItem.Title, oItem.CommentValue);
+            oDetail.Add("LotNumber", LotNumber);
+            return oDetail;
+        }
+
+        /// <summary>Copies another comment</summary>
+        public void Copy(MeasureComment oSource)
+        {
+            List = oSource.List.ConvertAll(o => new MeasureCommentItem { Title = o.Title, CommentValue = o.CommentValue });
+            LotNumber = oSource.LotNumber;
+            SampleNumber = oSource.SampleNumber;
+        }
+
+        /// <summary>Copy</summary>
+        public MeasureComment Clone()
+        {
+            MeasureComment oClone = new MeasureComment();
+            oClone.Copy(this);
+            return oClone;
+        }
+    }
+
+    /// <summary>
+    /// Titled comment of measured data
+    /// </summary>
+    public class MeasureCommentItem
+    {
+        /// <summary>Title</summary>
+        public string Title { get; set; } = "";
+        /// <summary>Comment</summary>
+        public string CommentValue { get; set; } = "";
     }
 }
