@@ -4,6 +4,10 @@ namespace Brasanor.Selrazo.Tims.Document.Elements.CommonEnum
     public enum E_TravelLengthTypeAna
     {
         NotDistinction,
-        TotalProfile
+        TotalProfile,
+        Type10,
+        Type30,
+        TypeCurrentWorkTable,
+        TypeMin
     }
 }

@@ -10,6 +10,7 @@ namespace Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition
         Feature,
         Geometric,
         LocalDimensionValue,
-        Position
+        Position,
+        Measurement_Refiral
     }
 }
