@@ -1,7 +1,0 @@
-// Stand-in for the maker's CadConvert DXF/IGES library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.CadConvert.CadFileWriter.Main
-{
-    public partial class WriterException : System.Exception
-    {
-    }
-}
