@@ -2,32 +2,14 @@
 namespace Brasanor.Selrazo.Tims.SysCond
 {
     /// <summary>
-    /// How CAD conversion turns arcs whose radius (mm) lies in [Min, Max] into points.
+    /// CAD conversion rule for arcs.
     /// </summary>
-    public partial class CdcCalcArcCond
+    public class CdcCalcArcCond : CdcCalcRangeCond<E_CdcArcCondType>
     {
-        /// <summary>
-        /// Condition of a type for a radius range; dValue is the angle pitch (degrees), the arc-length pitch (mm),
-        /// the point count, or the largest chord deviation (mm).
-        /// </summary>
-        public CdcCalcArcCond(E_CdcArcCondType eType, double dMin, double dMax, double dValue)
+        /// <summary>Rule of kind eType for radii in [dMin, dMax] with the fixed nominal dNominal.</summary>
+        public CdcCalcArcCond(E_CdcArcCondType eType, double dMin, double dMax, double dNominal)
+            : base(eType, dMin, dMax, dNominal)
         {
-            this.Type = eType;
-            this.Min = dMin;
-            this.Max = dMax;
-            this.Value = dValue;
         }
-
-        /// <summary>Pitch by angle, by arc length, fixed point count, or chord deviation (Range).</summary>
-        public E_CdcArcCondType Type { get; private set; }
-
-        /// <summary>Smallest radius (mm) the condition applies to.</summary>
-        public double Min { get; private set; }
-
-        /// <summary>Largest radius (mm) the condition applies to.</summary>
-        public double Max { get; private set; }
-
-        /// <summary>Angle pitch (degrees), arc-length pitch (mm), point count or chord deviation (mm).</summary>
-        public double Value { get; private set; }
     }
 }

@@ -2,31 +2,14 @@
 namespace Brasanor.Selrazo.Tims.SysCond
 {
     /// <summary>
-    /// How CAD conversion turns lines whose length (mm) lies in [Min, Max] into points.
+    /// CAD conversion rule for lines.
     /// </summary>
-    public partial class CdcCalcLineCond
+    public class CdcCalcLineCond : CdcCalcRangeCond<E_CdcLineCondType>
     {
-        /// <summary>
-        /// Condition of a type for a length range; dValue is the point pitch (mm) or the point count.
-        /// </summary>
-        public CdcCalcLineCond(E_CdcLineCondType eType, double dMin, double dMax, double dValue)
+        /// <summary>Rule of kind eType for lengths in [dMin, dMax] with the fixed nominal dNominal.</summary>
+        public CdcCalcLineCond(E_CdcLineCondType eType, double dMin, double dMax, double dNominal)
+            : base(eType, dMin, dMax, dNominal)
         {
-            this.Type = eType;
-            this.Min = dMin;
-            this.Max = dMax;
-            this.Value = dValue;
         }
-
-        /// <summary>Pitch by length or fixed point count.</summary>
-        public E_CdcLineCondType Type { get; private set; }
-
-        /// <summary>Smallest line length (mm) the condition applies to.</summary>
-        public double Min { get; private set; }
-
-        /// <summary>Largest line length (mm) the condition applies to.</summary>
-        public double Max { get; private set; }
-
-        /// <summary>Point pitch (mm) or point count.</summary>
-        public double Value { get; private set; }
     }
 }
