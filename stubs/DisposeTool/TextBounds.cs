@@ -4,20 +4,20 @@ using Brasanor.Selrazo.Tims.Drawing;
 namespace Brasanor.Selrazo.Tims.DisposeTool
 {
     /// <summary>
-    /// The four corners of a drawn text.
+    /// The four corners of a drawn text, in graphics coordinates.
     /// </summary>
-    public class TextBounds
+    public partial class TextBounds
     {
-        /// <summary>Top left corner.</summary>
+        /// <summary>Left top corner.</summary>
         public PointD LeftTop { get; set; }
 
-        /// <summary>Top right corner.</summary>
+        /// <summary>Right top corner.</summary>
         public PointD RightTop { get; set; }
 
-        /// <summary>Bottom left corner.</summary>
+        /// <summary>Left bottom corner.</summary>
         public PointD LeftBottom { get; set; }
 
-        /// <summary>Bottom right corner.</summary>
+        /// <summary>Right bottom corner.</summary>
         public PointD RightBottom { get; set; }
     }
 }

@@ -5,31 +5,60 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
     /// <summary>
-    /// Message boxes with texts from resource keys.
+    /// Message boxes whose title and message come from resource keys and message ids.
     /// </summary>
-    public static class TimsMessageBox
+    public static partial class TimsMessageBox
     {
-        /// <summary>Error box titled sTitleResKey with the message sErrorId and sAdditional.</summary>
-        public static void ShowErrorDialog(string sTitleResKey, string sErrorId, string sAdditional)
+        #region Methods
+        /// <summary>
+        /// Shows an error with its id and an added text.
+        /// </summary>
+        public static void ShowErrorDialog(string sTitleResKey, string sMessageId, string sAddition)
         {
-            MessageBox.Show(Text(ResManager.GetErrString(sErrorId), sAdditional), ResManager.GetString(sTitleResKey), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Show(sTitleResKey, sMessageId, sAddition, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
 
-        /// <summary>Information box titled sTitleResKey with the message sMessageId.</summary>
+        /// <summary>
+        /// Shows a piece of information.
+        /// </summary>
         public static void ShowInfomationDialog(string sTitleResKey, string sMessageId)
         {
-            MessageBox.Show(ResManager.GetErrString(sMessageId), ResManager.GetString(sTitleResKey), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Show(sTitleResKey, sMessageId, null, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
 
-        /// <summary>Yes/no box titled sTitleResKey with the question sMessageId and sAdditional; true on yes.</summary>
-        public static bool ShowYesNoDialog(string sTitleResKey, string sMessageId, string sAdditional = null)
+        /// <summary>
+        /// Asks a yes/no question; true for yes.
+        /// </summary>
+        public static bool ShowYesNoDialog(string sTitleResKey, string sMessageId)
         {
-            return MessageBox.Show(Text(ResManager.GetErrString(sMessageId), sAdditional), ResManager.GetString(sTitleResKey), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            return ShowYesNoDialog(sTitleResKey, sMessageId, null);
         }
 
-        private static string Text(string sMessage, string sAdditional)
+        /// <summary>
+        /// Asks a yes/no question with an added text; true for yes.
+        /// </summary>
+        public static bool ShowYesNoDialog(string sTitleResKey, string sMessageId, string sAddition)
         {
-            return string.IsNullOrEmpty(sAdditional) ? sMessage : sMessage + "\n" + sAdditional;
+            return Show(sTitleResKey, sMessageId, sAddition, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes;
         }
+
+        /// <summary>
+        /// Asks a yes/no question, yes or no being the default answer; true for yes.
+        /// </summary>
+        public static bool ShowYesNoDialog(string sTitleResKey, string sMessageId, bool tDefaultYes)
+        {
+            return Show(sTitleResKey, sMessageId, null, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                tDefaultYes ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// Shows a message box: title from the resource key, message from the id and the added text.
+        /// </summary>
+        private static DialogResult Show(string sTitleResKey, string sMessageId, string sAddition, MessageBoxButtons eButtons, MessageBoxIcon eIcon, MessageBoxDefaultButton eDefault)
+        {
+            string lsMessage = ResManager.GetString(sMessageId) + (string.IsNullOrEmpty(sAddition) ? "" : "\n" + sAddition);
+            return MessageBox.Show(lsMessage, ResManager.GetString(sTitleResKey), eButtons, eIcon, eDefault);
+        }
+        #endregion
     }
 }
