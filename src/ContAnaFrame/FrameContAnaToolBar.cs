@@ -18,7 +18,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ModeChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ColorSetting;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle;
-using Brasanor.Selrazo.Tims.ContAna.UserControl;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 using System.ComponentModel;
@@ -278,7 +277,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 
                 case E_ContAnaCoordinateMode.Collation:
                     ZoomToolBar.ModeZoomSettings  = CollationZoomSettings;
-                    if (moFrameContAna.CollationMode == E_ContAnaCollationMode.SynthesisOutline)
+                    if (moFrameContAna.CollationMode == E_CollationMode.SubstantialDraw)
                     {
                         ZoomToolBar.ProportionalEnabled = true;
                     }

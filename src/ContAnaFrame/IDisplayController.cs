@@ -3,14 +3,14 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Label;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Drawing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Security.Permissions;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 {

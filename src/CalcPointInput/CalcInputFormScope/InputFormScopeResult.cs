@@ -4,17 +4,14 @@ using System.Drawing;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalc;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaData.CollationFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaUserVariable;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 {

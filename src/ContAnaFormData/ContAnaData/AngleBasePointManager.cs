@@ -40,7 +40,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
                 if (moAngleBasePointData.AngleBasePointFromElement != null)
                 {
                     E_ProcessCondition eStatus = moAngleBasePointData.AngleBasePointFromElement.Status;
-                    if (eStatus == E_ProcessCondition.Noprocess || eStatus == E_ProcessCondition.CalcError)
+                    if (eStatus == E_ProcessCondition.None || eStatus == E_ProcessCondition.CalcError)
                     {
                         return moAngleBasePointData.ArbitraryPoint.Point2d();
                     }
@@ -112,7 +112,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
             // for the active process before returning the frame to normal operation.
             ContAnaSystemCond.GetInstance.OperationCond.AngleCalcPointInputTypeLastValue(oFrameContAna.ContAnaManager.ActiveProcess);
             ContAnaSystemCond.GetInstance.OperationCond.InputType = ContAnaSystemCond.GetInstance.OperationCond.AngleCalcPointInputType;
-            ContAnaSystemCond.GetInstance.OperationCond.SetFirstInputType(oFrameContAna.ContAnaManager.ActiveProcess);
+            ContAnaSystemCond.GetInstance.OperationCond.SetFirstInputType((BaseContAnaProcess)oFrameContAna.ContAnaManager.ActiveProcess);
             oFrameContAna.OperationStateChangeNormal();
             oFrameContAna.ContAnaManager.OnNextPointInput();
             // The document is marked changed only when no manual process is running.

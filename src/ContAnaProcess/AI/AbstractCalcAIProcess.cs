@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Calc.JudgeElement;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.OperationDisplayCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.PerpendicularFoot;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CrossPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CenterPoint;
@@ -35,6 +33,7 @@ using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.AI
 {

@@ -5,26 +5,17 @@ using System;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
-using Brasanor.Selrazo.Tims.SysCond.SimpleDecimalValueChange;
 using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormDataStorage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormDataBuilder;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.FormDataManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaMeasureDataManager;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData.MeasurePickupDataStorage;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData.MeasureDataManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaTools.StringToValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaTools.ContAnaFileManager;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaTools.ContAnaGraphManager;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Calc2d;
+using Calc = Brasanor.Selrazo.Calc2d.Calc;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile

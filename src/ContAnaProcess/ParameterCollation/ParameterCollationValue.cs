@@ -21,10 +21,8 @@ using Brasanor.Selrazo.Tims.Document.Statistics;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.QDasOutputSetting;
 using Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDAsOutputSetting;
 
 
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Tolerance;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Deviation;
 
@@ -129,6 +127,20 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
         public UnitManager.E_ValueType ValueType
         {
             get { return UnitManager.E_ValueType.ContAnaError; }
+        }
+
+        /// <summary>
+        /// システム単位での小数点以下桁数（ToSystemString が出す桁数）
+        /// </summary>
+        [XmlIgnore]
+        public int Digit
+        {
+            get
+            {
+                string sValue = ToSystemString(ValueType, 0.0);
+                int iSeparator = sValue.IndexOfAny(new[] { '.', ',' });
+                return (iSeparator < 0) ? 0 : sValue.Length - iSeparator - 1;
+            }
         }
 
         /// <summary>
@@ -322,10 +334,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
                 // line-element draw object, for both get and set.
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         return moSubstantialDimensionLineDraw;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         return moLineDimensionLineDraw;
                 }
@@ -334,11 +346,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
             {
                 switch (ConllationMode)
                 {
-                    case E_CollationMode.Substantial: //実質照合フレームの値
+                    case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                         moSubstantialDimensionLineDraw = value;
                         break;
 
-                    case E_CollationMode.LineElement: //要素照合フレームの値
+                    case E_CollationMode.LineDraw: //要素照合フレームの値
                     default:
                         moLineDimensionLineDraw = value;
                         break;
@@ -384,10 +396,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation
 
             switch (ConllationMode)
             {
-                case E_CollationMode.Substantial: //実質照合フレームの値
+                case E_CollationMode.SubstantialDraw: //実質照合フレームの値
                     IsInitSubstantialDimensionLine = true;
                     break;
-                case E_CollationMode.LineElement: //要素照合フレームの値
+                case E_CollationMode.LineDraw: //要素照合フレームの値
                 default:
                     IsInitLineDimensionLine = true;
                     break;

@@ -6,7 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.CalcInputAngleFormScope
 {
@@ -41,7 +41,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
 
                 if (Repeat)
                 {
-                    if (CursorVerticalHorizontal == E_StandardCursorAngle.Vertical)
+                    if (CursorVerticalHorizontal == E_CursorVerticalHorizontal.Vertical)
                         return E_CursorType.VerticalRepeat;
                     else
                         return E_CursorType.HorizontalRepeat;

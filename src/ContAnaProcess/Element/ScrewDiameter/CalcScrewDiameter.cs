@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.ContAna.Export;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.Dimension;
@@ -15,9 +13,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Calc2d.Calc.Element;
 using Brasanor.Selrazo.Calc2d.Calc.Point;
-using Brasanor.Selrazo.Calc2d.Calc.Coordinate;
 using Brasanor.Selrazo.Calc2d.Calc.PeakValley;
 using Brasanor.Selrazo.Calc2d.Calc.Line;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
@@ -27,8 +23,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaTools;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.DrawItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
-using Brasanor.Selrazo.Tims.Drawing.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Element.GeometricProperty.GeometricFigureCommon;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormDataNumber;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
@@ -38,11 +32,12 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PeakValley;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.UsePanel;
-using Brasanor.Selrazo.ContAna;
 using SelrazoContAnaSearchThreshold = Brasanor.Selrazo.Tims.ContAna.CalcPointInput.ContAnaInputSearchThreshold;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Calc2d.Exception;
+using CrossPoint = Brasanor.Selrazo.Calc2d.Calc.Point.CrossPoint;
+using MidPoint = Brasanor.Selrazo.Calc2d.Calc.Point.MidPoint;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ScrewDiameter

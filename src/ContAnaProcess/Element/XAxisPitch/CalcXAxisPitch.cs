@@ -4,62 +4,35 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Brasanor.AsyncFormMessage;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Calc.PointArray;
-using Brasanor.Selrazo.Calc2d.Calc.XAxisPitch;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.Controller;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.Connection.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.Connection;
-using Brasanor.Selrazo.Tims.SysCond.Annotation.Constraint;
-using Brasanor.Selrazo.Tims.SysCond.Annotation;
 using Brasanor.MultiLanguage;
-using Brasanor.Selrazo.Tims.SerializationTools.CustomAttribute;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalc;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalc.CalcInformation;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.RecalcCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.ErrorBandCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.DisplayCond;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.DisplayCond.FormElement;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PeakValley;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Interface;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Number;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.XAxis;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.YAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.ZAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Option;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCalc.ChangeCoordinates;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.RelativeError;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Calc2d.Calc.PeakValley;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Binary;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.CheckValue;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Decimalplace;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Others;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Radio.S35OptionAngle;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Radio.S35OptionIon;
-using Brasanor.Selrazo.Tims.Tool;
 using Brasanor.Selrazo.Tims.SerializationTools;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.CalcResult;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
 {
@@ -236,7 +209,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
         /// プロセスを生成する
         /// </summary>
         /// <returns>輪郭測定プロセス</returns>
-        public override Element.BaseContAnaProcess CreateContAnaProcess()
+        public override BaseContAnaProcess CreateContAnaProcess()
         {
             CalcXAxisPitch CalcXAxisPitch = new CalcXAxisPitch();
             // The constructor already added the four base parameters, so the list is cleared
@@ -856,7 +829,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
         {
             // During recalculation the base length from the last run is kept, so lines stay where
             // they were placed.
-            if (!Tims.ContAna.ContAnaManager.IsRecalculation)
+            if (!this.ContAnaManager.IsRecalculation)
             {
                 this.BaseLengthExecute = this.BaseLength;
             }

@@ -10,17 +10,14 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaResult.SurfaceData;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond;
-using Brasanor.Selrazo.Tims.SysCond.JudgeUnit;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.ProgressDialog;
-using Brasanor.Selrazo.Tims.SysCond.CondDataManager;
 using Brasanor.Selrazo.Tims.SystemController;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalCalc
@@ -350,9 +347,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalC
                 // accessor assumes the buffer holds two entries.
                 if (this.CalcPointBuffer[0].FormNumber == 0)
                 {
-                    return this.CalcPointBuffer[1];
+                    return (IFormScopeAllResult)this.CalcPointBuffer[1];
                 }
-                return this.CalcPointBuffer[0];
+                return (IFormScopeAllResult)this.CalcPointBuffer[0];
             }
         }
 
@@ -396,9 +393,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NominalC
             {
                 if (this.CalcPointBuffer[0].FormNumber == 0)
                 {
-                    return this.CalcPointBuffer[0];
+                    return (IFormScopeAllResult)this.CalcPointBuffer[0];
                 }
-                return this.CalcPointBuffer[1];
+                return (IFormScopeAllResult)this.CalcPointBuffer[1];
             }
         }
 
