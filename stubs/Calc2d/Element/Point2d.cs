@@ -13,6 +13,8 @@ namespace Brasanor.Selrazo.Calc2d.Element
         public Point2d(IRTuple2d oPoint) { X = oPoint.X; Z = oPoint.Z; }
         /// <summary>Point (dX, dZ).</summary>
         public Point2d(double dX, double dZ) { X = dX; Z = dZ; }
+        /// <summary>Point (dValues[0], dValues[1]).</summary>
+        public Point2d(double[] dValues) : this(dValues[0], dValues[1]) { }
         #endregion
 
         #region Properties

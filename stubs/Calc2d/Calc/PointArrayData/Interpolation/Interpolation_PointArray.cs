@@ -19,7 +19,8 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
         {
             var lo = Calc.Geometry2d.List(oPoints);
             if (lo.Count == 0) throw new TimsCalcException(Interpolation_PointArray2dErrorCode.ParameterError);
-            string s = eType.ToString();
+            // The file-output names map onto the axis names: LINE = X, LINE_T = Z, LINE_XZ = XZ, ANGLE(_SN) = A.
+        string s = eType.ToString().Replace("LINE_T", "Z").Replace("LINE_XZ", "XZ").Replace("LINE", "X").Replace("ANGLE_SN", "A").Replace("ANGLE", "A");
             bool bPolar = s == "A" || s == "R" || s.StartsWith("ACenter") || s.StartsWith("Polar");
             int nAxis = s.StartsWith("XZ") || s.EndsWith("XZ") || s.StartsWith("Distance") || s.StartsWith("FixDistance") ? 2
                 : s.StartsWith("X") || s.EndsWith("X") || s.StartsWith("RectItemX") || s == "A" || s.StartsWith("ACenter") || s.StartsWith("PolarItemA") || s.StartsWith("Polar_A") ? 0
