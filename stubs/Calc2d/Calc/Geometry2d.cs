@@ -19,6 +19,15 @@ namespace Brasanor.Selrazo.Calc2d.Calc
             if (nCount > MaxDataCount) throw new TimsCalcException(oOver);
         }
 
+        /// <summary>Points of an array after the count check; oNoEffect when a coordinate is not a number.</summary>
+        internal static List<IRPoint2d> Checked(IRPointArray2d oPoints, int nMin, CalcErrorCode oUnder, CalcErrorCode oOver, CalcErrorCode oNoEffect)
+        {
+            var lo = List(oPoints);
+            CheckCount(lo.Count, nMin, oUnder, oOver);
+            foreach (var o in lo) if (double.IsNaN(o.X) || double.IsNaN(o.Z)) throw new TimsCalcException(oNoEffect);
+            return lo;
+        }
+
         /// <summary>Points of an array as a list.</summary>
         internal static List<IRPoint2d> List(IRPointArray2d oPoints)
         {

@@ -12,9 +12,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Ellipse.Ellipse
         /// <summary>Ellipse of the conic A·x² + B·x·z + C·z² + D·x + E·z + F = 0 fitted with A + C = 1; DataUnderFlow below 5 points, NoCalc when the conic is no ellipse.</summary>
         public static Ellipse2d Calc(IRPointArray2d oPoints)
         {
-            var lo = Geometry2d.List(oPoints);
-            Geometry2d.CheckCount(lo.Count, 5, CalcEllipseErrorCode_Ellipse.DataUnderFlow, CalcEllipseErrorCode_Ellipse.DataOverFlow);
-            foreach (var o in lo) if (double.IsNaN(o.X) || double.IsNaN(o.Z)) throw new TimsCalcException(CalcEllipseErrorCode_Ellipse.NoEffectData);
+            var lo = Geometry2d.Checked(oPoints, 5, CalcEllipseErrorCode_Ellipse.DataUnderFlow, CalcEllipseErrorCode_Ellipse.DataOverFlow, CalcEllipseErrorCode_Ellipse.NoEffectData);
             Ellipse2d oEllipse = Fit(lo);
             if (oEllipse == null) throw new TimsCalcException(CalcEllipseErrorCode_Ellipse.NoCalc);
             return oEllipse;
