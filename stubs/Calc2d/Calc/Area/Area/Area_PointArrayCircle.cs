@@ -15,7 +15,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
             Area.FindCrossings(nIndex, oPoints, o => o.Distance(oCircle.CenterPoint) - oCircle.Radius, ref n1, ref n2);
             Func<IRPoint2d, IRPoint2d, Point2d> oCross = (a, b) =>
             {
-                foreach (var p in Geometry2d.Cross(new Line2d(a, b), oCircle)) if (Math.Abs(p.Distance(a) + p.Distance(b) - a.Distance(b)) <= 1e-9 * (1.0 + a.Distance(b))) return p;
+                foreach (var p in Geometry2d.Cross(new Line2d(a, new Vector2d(a, b)), oCircle)) if (Math.Abs(p.Distance(a) + p.Distance(b) - a.Distance(b)) <= 1e-9 * (1.0 + a.Distance(b))) return p;
                 return new Point2d(b);
             };
             var ld = new List<double>();

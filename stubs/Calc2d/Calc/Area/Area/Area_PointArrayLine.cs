@@ -13,7 +13,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
         {
             int n1 = 0, n2 = 0;
             FindCrossPoints(nIndex, oPoints, oLine, ref n1, ref n2);
-            return Area.Enclosed(oPoints, n1, n2, (a, b) => Geometry2d.Cross(oLine, new Line2d(a, b)), null);
+            return Area.Enclosed(oPoints, n1, n2, (a, b) => Geometry2d.Cross(oLine, new Line2d(a, new Vector2d(a, b))), null);
         }
 
         /// <summary>
