@@ -137,7 +137,7 @@ namespace Brasanor.Selrazo.Tims.Document.Control
         }
 
         /// <summary>Selects a frame</summary>
-        public void SelectFrame(Frame oFrame, E_FrameStateType eStateType)
+        public void SelectFrame(Frame oFrame, E_FrameStateType eStateType = E_FrameStateType.EntireSelected)
         {
             moSelectedFrames.Select(oFrame, eStateType);
         }
