@@ -1,18 +1,17 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.Document.Elements.HoldFormData;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     /// <summary>
-    /// Radio buttons choosing the reserve length type of a setting
+    /// Radio buttons choosing the reserve length type of a setting (one button per value of its enum)
     /// </summary>
     public class CtlReserveLenTypeRadioButton : UserControl
     {
         /// <summary>Setting edited</summary>
-        private CheckEnum<E_ReserveLenType> moCheck;
+        private ICheckEnum moCheck;
         /// <summary>Panel of the buttons</summary>
         private readonly FlowLayoutPanel moPanel = new FlowLayoutPanel { Dock = DockStyle.Fill };
 
@@ -33,13 +32,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         }
 
         /// <summary>Shows a button for each type and checks the setting's</summary>
-        public void InitData(CheckEnum<E_ReserveLenType> oCheck)
+        public void InitData(ICheckEnum oCheck)
         {
             moCheck = oCheck;
             moPanel.Controls.Clear();
-            foreach (E_ReserveLenType eType in Enum.GetValues(typeof(E_ReserveLenType)))
+            foreach (object eType in Enum.GetValues(oCheck.DataObject.GetType()))
             {
-                RadioButton oButton = new RadioButton { Text = eType.ToString(), Tag = eType, Checked = eType.Equals(oCheck.Data), AutoSize = true };
+                RadioButton oButton = new RadioButton { Text = eType.ToString(), Tag = eType, Checked = eType.Equals(oCheck.DataObject), AutoSize = true };
                 oButton.CheckedChanged += OnCheckedChanged;
                 moPanel.Controls.Add(oButton);
             }
@@ -50,7 +49,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         {
             RadioButton oButton = (RadioButton)sender;
             if (!oButton.Checked) return;
-            moCheck.Data = (E_ReserveLenType)oButton.Tag;
+            moCheck.DataObject = oButton.Tag;
             SelectedChanged?.Invoke(this, EventArgs.Empty);
         }
     }
