@@ -12,16 +12,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     public class CtlFrameResult : FrameControl
     {
         /// <summary>Constructor</summary>
-        public CtlFrameResult(Frame oFrame)
+        public CtlFrameResult(Frame oFrame) : base(oFrame)
         {
-            Frame = oFrame;
             DataGridView = new MLangNormalDataGridView();
             DataGridView.Dock = DockStyle.Fill;
             Controls.Add(DataGridView);
         }
 
-        /// <summary>Frame shown</summary>
-        public Frame Frame { get; }
         /// <summary>Grid</summary>
         public MLangNormalDataGridView DataGridView { get; }
         /// <summary>Lines of the header info</summary>
@@ -44,7 +41,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Fits the control to its frame</summary>
         public void FitDisplay()
         {
-            if (Frame != null) Size = Frame.InnerSizePixel;
+            if (Target != null) Size = Target.InnerSizePixel;
         }
 
         /// <summary>Shows or hides a column</summary>
