@@ -1,7 +1,28 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
 {
-    public partial class CondAsyncTreeNode : global::Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm.CondTreeNode
+    /// <summary>
+    /// A condition tree node whose panel is made when it is first shown.
+    /// </summary>
+    public partial class CondAsyncTreeNode : CondTreeNode
     {
+        private CondPanelBase moPanel;
+
+        /// <summary>Makes the node's panel.</summary>
+        public CreateCondPanel MakePanel { get; set; }
+
+        /// <summary>The panel shown for the node (made on first use).</summary>
+        public override CondPanelBase PartnerCondTreeViewPanelControl
+        {
+            get
+            {
+                if (this.moPanel == null && this.MakePanel != null)
+                {
+                    this.moPanel = this.MakePanel();
+                }
+                return this.moPanel;
+            }
+            set { this.moPanel = value; }
+        }
     }
 }
