@@ -1,7 +1,23 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator
 {
-    public partial class CalculatorCond2GE : global::Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator.CalculatorCond2
+    /// <summary>
+    /// Two values where the first must not be less than the second.
+    /// </summary>
+    public partial class CalculatorCond2GE : CalculatorCond2
     {
+        /// <summary>
+        /// Checks the ranges and that the first value is at least the second.
+        /// </summary>
+        public override void CheckRelation(double dValue1, double dValue2)
+        {
+            base.CheckRelation(dValue1, dValue2);
+            if (dValue1 < dValue2)
+            {
+                throw new TimsErrorException("Res_OutOfRange", this.TargetCalculatorCond1.Title + " >= " + this.TargetCalculatorCond2.Title);
+            }
+        }
     }
 }

@@ -1,0 +1,24 @@
+// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
+{
+    /// <summary>
+    /// The cursor position: x and z of a point on a polar frame.
+    /// </summary>
+    public partial class CursorPositionPolarEventArgs : CursorPositionEventArgs
+    {
+        /// <summary>
+        /// Makes a position without a point.
+        /// </summary>
+        public CursorPositionPolarEventArgs()
+        {
+        }
+
+        /// <summary>
+        /// Makes the position from its values.
+        /// </summary>
+        public CursorPositionPolarEventArgs(double dX, double dZ)
+            : base(new[] { dX, dZ }, null)
+        {
+        }
+    }
+}
