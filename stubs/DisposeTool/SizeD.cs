@@ -2,21 +2,23 @@
 namespace Brasanor.Selrazo.Tims.DisposeTool
 {
     /// <summary>
-    /// A size in double precision.
+    /// A size with double width and height.
     /// </summary>
-    public class SizeD
+    public partial struct SizeD
     {
-        /// <summary>Size dWidth x dHeight.</summary>
+        /// <summary>
+        /// Makes a size.
+        /// </summary>
         public SizeD(double dWidth, double dHeight)
         {
-            Width = dWidth;
-            Height = dHeight;
+            this.Width = dWidth;
+            this.Height = dHeight;
         }
 
         /// <summary>Width.</summary>
-        public double Width { get; }
+        public double Width { get; set; }
 
         /// <summary>Height.</summary>
-        public double Height { get; }
+        public double Height { get; set; }
     }
 }

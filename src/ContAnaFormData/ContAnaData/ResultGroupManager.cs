@@ -21,7 +21,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
 	    /// <summary>エンジン</summary>
         [NonSerialized]
-        private ContAnaProcess.ContAnaManager moContAnaManager;
+        private ContAnaManager moContAnaManager;
 
         /// <summary>結果グループ素子インデックスのリスト</summary>
         private SerializableCollection<ResultGroupListInfo> moSerializeOnlyResultElementGroupElementIndexList = new SerializableCollection<ResultGroupListInfo>();
@@ -44,7 +44,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
 	    /// <summary>エンジンクラス</summary>
 	    [System.Xml.Serialization.XmlIgnore]
-        public ContAnaProcess.ContAnaManager ContAnaManager
+        public ContAnaManager ContAnaManager
 	    {
             get { return moContAnaManager; }
 	    }
@@ -92,7 +92,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		#region publicメソッドリスト
 
         /// <summary>コンストラクタstring</summary>
-        public ResultGroupManager(ContAnaProcess.ContAnaManager oContAnaManager)
+        public ResultGroupManager(ContAnaManager oContAnaManager)
         {
             this.moContAnaManager = oContAnaManager;
 		}
@@ -141,9 +141,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		/// <param name="oResultCalcData">結果出力選択が「従属結果素子」であった場合</param>
 		public void Add(IResultCalcData oResultCalcData)
 		{
-			// Only results whose output type is SelectResult are accepted. Any other result is
+			// Only results whose output type is RectPolar are accepted. Any other result is
 			// ignored without an error.
-			if (oResultCalcData.ResultOutputType == E_ResultOutputType.SelectResult)
+			if (oResultCalcData.ResultOutputType == E_CalcResultAreaOutputType.RectPolar)
 			{
 				this.ResultGroupList.Add(oResultCalcData);
 			}
@@ -151,7 +151,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 		/// <summary>結果グループから結果を削除する</summary>
 		public void Remove(IResultCalcData oResultCalcData)
 		{
-			if (oResultCalcData.ResultOutputType == E_ResultOutputType.SelectResult)
+			if (oResultCalcData.ResultOutputType == E_CalcResultAreaOutputType.RectPolar)
 			{
                 SearchRemove(oResultCalcData, ResultGroupList);
 		    }
@@ -227,7 +227,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 	    #region シリアライズ系メソッド
 
         /// <summary>シリアライズ前の処理を行う</summary>
-        public void SerializePreProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializePreProcess(ContAnaManager oContAnaManager)
         {
             // First pass: collect the group elements so that the second pass can refer to them by
             // position in this list.
@@ -277,7 +277,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         }
 
         /// <summary>シリアライズ後の処理を行う</summary>
-        public void SerializeAfterProcess(ContAnaProcess.ContAnaManager oContAnaManager)
+        public void SerializeAfterProcess(ContAnaManager oContAnaManager)
         {
             // The engine reference is restored first, because the index lookups below use its
             // result list.
