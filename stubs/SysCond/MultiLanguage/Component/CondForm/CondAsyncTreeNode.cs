@@ -6,13 +6,13 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
     /// </summary>
     public partial class CondAsyncTreeNode : CondTreeNode
     {
-        private CondPanelBase moPanel;
+        private System.Windows.Forms.UserControl moPanel;
 
         /// <summary>Makes the node's panel.</summary>
         public CreateCondPanel MakePanel { get; set; }
 
         /// <summary>The panel shown for the node (made on first use).</summary>
-        public override CondPanelBase PartnerCondTreeViewPanelControl
+        public override System.Windows.Forms.UserControl PartnerCondTreeViewPanelControl
         {
             get
             {

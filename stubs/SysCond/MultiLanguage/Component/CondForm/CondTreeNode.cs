@@ -13,6 +13,6 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
         /// <summary>Resource key of the node's text.</summary>
         public string ResKey { get { return this.msResKey; } set { this.msResKey = value; this.Text = ResManager.GetString(value); } }
         /// <summary>The panel shown for the node.</summary>
-        public virtual CondPanelBase PartnerCondTreeViewPanelControl { get; set; }
+        public virtual UserControl PartnerCondTreeViewPanelControl { get; set; }
     }
 }

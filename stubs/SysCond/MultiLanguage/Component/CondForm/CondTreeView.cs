@@ -21,8 +21,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
 
         /// <summary>The panel where the selected node's panel is shown.</summary>
         public Control TargetMainPanel { get; set; }
-        /// <summary>The panel shown now.</summary>
-        public CondPanelBase TargetActiveCondTreeViewPanelControl { get; private set; }
+        private UserControl moActivePanel;
+
+        /// <summary>The condition panel shown now (null when the shown panel is not one).</summary>
+        public CondPanelBase TargetActiveCondTreeViewPanelControl { get { return this.moActivePanel as CondPanelBase; } }
         /// <summary>The first top node.</summary>
         public TreeNode TopNode { get { return this.moTree.Nodes.Count > 0 ? this.moTree.Nodes[0] : null; } }
         /// <summary>The selected node.</summary>
@@ -49,17 +51,17 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
         /// </summary>
         private void ShowPanel(CondTreeNode oNode)
         {
-            CondPanelBase loPanel = oNode?.PartnerCondTreeViewPanelControl;
-            if (loPanel == null || loPanel == this.TargetActiveCondTreeViewPanelControl || this.TargetMainPanel == null)
+            UserControl loPanel = oNode?.PartnerCondTreeViewPanelControl;
+            if (loPanel == null || loPanel == this.moActivePanel || this.TargetMainPanel == null)
             {
                 return;
             }
             this.TargetActiveCondTreeViewPanelControl?.ApplyData();
             this.TargetMainPanel.Controls.Clear();
             loPanel.Dock = DockStyle.Fill;
-            loPanel.BeforeREDisplay();
+            (loPanel as CondPanelBase)?.BeforeREDisplay();
             this.TargetMainPanel.Controls.Add(loPanel);
-            this.TargetActiveCondTreeViewPanelControl = loPanel;
+            this.moActivePanel = loPanel;
         }
     }
 }
