@@ -82,7 +82,20 @@ namespace C1.Win.C1Command
         /// </summary>
         public override Size GetPreferredSize(Size oProposedSize)
         {
-            return this.moStrip.GetPreferredSize(oProposedSize);
+            int lnLength = 0;
+            int lnThickness = 0;
+            foreach (ToolStripItem loItem in this.moStrip.Items)
+            {
+                if (!loItem.Available)
+                {
+                    continue;
+                }
+                Size loSize = loItem.GetPreferredSize(Size.Empty) + loItem.Margin.Size;
+                lnLength += this.mtHorizontal ? loSize.Width : loSize.Height;
+                lnThickness = System.Math.Max(lnThickness, this.mtHorizontal ? loSize.Height : loSize.Width);
+            }
+            Size loPadding = this.moStrip.Padding.Size + new Size(2, 2);
+            return (this.mtHorizontal ? new Size(lnLength, lnThickness) : new Size(lnThickness, lnLength)) + loPadding;
         }
 
         /// <summary>
@@ -101,7 +114,19 @@ namespace C1.Win.C1Command
         {
             this.moStrip.SuspendLayout();
             this.CommandLinks.Fill(this.moStrip.Items, false);
+            foreach (ToolStripItem loItem in this.moStrip.Items)
+            {
+                loItem.AvailableChanged += (o, e) => this.FitSize();
+            }
             this.moStrip.ResumeLayout();
+            this.FitSize();
+        }
+
+        /// <summary>
+        /// Sizes an auto-sized toolbar to its buttons.
+        /// </summary>
+        private void FitSize()
+        {
             if (this.AutoSize)
             {
                 this.Size = this.GetPreferredSize(Size.Empty);
