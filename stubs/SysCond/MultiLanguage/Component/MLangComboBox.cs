@@ -1,6 +1,4 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
-using System.Collections.Generic;
-
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
     /// <summary>
@@ -13,10 +11,30 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         /// </summary>
         public void ResKeyList(ListControlItemCollection oList)
         {
-            this.DataSource = null;
+            this.Items.Clear();
             this.DisplayMember = nameof(IListControlItem.DisplayWord);
-            this.ValueMember = nameof(IListControlItem.Value);
-            this.DataSource = new List<IListControlItem>(oList);
+            foreach (IListControlItem loItem in oList)
+            {
+                this.Items.Add(loItem);
+            }
+        }
+
+        /// <summary>The value of the selected item (null when none); setting it selects the item with that value.</summary>
+        public new object SelectedValue
+        {
+            get { return (this.SelectedItem as IListControlItem)?.Value; }
+            set
+            {
+                for (int lnIndex = 0; lnIndex < this.Items.Count; lnIndex++)
+                {
+                    if (Equals(((IListControlItem)this.Items[lnIndex]).Value, value))
+                    {
+                        this.SelectedIndex = lnIndex;
+                        return;
+                    }
+                }
+                this.SelectedIndex = -1;
+            }
         }
     }
 }

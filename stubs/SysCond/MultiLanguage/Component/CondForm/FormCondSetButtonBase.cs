@@ -110,6 +110,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
 
         protected override void OnLoad(EventArgs e)
         {
+            this.ButtonPanel.SendToBack();
             base.OnLoad(e);
             this.DisplayConst();
             MultiLangTool.CallLoadResource(this);
