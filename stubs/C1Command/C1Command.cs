@@ -16,6 +16,7 @@ namespace C1.Win.C1Command
         private readonly List<ToolStripItem> moItems = new List<ToolStripItem>();
         private string msText = "";
         private Icon moIcon;
+        private Image moIconImage;
         private bool mtEnabled = true;
         private bool mtVisible = true;
         private bool mtChecked;
@@ -41,7 +42,7 @@ namespace C1.Win.C1Command
         /// <summary>Text of the command.</summary>
         public string Text { get { return msText; } set { msText = value ?? ""; UpdateItems(); } }
         /// <summary>Icon of the command.</summary>
-        public Icon Icon { get { return moIcon; } set { moIcon = value; UpdateItems(); } }
+        public Icon Icon { get { return moIcon; } set { moIcon = value; moIconImage = value?.ToBitmap(); UpdateItems(); } }
         /// <summary>Index of the image in the holder's image list.</summary>
         public int ImageIndex { get { return mnImageIndex; } set { mnImageIndex = value; UpdateItems(); } }
         /// <summary>True when the command can be clicked.</summary>
@@ -117,6 +118,17 @@ namespace C1.Win.C1Command
         }
 
         /// <summary>
+        /// Has the toolbars and menus that show the command make its items afresh.
+        /// </summary>
+        protected void Remake()
+        {
+            foreach (ToolStripItem loItem in this.moItems.ToArray())
+            {
+                (loItem.Tag as C1CommandLink)?.Owner?.Changed();
+            }
+        }
+
+        /// <summary>
         /// Stops keeping an item in step with the command.
         /// </summary>
         internal void Detach(ToolStripItem oItem)
@@ -150,7 +162,7 @@ namespace C1.Win.C1Command
             {
                 return;
             }
-            Image loImage = this.moIcon?.ToBitmap();
+            Image loImage = this.moIconImage;
             if (loImage == null && this.mnImageIndex >= 0 && this.Holder?.ImageList != null && this.mnImageIndex < this.Holder.ImageList.Images.Count)
             {
                 loImage = this.Holder.ImageList.Images[this.mnImageIndex];

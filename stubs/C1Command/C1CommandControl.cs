@@ -9,8 +9,10 @@ namespace C1.Win.C1Command
     public partial class C1CommandControl : C1Command
     {
         #region Properties
+        private Control moControl;
+
         /// <summary>The control shown for the command.</summary>
-        public Control Control { get; set; }
+        public Control Control { get { return this.moControl; } set { this.moControl = value; this.Remake(); } }
         /// <summary>Frame style.</summary>
         public HotFrameEnum HotFrame { get; set; }
 
