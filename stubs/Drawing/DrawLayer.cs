@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.DisposeTool;
 
 namespace Brasanor.Selrazo.Tims.Drawing
@@ -10,7 +11,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
     /// <summary>
     /// A drawing layer of a ViewControl: a bitmap of the view's layer area, drawn with GDI+ in data coordinates.
     /// </summary>
-    internal partial class DrawLayer : IDrawControl, IDisposable
+    internal partial class DrawLayer : IDrawControl, IDrawElementProfiler, IDisposable
     {
         #region Fields
 
@@ -364,6 +365,429 @@ namespace Brasanor.Selrazo.Tims.Drawing
         private float DrawDegrees(double dAngle)
         {
             return (float)(this.moView.DataAngleToDrawAngle(dAngle) * 180.0 / Math.PI);
+        }
+
+        #endregion
+
+        #region Data elements
+
+        /// <summary>A layer pixel as a data point.</summary>
+        private PointD ToData(PointF oPixel)
+        {
+            return this.moView.GPtoDP(new PointD(oPixel.X + this.moView.LayerX, oPixel.Y + this.moView.LayerY));
+        }
+
+        /// <summary>Data points as layer pixels.</summary>
+        private PointF[] ToPixels(IRPointArray2d oPoints)
+        {
+            PointF[] loPixels = new PointF[oPoints.Length()];
+            for (int i = 0; i < loPixels.Length; i++)
+            {
+                loPixels[i] = this.ToPixel(new PointD(oPoints[i]));
+            }
+            return loPixels;
+        }
+
+        /// <summary>Layer pixels as data points.</summary>
+        private IRPointArray2d ToDataArray(params PointF[] oPixels)
+        {
+            return new PointArray2d(Array.ConvertAll(oPixels, o => this.ToData(o).ConvertToIRPoint2d));
+        }
+
+        /// <summary>A broken line through layer pixels.</summary>
+        private void DrawPixelPath(PointF[] oPixels, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            if (oPixels.Length < 2)
+            {
+                return;
+            }
+            using (Graphics loGraphics = this.Open())
+            using (Pen loPen = DrawTool.CreatePen(oColor, fWidth, eDashStyle, eArrowCup))
+            {
+                loGraphics.DrawLines(loPen, oPixels);
+            }
+        }
+
+        /// <summary>The unit pixel direction from one pixel to another (+X when they coincide).</summary>
+        private static PointF Unit(PointF oFrom, PointF oTo)
+        {
+            double ldX = oTo.X - oFrom.X;
+            double ldY = oTo.Y - oFrom.Y;
+            double ldLength = Math.Sqrt(ldX * ldX + ldY * ldY);
+            return ldLength > 0.0 ? new PointF((float)(ldX / ldLength), (float)(ldY / ldLength)) : new PointF(1f, 0f);
+        }
+
+        private static PointF Move(PointF oPoint, PointF oUnit, float fDistance)
+        {
+            return new PointF(oPoint.X + oUnit.X * fDistance, oPoint.Y + oUnit.Y * fDistance);
+        }
+
+        /// <inheritdoc/>
+        public IRPointArray2d DrawLine(IRPoint2d oStart, IRPoint2d oEnd, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            this.DrawLine(new PointD(oStart), new PointD(oEnd), oColor, fWidth, eDashStyle, eArrowCup);
+            return new PointArray2d(new IRPoint2d[] { oStart, oEnd });
+        }
+
+        /// <inheritdoc/>
+        public IRPointArray2d DrawLine(IRPoint2d oStart, IRPoint2d oMiddle, IRPoint2d oEnd, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            IRPointArray2d loPoints = new PointArray2d(new IRPoint2d[] { oStart, oMiddle, oEnd });
+            this.DrawPixelPath(this.ToPixels(loPoints), oColor, fWidth, eDashStyle, eArrowCup);
+            return loPoints;
+        }
+
+        /// <inheritdoc/>
+        public void DrawLine(IRPoint2d oStart, IRPoint2d oEnd, Color oColor)
+        {
+            this.DrawLine(new PointD(oStart), new PointD(oEnd), oColor, 1f, DashStyle.Solid, ArrowCup.None);
+        }
+
+        /// <inheritdoc/>
+        public IRPointArray2d DrawShiftedLine(IRPoint2d oStart, int iStartShift, IRPoint2d oEnd, int iEndShift, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            PointF loStart = this.ToPixel(new PointD(oStart));
+            PointF loEnd = this.ToPixel(new PointD(oEnd));
+            PointF loUnit = Unit(loStart, loEnd);
+            PointF[] loEnds = { Move(loStart, loUnit, -iStartShift), Move(loEnd, loUnit, iEndShift) };
+            this.DrawPixelPath(loEnds, oColor, fWidth, eDashStyle, eArrowCup);
+            return this.ToDataArray(loEnds);
+        }
+
+        /// <inheritdoc/>
+        public IRPointArray2d DrawShiftedInvertedLine(IRPoint2d oStart, int iStartShift, IRPoint2d oEnd, int iEndShift, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            PointF loStart = this.ToPixel(new PointD(oStart));
+            return this.DrawInvertedStrokes(loStart, iStartShift, this.ToPixel(new PointD(oEnd)), iEndShift, Unit(loStart, this.ToPixel(new PointD(oEnd))), oColor, fWidth, eDashStyle, eArrowCup);
+        }
+
+        /// <inheritdoc/>
+        public IRPointArray2d DrawShiftedInvertedLine(IRPoint2d oStart, int iStartShift, IRPoint2d oEnd, int iEndShift, IRVector2d oDirection, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            PointF loStart = this.ToPixel(new PointD(oStart));
+            PointF loUnit = Unit(loStart, this.ToPixel(new PointD(oStart.X + oDirection.X, oStart.Z + oDirection.Z)));
+            return this.DrawInvertedStrokes(loStart, iStartShift, this.ToPixel(new PointD(oEnd)), iEndShift, loUnit, oColor, fWidth, eDashStyle, eArrowCup);
+        }
+
+        private IRPointArray2d DrawInvertedStrokes(PointF oStart, int iStartShift, PointF oEnd, int iEndShift, PointF oUnit, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            ArrowCup leHead = eArrowCup == ArrowCup.None ? ArrowCup.None : ArrowCup.Arrow;
+            PointF loOuterStart = Move(oStart, oUnit, -iStartShift);
+            PointF loOuterEnd = Move(oEnd, oUnit, iEndShift);
+            this.DrawPixelPath(new[] { loOuterStart, oStart }, oColor, fWidth, eDashStyle, leHead);
+            this.DrawPixelPath(new[] { loOuterEnd, oEnd }, oColor, fWidth, eDashStyle, leHead);
+            return this.ToDataArray(loOuterStart, loOuterEnd);
+        }
+
+        /// <inheritdoc/>
+        public void DrawCurve(IRPointArray2d oPoints, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            this.DrawPixelPath(this.ToPixels(oPoints), oColor, fWidth, eDashStyle, ArrowCup.None);
+        }
+
+        /// <inheritdoc/>
+        public void DrawCurve(IRPointArray2d oPoints, Color oColor, float fWidth)
+        {
+            this.DrawCurve(oPoints, oColor, fWidth, DashStyle.Solid);
+        }
+
+        /// <inheritdoc/>
+        public void DrawCurve(IRPointArray2d oPoints, IRCoord2dInfo oCoord, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            IRVector2d loAxis = oCoord.Vector;
+            IRPoint2d[] loPoints = new IRPoint2d[oPoints.Length()];
+            for (int i = 0; i < loPoints.Length; i++)
+            {
+                IRPoint2d loPoint = oPoints[i];
+                loPoints[i] = new Point2d(oCoord.OriginPoint.X + loPoint.X * loAxis.X - loPoint.Z * loAxis.Z,
+                                          oCoord.OriginPoint.Z + loPoint.X * loAxis.Z + loPoint.Z * loAxis.X);
+            }
+            this.DrawCurve(new PointArray2d(loPoints), oColor, fWidth, eDashStyle);
+        }
+
+        /// <inheritdoc/>
+        public void DrawDot(IRPoint2d oPoint, Color oColor, E_DotType eDotType)
+        {
+            this.DrawDot(oPoint, oColor, eDotType, 7, 1);
+        }
+
+        /// <inheritdoc/>
+        public void DrawDot(IRPoint2d oPoint, Color oColor, E_DotType eDotType, int iSize, int iWidth)
+        {
+            PointF loCenter = this.ToPixel(new PointD(oPoint));
+            string lsName = eDotType.ToString().ToUpperInvariant();
+            float lfHalf = (lsName.Contains("SMALL") ? iSize * 0.6f : lsName.Contains("BIG") ? iSize * 1.5f : iSize) / 2f;
+            RectangleF loBox = new RectangleF(loCenter.X - lfHalf, loCenter.Y - lfHalf, 2f * lfHalf, 2f * lfHalf);
+            using (Graphics loGraphics = this.Open())
+            using (Pen loPen = new Pen(oColor, iWidth))
+            using (Brush loBrush = new SolidBrush(oColor))
+            {
+                bool ltStraight = lsName.Contains("STRAIGHT") || lsName.Contains("TEN") || lsName.Contains("CENTER") || lsName.Contains("STAR");
+                bool ltDiagonal = lsName == "X" || lsName.Contains("CROSS") && !ltStraight || lsName.Contains("STAR");
+                if (ltStraight)
+                {
+                    loGraphics.DrawLine(loPen, loBox.Left, loCenter.Y, loBox.Right, loCenter.Y);
+                    loGraphics.DrawLine(loPen, loCenter.X, loBox.Top, loCenter.X, loBox.Bottom);
+                }
+                if (ltDiagonal)
+                {
+                    loGraphics.DrawLine(loPen, loBox.Left, loBox.Top, loBox.Right, loBox.Bottom);
+                    loGraphics.DrawLine(loPen, loBox.Left, loBox.Bottom, loBox.Right, loBox.Top);
+                }
+                if (ltStraight || ltDiagonal)
+                {
+                    return;
+                }
+                if (lsName.Contains("TRIANGLE"))
+                {
+                    loGraphics.DrawPolygon(loPen, new[] { new PointF(loCenter.X, loBox.Top), new PointF(loBox.Right, loBox.Bottom), new PointF(loBox.Left, loBox.Bottom) });
+                }
+                else if (lsName.Contains("SQUARE") || lsName.Contains("RECTANGLE"))
+                {
+                    loGraphics.DrawRectangle(loPen, loBox.X, loBox.Y, loBox.Width, loBox.Height);
+                }
+                else if (lsName.Contains("CIRCLE") || lsName.Contains("SELECT") || lsName.Contains("APPLIED"))
+                {
+                    loGraphics.DrawEllipse(loPen, loBox);
+                }
+                else
+                {
+                    loGraphics.FillEllipse(loBrush, loBox);
+                }
+            }
+        }
+
+        /// <inheritdoc/>
+        public void DrawPoint(IRPoint2d oPoint, Color oColor, float fSize)
+        {
+            PointF loCenter = this.ToPixel(new PointD(oPoint));
+            using (Graphics loGraphics = this.Open())
+            using (Brush loBrush = new SolidBrush(oColor))
+            {
+                loGraphics.FillRectangle(loBrush, loCenter.X - fSize / 2f, loCenter.Y - fSize / 2f, Math.Max(fSize, 1f), Math.Max(fSize, 1f));
+            }
+        }
+
+        /// <inheritdoc/>
+        public void DrawCircle(IRPoint2d oCenter, double dRadius, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            this.DrawCircle(new PointD(oCenter), dRadius, oColor, fWidth, eDashStyle);
+        }
+
+        /// <inheritdoc/>
+        public void DrawEllipse(IRPoint2d oCenter, double dLongRadius, double dShortRadius, double dAngle, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            PointF[] loPixels = new PointF[73];
+            for (int i = 0; i < loPixels.Length; i++)
+            {
+                double ldT = 2.0 * Math.PI * i / (loPixels.Length - 1);
+                double ldU = dLongRadius * Math.Cos(ldT);
+                double ldV = dShortRadius * Math.Sin(ldT);
+                loPixels[i] = this.ToPixel(new PointD(oCenter.X + ldU * Math.Cos(dAngle) - ldV * Math.Sin(dAngle), oCenter.Z + ldU * Math.Sin(dAngle) + ldV * Math.Cos(dAngle)));
+            }
+            this.DrawPixelPath(loPixels, oColor, fWidth, eDashStyle, ArrowCup.None);
+        }
+
+        /// <inheritdoc/>
+        public void DrawInfiniteLine(IRPoint2d oPoint, IRAngle2d oAngle, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            this.DrawInfiniteLine(new PointD(oPoint), oAngle.Angle, oColor, fWidth, eDashStyle);
+        }
+
+        /// <inheritdoc/>
+        public Arc DrawViewBasedArc(IRPoint2d oCenter, IRPoint2d oArcPoint, double dStartAngle, double dEndAngle, Color oColor, float fWidth, DashStyle eDashStyle)
+        {
+            return this.DrawViewBaseShiftedInvertedArc(oCenter, oArcPoint, dStartAngle, 0, dEndAngle, 0, oColor, fWidth, eDashStyle, ArrowCup.None);
+        }
+
+        /// <inheritdoc/>
+        public Arc DrawViewBasedArc(IRPoint2d oCenter, IRPoint2d oArcPoint, double dStartAngle, double dEndAngle, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            return this.DrawViewBaseShiftedInvertedArc(oCenter, oArcPoint, dStartAngle, 0, dEndAngle, 0, oColor, fWidth, eDashStyle, eArrowCup);
+        }
+
+        /// <inheritdoc/>
+        public Arc DrawViewBaseShiftedInvertedArc(IRPoint2d oCenter, IRPoint2d oArcPoint, double dStartAngle, int iStartShift, double dEndAngle, int iEndShift, Color oColor, float fWidth, DashStyle eDashStyle, ArrowCup eArrowCup)
+        {
+            PointF loCenter = this.ToPixel(new PointD(oCenter));
+            PointF loArcPoint = this.ToPixel(new PointD(oArcPoint));
+            double ldRadius = Math.Max(Math.Sqrt(Math.Pow(loArcPoint.X - loCenter.X, 2) + Math.Pow(loArcPoint.Y - loCenter.Y, 2)), 1e-9);
+            double ldSweep = (dEndAngle - dStartAngle) % (2.0 * Math.PI);
+            ldSweep = ldSweep <= 0.0 ? ldSweep + 2.0 * Math.PI : ldSweep;
+            Func<double, PointF> loOnCircle = dScreen => new PointF((float)(loCenter.X + ldRadius * Math.Cos(dScreen)), (float)(loCenter.Y + ldRadius * Math.Sin(dScreen)));
+            // The arc runs counter-clockwise in data; on screen it turns the way the axis directions make it.
+            double ldStart = this.moView.DataAngleToDrawAngle(dStartAngle);
+            double ldEnd = this.moView.DataAngleToDrawAngle(dEndAngle);
+            double ldTurn = Math.Sin(this.moView.DataAngleToDrawAngle(dStartAngle + 1e-3) - ldStart) >= 0.0 ? 1.0 : -1.0;
+            int liParts = Math.Max(8, (int)(ldSweep * 18.0));
+            List<PointF> loPixels = new List<PointF>();
+            loPixels.Add(loOnCircle(ldStart - ldTurn * iStartShift / ldRadius));
+            for (int i = 0; i <= liParts; i++)
+            {
+                loPixels.Add(loOnCircle(this.moView.DataAngleToDrawAngle(dStartAngle + ldSweep * i / liParts)));
+            }
+            loPixels.Add(loOnCircle(ldEnd + ldTurn * iEndShift / ldRadius));
+            this.DrawPixelPath(loPixels.ToArray(), oColor, fWidth, eDashStyle, eArrowCup);
+            IRPoint2d loStartPoint = this.ToData(loOnCircle(ldStart)).ConvertToIRPoint2d;
+            Arc loArc = new Arc(loStartPoint, this.ToData(loOnCircle(ldEnd)).ConvertToIRPoint2d,
+                                Math.Sqrt(Math.Pow(loStartPoint.X - oCenter.X, 2) + Math.Pow(loStartPoint.Z - oCenter.Z, 2)), oCenter);
+            loArc.StartOffsetPoint = new Point2d(this.ToData(loPixels[0]).ConvertToIRPoint2d);
+            loArc.EndOffsetPoint = new Point2d(this.ToData(loPixels[loPixels.Count - 1]).ConvertToIRPoint2d);
+            return loArc;
+        }
+
+        /// <inheritdoc/>
+        public void FillArea(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW, Color oColor, HatchStyle eHatchStyle)
+        {
+            using (Region loRegion = this.AreaRegion(oPoints, oCircle))
+            {
+                this.FillRegion(loRegion, oColor, eHatchStyle);
+            }
+        }
+
+        /// <inheritdoc/>
+        public void FillArea(IRPointArray2d oPoints, int iBaseIndex, IRLine2d oLine, Color oColor, HatchStyle eHatchStyle)
+        {
+            using (Region loRegion = this.AreaRegion(oPoints, null))
+            {
+                // The half plane beyond the line, away from the base point, is cut off.
+                PointF loBase = this.ToPixel(new PointD(oLine.BasePoint));
+                PointF loUnit = Unit(loBase, this.ToPixel(new PointD(oLine.BasePoint.X + Math.Cos(oLine.Angle.Angle), oLine.BasePoint.Z + Math.Sin(oLine.Angle.Angle))));
+                PointF loInner = this.ToPixel(new PointD(oPoints[Math.Min(Math.Max(iBaseIndex, 0), oPoints.Length() - 1)]));
+                PointF loNormal = new PointF(-loUnit.Y, loUnit.X);
+                if ((loInner.X - loBase.X) * loNormal.X + (loInner.Y - loBase.Y) * loNormal.Y > 0f)
+                {
+                    loNormal = new PointF(-loNormal.X, -loNormal.Y);
+                }
+                const float lfFar = 100000f;
+                using (GraphicsPath loBeyond = new GraphicsPath())
+                {
+                    loBeyond.AddPolygon(new[] { Move(loBase, loUnit, -lfFar), Move(loBase, loUnit, lfFar),
+                                                Move(Move(loBase, loUnit, lfFar), loNormal, lfFar), Move(Move(loBase, loUnit, -lfFar), loNormal, lfFar) });
+                    loRegion.Exclude(loBeyond);
+                }
+                this.FillRegion(loRegion, oColor, eHatchStyle);
+            }
+        }
+
+        /// <summary>The polygon of data points, less a circle (may be null), as a region of layer pixels.</summary>
+        private Region AreaRegion(IRPointArray2d oPoints, IRCircle2d oCircle)
+        {
+            Region loRegion;
+            using (GraphicsPath loPath = new GraphicsPath())
+            {
+                PointF[] loPixels = this.ToPixels(oPoints);
+                if (loPixels.Length >= 3)
+                {
+                    loPath.AddPolygon(loPixels);
+                }
+                loRegion = new Region(loPath);
+            }
+            if (oCircle != null)
+            {
+                PointF loCenter = this.ToPixel(new PointD(oCircle.CenterPoint));
+                float lfRx = (float)(oCircle.Radius * this.moView.XZoom);
+                float lfRy = (float)(oCircle.Radius * this.moView.YZoom);
+                using (GraphicsPath loCircle = new GraphicsPath())
+                {
+                    loCircle.AddEllipse(loCenter.X - lfRx, loCenter.Y - lfRy, 2f * lfRx, 2f * lfRy);
+                    loRegion.Exclude(loCircle);
+                }
+            }
+            return loRegion;
+        }
+
+        private void FillRegion(Region oRegion, Color oColor, HatchStyle eHatchStyle)
+        {
+            using (Graphics loGraphics = this.Open())
+            using (Brush loBrush = new HatchBrush(eHatchStyle, oColor, Color.Transparent))
+            {
+                loGraphics.FillRegion(loBrush, oRegion);
+            }
+        }
+
+        /// <inheritdoc/>
+        public PointD[][] GetCurveDrawPoints(IRPointArray2d oPoints, double dMaxX, double dMinX, double dMaxZ, double dMinZ, IRPoint2d oOrigin)
+        {
+            PointD loOrigin = this.moView.DPtoGP(oOrigin);
+            List<PointD[]> loRuns = new List<PointD[]>();
+            List<PointD> loRun = new List<PointD>();
+            for (int i = 0; i <= oPoints.Length(); i++)
+            {
+                IRPoint2d loPoint = i < oPoints.Length() ? oPoints[i] : null;
+                if (loPoint != null && dMinX <= loPoint.X && loPoint.X <= dMaxX && dMinZ <= loPoint.Z && loPoint.Z <= dMaxZ)
+                {
+                    PointD loPixel = this.moView.DPtoGP(loPoint);
+                    loRun.Add(new PointD(loPixel.X - loOrigin.X, loPixel.Y - loOrigin.Y));
+                    continue;
+                }
+                if (loRun.Count >= 2)
+                {
+                    loRuns.Add(loRun.ToArray());
+                }
+                loRun.Clear();
+            }
+            return loRuns.ToArray();
+        }
+
+        /// <inheritdoc/>
+        public void DrawText(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Color oColor, Font oFont)
+        {
+            this.DrawText(new PointD(oPoint), eLocation, dAngle, sText, oColor, oFont, false);
+        }
+
+        /// <inheritdoc/>
+        public void DrawText(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Color oColor, Font oFont, bool tFillBack)
+        {
+            this.DrawText(new PointD(oPoint), eLocation, dAngle, sText, oColor, oFont, tFillBack);
+        }
+
+        /// <inheritdoc/>
+        public TextBounds MeasureString(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
+        {
+            return this.MeasureString(new PointD(oPoint), eLocation, dAngle, sText, oFont);
+        }
+
+        #endregion
+
+        #region Profiles
+
+        /// <inheritdoc/>
+        public PointD PointProfile(IRPoint2d oPoint)
+        {
+            return this.moView.DPtoGP(oPoint);
+        }
+
+        /// <inheritdoc/>
+        public PointD[] LineProfile(IRPoint2d oStart, IRPoint2d oEnd)
+        {
+            PointD loStart = this.moView.DPtoGP(oStart);
+            PointD loEnd = this.moView.DPtoGP(oEnd);
+            return loStart.X == loEnd.X && loStart.Y == loEnd.Y ? null : new[] { loStart, loEnd };
+        }
+
+        /// <inheritdoc/>
+        public PointD[] InfiniteLineProfile(IRPoint2d oPoint, IRAngle2d oAngle)
+        {
+            PointD[] loEnds = this.InfiniteLineClipPoints(new PointD(oPoint), oAngle.Angle);
+            this.moView.DPtoGP(loEnds);
+            return loEnds;
+        }
+
+        /// <inheritdoc/>
+        public TextBounds TextProfile(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
+        {
+            return this.MeasureString(new PointD(oPoint), eLocation, dAngle, sText, oFont);
+        }
+
+        /// <inheritdoc/>
+        public Region AreaProfile(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW)
+        {
+            // The polygon is the same whichever end it starts from or runs to, so the base index and the
+            // direction do not change the area.
+            Region loRegion = this.AreaRegion(oPoints, oCircle);
+            loRegion.Translate(this.moView.LayerX, this.moView.LayerY);
+            return loRegion;
         }
 
         #endregion

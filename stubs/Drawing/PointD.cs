@@ -1,6 +1,7 @@
 // Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
 using System;
 using System.Drawing;
+using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.Drawing
 {
@@ -28,6 +29,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
         {
         }
 
+        /// <summary>
+        /// Makes a point from a 2D data point (X, Z as X, Y).
+        /// </summary>
+        public PointD(IRPoint2d oPoint)
+            : this(oPoint.X, oPoint.Z)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -41,6 +50,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// Y coordinate.
         /// </summary>
         public double Y { get; set; }
+
+        /// <summary>
+        /// The point as a 2D data point (X, Y as X, Z).
+        /// </summary>
+        public IRPoint2d ConvertToIRPoint2d
+        {
+            get { return new Point2d(this.X, this.Y); }
+        }
 
         /// <summary>
         /// The point rounded to integer pixels.

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Calc2d.Element;
 
 namespace Brasanor.Selrazo.Tims.Drawing
 {
@@ -23,6 +24,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         private double mdXZoom = 1.0;
         private double mdYZoom = 1.0;
         private float mfDpi = 96f;
+        private readonly DrawLayer moProfiler;
 
         #endregion
 
@@ -52,6 +54,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
             {
                 this.moLayers[i] = new DrawLayer(this);
             }
+            this.moProfiler = new DrawLayer(this);
             this.SetSize(oSize);
         }
 
@@ -136,6 +139,12 @@ namespace Brasanor.Selrazo.Tims.Drawing
             get { return this.ViewRectToData(this.LayerRectangle); }
         }
 
+        /// <summary>Where data elements fall on the view (pixels).</summary>
+        public IDrawElementProfiler ElementProfiler
+        {
+            get { return this.moProfiler; }
+        }
+
         #endregion
 
         #region Coordinates
@@ -171,6 +180,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
             PointD loBase = this.BasePixel;
             return new PointD(loBase.X + this.XSign * (oDataPoint.X - this.moBasePoint.X) * this.mdXZoom,
                               loBase.Y + this.YSign * (oDataPoint.Y - this.moBasePoint.Y) * this.mdYZoom);
+        }
+
+        /// <summary>
+        /// 2D data point (X, Z) to graphics point (control pixels).
+        /// </summary>
+        public PointD DPtoGP(IRPoint2d oDataPoint)
+        {
+            return this.DPtoGP(new PointD(oDataPoint));
         }
 
         /// <summary>
@@ -418,6 +435,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
                 {
                     loLayer.Dispose();
                 }
+                this.moProfiler.Dispose();
             }
             base.Dispose(disposing);
         }

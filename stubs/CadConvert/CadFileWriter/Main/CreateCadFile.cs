@@ -6,7 +6,7 @@ using System.IO;
 using System.Text;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.CadConvert.Common;
-using Brasanor.Selrazo.CadConvert.CadFileWriter.Main.WriterException;
+using static Brasanor.Selrazo.CadConvert.CadFileWriter.Main.WriterException;
 
 namespace Brasanor.Selrazo.CadConvert.CadFileWriter.Main
 {

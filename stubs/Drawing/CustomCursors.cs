@@ -1,12 +1,12 @@
-// Stand-in for the maker's Drawing toolkit (not in this tree): the cursor shapes behind E_CursorType.
+// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
 using System.Windows.Forms;
 
-namespace Brasanor.Selrazo.Tims.Drawing.CustomCursors
+namespace Brasanor.Selrazo.Tims.Drawing
 {
     /// <summary>
-    /// Picks the standard Windows Forms cursor nearest to a custom cursor type.
+    /// Cursor shapes of the drawing views and the rubber-band tracker.
     /// </summary>
-    internal static class CustomCursorTool
+    public static partial class CustomCursors
     {
         /// <summary>
         /// The cursor shown for a cursor type.

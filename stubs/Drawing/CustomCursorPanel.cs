@@ -1,8 +1,9 @@
 // Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
 using System.Drawing;
 using System.Windows.Forms;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
-namespace Brasanor.Selrazo.Tims.Drawing.CustomCursors
+namespace Brasanor.Selrazo.Tims.Drawing
 {
     /// <summary>
     /// A panel that shows a chosen cursor while the mouse is inside its cursor area, and the default cursor elsewhere.
@@ -47,7 +48,7 @@ namespace Brasanor.Selrazo.Tims.Drawing.CustomCursors
 
         private void UpdateCursor(Point oPoint)
         {
-            this.Cursor = this.CursorBounds().Contains(oPoint) ? CustomCursorTool.ToCursor(this.meCursorType) : Cursors.Default;
+            this.Cursor = this.CursorBounds().Contains(oPoint) ? CustomCursors.ToCursor(this.meCursorType) : Cursors.Default;
         }
     }
 }
