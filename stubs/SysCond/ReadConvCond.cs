@@ -1,34 +1,35 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
+
 namespace Brasanor.Selrazo.Tims.SysCond
 {
     /// <summary>
-    /// Conditions of a CAD file conversion: up to three line and three arc conditions (the first whose range
-    /// fits an element is used), the side of the evaluation direction, and whether elements join in file order.
+    /// Conditions of a CAD file conversion: three line rules, three arc rules, the normal direction and read order.
     /// </summary>
-    public partial class ReadConvCond
+    public class ReadConvCond
     {
-        /// <summary>First line condition (null: none).</summary>
+        /// <summary>Line rule 1.</summary>
         public CdcCalcLineCond LineCond01 { get; set; }
 
-        /// <summary>Second line condition (null: none).</summary>
+        /// <summary>Line rule 2.</summary>
         public CdcCalcLineCond LineCond02 { get; set; }
 
-        /// <summary>Third line condition (null: none).</summary>
+        /// <summary>Line rule 3.</summary>
         public CdcCalcLineCond LineCond03 { get; set; }
 
-        /// <summary>First arc condition (null: none).</summary>
+        /// <summary>Arc rule 1.</summary>
         public CdcCalcArcCond ArcCond01 { get; set; }
 
-        /// <summary>Second arc condition (null: none).</summary>
+        /// <summary>Arc rule 2.</summary>
         public CdcCalcArcCond ArcCond02 { get; set; }
 
-        /// <summary>Third arc condition (null: none).</summary>
+        /// <summary>Arc rule 3.</summary>
         public CdcCalcArcCond ArcCond03 { get; set; }
 
-        /// <summary>Side of the evaluation direction seen along the profile: an enum value named Left or Right.</summary>
-        public System.Enum DirCond { get; set; }
+        /// <summary>Normal direction of the contour.</summary>
+        public Enum DirCond { get; set; }
 
-        /// <summary>True: elements join in file order; false: by matching end points.</summary>
+        /// <summary>True to connect the elements in the order read.</summary>
         public bool IsConnectReadOrder { get; set; }
     }
 }

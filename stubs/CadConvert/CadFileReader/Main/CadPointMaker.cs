@@ -120,9 +120,9 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
             {
                 foreach (CdcCalcLineCond loLine in new[] { oCond.LineCond01, oCond.LineCond02, oCond.LineCond03 })
                 {
-                    if (loLine != null && loLine.Min <= ldLength && ldLength <= loLine.Max && loLine.Value > 0.0)
+                    if (loLine != null && loLine.Min <= ldLength && ldLength <= loLine.Max && loLine.Nominal > 0.0)
                     {
-                        return loLine.Type == E_CdcLineCondType.Length ? Count(ldLength / loLine.Value) : Count(loLine.Value - 1.0);
+                        return loLine.Type == E_CdcLineCondType.Length ? Count(ldLength / loLine.Nominal) : Count(loLine.Nominal - 1.0);
                     }
                 }
             }
@@ -131,21 +131,21 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
                 double ldSweep = Math.Abs(oElement.Sweep);
                 foreach (CdcCalcArcCond loArc in new[] { oCond.ArcCond01, oCond.ArcCond02, oCond.ArcCond03 })
                 {
-                    if (loArc == null || oElement.Radius < loArc.Min || oElement.Radius > loArc.Max || loArc.Value <= 0.0)
+                    if (loArc == null || oElement.Radius < loArc.Min || oElement.Radius > loArc.Max || loArc.Nominal <= 0.0)
                     {
                         continue;
                     }
                     switch (loArc.Type)
                     {
                         case E_CdcArcCondType.Angle:
-                            return Count(ldSweep * 180.0 / Math.PI / loArc.Value);
+                            return Count(ldSweep * 180.0 / Math.PI / loArc.Nominal);
                         case E_CdcArcCondType.Arc:
-                            return Count(ldLength / loArc.Value);
+                            return Count(ldLength / loArc.Nominal);
                         case E_CdcArcCondType.Point:
-                            return Count(loArc.Value - 1.0);
+                            return Count(loArc.Nominal - 1.0);
                         default:
                             // Range: the largest step whose chord stays within the deviation from the arc.
-                            double ldStep = loArc.Value >= oElement.Radius ? Math.PI : 2.0 * Math.Acos(1.0 - loArc.Value / oElement.Radius);
+                            double ldStep = loArc.Nominal >= oElement.Radius ? Math.PI : 2.0 * Math.Acos(1.0 - loArc.Nominal / oElement.Radius);
                             return Count(ldSweep / ldStep);
                     }
                 }
