@@ -1,6 +1,9 @@
 // Stand-in for the host program's Dtp page editor (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar
 {
+    /// <summary>
+    /// Menus of the page editor that items go into.
+    /// </summary>
     public enum E_Menu
     {
         Analysis,
@@ -9,6 +12,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar
         Create,
         Disp,
         Menu_B,
-        NOMINAL_DATA
+        NOMINAL_DATA,
+        eMnFrame
     }
 }
