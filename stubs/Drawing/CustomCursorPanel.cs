@@ -48,7 +48,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
 
         private void UpdateCursor(Point oPoint)
         {
-            this.Cursor = this.CursorBounds().Contains(oPoint) ? CustomCursors.ToCursor(this.meCursorType) : Cursors.Default;
+            CustomCursors.ShowCursor(this, this.CursorBounds(), this.meCursorType, oPoint);
         }
     }
 }

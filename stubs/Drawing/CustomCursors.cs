@@ -1,4 +1,5 @@
 // Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Brasanor.Selrazo.Tims.Drawing
@@ -8,6 +9,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
     /// </summary>
     public static partial class CustomCursors
     {
+        /// <summary>
+        /// Shows a cursor type on a control while a point (client pixels) is inside an area, the default cursor elsewhere.
+        /// </summary>
+        internal static void ShowCursor(Control oControl, Rectangle oArea, E_CursorType eType, Point oPoint)
+        {
+            oControl.Cursor = oArea.Contains(oPoint) ? ToCursor(eType) : Cursors.Default;
+        }
+
         /// <summary>
         /// The cursor shown for a cursor type.
         /// </summary>
