@@ -23,6 +23,36 @@ namespace Brasanor.Selrazo.Tims.SerializationTools
             }
         }
 
+        /// <summary>Writes oData to the file sFileName (replaced) as XML of its own type.</summary>
+        public static void SerializeObject(string sFileName, object oData)
+        {
+            using (Stream oStream = Open(() => File.Create(sFileName), sFileName))
+            {
+                SerializeObject(oStream, oData);
+            }
+        }
+
+        /// <summary>Reads an object of oType from the XML file sFileName.</summary>
+        public static object DeserializeObject(string sFileName, Type oType)
+        {
+            using (Stream oStream = Open(() => File.OpenRead(sFileName), sFileName))
+            {
+                return DeserializeObject(oStream, oType);
+            }
+        }
+
+        private static Stream Open(Func<Stream> oOpen, string sFileName)
+        {
+            try
+            {
+                return oOpen();
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                throw new TimsXmlSerializerException("Open " + sFileName, e);
+            }
+        }
+
         /// <summary>Reads an object of oType from the XML in oStream.</summary>
         public static object DeserializeObject(Stream oStream, Type oType)
         {

@@ -19,6 +19,15 @@ namespace Brasanor.Selrazo.Calc2d.Calc
             if (nCount > MaxDataCount) throw new TimsCalcException(oOver);
         }
 
+        /// <summary>Points of an array after the count check; oNoEffect when a coordinate is not a number.</summary>
+        internal static List<IRPoint2d> Checked(IRPointArray2d oPoints, int nMin, CalcErrorCode oUnder, CalcErrorCode oOver, CalcErrorCode oNoEffect)
+        {
+            var lo = List(oPoints);
+            CheckCount(lo.Count, nMin, oUnder, oOver);
+            foreach (var o in lo) if (double.IsNaN(o.X) || double.IsNaN(o.Z)) throw new TimsCalcException(oNoEffect);
+            return lo;
+        }
+
         /// <summary>Points of an array as a list.</summary>
         internal static List<IRPoint2d> List(IRPointArray2d oPoints)
         {
@@ -152,6 +161,39 @@ namespace Brasanor.Selrazo.Calc2d.Calc
             double dR = 0;
             foreach (var o in lo) dR += Math.Sqrt((o.X - mx - cx) * (o.X - mx - cx) + (o.Z - mz - cz) * (o.Z - mz - cz));
             return new Circle2d(new Point2d(cx + mx, cz + mz), dR / lo.Count);
+        }
+
+        /// <summary>Solution x of a·x = b (Gauss-Jordan with partial pivoting); null when a is singular.</summary>
+        internal static double[] Solve(double[,] a, double[] b)
+        {
+            int n = b.Length;
+            var m = new double[n, n + 1];
+            for (int r = 0; r < n; r++) { for (int c = 0; c < n; c++) m[r, c] = a[r, c]; m[r, n] = b[r]; }
+            for (int k = 0; k < n; k++)
+            {
+                int nPivot = k;
+                for (int r = k + 1; r < n; r++) if (Math.Abs(m[r, k]) > Math.Abs(m[nPivot, k])) nPivot = r;
+                if (Math.Abs(m[nPivot, k]) < 1e-300) return null;
+                for (int c = 0; c <= n; c++) { double t = m[k, c]; m[k, c] = m[nPivot, c]; m[nPivot, c] = t; }
+                for (int r = 0; r < n; r++)
+                {
+                    if (r == k) continue;
+                    double f = m[r, k] / m[k, k];
+                    for (int c = k; c <= n; c++) m[r, c] -= f * m[k, c];
+                }
+            }
+            var x = new double[n];
+            for (int r = 0; r < n; r++) x[r] = m[r, n] / m[r, r];
+            return x;
+        }
+
+        /// <summary>Least-squares solution of rows·x ≈ values (normal equations); null when singular.</summary>
+        internal static double[] LeastSquares(IEnumerable<KeyValuePair<double[], double>> oRows, int n)
+        {
+            var a = new double[n, n];
+            var b = new double[n];
+            foreach (var o in oRows) for (int r = 0; r < n; r++) { b[r] += o.Key[r] * o.Value; for (int c = 0; c < n; c++) a[r, c] += o.Key[r] * o.Key[c]; }
+            return Solve(a, b);
         }
 
         /// <summary>Point given in the base system as seen in oCoord.</summary>

@@ -1,24 +1,22 @@
 // Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
+using System.Drawing;
+using Brasanor.Selrazo.Tims.DisposeTool;
+using Brasanor.Selrazo.Tims.Drawing;
+
 namespace Brasanor.Selrazo.Calc2d.Element
 {
-    /// <summary>
-    /// Where data elements fall on a view, in view pixels.
-    /// </summary>
+    /// <summary>Outlines of elements in view (screen) coordinates, made by the drawing surface that shows them.</summary>
     public partial interface IDrawElementProfiler
     {
-        /// <summary>A data point on the view.</summary>
-        Brasanor.Selrazo.Tims.Drawing.PointD PointProfile(IRPoint2d oPoint);
-
-        /// <summary>The ends of a data line on the view, or null when the line has no length on screen.</summary>
-        Brasanor.Selrazo.Tims.Drawing.PointD[] LineProfile(IRPoint2d oStart, IRPoint2d oEnd);
-
-        /// <summary>Where a data line through a point at an angle crosses the visible area, on the view.</summary>
-        Brasanor.Selrazo.Tims.Drawing.PointD[] InfiniteLineProfile(IRPoint2d oPoint, IRAngle2d oAngle);
-
-        /// <summary>The corners on the view of a text anchored at a data point, turned by a data angle (radians).</summary>
-        Brasanor.Selrazo.Tims.DisposeTool.TextBounds TextProfile(IRPoint2d oPoint, Brasanor.Selrazo.Tims.Drawing.E_BasePointLocation eLocation, double dAngle, string sText, System.Drawing.Font oFont);
-
-        /// <summary>The area on the view enclosed by a run of points (from a base index, forward or backward), less a circle.</summary>
-        System.Drawing.Region AreaProfile(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW);
+        /// <summary>View position of a data point.</summary>
+        PointD PointProfile(IRPoint2d oPoint);
+        /// <summary>View positions of the ends of a segment.</summary>
+        PointD[] LineProfile(IRPoint2d oStart, IRPoint2d oEnd);
+        /// <summary>View positions where an infinite line enters and leaves the view.</summary>
+        PointD[] InfiniteLineProfile(IRPoint2d oBasePoint, IRAngle2d oAngle);
+        /// <summary>View region enclosed by the profile around nBaseIndex and the circle.</summary>
+        Region AreaProfile(IRPointArray2d oPoints, int nBaseIndex, IRCircle2d oCircle, bool bIsCW);
+        /// <summary>View bounds of a text placed at a data point.</summary>
+        TextBounds TextProfile(IRPoint2d oBasePoint, E_BasePointLocation eBasePoint, double dAngle, string sText, Font oFont);
     }
 }

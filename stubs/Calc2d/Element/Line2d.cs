@@ -13,7 +13,7 @@ namespace Brasanor.Selrazo.Calc2d.Element
         /// <summary>The X axis.</summary>
         public Line2d() : this(new Point2d(), new Vector2d(1.0, 0.0)) { }
         /// <summary>Line through oBasePoint along oDirection (normalised).</summary>
-        public Line2d(IRPoint2d oBasePoint, IRTuple2d oDirection)
+        public Line2d(IRPoint2d oBasePoint, IRVector2d oDirection)
         {
             moBasePoint = new Point2d(oBasePoint);
             moDirection = new Vector2d(oDirection);
@@ -21,8 +21,6 @@ namespace Brasanor.Selrazo.Calc2d.Element
         }
         /// <summary>Line through oBasePoint at the angle oAngle.</summary>
         public Line2d(IRPoint2d oBasePoint, IRAngle2d oAngle) : this(oBasePoint, oAngle.DirectionCosine()) { }
-        /// <summary>Line through two points.</summary>
-        public Line2d(IRPoint2d oPoint1, IRPoint2d oPoint2) : this(oPoint1, new Vector2d(oPoint1, oPoint2)) { }
         #endregion
 
         #region Properties

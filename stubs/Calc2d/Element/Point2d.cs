@@ -4,7 +4,7 @@ using System;
 namespace Brasanor.Selrazo.Calc2d.Element
 {
     /// <summary>Point in the XZ plane.</summary>
-    public partial class Point2d : IRPoint2d
+    public partial class Point2d : Tuple2d, IRPoint2d
     {
         #region Constructors
         /// <summary>Origin.</summary>
@@ -13,13 +13,11 @@ namespace Brasanor.Selrazo.Calc2d.Element
         public Point2d(IRTuple2d oPoint) { X = oPoint.X; Z = oPoint.Z; }
         /// <summary>Point (dX, dZ).</summary>
         public Point2d(double dX, double dZ) { X = dX; Z = dZ; }
+        /// <summary>Point (dValues[0], dValues[1]).</summary>
+        public Point2d(double[] dValues) : this(dValues[0], dValues[1]) { }
         #endregion
 
         #region Properties
-        /// <summary>X coordinate.</summary>
-        public double X { get; set; }
-        /// <summary>Z coordinate.</summary>
-        public double Z { get; set; }
         /// <summary>Distance from the origin.</summary>
         public double R { get { return Math.Sqrt(X * X + Z * Z); } }
         /// <summary>Polar angle from the X axis (radian, -π..π).</summary>

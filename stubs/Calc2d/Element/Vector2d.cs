@@ -4,7 +4,7 @@ using System;
 namespace Brasanor.Selrazo.Calc2d.Element
 {
     /// <summary>Vector in the XZ plane.</summary>
-    public partial class Vector2d : IRVector2d
+    public partial class Vector2d : Tuple2d, IRVector2d
     {
         #region Constructors
         /// <summary>Zero vector.</summary>
@@ -15,13 +15,6 @@ namespace Brasanor.Selrazo.Calc2d.Element
         public Vector2d(double dX, double dZ) { X = dX; Z = dZ; }
         /// <summary>Vector from oFrom to oTo.</summary>
         public Vector2d(IRPoint2d oFrom, IRPoint2d oTo) { X = oTo.X - oFrom.X; Z = oTo.Z - oFrom.Z; }
-        #endregion
-
-        #region Properties
-        /// <summary>X component.</summary>
-        public double X { get; set; }
-        /// <summary>Z component.</summary>
-        public double Z { get; set; }
         #endregion
 
         #region Methods

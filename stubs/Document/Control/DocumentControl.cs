@@ -23,7 +23,7 @@ namespace Brasanor.Selrazo.Tims.Document.Control
         /// <summary>Frame activated by a double click</summary>
         private Frame moDblClickFrame;
         /// <summary>Zoom</summary>
-        private double mdZoom = 1.0;
+        private float mfZoom = 1.0f;
         #endregion
 
         #region ----- Event -----
@@ -66,13 +66,13 @@ namespace Brasanor.Selrazo.Tims.Document.Control
         public Frame DblClickFrame { get { return moDblClickFrame; } }
 
         /// <summary>Zoom (raises ZoomChanged)</summary>
-        public double Zoom
+        public float Zoom
         {
-            get { return mdZoom; }
+            get { return mfZoom; }
             set
             {
-                if (mdZoom == value) return;
-                mdZoom = value;
+                if (mfZoom == value) return;
+                mfZoom = value;
                 ZoomChanged?.Invoke();
             }
         }
@@ -137,7 +137,7 @@ namespace Brasanor.Selrazo.Tims.Document.Control
         }
 
         /// <summary>Selects a frame</summary>
-        public void SelectFrame(Frame oFrame, E_FrameStateType eStateType)
+        public void SelectFrame(Frame oFrame, E_FrameStateType eStateType = E_FrameStateType.EntireSelected)
         {
             moSelectedFrames.Select(oFrame, eStateType);
         }

@@ -20,7 +20,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     {
         #region ----- Variable -----
         /// <summary>Parent data</summary>
-        private readonly List<AbstractFormData> moParentDataList = new List<AbstractFormData>();
+        private readonly List<IFormData> moParentDataList = new List<IFormData>();
         /// <summary>Child data</summary>
         private readonly List<IFormData> moChildDataList = new List<IFormData>();
         /// <summary>Parent indexes in the document, read before the link is made</summary>
@@ -35,7 +35,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Data condition</summary>
         public E_DataCondition DataCondition { get; set; }
         /// <summary>Parent data</summary>
-        public List<AbstractFormData> ParentDataList { get { return moParentDataList; } }
+        public List<IFormData> ParentDataList { get { return moParentDataList; } }
         /// <summary>Child data</summary>
         public List<IFormData> ChildDataList { get { return moChildDataList; } }
         /// <summary>Frames showing the data</summary>
@@ -93,7 +93,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Measure comments: the first parent's</summary>
         public virtual MeasureComment MeasureComments { get { return moParentDataList.Count > 0 ? moParentDataList[0].MeasureComments : null; } }
         /// <summary>Origin data: the first parent's origin, else this</summary>
-        public virtual AbstractFormData OriginFormData { get { return moParentDataList.Count > 0 ? moParentDataList[0].OriginFormData : this; } }
+        public virtual AbstractFormData OriginFormData { get { return (ParentFormData as AbstractFormData)?.OriginFormData ?? this; } }
         /// <summary>Key of the version down</summary>
         public virtual string VersionDownKey { get { return GetType().FullName; } }
         /// <summary>Version downs</summary>
@@ -128,10 +128,18 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 
         #region ----- Parent / child -----
         /// <summary>Links a parent (and this as its child)</summary>
-        public void AddParentData(AbstractFormData oParent)
+        public void AddParentData(IFormData oParent)
         {
             moParentDataList.Add(oParent);
-            if (!oParent.moChildDataList.Contains(this)) oParent.moChildDataList.Add(this);
+            AbstractFormData oData = oParent as AbstractFormData;
+            if (oData != null && !oData.moChildDataList.Contains(this)) oData.moChildDataList.Add(this);
+        }
+
+        /// <summary>Unlinks a parent</summary>
+        public void RemoveParentData(IFormData oParent)
+        {
+            moParentDataList.Remove(oParent);
+            (oParent as AbstractFormData)?.moChildDataList.Remove(this);
         }
 
         /// <summary>Keeps a parent index of the document, linked by MakeParentDataLink</summary>
@@ -145,8 +153,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         {
             foreach (int nIndex in mnParentIndexList)
             {
-                AbstractFormData oParent = oDocument.FormDataList[nIndex] as AbstractFormData;
-                if (oParent != null) AddParentData(oParent);
+                AddParentData(oDocument.FormDataList[nIndex]);
             }
             mnParentIndexList.Clear();
         }
@@ -166,9 +173,9 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Whether the data is a parent of this, at any depth</summary>
         public bool SearchParentFormData(AbstractFormData oData)
         {
-            foreach (AbstractFormData oParent in moParentDataList)
+            foreach (IFormData oParent in moParentDataList)
             {
-                if (oParent == oData || oParent.SearchParentFormData(oData)) return true;
+                if (oParent == oData || (oParent as AbstractFormData)?.SearchParentFormData(oData) == true) return true;
             }
             return false;
         }
@@ -238,8 +245,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Deletes the connections</summary>
         public virtual void ConnectDelete()
         {
-            foreach (AbstractFormData oParent in moParentDataList) oParent.moChildDataList.Remove(this);
-            moParentDataList.Clear();
+            foreach (IFormData oParent in moParentDataList.ToArray()) RemoveParentData(oParent);
         }
         /// <summary>Clears the data</summary>
         public virtual void DataClear()

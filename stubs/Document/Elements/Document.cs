@@ -1,6 +1,8 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
 using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.Statistics;
+using Brasanor.Selrazo.Tims.Document.Statistics.StatisticsContAna;
 using Brasanor.Selrazo.Tims.SystemController;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
@@ -33,9 +35,26 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public List<Frame> FrameList { get { return moFrameList; } }
         /// <summary>Contour analysis option conditions of the document (taken from the system when made)</summary>
         public object ContAnaOptionCond { get; set; }
+        /// <summary>Statistics frames</summary>
+        public StatisticsManager StatisticsManager { get; } = new StatisticsManager();
         /// <summary>Most form data a document holds</summary>
         public int MaxFormDataCount { get; set; } = 10000;
         #endregion
+
+        /// <summary>Places a frame (a contour statistics frame is also listed in the statistics)</summary>
+        public void AddFrame(Frame oFrame)
+        {
+            moFrameList.Add(oFrame);
+            oFrame.Document = this;
+            if (oFrame is IFrameStatisticsContAna) ((StatisticsFrameInfo)StatisticsManager.ContAnaManager.Info).List.Add(oFrame);
+        }
+
+        /// <summary>Removes a frame</summary>
+        public void RemoveFrame(Frame oFrame)
+        {
+            moFrameList.Remove(oFrame);
+            ((StatisticsFrameInfo)StatisticsManager.ContAnaManager.Info).List.Remove(oFrame);
+        }
 
         /// <summary>Index of form data, -1 when not held</summary>
         public int FormDataIndex(IFormData oFormData)

@@ -14,7 +14,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     {
         #region ----- Property -----
         /// <summary>Contour child</summary>
-        public IFormData ChildContFormData { get; set; }
+        public IChildFormData ChildContFormData { get; set; }
         /// <summary>Surface child</summary>
         public IChildFormData ChildSurfFormData { get; set; }
         /// <summary>Surface measurement</summary>

@@ -28,6 +28,19 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         private RectangleDouble moRectangle = new RectangleDouble(Point.Empty, new SizeDouble());
         #endregion
 
+        #region ----- Constructor -----
+        /// <summary>Constructor: no size limits</summary>
+        public Frame()
+        {
+        }
+
+        /// <summary>Constructor with the size limits (mm)</summary>
+        public Frame(float fMinWidth, float fMaxWidth, float fMinHeight, float fMaxHeight)
+        {
+            moRectangle = new RectangleDouble(Point.Empty, new SizeDouble(fMinWidth, fMinWidth, fMaxWidth, fMinHeight, fMinHeight, fMaxHeight));
+        }
+        #endregion
+
         #region ----- Event -----
         /// <summary>Raised when the frame is moved or resized</summary>
         public event EventHandler<FrameEventArgs> FrameLocationSizeChanged;

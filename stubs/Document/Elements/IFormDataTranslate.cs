@@ -10,7 +10,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     /// <summary>
     /// Form data translated from another analysis into a contour
     /// </summary>
-    public interface IFormDataTranslate
+    public interface IFormDataTranslate : IFormData
     {
         /// <summary>Whether commands are kept for the translation</summary>
         bool IsHoldCommand { get; }

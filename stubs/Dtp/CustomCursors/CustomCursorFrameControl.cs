@@ -1,7 +1,7 @@
 // Stand-in for the host program's Dtp page editor (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.Dtp.CustomCursors
 {
-    public partial class CustomCursorFrameControl : System.Windows.Forms.UserControl
+    public partial class CustomCursorFrameControl : global::Brasanor.Selrazo.Tims.Document.Panel.FrameControl
     {
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
 using System;
+using System.Xml.Serialization;
 
 namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
 {
@@ -46,6 +47,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
         }
 
         /// <summary>The value as object (an enum value or its number).</summary>
+        [XmlIgnore]
         public object DataObject
         {
             get { return moData; }

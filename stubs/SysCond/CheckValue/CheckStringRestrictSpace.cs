@@ -4,7 +4,7 @@ using System;
 namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
 {
     /// <summary>
-    /// A CheckString that refuses leading or trailing white space and text that is only white space.
+    /// A CheckString that refuses text made only of half-width spaces.
     /// </summary>
     [Serializable]
     public class CheckStringRestrictSpace : CheckString
@@ -20,10 +20,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
         {
         }
 
-        /// <summary>True when sData has an allowed length and no surrounding white space.</summary>
+        /// <summary>True when sData has an allowed length and is not only half-width spaces.</summary>
         protected override bool IsValid(string sData)
         {
-            return base.IsValid(sData) && sData.Trim().Length == sData.Length;
+            return base.IsValid(sData) && (sData.Length == 0 || sData.Trim(' ').Length > 0);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.FileVersion
 
         private static VersionInfo Newest()
         {
-            return new VersionInfo(new Version(1, Enum.GetValues(typeof(E_DocumentVersion)).Length + 1));
+            return new VersionInfo(VersionInfo.Of((E_DocumentVersion)Enum.GetValues(typeof(E_DocumentVersion)).Length));
         }
     }
 }

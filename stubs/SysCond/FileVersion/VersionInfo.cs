@@ -4,7 +4,7 @@ using System;
 namespace Brasanor.Selrazo.Tims.SysCond.FileVersion
 {
     /// <summary>
-    /// A data version "major.minor[.build]". E_DocumentVersion value n stands for version 1.(n+1).
+    /// A data version "major.minor[.build]". E_DocumentVersion value n stands for version 3.(n+1), after every version named as text (up to 2.x).
     /// </summary>
     [Serializable]
     public class VersionInfo
@@ -34,6 +34,12 @@ namespace Brasanor.Selrazo.Tims.SysCond.FileVersion
             return moVersion < Of(eVersion);
         }
 
+        /// <summary>True when this version is older than sVersion.</summary>
+        public bool IsOld(string sVersion)
+        {
+            return moVersion < Version.Parse(sVersion);
+        }
+
         /// <summary>True when this version is sVersion.</summary>
         public bool IsEqual(string sVersion)
         {
@@ -55,7 +61,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.FileVersion
         /// <summary>The version that brought the change eVersion.</summary>
         internal static Version Of(E_DocumentVersion eVersion)
         {
-            return new Version(1, (int)eVersion + 1);
+            return new Version(3, (int)eVersion + 1);
         }
         #endregion
     }

@@ -7,7 +7,7 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 namespace Brasanor.Selrazo.Tims.SysCond.IO
 {
     /// <summary>
-    /// Opens files; a failure becomes TimsOpenException naming the file.
+    /// Opens files; a failure becomes TimsOpenException whose message names the file and the cause.
     /// </summary>
     public static class FileOpen
     {
@@ -37,7 +37,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.IO
             }
             catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
             {
-                throw new TimsOpenException("E0000100", e, sFileName);
+                throw new TimsOpenException(sFileName + ": " + e.Message, e);
             }
         }
     }

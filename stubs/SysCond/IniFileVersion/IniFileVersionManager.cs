@@ -18,16 +18,16 @@ namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
             {
                 throw new IniFileLoadSaveException("No settings file " + sFileName);
             }
-            object oData = Read(sFileName, oType);
+            object oData = TimsXmlSerializer.DeserializeObject(sFileName, oType);
             IIniFileData oIniData = oData as IIniFileData;
             if (oIniData != null)
             {
-                oIniData.UpdateVersion(File.Exists(sFileName + ".ver") ? (IniFileVersionCond)Read(sFileName + ".ver", typeof(IniFileVersionCond)) : new IniFileVersionCond());
+                oIniData.UpdateVersion(File.Exists(sFileName + ".ver") ? (IniFileVersionCond)TimsXmlSerializer.DeserializeObject(sFileName + ".ver", typeof(IniFileVersionCond)) : new IniFileVersionCond());
             }
             return oData;
         }
 
-        /// <summary>Writes oData to sFileName (folder created, file replaced whole); an IO failure throws IniFileLoadSaveException.</summary>
+        /// <summary>Writes oData to sFileName (folder created, file replaced whole); a write failure throws TimsXmlSerializerException, a folder or replace failure IniFileLoadSaveException.</summary>
         public static void DelaySaveIniFile(string sFileName, object oData)
         {
             try
@@ -42,21 +42,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
             }
         }
 
-        private static object Read(string sFileName, Type oType)
-        {
-            using (FileStream oStream = File.OpenRead(sFileName))
-            {
-                return TimsXmlSerializer.DeserializeObject(oStream, oType);
-            }
-        }
-
         private static void Write(string sFileName, object oData)
         {
             string sTemporary = sFileName + ".tmp";
-            using (FileStream oStream = File.Create(sTemporary))
-            {
-                TimsXmlSerializer.SerializeObject(oStream, oData);
-            }
+            TimsXmlSerializer.SerializeObject(sTemporary, oData);
             File.Copy(sTemporary, sFileName, true);
             File.Delete(sTemporary);
         }

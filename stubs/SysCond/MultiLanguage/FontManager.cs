@@ -8,10 +8,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage
     /// </summary>
     public static class FontManager
     {
-        /// <summary>The language's font family at fSize points in eStyle (family sFamily when given).</summary>
-        public static Font FontChange(float fSize, FontStyle eStyle, string sFamily = null)
+        /// <summary>The language's font family at size fSize in eUnit (points by default), style eStyle.</summary>
+        public static Font FontChange(float fSize, FontStyle eStyle, GraphicsUnit eUnit = GraphicsUnit.Point)
         {
-            return new Font(sFamily ?? SystemFonts.DefaultFont.FontFamily.Name, fSize, eStyle);
+            return new Font(SystemFonts.DefaultFont.FontFamily, fSize, eStyle, eUnit);
         }
     }
 }

@@ -11,9 +11,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.TimsExceptions
     public class TimsException : Exception
     {
         #region Constructor
-        /// <summary>Error sErrorId with the additional text sAdditionalMessage and the cause oInner.</summary>
+        /// <summary>Error sErrorId with the additional text sAdditionalMessage (the exception's message when given) and the cause oInner.</summary>
         public TimsException(string sErrorId = null, Exception oInner = null, string sAdditionalMessage = null)
-            : base(sErrorId, oInner)
+            : base(sAdditionalMessage ?? sErrorId, oInner)
         {
             ErrorId = sErrorId;
             AdditionalMessage = sAdditionalMessage;

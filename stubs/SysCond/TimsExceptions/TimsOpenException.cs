@@ -9,9 +9,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.TimsExceptions
     [Serializable]
     public class TimsOpenException : TimsException
     {
-        /// <summary>Error sErrorId caused by oInner, with an optional additional text (e.g. the file name).</summary>
-        public TimsOpenException(string sErrorId, Exception oInner = null, string sAdditionalMessage = null)
-            : base(sErrorId, oInner, sAdditionalMessage)
+        /// <summary>Opening failed with oInner; sMessage names the file and the cause.</summary>
+        public TimsOpenException(string sMessage, Exception oInner)
+            : base(null, oInner, sMessage)
         {
         }
     }

@@ -12,6 +12,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
         /// <summary>Shown value (rounded to nDigit when nDigit &gt;= 0) to stored value.</summary>
         double FromSystem(double dValue, int nDigit = -1);
 
+        /// <summary>Shown value as text (current culture; degree, minute, second when IsDms) to stored value.</summary>
+        double FromSystem(string sValue, int nDigit = -1);
+
         /// <summary>Stored value to shown value, rounded to nDigit when nDigit &gt;= 0.</summary>
         double ToSystem(double dData, int nDigit = -1);
 

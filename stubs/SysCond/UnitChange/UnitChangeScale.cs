@@ -61,6 +61,12 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             return (nDigit < 0 ? dValue : UnitChangeFunction.ToRound(dValue, nDigit)) / Factor;
         }
 
+        /// <summary>Shown value as text (current culture; degree, minute, second when IsDms) to stored value; bad text throws FormatException.</summary>
+        public double FromSystem(string sValue, int nDigit = -1)
+        {
+            return FromSystem(IsDms ? UnitChangeFunction.DmsToDeg(sValue) : double.Parse(sValue, DecimalSeparator.NumberFormat), nDigit);
+        }
+
         /// <summary>Stored value to shown value, rounded to nDigit when nDigit &gt;= 0.</summary>
         public double ToSystem(double dData, int nDigit = -1)
         {

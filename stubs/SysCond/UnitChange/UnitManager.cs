@@ -22,7 +22,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             E_ValueDimensionStep, E_ValueSelrazoStep, E_ValueZStep, ExtractThresholdPitch, H_Amp, Height,
             LENGTH, LOGICAL_DISTANCE, Length, LengthError, LengthIncrementalQuantity, MeasPitch,
             MeasPitchIndexMode, Pitch, PointInterval, Position, Radius, RrCoord, RxCoord, RzCoord,
-            SmallLength, X, Z, Z_Axis, eDeviation, eDimension, eX, eZ, mm, pp_PointInterval, 合否判定偏差,
+            SmallLength, VT_DIMENSION1, X, Z, Z_Axis, eDeviation, eDimension, eX, eZ, mm, pp_PointInterval, 合否判定偏差,
             ANA_ACOORDINATE, Angle, Angle002, AngleFull, AngleMm, ContAngle, ContAna_PlanPrfSetPolarAngle,
             DegreeNoLoop, DevelopAngle, E_ValueDegreeStep, RxAngleRad, T_Angle, eAngle,
             DMS, Degree_DMS,

@@ -8,7 +8,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CircleRadius
     public class CtlCircleRadiusCondview : ContAnaFrame.Conditionview.CtlConditionview
     {
         /// <summary>半径入力欄</summary>
-        private readonly MLangInputDoubleLabel mctlRadiusValue = new MLangInputDoubleLabel();
+        protected readonly MLangInputDoubleLabel mctlRadiusValue = new MLangInputDoubleLabel();
 
         /// <summary>
         /// コンストラクタ

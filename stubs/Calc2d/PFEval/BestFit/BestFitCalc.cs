@@ -71,7 +71,7 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.BestFit
                 }
                 if (nPairs == 0) { e = ErrorCode.StepLimit; break; }
                 for (int r = 0; r < 3; r++) if (a[r, r] == 0.0) a[r, r] = 1.0;
-                double[] s = Solve(a, g);
+                double[] s = Calc.Geometry2d.Solve(a, g) ?? new[] { double.NaN, 0.0, 0.0 };
                 if (double.IsNaN(s[0] + s[1] + s[2])) { e = ErrorCode.NaN; break; }
                 tx -= s[0]; tz -= s[1]; phi -= s[2];
                 if (Math.Abs(phi) > Math.PI / 2.0) { e = ErrorCode.OverRotato; break; }
@@ -92,21 +92,6 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.BestFit
         {
             // Inverse of q = R(phi) p + t: origin -R(-phi) t, X axis at angle -phi.
             return new BestFitResult(new Vector2d(-(Math.Cos(phi) * tx + Math.Sin(phi) * tz), -(-Math.Sin(phi) * tx + Math.Cos(phi) * tz)), -phi);
-        }
-
-        private static double[] Solve(double[,] a, double[] b)
-        {
-            // Cramer's rule on the 3×3 normal equations.
-            Func<double[,], double> det = m => m[0, 0] * (m[1, 1] * m[2, 2] - m[1, 2] * m[2, 1]) - m[0, 1] * (m[1, 0] * m[2, 2] - m[1, 2] * m[2, 0]) + m[0, 2] * (m[1, 0] * m[2, 1] - m[1, 1] * m[2, 0]);
-            double dDet = det(a);
-            var x = new double[3];
-            for (int c = 0; c < 3; c++)
-            {
-                var ac = (double[,])a.Clone();
-                for (int r = 0; r < 3; r++) ac[r, c] = b[r];
-                x[c] = det(ac) / dDet;
-            }
-            return x;
         }
     }
 }

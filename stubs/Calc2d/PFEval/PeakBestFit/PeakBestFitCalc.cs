@@ -92,27 +92,13 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.PeakBestFit
         /// <summary>Least-squares coefficients a, b, c, d of z = a + b·x + c·x² + d·x³; null when singular.</summary>
         private static double[] Cubic(IRPointArray2d oPoints)
         {
-            var a = new double[4, 5];
+            var lo = new List<KeyValuePair<double[], double>>();
             for (int i = 0; i < oPoints.Length(); i++)
             {
-                double[] p = { 1.0, oPoints[i].X, oPoints[i].X * oPoints[i].X, oPoints[i].X * oPoints[i].X * oPoints[i].X };
-                for (int r = 0; r < 4; r++) { for (int k = 0; k < 4; k++) a[r, k] += p[r] * p[k]; a[r, 4] += p[r] * oPoints[i].Z; }
+                double x = oPoints[i].X;
+                lo.Add(new KeyValuePair<double[], double>(new[] { 1.0, x, x * x, x * x * x }, oPoints[i].Z));
             }
-            // Gauss-Jordan elimination with partial pivoting.
-            for (int k = 0; k < 4; k++)
-            {
-                int nPivot = k;
-                for (int r = k + 1; r < 4; r++) if (Math.Abs(a[r, k]) > Math.Abs(a[nPivot, k])) nPivot = r;
-                if (Math.Abs(a[nPivot, k]) < 1e-300) return null;
-                for (int c = 0; c < 5; c++) { double t = a[k, c]; a[k, c] = a[nPivot, c]; a[nPivot, c] = t; }
-                for (int r = 0; r < 4; r++)
-                {
-                    if (r == k) continue;
-                    double f = a[r, k] / a[k, k];
-                    for (int c = k; c < 5; c++) a[r, c] -= f * a[k, c];
-                }
-            }
-            return new[] { a[0, 4] / a[0, 0], a[1, 4] / a[1, 1], a[2, 4] / a[2, 2], a[3, 4] / a[3, 3] };
+            return Calc.Geometry2d.LeastSquares(lo, 4);
         }
     }
 }

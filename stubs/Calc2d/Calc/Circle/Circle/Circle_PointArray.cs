@@ -10,9 +10,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Circle.Circle
         /// <summary>Circle minimising the squared radial deviations; NoCalc when the points lie on a line.</summary>
         public static Circle2d Calc(IRPointArray2d oPoints)
         {
-            var lo = Geometry2d.List(oPoints);
-            Geometry2d.CheckCount(lo.Count, 3, CalcCircleErrorCode_Circle.DataUnderFlow, CalcCircleErrorCode_Circle.DataOverFlow);
-            foreach (var o in lo) if (double.IsNaN(o.X) || double.IsNaN(o.Z)) throw new TimsCalcException(CalcCircleErrorCode_Circle.NoEffectData);
+            var lo = Geometry2d.Checked(oPoints, 3, CalcCircleErrorCode_Circle.DataUnderFlow, CalcCircleErrorCode_Circle.DataOverFlow, CalcCircleErrorCode_Circle.NoEffectData);
             Circle2d oCircle = Geometry2d.FitCircle(lo);
             if (oCircle == null) throw new TimsCalcException(CalcCircleErrorCode_Circle.NoCalc);
             return oCircle;

@@ -10,9 +10,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Line.Line
         /// <summary>Orthogonal regression line through the mean point, directed from the first point to the last.</summary>
         public static Line2d Calc(IRPointArray2d oPoints)
         {
-            var lo = Geometry2d.List(oPoints);
-            Geometry2d.CheckCount(lo.Count, 2, CalcLineErrorCode_Line.DataUnderFlow, CalcLineErrorCode_Line.DataOverFlow);
-            foreach (var o in lo) if (double.IsNaN(o.X) || double.IsNaN(o.Z)) throw new TimsCalcException(CalcLineErrorCode_Line.NoEffectData);
+            var lo = Geometry2d.Checked(oPoints, 2, CalcLineErrorCode_Line.DataUnderFlow, CalcLineErrorCode_Line.DataOverFlow, CalcLineErrorCode_Line.NoEffectData);
             bool bSame = true;
             foreach (var o in lo) bSame &= o.IsEqualXZPoint(lo[0]);
             if (bSame) throw new TimsCalcException(CalcLineErrorCode_Line.PointOnPoint);

@@ -8,7 +8,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot
     public static class PerpendicularFoot_PointCircle
     {
         /// <summary>Nearest point of the circle; PointBelongCircle when the point is the centre.</summary>
-        public static IRPoint2d Calc(IRPoint2d oPoint, IRCircle2d oCircle)
+        public static Point2d Calc(IRPoint2d oPoint, IRCircle2d oCircle)
         {
             double d = oPoint.Distance(oCircle.CenterPoint);
             if (JudgeConstant.IsLengthZero(d)) throw new TimsCalcException(CalcPointErrorCode_PerpendicularFoot.PointBelongCircle);

@@ -8,12 +8,12 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot
     public static class PerpendicularFoot_PointLine
     {
         /// <summary>Foot; PointOnLine when the point lies on the line.</summary>
-        public static IRPoint2d Calc(IRPoint2d oPoint, IRLine2d oLine)
+        public static Point2d Calc(IRPoint2d oPoint, IRLine2d oLine)
         {
             return Geometry2d.FootOff(oPoint, oLine, CalcPointErrorCode_PerpendicularFoot.PointOnLine);
         }
 
         /// <summary>Foot, also for a point on the line.</summary>
-        public static IRPoint2d CalcWithoutZeroCheck(IRPoint2d oPoint, IRLine2d oLine) { return Geometry2d.Foot(oPoint, oLine); }
+        public static Point2d CalcWithoutZeroCheck(IRPoint2d oPoint, IRLine2d oLine) { return Geometry2d.Foot(oPoint, oLine); }
     }
 }

@@ -38,6 +38,11 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
         XZauto,
         Z,
         ZEqualInterval,
-        ZFixed
+        ZFixed,
+        LINE,
+        LINE_T,
+        LINE_XZ,
+        ANGLE,
+        ANGLE_SN
     }
 }

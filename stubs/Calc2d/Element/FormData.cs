@@ -1,7 +1,0 @@
-// Stand-in for the maker's Calc2d geometry library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Calc2d.Element
-{
-    public partial class FormData
-    {
-    }
-}

@@ -1,7 +1,0 @@
-// Stand-in for the maker's CalcSurf surface-calculation library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.CalcSurf
-{
-    public partial class CalcContAna
-    {
-    }
-}

@@ -1,7 +1,0 @@
-// Stand-in for the maker's DisposeTool library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.DisposeTool
-{
-    public partial class CtlHorizontalPolarRadioButton : System.Windows.Forms.Control
-    {
-    }
-}

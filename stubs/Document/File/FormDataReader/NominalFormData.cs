@@ -1,7 +1,0 @@
-// Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.Document.File.FormDataReader
-{
-    public partial class NominalFormData
-    {
-    }
-}

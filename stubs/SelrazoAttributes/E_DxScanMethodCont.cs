@@ -1,8 +1,0 @@
-// Stand-in for the maker's Selrazo.Attributes library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Attributes
-{
-    public enum E_DxScanMethodCont
-    {
-        AxisXPositionSpecifyType
-    }
-}

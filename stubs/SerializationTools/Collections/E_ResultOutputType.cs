@@ -1,8 +1,0 @@
-// Stand-in for the maker's SerializationTools library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
-{
-    public enum E_ResultOutputType
-    {
-        SelectResult
-    }
-}

@@ -1,7 +1,0 @@
-// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
-{
-    public partial class CtlPointCoordinateRadioButton : System.Windows.Forms.Control
-    {
-    }
-}

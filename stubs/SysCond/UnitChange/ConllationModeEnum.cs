@@ -1,8 +1,0 @@
-// Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
-{
-    public enum ConllationModeEnum
-    {
-        Substantial
-    }
-}

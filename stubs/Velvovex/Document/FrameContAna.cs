@@ -1,7 +1,0 @@
-// Stand-in for the host program's Velvovex document library (not in this tree): only what ContAna calls.
-namespace Brasanor.Selrazo.Velvovex.Document
-{
-    public partial class FrameContAna
-    {
-    }
-}
