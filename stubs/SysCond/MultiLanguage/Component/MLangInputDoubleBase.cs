@@ -1,12 +1,16 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
+using System.ComponentModel;
 using System.Globalization;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
 {
     /// <summary>
-    /// A text box editing a double value holder in the shown unit of its kind (the holder checks the range).
+    /// A text box editing a double value holder in the shown unit of its kind (the holder checks the range); a double click opens the calculator.
     /// </summary>
     public partial class MLangInputDoubleBase : MLangInputTextBase
     {
@@ -44,6 +48,35 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
             }
             this.GetData.Data = ldValue;
             return true;
+        }
+
+        /// <summary>
+        /// Opens the calculator on the value (range and unit as shown) and takes the value entered.
+        /// </summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            if (this.GetData == null || this.ReadOnly)
+            {
+                return;
+            }
+            IUnitChange loUnit = UnitManager.UnitChange(this.GetData.ValueType);
+            int lnDigit = loUnit.CalcDigit(this.GetData.Digit);
+            CalculatorCond loCond = new CalculatorCond
+            {
+                Title = string.IsNullOrEmpty(this.CalculatorString) ? ResManager.GetString(this.CalculatorResKey) : this.CalculatorString,
+                Unit = loUnit.UnitString,
+                Digit = lnDigit,
+                IsDms = loUnit.IsDms,
+                MinValue = loUnit.ToSystem(this.GetData.Min, lnDigit),
+                MaxValue = loUnit.ToSystem(this.GetData.Max, lnDigit),
+                Value = loUnit.ToSystem(this.GetData.Data, lnDigit)
+            };
+            if (FormCalculator.ShowCaluculator(loCond) == DialogResult.OK)
+            {
+                this.Text = loCond.Shown(FormCalculator.Value);
+                this.OnValidating(new CancelEventArgs());
+            }
         }
 
         /// <summary>
