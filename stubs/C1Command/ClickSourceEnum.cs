@@ -7,7 +7,6 @@ namespace C1.Win.C1Command
     public enum ClickSourceEnum
     {
         Mouse,
-        Keyboard,
         Code
     }
 }

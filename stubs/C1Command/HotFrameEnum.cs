@@ -6,8 +6,5 @@ namespace C1.Win.C1Command
     /// </summary>
     public enum HotFrameEnum
     {
-        None,
-        Default,
-        Always
     }
 }
