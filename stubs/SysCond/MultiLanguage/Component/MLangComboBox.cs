@@ -11,12 +11,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         /// </summary>
         public void ResKeyList(ListControlItemCollection oList)
         {
-            this.Items.Clear();
             this.DisplayMember = nameof(IListControlItem.DisplayWord);
-            foreach (IListControlItem loItem in oList)
-            {
-                this.Items.Add(loItem);
-            }
+            this.Refill(oList);
         }
 
         /// <summary>The value of the selected item (null when none); setting it selects the item with that value.</summary>

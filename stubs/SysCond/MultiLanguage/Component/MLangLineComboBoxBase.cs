@@ -20,11 +20,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         protected void Bind(IEnumerable<object> oValues, Func<object> oGet, Action<object> oSet)
         {
             this.moSet = null;
-            this.Items.Clear();
-            foreach (object loValue in oValues)
-            {
-                this.Items.Add(loValue);
-            }
+            this.Refill(oValues);
             this.SelectedItem = oGet();
             this.moGet = oGet;
             this.moSet = oSet;
