@@ -19,9 +19,9 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
 
         /// <summary>Per design point results.</summary>
         public List<PointReturnData> PointReturnDataList { get; private set; }
-        /// <summary>Index of the largest deviation (-1 when none is valid).</summary>
+        /// <summary>Index of the largest deviation (0 when none is valid, -1 for an empty list).</summary>
         public int Max { get; private set; }
-        /// <summary>Index of the smallest deviation (-1 when none is valid).</summary>
+        /// <summary>Index of the smallest deviation (0 when none is valid, -1 for an empty list).</summary>
         public int Min { get; private set; }
         /// <summary>Average deviation.</summary>
         public double Average { get; private set; }
@@ -48,6 +48,7 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
                 dSquares += d * d;
                 nCount++;
             }
+            if (nCount == 0 && oList.Count > 0) nMax = nMin = 0;
             double dAverage = nCount == 0 ? 0.0 : dSum / nCount;
             return new ComparisonResult(oList, nMax, nMin, dAverage, nCount == 0 ? 0.0 : Math.Sqrt(Math.Max(0.0, dSquares / nCount - dAverage * dAverage)));
         }
