@@ -107,11 +107,11 @@ namespace Brasanor.Selrazo.Calc2d.Element
             return Enumerate(i => oPoints[i], oPoints.Length(), nFrom, nTo, nStep);
         }
 
-        /// <summary>Items nFrom..nTo (clamped to 0..nLength-1, backwards when nFrom &gt; nTo) taking every nStep-th one.</summary>
+        /// <summary>Items nFrom..nTo that lie in 0..nLength-1 (backwards when nFrom &gt; nTo), taking every nStep-th one.</summary>
         internal static IEnumerable<T> Enumerate<T>(Func<int, T> oGet, int nLength, int nFrom, int nTo, int nStep)
         {
-            int nDir = nFrom > nTo ? -1 : 1, nLast = Math.Max(0, Math.Min(nTo, nLength - 1));
-            for (int i = Math.Max(0, Math.Min(nFrom, nLength - 1)); nLength > 0 && (i - nLast) * nDir <= 0; i += nDir * Math.Max(1, nStep)) yield return oGet(i);
+            int nDir = nFrom > nTo ? -1 : 1;
+            for (int i = nFrom; (i - nTo) * nDir <= 0; i += nDir * Math.Max(1, nStep)) if (i >= 0 && i < nLength) yield return oGet(i);
         }
         #endregion
     }
