@@ -16,6 +16,8 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
         public event EventHandler<CommentEventArgs> ChangeCommentEvent;
         /// <summary>Raised when the cursor coordinate changes</summary>
         public event EventHandler<CursorPositionEventArgs> OnChangeCoordinateEvent;
+        /// <summary>Raised when the number of calculation points changes</summary>
+        public event EventHandler<CalcPointCountEventArgs> ChangeCalcPointCountEvent;
 
         /// <summary>Constructor without target</summary>
         public FrameControl()
@@ -39,16 +41,28 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
             if (Target != null) Size = Target.InnerRectanglePixelZoom.Size;
         }
 
-        /// <summary>Raises ChangeCommentEvent</summary>
-        protected void OnChangeComment(CommentEventArgs e)
+        /// <summary>Raises ChangeCommentEvent with a comment</summary>
+        protected void ChangeComment(string sComment)
         {
-            ChangeCommentEvent?.Invoke(this, e);
+            ChangeCommentEvent?.Invoke(this, new CommentEventArgs(sComment));
         }
 
-        /// <summary>Raises OnChangeCoordinateEvent</summary>
-        protected void OnChangeCoordinate(CursorPositionEventArgs e)
+        /// <summary>Raises OnChangeCoordinateEvent (null: no coordinate)</summary>
+        protected void ChangeCoordinate(CursorPositionEventArgs e)
         {
             OnChangeCoordinateEvent?.Invoke(this, e);
+        }
+
+        /// <summary>Raises ChangeCalcPointCountEvent (null: no count)</summary>
+        protected void ChangeCalcPointCount(CalcPointCountEventArgs e)
+        {
+            ChangeCalcPointCountEvent?.Invoke(this, e);
+        }
+
+        /// <summary>Takes the input focus</summary>
+        protected void SetFocus()
+        {
+            Focus();
         }
     }
 }
