@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
-using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.Document.Events;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
@@ -19,13 +18,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     /// <summary>
     /// Frame placed on a page of the document: shows form data inside its rectangle (millimetres)
     /// </summary>
-    public class Frame : UserControl
+    public class Frame : IDisposable
     {
         #region ----- Variable -----
         /// <summary>Form data shown</summary>
         private readonly List<IFormData> moFormDataList = new List<IFormData>();
         /// <summary>Rectangle on the page (mm)</summary>
-        private RectangleDouble moRectangle = new RectangleDouble(Point.Empty, new SizeDouble());
+        private RectangleDouble moRectangle = new RectangleDouble(PointF.Empty, new SizeDouble());
         #endregion
 
         #region ----- Constructor -----
@@ -37,7 +36,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Constructor with the size limits (mm)</summary>
         public Frame(float fMinWidth, float fMaxWidth, float fMinHeight, float fMaxHeight)
         {
-            moRectangle = new RectangleDouble(Point.Empty, new SizeDouble(fMinWidth, fMinWidth, fMaxWidth, fMinHeight, fMinHeight, fMaxHeight));
+            moRectangle = new RectangleDouble(PointF.Empty, new SizeDouble(fMinWidth, fMinWidth, fMaxWidth, fMinHeight, fMinHeight, fMaxHeight));
         }
         #endregion
 
@@ -65,6 +64,35 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
                 FrameLocationSizeChanged?.Invoke(this, new FrameLocationSizeChangeEventArgs(this, tSize));
             }
         }
+
+        /// <summary>Top left on the page (mm); setting it raises FrameLocationSizeChanged</summary>
+        public PointF Location
+        {
+            get { return moRectangle.Location; }
+            set { Rectangle = new RectangleDouble(value, moRectangle.Size); }
+        }
+        /// <summary>Size (mm); setting it raises FrameLocationSizeChanged</summary>
+        public SizeDouble Size
+        {
+            get { return moRectangle.Size; }
+            set { Rectangle = new RectangleDouble(moRectangle.Location, value); }
+        }
+        /// <summary>Width (mm), held within the size range</summary>
+        public double Width
+        {
+            get { return moRectangle.Size.Width; }
+            set { SetSize(value, moRectangle.Size.Height); }
+        }
+        /// <summary>Height (mm), held within the size range</summary>
+        public double Height
+        {
+            get { return moRectangle.Size.Height; }
+            set { SetSize(moRectangle.Size.Width, value); }
+        }
+        /// <summary>Top (mm)</summary>
+        public double Top { get { return moRectangle.Y; } }
+        /// <summary>Whether the frame was disposed</summary>
+        public bool IsDisposed { get; private set; }
 
         /// <summary>Inner rectangle on the page (mm)</summary>
         public RectangleF InnerRectangle
@@ -128,6 +156,24 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         #endregion
 
         #region ----- Method -----
+        /// <summary>Resizes within the size range</summary>
+        private void SetSize(double dWidth, double dHeight)
+        {
+            SizeDouble oSize = moRectangle.Size.Clone();
+            oSize.Width = dWidth;
+            oSize.Height = dHeight;
+            Size = oSize;
+        }
+
+        /// <summary>Releases the frame: it leaves its document and its form data</summary>
+        public virtual void Dispose()
+        {
+            if (IsDisposed) return;
+            IsDisposed = true;
+            Document?.RemoveFrame(this);
+            foreach (IFormData oFormData in moFormDataList) (oFormData as AbstractFormData)?.FrameList.Remove(this);
+        }
+
         /// <summary>Adds shown form data</summary>
         public void AddFormData(IFormData oFormData)
         {
@@ -145,7 +191,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public void DisplayFrame()
         {
             BeforeDisplay();
-            Invalidate();
+            FrameControl()?.Invalidate();
         }
 
         /// <summary>New frame of the same type with the same contents</summary>

@@ -9,14 +9,14 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     public class RectangleDouble
     {
         /// <summary>Constructor</summary>
-        public RectangleDouble(Point oLocation, SizeDouble oSize)
+        public RectangleDouble(PointF oLocation, SizeDouble oSize)
         {
             Location = oLocation;
             Size = oSize;
         }
 
         /// <summary>Location</summary>
-        public Point Location { get; set; }
+        public PointF Location { get; set; }
         /// <summary>Size</summary>
         public SizeDouble Size { get; set; }
         /// <summary>Left</summary>

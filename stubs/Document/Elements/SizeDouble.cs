@@ -60,11 +60,5 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         {
             return new SizeDouble(mdWidth, MinWidth, MaxWidth, mdHeight, MinHeight, MaxHeight);
         }
-
-        /// <summary>Rounded size</summary>
-        public static implicit operator System.Drawing.Size(SizeDouble oSize)
-        {
-            return new System.Drawing.Size((int)Math.Round(oSize.mdWidth), (int)Math.Round(oSize.mdHeight));
-        }
     }
 }
