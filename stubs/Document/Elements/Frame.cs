@@ -191,6 +191,12 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public void DisplayFrame()
         {
             BeforeDisplay();
+            Invalidate();
+        }
+
+        /// <summary>Redraws the frame on the screen</summary>
+        public void Invalidate()
+        {
             FrameControl()?.Invalidate();
         }
 

@@ -41,14 +41,14 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
             if (Target != null) Size = Target.InnerRectanglePixelZoom.Size;
         }
 
-        /// <summary>Raises ChangeCommentEvent with a comment</summary>
-        protected void ChangeComment(string sComment)
+        /// <summary>Raises ChangeCommentEvent</summary>
+        protected void OnChangeComment(CommentEventArgs e)
         {
-            ChangeCommentEvent?.Invoke(this, new CommentEventArgs(sComment));
+            ChangeCommentEvent?.Invoke(this, e);
         }
 
         /// <summary>Raises OnChangeCoordinateEvent (null: no coordinate)</summary>
-        protected void ChangeCoordinate(CursorPositionEventArgs e)
+        protected void OnChangeCoordinate(CursorPositionEventArgs e)
         {
             OnChangeCoordinateEvent?.Invoke(this, e);
         }
@@ -57,12 +57,6 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
         protected void ChangeCalcPointCount(CalcPointCountEventArgs e)
         {
             ChangeCalcPointCountEvent?.Invoke(this, e);
-        }
-
-        /// <summary>Takes the input focus</summary>
-        protected void SetFocus()
-        {
-            Focus();
         }
     }
 }
