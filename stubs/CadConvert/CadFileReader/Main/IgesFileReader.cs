@@ -10,8 +10,8 @@ using Brasanor.Selrazo.CadConvert.Common;
 namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
 {
     /// <summary>
-    /// Reads the lines (entity 110), circular arcs (100) and linear paths (copious data 106) of a fixed-format
-    /// IGES file, in directory order. Transformation matrices are not applied.
+    /// Reads the lines (entity 110), circular arcs (100), linear paths (copious data 106) and B-splines (126, as
+    /// short lines) of a fixed-format IGES file, in directory order. Transformation matrices are not applied.
     /// </summary>
     internal static class IgesFileReader
     {
@@ -59,7 +59,7 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
                 int liType = ParseInt(loDirectory[i].Substring(0, 8), DIRECTORY, loDirectory[i]);
                 int liSeq = ParseInt(loDirectory[i].Substring(73, 7), DIRECTORY, loDirectory[i]);
                 StringBuilder loText;
-                if ((liType == 100 || liType == 110 || liType == 106) && loParameters.TryGetValue(liSeq, out loText))
+                if ((liType == 100 || liType == 110 || liType == 106 || liType == 126) && loParameters.TryGetValue(liSeq, out loText))
                 {
                     string lsRecord = loText.ToString();
                     int liEnd = lsRecord.IndexOf(lcRecordEnd);
@@ -88,6 +88,10 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
                 oElements.Add(CadElement.Arc(ldCx, ldCy, loValue(1), Math.Sqrt(ldSx * ldSx + ldSy * ldSy),
                                              Math.Atan2(ldSy, ldSx), Math.Atan2(loValue(7) - ldCy, loValue(6) - ldCx)));
             }
+            else if (iType == 126)
+            {
+                AddSpline(loValue, oElements);
+            }
             else
             {
                 // Copious data: IP 1 gives (x, y) pairs on a common z, IP 2 gives (x, y, z) triples.
@@ -103,6 +107,73 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
                                                   loValue(liB), loValue(liB + 1), liIp == 1 ? loValue(3) : loValue(liB + 2)));
                 }
             }
+        }
+
+        /// <summary>
+        /// A rational B-spline (entity 126) as lines: between its control points when of degree 1, else between
+        /// points evaluated at even steps of its parameter.
+        /// </summary>
+        private static void AddSpline(Func<int, double> oValue, List<CadElement> oElements)
+        {
+            int liK = (int)oValue(1);
+            int liDegree = (int)oValue(2);
+            int liKnots = liK + liDegree + 2;
+            double[] ldKnots = new double[liKnots];
+            double[][] ldPoints = new double[liK + 1][];
+            for (int i = 0; i < liKnots; i++)
+            {
+                ldKnots[i] = oValue(7 + i);
+            }
+            for (int i = 0; i <= liK; i++)
+            {
+                int liAt = 7 + liKnots + liK + 1 + 3 * i;
+                ldPoints[i] = new double[] { oValue(liAt), oValue(liAt + 1), oValue(liAt + 2), oValue(7 + liKnots + i) };
+            }
+            double ldStart = oValue(7 + liKnots + 4 * (liK + 1));
+            double ldEnd = oValue(8 + liKnots + 4 * (liK + 1));
+            int liParts = liDegree == 1 ? liK : 16 * (liK + 1);
+            double[] loLast = null;
+            for (int i = 0; i <= liParts; i++)
+            {
+                double[] loPoint = liDegree == 1 ? ldPoints[i] : DeBoor(ldKnots, ldPoints, liDegree, ldStart + (ldEnd - ldStart) * i / liParts);
+                if (loLast != null)
+                {
+                    oElements.Add(CadElement.Line(loLast[0], loLast[1], loLast[2], loPoint[0], loPoint[1], loPoint[2]));
+                }
+                loLast = loPoint;
+            }
+        }
+
+        /// <summary>
+        /// The point of a rational B-spline (control points x, y, z, weight) at a parameter, by de Boor's algorithm.
+        /// </summary>
+        private static double[] DeBoor(double[] dKnots, double[][] dPoints, int iDegree, double dU)
+        {
+            int liSpan = iDegree;
+            while (liSpan < dPoints.Length - 1 && dU >= dKnots[liSpan + 1])
+            {
+                liSpan++;
+            }
+            double[][] ldD = new double[iDegree + 1][];
+            for (int j = 0; j <= iDegree; j++)
+            {
+                double[] loP = dPoints[j + liSpan - iDegree];
+                ldD[j] = new double[] { loP[0] * loP[3], loP[1] * loP[3], loP[2] * loP[3], loP[3] };
+            }
+            for (int r = 1; r <= iDegree; r++)
+            {
+                for (int j = iDegree; j >= r; j--)
+                {
+                    double ldSpan = dKnots[j + 1 + liSpan - r] - dKnots[j + liSpan - iDegree];
+                    double ldAlpha = ldSpan > 0.0 ? (dU - dKnots[j + liSpan - iDegree]) / ldSpan : 0.0;
+                    for (int c = 0; c < 4; c++)
+                    {
+                        ldD[j][c] = (1.0 - ldAlpha) * ldD[j - 1][c] + ldAlpha * ldD[j][c];
+                    }
+                }
+            }
+            double ldW = ldD[iDegree][3];
+            return new double[] { ldD[iDegree][0] / ldW, ldD[iDegree][1] / ldW, ldD[iDegree][2] / ldW };
         }
 
         /// <summary>
