@@ -127,10 +127,10 @@ namespace Brasanor.Selrazo.Tims.Drawing
             get { return this.moYAxis; }
         }
 
-        /// <summary>The data point at the view's base location.</summary>
+        /// <summary>The data point at the centre of the layer area, the point ScrollXTo and ScrollYto move.</summary>
         public PointD CurrentViewBasePoint
         {
-            get { return this.moBasePoint; }
+            get { return this.CenterData(); }
         }
 
         /// <summary>The data area the layer area shows.</summary>
