@@ -233,6 +233,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
                 loResult[i] = new Point2d(dArc, Math.Sqrt(dDX * dDX + dDZ * dDZ) - dRadius);
             }
 
+            // 円弧指定の時は、先頭の点から円弧の長さに届いた点までを転送する
+            if (this.CalcCircleSurfDataCond.UseArc)
+            {
+                int nArcEnd = -1;
+                for (int i = 0; i < nLength && nArcEnd < 0; i++)
+                {
+                    if (Math.Abs(loResult[i].X) >= this.CalcCircleSurfDataCond.Arc)
+                    {
+                        nArcEnd = i;
+                    }
+                }
+                if (nArcEnd < 0)
+                {
+                    throw new TimsErrorException("E0130000");
+                }
+                loResult = PointArray2d.FromToPoint(loResult, 0, nArcEnd);
+                nLength = nArcEnd + 1;
+            }
             if (loResult.Length() < 5)
             {
                 throw new TimsErrorException("E0272803");
