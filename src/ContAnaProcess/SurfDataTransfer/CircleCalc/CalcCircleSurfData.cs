@@ -119,7 +119,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
             cycle.MakePanel = (() =>
             {
                 CalcSurfDataCondPanel panel = new CalcSurfDataCondPanel();
-                panel.InitData(this.CalcCircleSurfDataCond);
+                panel.InitDataArc(this.CalcCircleSurfDataCond);
                 return panel;
             });
             cycle.ResKey = ResID.E_ResID.Res_CalculationCond;
@@ -313,6 +313,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
         public override int HelpMapId
         {
             get { return 1607130100; }
+        }
+
+        /// <summary>
+        /// コンディションビュー：円弧設定を含む計算条件
+        /// </summary>
+        protected override ContAnaFrame.Conditionview.CtlConditionview ConditionviewPanel
+        {
+            get
+            {
+                ContAnaFrame.Conditionview.CtlCalcSurfConditionview control = new ContAnaFrame.Conditionview.CtlCalcSurfConditionview();
+                control.InitDataArc(this.CalcCircleSurfDataCond);
+                return control;
+            }
         }
 
         /// <summary>
