@@ -1,8 +1,5 @@
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput
 {
-    /// <summary>
-    /// 補間ファイル出力条件コントロールクラス
-    /// </summary>
     partial class CtlInterpolationFileOutputCond
     {
         #region Component Designer generated code
@@ -14,77 +11,76 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFile
         private void InitializeComponent()
         {
             this.grbInterpolation = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox();
-            this.ctlType = new Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.MLangItem.MLangEnumComboBoxLabel();
-            this.ctlX = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
-            this.ctlZ = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
+            this.ctlCheckDoubleX = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
+            this.ctlCheckDoubleZ = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
+            this.ctlInterpolationFileOutputRadioButton = new CtlInterpolationFileOutputRadioButton();
             this.grbInterpolation.SuspendLayout();
             this.SuspendLayout();
             //
             // grbInterpolation
             //
-            this.grbInterpolation.Controls.Add(this.ctlType);
-            this.grbInterpolation.Controls.Add(this.ctlX);
-            this.grbInterpolation.Controls.Add(this.ctlZ);
+            this.grbInterpolation.Controls.Add(this.ctlCheckDoubleX);
+            this.grbInterpolation.Controls.Add(this.ctlCheckDoubleZ);
+            this.grbInterpolation.Controls.Add(this.ctlInterpolationFileOutputRadioButton);
             this.grbInterpolation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grbInterpolation.Location = new System.Drawing.Point(0, 0);
             this.grbInterpolation.Name = "grbInterpolation";
             this.grbInterpolation.ResKey = "Res_Interpolation";
-            this.grbInterpolation.Size = new System.Drawing.Size(212, 144);
+            this.grbInterpolation.Size = new System.Drawing.Size(180, 204);
             this.grbInterpolation.TabIndex = 0;
             this.grbInterpolation.TabStop = false;
-            this.grbInterpolation.Text = "補間";
+            this.grbInterpolation.Text = "補間方法";
             //
-            // ctlType
+            // ctlCheckDoubleX
             //
-            this.ctlType.LabelResKey = "Res_InterpolationType";
-            this.ctlType.LabelText = "補間方法";
-            this.ctlType.Location = new System.Drawing.Point(6, 18);
-            this.ctlType.Name = "ctlType";
-            this.ctlType.Size = new System.Drawing.Size(200, 34);
-            this.ctlType.TabIndex = 0;
-            this.ctlType.SelectedIndexChanged += new System.EventHandler(this.ctlType_SelectedIndexChanged);
+            this.ctlCheckDoubleX.CalculatorResKey = "Res_X";
+            this.ctlCheckDoubleX.LabelResKey = "Res_X";
+            this.ctlCheckDoubleX.LabelText = "X";
+            this.ctlCheckDoubleX.Location = new System.Drawing.Point(9, 120);
+            this.ctlCheckDoubleX.MinimumSize = new System.Drawing.Size(0, 34);
+            this.ctlCheckDoubleX.Name = "ctlCheckDoubleX";
+            this.ctlCheckDoubleX.Size = new System.Drawing.Size(130, 34);
+            this.ctlCheckDoubleX.TabIndex = 1;
+            this.ctlCheckDoubleX.TabStop = false;
+            this.ctlCheckDoubleX.Visible = false;
             //
-            // ctlX
+            // ctlCheckDoubleZ
             //
-            this.ctlX.CalculatorResKey = "Res_X";
-            this.ctlX.LabelResKey = "Res_X";
-            this.ctlX.LabelText = "X";
-            this.ctlX.Location = new System.Drawing.Point(6, 58);
-            this.ctlX.MinimumSize = new System.Drawing.Size(0, 34);
-            this.ctlX.Name = "ctlX";
-            this.ctlX.Size = new System.Drawing.Size(200, 34);
-            this.ctlX.TabStop = false;
-            this.ctlX.TabIndex = 1;
+            this.ctlCheckDoubleZ.CalculatorResKey = "Res_Z";
+            this.ctlCheckDoubleZ.LabelResKey = "Res_Z";
+            this.ctlCheckDoubleZ.LabelText = "Z";
+            this.ctlCheckDoubleZ.Location = new System.Drawing.Point(9, 158);
+            this.ctlCheckDoubleZ.MinimumSize = new System.Drawing.Size(0, 34);
+            this.ctlCheckDoubleZ.Name = "ctlCheckDoubleZ";
+            this.ctlCheckDoubleZ.Size = new System.Drawing.Size(130, 34);
+            this.ctlCheckDoubleZ.TabIndex = 2;
+            this.ctlCheckDoubleZ.TabStop = false;
+            this.ctlCheckDoubleZ.Visible = false;
             //
-            // ctlZ
+            // ctlInterpolationFileOutputRadioButton
             //
-            this.ctlZ.CalculatorResKey = "Res_Z";
-            this.ctlZ.LabelResKey = "Res_Z";
-            this.ctlZ.LabelText = "Z";
-            this.ctlZ.Location = new System.Drawing.Point(6, 98);
-            this.ctlZ.MinimumSize = new System.Drawing.Size(0, 34);
-            this.ctlZ.Name = "ctlZ";
-            this.ctlZ.Size = new System.Drawing.Size(200, 34);
-            this.ctlZ.TabStop = false;
-            this.ctlZ.TabIndex = 2;
+            this.ctlInterpolationFileOutputRadioButton.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ctlInterpolationFileOutputRadioButton.Location = new System.Drawing.Point(3, 15);
+            this.ctlInterpolationFileOutputRadioButton.Name = "ctlInterpolationFileOutputRadioButton";
+            this.ctlInterpolationFileOutputRadioButton.Size = new System.Drawing.Size(174, 105);
+            this.ctlInterpolationFileOutputRadioButton.TabIndex = 0;
+            this.ctlInterpolationFileOutputRadioButton.SelectedChanged += new System.EventHandler(this.ctlInterpolationFileOutputRadioButton_SelectedChanged);
             //
             // CtlInterpolationFileOutputCond
             //
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.grbInterpolation);
             this.Name = "CtlInterpolationFileOutputCond";
-            this.Size = new System.Drawing.Size(212, 144);
+            this.Size = new System.Drawing.Size(180, 204);
             this.grbInterpolation.ResumeLayout(false);
-            this.grbInterpolation.PerformLayout();
             this.ResumeLayout(false);
         }
 
         #endregion
 
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox grbInterpolation;
-        private Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.MLangItem.MLangEnumComboBoxLabel ctlType;
-        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlX;
-        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlZ;
+        private CtlInterpolationFileOutputRadioButton ctlInterpolationFileOutputRadioButton;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlCheckDoubleX;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlCheckDoubleZ;
     }
 }

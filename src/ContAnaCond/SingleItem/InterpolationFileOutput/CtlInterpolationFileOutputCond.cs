@@ -4,12 +4,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFile
     using System.Windows.Forms;
 
     /// <summary>
-    /// 補間ファイル出力条件コントロールクラスです
+    /// 補間方法（出力用）条件コントロール
     /// </summary>
     public partial class CtlInterpolationFileOutputCond : UserControl
     {
         /// <summary>
-        /// 初期化
+        /// コンストラクタ
         /// </summary>
         public CtlInterpolationFileOutputCond()
         {
@@ -17,35 +17,32 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFile
         }
 
         /// <summary>
-        /// 補間ファイル出力条件
+        /// 内容初期化
         /// </summary>
-        private InterpolationFileOutputCond moInterpolationFileOutputCond;
-
-        /// <summary>
-        /// 初期化処理
-        /// </summary>
-        /// <param name="obj">補間ファイル出力条件</param>
+        /// <param name="obj">補間方法（出力用）情報</param>
         public void InitData(InterpolationFileOutputCond obj)
         {
-            this.moInterpolationFileOutputCond = obj;
-            this.ctlType.InitData(obj.CheckType);
-            this.ctlX.InitData(obj.CheckX);
-            this.ctlZ.InitData(obj.CheckZ);
-            this.ctlType_SelectedIndexChanged(this, EventArgs.Empty);
+            this.ctlCheckDoubleX.InitData(obj.CheckX);
+            this.ctlCheckDoubleZ.InitData(obj.CheckZ);
+            // The X and Z inputs start hidden; the SelectedChanged handler shows the ones the
+            // selected method uses.
+            this.ctlInterpolationFileOutputRadioButton.InitData(obj.CheckType);
         }
 
         /// <summary>
-        /// X一定の時はX間隔、Z一定の時はZ間隔を操作可能にします。
+        /// 選択変更イベント：X一定はX、Z一定はZ、X/Z自動切換えは両方のピッチを表示する
         /// </summary>
-        private void ctlType_SelectedIndexChanged(object sender, EventArgs e)
+        /// <param name="sender">送り主</param>
+        /// <param name="e">イベント</param>
+        private void ctlInterpolationFileOutputRadioButton_SelectedChanged(object sender, EventArgs e)
         {
-            if (this.moInterpolationFileOutputCond == null)
-            {
-                return;
-            }
-            InterpolationFileOutputCond.E_InterpolationFileOutputType eType = this.moInterpolationFileOutputCond.Type;
-            this.ctlX.Enabled = eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.Xfixed;
-            this.ctlZ.Enabled = eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.Zfixed;
+            InterpolationFileOutputCond.E_InterpolationFileOutputType eType = this.ctlInterpolationFileOutputRadioButton.SelectValue;
+            this.ctlCheckDoubleX.Visible = eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.Xfixed
+                || eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.XZauto;
+            this.ctlCheckDoubleZ.Visible = eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.Zfixed
+                || eType == InterpolationFileOutputCond.E_InterpolationFileOutputType.XZauto;
+            this.ctlCheckDoubleX.DisplayValue();
+            this.ctlCheckDoubleZ.DisplayValue();
         }
     }
 }
