@@ -119,7 +119,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
             cycle.MakePanel = (() =>
             {
                 CalcSurfDataCondPanel panel = new CalcSurfDataCondPanel();
-                panel.InitData(this.CalcCircleSurfDataCond);
+                panel.InitDataArc(this.CalcCircleSurfDataCond);
                 return panel;
             });
             cycle.ResKey = ResID.E_ResID.Res_CalculationCond;
@@ -233,6 +233,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
                 loResult[i] = new Point2d(dArc, Math.Sqrt(dDX * dDX + dDZ * dDZ) - dRadius);
             }
 
+            // 円弧指定の時は、先頭の点から円弧の長さに届いた点までを転送する
+            if (this.CalcCircleSurfDataCond.UseArc)
+            {
+                int nArcEnd = -1;
+                for (int i = 0; i < nLength && nArcEnd < 0; i++)
+                {
+                    if (Math.Abs(loResult[i].X) >= this.CalcCircleSurfDataCond.Arc)
+                    {
+                        nArcEnd = i;
+                    }
+                }
+                if (nArcEnd < 0)
+                {
+                    throw new TimsErrorException("E0130000");
+                }
+                loResult = PointArray2d.FromToPoint(loResult, 0, nArcEnd);
+                nLength = nArcEnd + 1;
+            }
             if (loResult.Length() < 5)
             {
                 throw new TimsErrorException("E0272803");
@@ -295,6 +313,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.CircleCa
         public override int HelpMapId
         {
             get { return 1607130100; }
+        }
+
+        /// <summary>
+        /// コンディションビュー：円弧設定を含む計算条件
+        /// </summary>
+        protected override ContAnaFrame.Conditionview.CtlConditionview ConditionviewPanel
+        {
+            get
+            {
+                ContAnaFrame.Conditionview.CtlCalcSurfConditionview control = new ContAnaFrame.Conditionview.CtlCalcSurfConditionview();
+                control.InitDataArc(this.CalcCircleSurfDataCond);
+                return control;
+            }
         }
 
         /// <summary>
