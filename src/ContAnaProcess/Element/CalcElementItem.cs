@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LineReferenceAxis;
 using PerpendicularFoot = Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot;
+using MaxMinPoint = Brasanor.Selrazo.Calc2d.Calc.Point.MaxMinPoint;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
 {

@@ -12,6 +12,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
+using Brasanor.Selrazo.Calc2d.Calc.Point.MaxMinPoint;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Calc2d.Exception;
 

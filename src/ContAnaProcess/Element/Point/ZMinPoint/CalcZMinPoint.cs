@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Calc2d.Calc.Point.MaxMinPoint;
 using Brasanor.Selrazo.Calc2d.Exception;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Brasanor.Selrazo.Calc2d.Calc.Point.MaxMinPoint;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.Exception;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
