@@ -17,7 +17,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.MoveControl;
 
-using CopyData = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.CopyData;
 using GridViewElements = Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements;
 
 
