@@ -13,7 +13,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
     public class CtlParameterDisplayArray : CondPanelBase
     {
         /// <summary>行の並び</summary>
-        private readonly FlowLayoutPanel moRows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+        protected readonly FlowLayoutPanel moRows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
 
         /// <summary>
         /// コンストラクタです。
@@ -30,12 +30,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
         public void InitData(Dictionary<E_ParameterType, ParameterValue> oParameterList)
         {
             this.moRows.Controls.Clear();
-            foreach (ParameterValue loParameter in oParameterList.Values)
-            {
-                CtlParameterDisplay loRow = new CtlParameterDisplay();
-                loRow.InitData(loParameter);
-                this.moRows.Controls.Add(loRow);
-            }
+            this.AddRows(oParameterList.Values);
         }
 
         /// <summary>
@@ -46,6 +41,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
         {
             this.moRows.Controls.Clear();
             foreach (ParameterCollationValue loParameter in oParameterList.Values)
+            {
+                CtlParameterDisplay loRow = new CtlParameterDisplay();
+                loRow.InitData(loParameter);
+                this.moRows.Controls.Add(loRow);
+            }
+        }
+
+        /// <summary>
+        /// パラメータの行を追加する
+        /// </summary>
+        protected void AddRows(IEnumerable<ParameterValue> oParameters)
+        {
+            foreach (ParameterValue loParameter in oParameters)
             {
                 CtlParameterDisplay loRow = new CtlParameterDisplay();
                 loRow.InitData(loParameter);

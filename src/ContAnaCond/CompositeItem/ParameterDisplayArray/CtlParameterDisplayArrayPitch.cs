@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ParameterDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 
@@ -14,19 +11,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
     /// <remarks>
     /// ピッチ1と先頭のピッチ要素だけを編集する。保存時に呼び出し側が残りへ展開する。
     /// </remarks>
-    public class CtlParameterDisplayArrayPitch : CondPanelBase
+    public class CtlParameterDisplayArrayPitch : CtlParameterDisplayArray
     {
-        /// <summary>行の並び</summary>
-        private readonly FlowLayoutPanel moRows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
-
-        /// <summary>
-        /// コンストラクタです。
-        /// </summary>
-        public CtlParameterDisplayArrayPitch()
-        {
-            this.Controls.Add(this.moRows);
-        }
-
         /// <summary>
         /// 初期化処理
         /// </summary>
@@ -36,24 +22,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
         public void InitData(string sPitchCalcNameResKey, Dictionary<E_ParameterType, ParameterValue> oParameterList, IList<CalcElement> oPitchElementList)
         {
             this.moRows.Controls.Clear();
-            this.AddRows(sPitchCalcNameResKey, new[] { oParameterList[E_ParameterType.Pitch1] });
+            this.moRows.Controls.Add(new MLangLabel { ResKey = sPitchCalcNameResKey, AutoSize = true });
+            this.AddRows(new[] { oParameterList[E_ParameterType.Pitch1] });
             if (oPitchElementList.Count > 0)
             {
-                this.AddRows(oPitchElementList[0].ResKeyContAnaProcessName, oPitchElementList[0].ParameterList.Values);
-            }
-        }
-
-        /// <summary>
-        /// 見出しとパラメータの行を追加する
-        /// </summary>
-        private void AddRows(string sResKey, IEnumerable<ParameterValue> oParameters)
-        {
-            this.moRows.Controls.Add(new MLangLabel { ResKey = sResKey, AutoSize = true });
-            foreach (ParameterValue loParameter in oParameters)
-            {
-                CtlParameterDisplay loRow = new CtlParameterDisplay();
-                loRow.InitData(loParameter);
-                this.moRows.Controls.Add(loRow);
+                this.moRows.Controls.Add(new MLangLabel { ResKey = oPitchElementList[0].ResKeyContAnaProcessName, AutoSize = true });
+                this.AddRows(oPitchElementList[0].ParameterList.Values);
             }
         }
     }
