@@ -1,4 +1,6 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CursorBand;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormDataNumber;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialCompositionPattern;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialComposition
 {
     partial class CtlFormPartialCompositionCondview
