@@ -1,64 +1,46 @@
-using System;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFileCollation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar;
+using Brasanor.Selrazo.Tims.Log;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile
 {
     /// <summary>
-    /// ファイル出力プロセスのコマンド：実行時にプロセスのファイル出力を行う
+    /// ファイル出力プロセスの具象コマンドクラスです。
+    /// 計算の後にプロセスのファイル出力を実行します。書いたファイルは取り消しません。
     /// </summary>
     public class CommandCreateFile : CommandProcessElement
     {
-        /// <summary>ファイル出力処理</summary>
-        private readonly Action moOutputFile;
-
-        #region コンストラクタ
-
-        /// <summary>直交座標ファイル出力</summary>
-        public CommandCreateFile(FrameContAna oFrameContAna, CreateFileElement oElement)
-            : this(oFrameContAna, oElement, oElement.ExecuteAndOutputFile)
-        {
-        }
-
-        /// <summary>直交座標CADファイル出力</summary>
-        public CommandCreateFile(FrameContAna oFrameContAna, CreateCadFileElement oElement)
-            : this(oFrameContAna, oElement, oElement.ExecuteAndOutputFile)
-        {
-        }
-
-        /// <summary>照合結果ファイル出力</summary>
-        public CommandCreateFile(FrameContAna oFrameContAna, CreateFileCollationElement oElement)
-            : this(oFrameContAna, oElement, oElement.ExecuteAndOutputFile)
-        {
-        }
-
-        /// <summary>極座標ファイル出力</summary>
-        public CommandCreateFile(FrameContAna oFrameContAna, CreateFileARElement oElement)
-            : this(oFrameContAna, oElement, oElement.ExecuteAndOutputFile)
-        {
-        }
-
-        /// <summary>極座標CADファイル出力</summary>
-        public CommandCreateFile(FrameContAna oFrameContAna, CreateCadFileARElement oElement)
-            : this(oFrameContAna, oElement, oElement.ExecuteAndOutputFile)
-        {
-        }
-
-        private CommandCreateFile(FrameContAna oFrameContAna, BaseContAnaProcess oProcess, Action oOutputFile)
-            : base(oFrameContAna, oProcess)
-        {
-            moOutputFile = oOutputFile;
-        }
-
+        #region"ログ"
+        /// <summary>TIMSロガーのインスタンス</summary>
+        private static readonly TimsLogger moTimsLog = TimsLogger.GetLogger(
+           System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         #endregion
 
         /// <summary>
-        /// ファイルを出力する
+        /// 具象コマンドクラスのコンストラクタです。
+        /// </summary>
+        /// <param name="oFrameContAna">マネージャクラスのインスタンス</param>
+        /// <param name="oBaseContAnaProcess">ファイル出力プロセス</param>
+        public CommandCreateFile(FrameContAna oFrameContAna, BaseContAnaProcess oBaseContAnaProcess)
+            : base(oFrameContAna, oBaseContAnaProcess)
+        {
+        }
+
+        /// <summary>
+        /// プロセスを実行します：ファイルを出力する
         /// </summary>
         protected override void ExecuteProcess()
         {
-            moOutputFile();
+            moTimsLog.Debug("ExecuteProcess");
+            switch (this.BaseContAnaProcess)
+            {
+                case CreateFileElement oElement: oElement.ExecuteAndOutputFile(); break;
+                case CreateCadFileElement oElement: oElement.ExecuteAndOutputFile(); break;
+                case CreateFileCollationElement oElement: oElement.ExecuteAndOutputFile(); break;
+                case CreateFileARElement oElement: oElement.ExecuteAndOutputFile(); break;
+                case CreateCadFileARElement oElement: oElement.ExecuteAndOutputFile(); break;
+            }
         }
     }
 }

@@ -1,26 +1,32 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ParameterDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDisplayArray
 {
     /// <summary>
-    /// パラメータ表示設定コンポーネントクラス（パラメータ 1 件に表示有無 1 行）
+    /// 特性条件（パラメータ）表示設定を1行ずつ並べるコンポーネントクラス
     /// </summary>
     public class CtlParameterDisplayArray : CondPanelBase
     {
-        /// <summary>行の並び</summary>
-        protected readonly FlowLayoutPanel moRows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+        /// <summary>行を並べるパネル</summary>
+        private readonly Panel mpnlParameterArray = new Panel();
 
         /// <summary>
         /// コンストラクタです。
         /// </summary>
         public CtlParameterDisplayArray()
         {
-            this.Controls.Add(this.moRows);
+            this.SuspendLayout();
+            this.mpnlParameterArray.AutoScroll = true;
+            this.mpnlParameterArray.Dock = DockStyle.Fill;
+            this.Controls.Add(this.mpnlParameterArray);
+            this.Name = "CtlParameterDisplayArray";
+            this.ResumeLayout(false);
         }
 
         /// <summary>
@@ -29,8 +35,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
         /// <param name="oParameterList">特性条件パラメータリスト</param>
         public void InitData(Dictionary<E_ParameterType, ParameterValue> oParameterList)
         {
-            this.moRows.Controls.Clear();
-            this.AddRows(oParameterList.Values);
+            this.AddRows(oParameterList.Values, (oRow, oValue) => oRow.InitData(oValue));
         }
 
         /// <summary>
@@ -39,26 +44,26 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterDispl
         /// <param name="oParameterList">特性条件照合リスト</param>
         public void InitData(Dictionary<E_ParameterCollationType, ParameterCollationValue> oParameterList)
         {
-            this.moRows.Controls.Clear();
-            foreach (ParameterCollationValue loParameter in oParameterList.Values)
-            {
-                CtlParameterDisplay loRow = new CtlParameterDisplay();
-                loRow.InitData(loParameter);
-                this.moRows.Controls.Add(loRow);
-            }
+            this.AddRows(oParameterList.Values, (oRow, oValue) => oRow.InitData(oValue));
         }
 
         /// <summary>
-        /// パラメータの行を追加する
+        /// 辞書の並び順に行を作り直す（作り直す間は表示しない）
         /// </summary>
-        protected void AddRows(IEnumerable<ParameterValue> oParameters)
+        private void AddRows<T>(IEnumerable<T> oValues, Action<CtlParameterDisplay, T> oInit)
         {
-            foreach (ParameterValue loParameter in oParameters)
+            this.Visible = false;
+            this.mpnlParameterArray.Controls.Clear();
+            int nTop = 0;
+            foreach (T oValue in oValues)
             {
                 CtlParameterDisplay loRow = new CtlParameterDisplay();
-                loRow.InitData(loParameter);
-                this.moRows.Controls.Add(loRow);
+                loRow.Top = nTop;
+                nTop += loRow.Height;
+                oInit(loRow, oValue);
+                this.mpnlParameterArray.Controls.Add(loRow);
             }
+            this.Visible = true;
         }
     }
 }

@@ -1,28 +1,28 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
 {
     /// <summary>
-    /// OK・キャンセル・ヘルプボタン付き条件設定画面基底クラス（ApplyData/CancelData が閉じるかを返す）
+    /// OK・キャンセル・ヘルプボタン付きの条件設定フォームの基底クラスです。
+    /// 継承先の ApplyData / CancelData が true を返した時だけフォームを閉じます。
     /// </summary>
-    public class ContAnaFormCondSetButtonBase : Form, IMLangComponent
+    public class ContAnaFormCondSetButtonBase : Form
     {
         #region メンバ変数
 
         /// <summary>OKボタン</summary>
-        private readonly MLangButton moOk = new MLangButton { ResKey = "Res_OK", AutoSize = true };
+        private readonly Button mbtnOk = new Button();
 
         /// <summary>キャンセルボタン</summary>
-        private readonly MLangButton moCancel = new MLangButton { ResKey = "Res_Cancel", AutoSize = true };
+        private readonly Button mbtnCancel = new Button();
 
         /// <summary>ヘルプボタン</summary>
-        private readonly MLangButton moHelp = new MLangButton { ResKey = "Res_Help", AutoSize = true, Visible = false };
+        private readonly Button mbtnHelp = new Button();
 
-        /// <summary>タイトルのリソースキー</summary>
+        /// <summary>フォームタイトルのリソースキー</summary>
         private string msResKey;
 
         #endregion
@@ -30,58 +30,71 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
         #region コンストラクタ
 
         /// <summary>
-        /// コンストラクタ（ボタンを下端に並べる）
+        /// コンストラクタ
         /// </summary>
         public ContAnaFormCondSetButtonBase()
         {
-            FlowLayoutPanel loButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
-            loButtons.Controls.AddRange(new Control[] { this.moHelp, this.moCancel, this.moOk });
-            this.Controls.Add(loButtons);
-            this.AcceptButton = this.moOk;
-            this.CancelButton = this.moCancel;
-            this.moOk.Click += (o, e) => this.PerformOk();
-            this.moCancel.Click += (o, e) => this.PerformCancel();
-            this.moHelp.Click += (o, e) => this.OnHelpRequested(new HelpEventArgs(Control.MousePosition));
+            this.SuspendLayout();
+            FlowLayoutPanel lpnlButtons = new FlowLayoutPanel();
+            lpnlButtons.Dock = DockStyle.Bottom;
+            lpnlButtons.FlowDirection = FlowDirection.RightToLeft;
+            lpnlButtons.Height = 34;
+            this.mbtnHelp.Text = ResManager.GetString("Res_Help");
+            this.mbtnHelp.Visible = false;
+            this.mbtnHelp.Click += (sender, e) => this.OnHelpRequested(new HelpEventArgs(MousePosition));
+            this.mbtnCancel.Text = ResManager.GetString("Res_Cancel");
+            this.mbtnCancel.Click += this.btnCancel_Click;
+            this.mbtnOk.Text = ResManager.GetString("Res_OK");
+            this.mbtnOk.Click += this.btnOk_Click;
+            lpnlButtons.Controls.AddRange(new Control[] { this.mbtnHelp, this.mbtnCancel, this.mbtnOk });
+            this.Controls.Add(lpnlButtons);
+            this.AcceptButton = this.mbtnOk;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.ResumeLayout(false);
         }
 
         #endregion
 
         #region プロパティ
 
-        /// <summary>ヘルプのマップID</summary>
-        public int MapId { get; set; }
-
-        /// <summary>ヘルプボタン表示</summary>
+        /// <summary>
+        /// ヘルプボタンの表示有無
+        /// </summary>
         public bool HelpButtonVisible
         {
-            get { return this.moHelp.Visible; }
-            set { this.moHelp.Visible = value; }
+            get { return this.mbtnHelp.Visible; }
+            set { this.mbtnHelp.Visible = value; }
         }
 
-        /// <summary>タイトルのリソースキー</summary>
+        /// <summary>
+        /// ヘルプのマップID
+        /// </summary>
+        public int MapId { get; set; }
+
+        /// <summary>
+        /// フォームタイトルのリソースキー。設定するとタイトルを読み込む
+        /// </summary>
+        [Category("MultiLanguage")]
         public string ResKey
         {
             get { return this.msResKey; }
-            set { this.msResKey = value; this.LoadResource(); }
+            set
+            {
+                this.msResKey = value;
+                this.Text = ResManager.GetString(value);
+            }
         }
 
         #endregion
 
-        #region メソッド
+        #region OK・キャンセル
 
         /// <summary>
-        /// タイトルをリソースキーの文字列にする
-        /// </summary>
-        public virtual void LoadResource()
-        {
-            if (!string.IsNullOrEmpty(this.msResKey))
-            {
-                this.Text = ResManager.GetString(this.msResKey);
-            }
-        }
-
-        /// <summary>
-        /// 設定を反映する（false なら画面を閉じない）
+        /// OKボタン押下時の値反映。false を返すとフォームを閉じない
         /// </summary>
         protected virtual bool ApplyData()
         {
@@ -89,7 +102,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
         }
 
         /// <summary>
-        /// 設定を破棄する（false なら画面を閉じない）
+        /// キャンセルボタン押下時の処理。false を返すとフォームを閉じない
         /// </summary>
         protected virtual bool CancelData()
         {
@@ -97,30 +110,21 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
         }
 
         /// <summary>
-        /// OK：反映できたときだけ OK で閉じる。エラーは表示して画面に留まる
+        /// OKボタン押下
         /// </summary>
-        private void PerformOk()
+        private void btnOk_Click(object sender, EventArgs e)
         {
-            try
+            if (this.ApplyData())
             {
-                if (!this.ApplyData())
-                {
-                    return;
-                }
+                this.DialogResult = DialogResult.OK;
+                this.Close();
             }
-            catch (TimsException ex)
-            {
-                ex.ShowMessage();
-                return;
-            }
-            this.DialogResult = DialogResult.OK;
-            this.Close();
         }
 
         /// <summary>
-        /// キャンセル：破棄できたときだけ Cancel で閉じる
+        /// キャンセルボタン押下
         /// </summary>
-        private void PerformCancel()
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             if (this.CancelData())
             {
