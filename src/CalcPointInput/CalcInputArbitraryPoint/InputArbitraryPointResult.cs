@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Drawing;
+using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
 {

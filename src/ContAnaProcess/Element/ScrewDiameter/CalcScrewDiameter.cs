@@ -42,6 +42,7 @@ using PointArrayData = Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayDat
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ScrewDiameter
 {
+    using Line = Brasanor.Selrazo.Calc2d.Calc.Line.Line;
     /// <summary>ネジ径の計算要素</summary>
     [Serializable]
     public class CalcScrewDiameter : CalcElement

@@ -27,6 +27,9 @@ using Brasanor.Selrazo.Calc2d.Calc.Line;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.Conditionview;
+using Brasanor.Selrazo.Calc2d.Calc.Line.Line;
+using Brasanor.Selrazo.Calc2d.Calc.Point.PerpendicularFoot;
+using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.LineCalc
 {
