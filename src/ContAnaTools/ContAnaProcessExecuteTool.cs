@@ -83,7 +83,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaTools
 					 oContAnaManager.FormDataManager.FormDataInfoList[j].RectDisplayFlag &&
 					 oContAnaManager.FormDataManager.FormDataInfoList[j].IsRectPointList )
 				{
-					FormData oRefFormData = FormDataResManager.GetFormDataResKey( j );
+					string oRefFormData = FormDataResManager.GetFormDataResKey( j );
 					// Each reference form is stored with its own index so the receiver can tell
 					// which form it came from.
 					oFormDataList.Add( oRefFormData, j );

@@ -7,6 +7,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.ProcessManage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw
 {

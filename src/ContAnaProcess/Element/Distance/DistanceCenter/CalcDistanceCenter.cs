@@ -11,7 +11,6 @@ using Fl = Brasanor.Selrazo.Tims.SysCond.SystemConditionCore.BatchFastInspection
 using Jd = Brasanor.Selrazo.Tims.SysCond.SystemConditionCore.BatchFastInspectionCond.SamplingProcess.JudgementCondInfo;
 using Ld = Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName.ElementLabelNameCond;
 using Rp = Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Si = Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.InspectionCommand;
 using Tc = Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem;
 using Ti = Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Tm = Brasanor.Selrazo.Tims.ContAna;

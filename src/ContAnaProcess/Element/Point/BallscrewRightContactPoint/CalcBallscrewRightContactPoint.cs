@@ -20,7 +20,6 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
-using Res = Brasanor.Selrazo.Tims.ContAna.ProcessResources.ProcessResources;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.BallscrewRightContactPoint
 {
