@@ -17,7 +17,6 @@ using Brasanor.Selrazo.Tims.Document.Panel;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Dtp.CustomCursors;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Log;

@@ -12,7 +12,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
     using Brasanor.Selrazo.Tims.Document.Command;
     using Brasanor.Selrazo.Tims.Document.Manager;
     using Brasanor.Selrazo.Tims.Drawing;
-    using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+    using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
     using Brasanor.Selrazo.Tims.SysCond.CheckValue;
     using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
     using C1.Win.C1Command;

@@ -10,7 +10,7 @@ using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.Drawing;
 using Brasanor.Selrazo.Tims.DisposeTool;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.DimensionLineDrawing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Drawing;
 using System.Drawing;
 using System.Drawing.Drawing2D;

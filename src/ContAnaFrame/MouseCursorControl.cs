@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Brasanor.Selrazo.Tims.Drawing;
-using CustomCursors = Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
 

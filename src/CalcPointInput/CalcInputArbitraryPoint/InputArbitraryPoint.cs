@@ -6,7 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Calculator;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
 {

@@ -5,7 +5,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Log;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall

@@ -4,7 +4,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Document;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;

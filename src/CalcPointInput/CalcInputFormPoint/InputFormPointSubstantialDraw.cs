@@ -2,7 +2,7 @@ using System.Security.Permissions;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint
 {

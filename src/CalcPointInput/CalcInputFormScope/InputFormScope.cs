@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;

@@ -11,7 +11,7 @@ using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;

@@ -10,7 +10,7 @@ using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 using Brasanor.Selrazo.Calc2d;
 using Brasanor.Selrazo.Calc2d.Element;

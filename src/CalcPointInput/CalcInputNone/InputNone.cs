@@ -1,6 +1,6 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputNone
 {

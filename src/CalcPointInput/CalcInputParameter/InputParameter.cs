@@ -4,7 +4,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Operation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter

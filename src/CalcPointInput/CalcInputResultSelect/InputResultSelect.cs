@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Calc2d.Element;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using System.Security.Permissions;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
 

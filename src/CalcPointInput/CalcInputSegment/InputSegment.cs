@@ -8,7 +8,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.XAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.ZAxis;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;

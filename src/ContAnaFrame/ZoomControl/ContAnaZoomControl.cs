@@ -1,7 +1,7 @@
 using System;			// EventHandler
 using System.Windows.Forms;		// MouseEventArgs
 using Brasanor.Selrazo.Tims.Drawing;		// Zoom
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;		// RectTracker
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;		// RectTracker
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.ZoomControl

@@ -6,7 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Angle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using System.Security.Permissions;
 

@@ -6,7 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 using Brasanor.Selrazo.Tims.Drawing;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;

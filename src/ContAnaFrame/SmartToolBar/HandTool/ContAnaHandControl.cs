@@ -1,5 +1,5 @@
 using System;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
+using static Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.HandTool
 {

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
-using Brasanor.Selrazo.Tims.Drawing.CustomCursors;
 using Brasanor.Selrazo.Attributes;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplay.Collation
