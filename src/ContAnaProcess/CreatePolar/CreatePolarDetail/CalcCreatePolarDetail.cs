@@ -120,24 +120,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarDe
                 //中心点を設定していない場合
                 if (CalcPointBuffer.CalcPointCount < 1)
                 {
-                    // First input stage: with no center point yet, the user enters one arbitrary
-                    // point, and it is drawn so the next stage can show it.
+                    // First input stage: with no center point yet, the user gives the center as a
+                    // point on a form, a typed point or a recalled element.
                     return new InputTypeInfo(
                         E_InputType.ArbitraryPoint,
-                        isInputLast: true,
-                        isClickInput: false, isPointDirect: false,
-                        isVisibleCalcPoint: true,
-                        isDrawCalcPoint: true);
+                        true,
+                        false, false,
+                        true,
+                        true);
                 }
 
-                // Second input stage: once the center exists, the user clicks a profile range on a
-                // form, and the center marker is hidden.
+                // Second input stage: once the center exists, the user selects a profile range on a
+                // form.
                 return new InputTypeInfo(
                     E_InputType.FormScope,
-                    isInputLast: false,
-                    isClickInput: true, isPointDirect: false,
-                    isVisibleCalcPoint: false,
-                    isDrawCalcPoint: false);
+                    false,
+                    true, false,
+                    false,
+                    false);
             }
         }
 

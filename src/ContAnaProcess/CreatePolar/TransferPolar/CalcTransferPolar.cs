@@ -186,18 +186,18 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar
                 {
                     return new InputTypeInfo(
                         E_InputType.ArbitraryPoint,
-                        isInputLast: true,
-                        isClickInput: false, isPointDirect: false,
-                        isVisibleCalcPoint: true,
-                        isDrawCalcPoint: true);
+                        true,
+                        false, false,
+                        true,
+                        true);
                 }
 
                 return new InputTypeInfo(
                     E_InputType.FormScope,
-                    isInputLast: false,
-                    isClickInput: true, isPointDirect: false,
-                    isVisibleCalcPoint: false,
-                    isDrawCalcPoint: false);
+                    false,
+                    true, false,
+                    false,
+                    false);
             }
         }
 
