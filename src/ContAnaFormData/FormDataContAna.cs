@@ -33,6 +33,7 @@ using Brasanor.Selrazo.Tims.SerializationTools;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using static Brasanor.Selrazo.Tims.SysCond.UnitChange.UnitManager;
 using C1.Win.C1Command;
 using MaxMinAve = Brasanor.Selrazo.Calc2d.Calc.Common.MaxMinAve;
 

@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
 using Brasanor.Selrazo.Tims.SysCond;
+using MultiLanguage = Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
 {

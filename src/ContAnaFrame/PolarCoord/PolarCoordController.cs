@@ -13,6 +13,7 @@ using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Brasanor.Selrazo.Tims.SysCond;
+using MultiLanguage = Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord
 {
