@@ -4,7 +4,6 @@ using System.Drawing;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Document.Control.FrameSelection;
-using Brasanor.Selrazo.Tims.Document.Drawing.DrawEntitys;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Calc2d.Element;
