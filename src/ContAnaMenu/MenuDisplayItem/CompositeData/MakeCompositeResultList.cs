@@ -745,7 +745,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CompositeDat
             oQDas.Actual = oBody.ActualToSystemString;
             // This runs after the local fields are filled, so the parameter's statistics settings
             // are applied on top of them.
-            QDasOutputSetting.QDasOutputSettingUtility.SetQDasOutput(MeasurementType.ContAna, oQDas, oBody.QDasParamItem);
+            Document.Statistics.QDas.QDasOutputSetting.QDasOutputSettingUtility.SetQDasOutput(MeasurementType.ContAna, oQDas, oBody.QDasParamItem);
 
             // The defaults are reset before IsOutput is set, so the flag is not overwritten.
             oCompositeData.SetDefaultCompositeDataTorlalor();
@@ -932,7 +932,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CompositeDat
             oQDas.Unit = oBody.UnitDeviation;
             oQDas.Actual = sActual;
             // This is applied last, so it can override the values set above.
-            QDasOutputSetting.QDasOutputSettingUtility.SetQDasOutput(MeasurementType.ContAna, oQDas, oBody.QDasParamItem);
+            Document.Statistics.QDas.QDasOutputSetting.QDasOutputSettingUtility.SetQDasOutput(MeasurementType.ContAna, oQDas, oBody.QDasParamItem);
         }
     }
 }

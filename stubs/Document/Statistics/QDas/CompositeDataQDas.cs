@@ -32,5 +32,7 @@ namespace Brasanor.Selrazo.Tims.Document.Statistics.QDas
         public string Unit { get; set; } = "";
         /// <summary>Actual value</summary>
         public string Actual { get; set; } = "";
+        /// <summary>K-field values to export</summary>
+        public System.Collections.Generic.List<QDasOutputSetting.QDasKeyValueItem> QDasKeyValueItemList { get; } = new System.Collections.Generic.List<QDasOutputSetting.QDasKeyValueItem>();
     }
 }
