@@ -13,46 +13,41 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
         /// </summary>
         private void InitializeComponent()
         {
-            this.grbErrorBand = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox();
+            this.grbRect = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox();
             this.ctlRectVerticalWidth = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlRectVerticalHeight = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlRectHorizontalWidth = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlRectHorizontalHeight = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
+            this.grbPolar = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox();
             this.ctlAngleRadius = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlAngleTheta = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlPolarVerticalWidth = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlPolarVerticalHeight = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlPolarHorizontalWidth = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
             this.ctlPolarHorizontalHeight = new Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel();
-            this.grbErrorBand.SuspendLayout();
+            this.grbRect.SuspendLayout();
+            this.grbPolar.SuspendLayout();
             this.SuspendLayout();
             //
-            // grbErrorBand
+            // grbRect
             //
-            this.grbErrorBand.Controls.Add(this.ctlRectVerticalWidth);
-            this.grbErrorBand.Controls.Add(this.ctlRectVerticalHeight);
-            this.grbErrorBand.Controls.Add(this.ctlRectHorizontalWidth);
-            this.grbErrorBand.Controls.Add(this.ctlRectHorizontalHeight);
-            this.grbErrorBand.Controls.Add(this.ctlAngleRadius);
-            this.grbErrorBand.Controls.Add(this.ctlAngleTheta);
-            this.grbErrorBand.Controls.Add(this.ctlPolarVerticalWidth);
-            this.grbErrorBand.Controls.Add(this.ctlPolarVerticalHeight);
-            this.grbErrorBand.Controls.Add(this.ctlPolarHorizontalWidth);
-            this.grbErrorBand.Controls.Add(this.ctlPolarHorizontalHeight);
-            this.grbErrorBand.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grbErrorBand.Location = new System.Drawing.Point(0, 0);
-            this.grbErrorBand.Name = "grbErrorBand";
-            this.grbErrorBand.ResKey = "Res_ErrorBand";
-            this.grbErrorBand.Size = new System.Drawing.Size(212, 424);
-            this.grbErrorBand.TabIndex = 0;
-            this.grbErrorBand.TabStop = false;
-            this.grbErrorBand.Text = "誤差帯";
+            this.grbRect.Controls.Add(this.ctlRectVerticalWidth);
+            this.grbRect.Controls.Add(this.ctlRectVerticalHeight);
+            this.grbRect.Controls.Add(this.ctlRectHorizontalWidth);
+            this.grbRect.Controls.Add(this.ctlRectHorizontalHeight);
+            this.grbRect.Dock = System.Windows.Forms.DockStyle.Left;
+            this.grbRect.Name = "grbRect";
+            this.grbRect.ResKey = "Res_ErrorBandRect";
+            this.grbRect.Size = new System.Drawing.Size(213, 274);
+            this.grbRect.TabIndex = 0;
+            this.grbRect.TabStop = false;
+            this.grbRect.Text = "XY 絶対誤差";
             //
             // ctlRectVerticalWidth
             //
             this.ctlRectVerticalWidth.CalculatorResKey = "Res_RectVerticalWidth";
             this.ctlRectVerticalWidth.LabelResKey = "Res_RectVerticalWidth";
-            this.ctlRectVerticalWidth.LabelText = "XY 絶対誤差下限幅";
+            this.ctlRectVerticalWidth.LabelText = "下限幅";
             this.ctlRectVerticalWidth.Location = new System.Drawing.Point(6, 18);
             this.ctlRectVerticalWidth.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlRectVerticalWidth.Name = "ctlRectVerticalWidth";
@@ -64,7 +59,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
             //
             this.ctlRectVerticalHeight.CalculatorResKey = "Res_RectVerticalHeight";
             this.ctlRectVerticalHeight.LabelResKey = "Res_RectVerticalHeight";
-            this.ctlRectVerticalHeight.LabelText = "XY 絶対誤差下限高さ";
+            this.ctlRectVerticalHeight.LabelText = "下限高さ";
             this.ctlRectVerticalHeight.Location = new System.Drawing.Point(6, 58);
             this.ctlRectVerticalHeight.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlRectVerticalHeight.Name = "ctlRectVerticalHeight";
@@ -76,7 +71,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
             //
             this.ctlRectHorizontalWidth.CalculatorResKey = "Res_RectHorizontalWidth";
             this.ctlRectHorizontalWidth.LabelResKey = "Res_RectHorizontalWidth";
-            this.ctlRectHorizontalWidth.LabelText = "XY 絶対誤差上限幅";
+            this.ctlRectHorizontalWidth.LabelText = "上限幅";
             this.ctlRectHorizontalWidth.Location = new System.Drawing.Point(6, 98);
             this.ctlRectHorizontalWidth.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlRectHorizontalWidth.Name = "ctlRectHorizontalWidth";
@@ -88,7 +83,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
             //
             this.ctlRectHorizontalHeight.CalculatorResKey = "Res_RectHorizontalHeight";
             this.ctlRectHorizontalHeight.LabelResKey = "Res_RectHorizontalHeight";
-            this.ctlRectHorizontalHeight.LabelText = "XY 絶対誤差上限高さ";
+            this.ctlRectHorizontalHeight.LabelText = "上限高さ";
             this.ctlRectHorizontalHeight.Location = new System.Drawing.Point(6, 138);
             this.ctlRectHorizontalHeight.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlRectHorizontalHeight.Name = "ctlRectHorizontalHeight";
@@ -96,97 +91,115 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
             this.ctlRectHorizontalHeight.TabStop = false;
             this.ctlRectHorizontalHeight.TabIndex = 3;
             //
+            // grbPolar
+            //
+            this.grbPolar.Controls.Add(this.ctlAngleRadius);
+            this.grbPolar.Controls.Add(this.ctlAngleTheta);
+            this.grbPolar.Controls.Add(this.ctlPolarVerticalWidth);
+            this.grbPolar.Controls.Add(this.ctlPolarVerticalHeight);
+            this.grbPolar.Controls.Add(this.ctlPolarHorizontalWidth);
+            this.grbPolar.Controls.Add(this.ctlPolarHorizontalHeight);
+            this.grbPolar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grbPolar.Name = "grbPolar";
+            this.grbPolar.ResKey = "Res_ErrorBandPolar";
+            this.grbPolar.Size = new System.Drawing.Size(213, 274);
+            this.grbPolar.TabIndex = 1;
+            this.grbPolar.TabStop = false;
+            this.grbPolar.Text = "極座標";
+            //
             // ctlAngleRadius
             //
             this.ctlAngleRadius.CalculatorResKey = "Res_AngleRadius";
             this.ctlAngleRadius.LabelResKey = "Res_AngleRadius";
-            this.ctlAngleRadius.LabelText = "極座標 半径誤差下限幅";
-            this.ctlAngleRadius.Location = new System.Drawing.Point(6, 178);
+            this.ctlAngleRadius.LabelText = "半径誤差下限幅";
+            this.ctlAngleRadius.Location = new System.Drawing.Point(6, 18);
             this.ctlAngleRadius.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlAngleRadius.Name = "ctlAngleRadius";
             this.ctlAngleRadius.Size = new System.Drawing.Size(200, 34);
             this.ctlAngleRadius.TabStop = false;
-            this.ctlAngleRadius.TabIndex = 4;
+            this.ctlAngleRadius.TabIndex = 0;
             //
             // ctlAngleTheta
             //
             this.ctlAngleTheta.CalculatorResKey = "Res_AngleTheta";
             this.ctlAngleTheta.LabelResKey = "Res_AngleTheta";
-            this.ctlAngleTheta.LabelText = "極座標 角度方向誤差上限幅";
-            this.ctlAngleTheta.Location = new System.Drawing.Point(6, 218);
+            this.ctlAngleTheta.LabelText = "角度方向誤差上限幅";
+            this.ctlAngleTheta.Location = new System.Drawing.Point(6, 58);
             this.ctlAngleTheta.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlAngleTheta.Name = "ctlAngleTheta";
             this.ctlAngleTheta.Size = new System.Drawing.Size(200, 34);
             this.ctlAngleTheta.TabStop = false;
-            this.ctlAngleTheta.TabIndex = 5;
+            this.ctlAngleTheta.TabIndex = 1;
             //
             // ctlPolarVerticalWidth
             //
             this.ctlPolarVerticalWidth.CalculatorResKey = "Res_PolarVerticalWidth";
             this.ctlPolarVerticalWidth.LabelResKey = "Res_PolarVerticalWidth";
-            this.ctlPolarVerticalWidth.LabelText = "極座標 法線誤差幅";
-            this.ctlPolarVerticalWidth.Location = new System.Drawing.Point(6, 258);
+            this.ctlPolarVerticalWidth.LabelText = "法線誤差幅";
+            this.ctlPolarVerticalWidth.Location = new System.Drawing.Point(6, 98);
             this.ctlPolarVerticalWidth.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlPolarVerticalWidth.Name = "ctlPolarVerticalWidth";
             this.ctlPolarVerticalWidth.Size = new System.Drawing.Size(200, 34);
             this.ctlPolarVerticalWidth.TabStop = false;
-            this.ctlPolarVerticalWidth.TabIndex = 6;
+            this.ctlPolarVerticalWidth.TabIndex = 2;
             //
             // ctlPolarVerticalHeight
             //
             this.ctlPolarVerticalHeight.CalculatorResKey = "Res_PolarVerticalHeight";
             this.ctlPolarVerticalHeight.LabelResKey = "Res_PolarVerticalHeight";
-            this.ctlPolarVerticalHeight.LabelText = "極座標 法線誤差下限高さ";
-            this.ctlPolarVerticalHeight.Location = new System.Drawing.Point(6, 298);
+            this.ctlPolarVerticalHeight.LabelText = "法線誤差下限高さ";
+            this.ctlPolarVerticalHeight.Location = new System.Drawing.Point(6, 138);
             this.ctlPolarVerticalHeight.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlPolarVerticalHeight.Name = "ctlPolarVerticalHeight";
             this.ctlPolarVerticalHeight.Size = new System.Drawing.Size(200, 34);
             this.ctlPolarVerticalHeight.TabStop = false;
-            this.ctlPolarVerticalHeight.TabIndex = 7;
+            this.ctlPolarVerticalHeight.TabIndex = 3;
             //
             // ctlPolarHorizontalWidth
             //
             this.ctlPolarHorizontalWidth.CalculatorResKey = "Res_PolarHorizontalWidth";
             this.ctlPolarHorizontalWidth.LabelResKey = "Res_PolarHorizontalWidth";
-            this.ctlPolarHorizontalWidth.LabelText = "極座標 角度方向誤差幅";
-            this.ctlPolarHorizontalWidth.Location = new System.Drawing.Point(6, 338);
+            this.ctlPolarHorizontalWidth.LabelText = "角度方向誤差幅";
+            this.ctlPolarHorizontalWidth.Location = new System.Drawing.Point(6, 178);
             this.ctlPolarHorizontalWidth.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlPolarHorizontalWidth.Name = "ctlPolarHorizontalWidth";
             this.ctlPolarHorizontalWidth.Size = new System.Drawing.Size(200, 34);
             this.ctlPolarHorizontalWidth.TabStop = false;
-            this.ctlPolarHorizontalWidth.TabIndex = 8;
+            this.ctlPolarHorizontalWidth.TabIndex = 4;
             //
             // ctlPolarHorizontalHeight
             //
             this.ctlPolarHorizontalHeight.CalculatorResKey = "Res_PolarHorizontalHeight";
             this.ctlPolarHorizontalHeight.LabelResKey = "Res_PolarHorizontalHeight";
-            this.ctlPolarHorizontalHeight.LabelText = "極座標 角度方向誤差上限高さ";
-            this.ctlPolarHorizontalHeight.Location = new System.Drawing.Point(6, 378);
+            this.ctlPolarHorizontalHeight.LabelText = "角度方向誤差上限高さ";
+            this.ctlPolarHorizontalHeight.Location = new System.Drawing.Point(6, 218);
             this.ctlPolarHorizontalHeight.MinimumSize = new System.Drawing.Size(0, 34);
             this.ctlPolarHorizontalHeight.Name = "ctlPolarHorizontalHeight";
             this.ctlPolarHorizontalHeight.Size = new System.Drawing.Size(200, 34);
             this.ctlPolarHorizontalHeight.TabStop = false;
-            this.ctlPolarHorizontalHeight.TabIndex = 9;
+            this.ctlPolarHorizontalHeight.TabIndex = 5;
             //
             // CtlErrorBandCond
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Controls.Add(this.grbErrorBand);
+            this.Controls.Add(this.grbPolar);
+            this.Controls.Add(this.grbRect);
             this.Name = "CtlErrorBandCond";
-            this.Size = new System.Drawing.Size(212, 424);
-            this.grbErrorBand.ResumeLayout(false);
-            this.grbErrorBand.PerformLayout();
+            this.Size = new System.Drawing.Size(426, 274);
+            this.grbRect.ResumeLayout(false);
+            this.grbPolar.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
         #endregion
 
-        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox grbErrorBand;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox grbRect;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlRectVerticalWidth;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlRectVerticalHeight;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlRectHorizontalWidth;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlRectHorizontalHeight;
+        private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangGroupBox grbPolar;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlAngleRadius;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlAngleTheta;
         private Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.MLangInputDoubleLabel ctlPolarVerticalWidth;

@@ -16,7 +16,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
         }
 
         /// <summary>
-        /// 初期化処理
+        /// 初期化処理。誤差帯モードが XY/照合 の時は XY 絶対誤差、それ以外は極座標の値を使う
         /// </summary>
         /// <param name="obj">誤差帯条件</param>
         public void InitData(ErrorBandCond obj)
@@ -31,6 +31,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
             this.ctlPolarVerticalHeight.InitData(obj.CheckPolarVerticalHeight);
             this.ctlPolarHorizontalWidth.InitData(obj.CheckPolarHorizontalWidth);
             this.ctlPolarHorizontalHeight.InitData(obj.CheckPolarHorizontalHeight);
+            bool tRect = obj.ErrorBandMode == E_ErrorBandMode.Rect || obj.ErrorBandMode == E_ErrorBandMode.Collation;
+            this.grbRect.Enabled = tRect;
+            this.grbPolar.Enabled = !tRect;
         }
     }
 }
