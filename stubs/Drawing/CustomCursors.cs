@@ -1,13 +1,22 @@
-// Stand-in for the maker's Drawing toolkit (not in this tree): the cursor shapes behind E_CursorType.
+// Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
+using System.Drawing;
 using System.Windows.Forms;
 
-namespace Brasanor.Selrazo.Tims.Drawing.CustomCursors
+namespace Brasanor.Selrazo.Tims.Drawing
 {
     /// <summary>
-    /// Picks the standard Windows Forms cursor nearest to a custom cursor type.
+    /// Cursor shapes of the drawing views and the rubber-band tracker.
     /// </summary>
-    internal static class CustomCursorTool
+    public static partial class CustomCursors
     {
+        /// <summary>
+        /// Shows a cursor type on a control while a point (client pixels) is inside an area, the default cursor elsewhere.
+        /// </summary>
+        internal static void ShowCursor(Control oControl, Rectangle oArea, E_CursorType eType, Point oPoint)
+        {
+            oControl.Cursor = oArea.Contains(oPoint) ? ToCursor(eType) : Cursors.Default;
+        }
+
         /// <summary>
         /// The cursor shown for a cursor type.
         /// </summary>
