@@ -39,7 +39,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Copies another comment</summary>
         public void Copy(MeasureComment oSource)
         {
-            List = oSource.List.ConvertAll(o => new MeasureCommentItem { Title = o.Title, CommentValue = o.CommentValue });
+            List = oSource.List.ConvertAll(o => new MeasureCommentItem { Title = o.Title, CommentValue = o.CommentValue, IsOutputQDas = o.IsOutputQDas });
             LotNumber = oSource.LotNumber;
             SampleNumber = oSource.SampleNumber;
         }
@@ -62,5 +62,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public string Title { get; set; } = "";
         /// <summary>Comment</summary>
         public string CommentValue { get; set; } = "";
+        /// <summary>Whether the comment is exported to Q-DAS</summary>
+        public bool IsOutputQDas { get; set; } = true;
     }
 }
