@@ -56,6 +56,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
             }
             this.moProfiler = new DrawLayer(this);
             this.SetSize(oSize);
+            // The data origin starts at the base location.
+            this.moBasePoint = new PointD();
         }
 
         #endregion
