@@ -227,7 +227,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
                 // check, even though it is null for elements with no element point.
                 obj.DrawFigurePoint(eLayer, Coord2GeometricElementPoint,
                     oCalcElementDisplayCond.ElementPointColor(Status),
-                    oCalcElementDisplayCond.ElementStyleCond.ElementPointStyle.PointSize);
+                    (float)oCalcElementDisplayCond.ElementStyleCond.ElementPointStyle.PointSize);
             }
 
             if (DisplayCondArray.GeometricFigure.DisplayFlag)
@@ -324,7 +324,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
             if (Coord2GeometricElementPoint != null)
             {
                 oResultDrawControl.DrawFigurePoint(eLayer, Coord2GeometricElementPoint, oColor,
-                    oContAnaPointStyle.PointSize);
+                    (float)oContAnaPointStyle.PointSize);
             }
 
             DrawGeometricFigureElement(oResultDrawControl, eLayer, oColor);
@@ -664,7 +664,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
             if (Coord2GeometricElementPoint != null)
             {
                 float fPointSize =
-                    ContAnaManager.CalcElementDisplayCond.ElementStyleCond.ElementPointStyle.PointSize;
+                    (float)ContAnaManager.CalcElementDisplayCond.ElementStyleCond.ElementPointStyle.PointSize;
                 bFind = oElementSelection.IsFigurePointSelected(oSearchPoint, Coord2GeometricElementPoint, fPointSize);
             }
 
@@ -684,7 +684,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
             if (Coord2GeometricElementPoint != null)
             {
                 oResultDrawControl.DrawFigurePoint(eLayer, Coord2GeometricElementPoint, oColor,
-                    oContAnaPointStyle.PointSize);
+                    (float)oContAnaPointStyle.PointSize);
             }
 
             DrawGeometricFigureElement(oResultDrawControl, eLayer, oColor);
