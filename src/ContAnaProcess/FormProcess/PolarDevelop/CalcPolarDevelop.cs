@@ -415,7 +415,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.PolarDevelop
                     throw new TimsErrorException("E0118700");
                 }
 
-                Circle2d oCircle;
+                IRCircle2d oCircle;
                 Calc2dElement.IRPoint2d oCenter;
                 if (this.PolarDevelopCond.DrawCenterPoint)
                 {
