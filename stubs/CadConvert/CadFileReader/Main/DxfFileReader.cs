@@ -9,7 +9,8 @@ using Brasanor.Selrazo.CadConvert.Common;
 namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
 {
     /// <summary>
-    /// Reads the LINE and ARC entities of the ENTITIES section of an ASCII DXF file, in file order.
+    /// Reads the LINE, ARC and CIRCLE entities, and the straight and bulged segments of LWPOLYLINE entities, of the
+    /// ENTITIES section of an ASCII DXF file, in file order.
     /// </summary>
     internal static class DxfFileReader
     {
@@ -23,7 +24,7 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
             bool ltInEntities = false;
             string lsEntity = null;
             int liEntityLine = 0;
-            Dictionary<int, double> loValues = new Dictionary<int, double>();
+            List<KeyValuePair<int, double>> loValues = new List<KeyValuePair<int, double>>();
             for (int i = 0; i + 1 < lsLines.Length; i += 2)
             {
                 int liCode;
@@ -49,14 +50,14 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
                 {
                     ltInEntities = true;
                 }
-                else if (lsEntity != null && ((liCode >= 10 && liCode <= 39) || liCode == 40 || liCode == 50 || liCode == 51))
+                else if (lsEntity != null && ((liCode >= 10 && liCode <= 42) || liCode == 50 || liCode == 51 || liCode == 70))
                 {
                     double ldValue;
                     if (!double.TryParse(lsValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
                     {
                         throw new CadConvertDxfException(E_CadConvertErrorCode.Format, i + 2, "Number expected: " + lsValue);
                     }
-                    loValues[liCode] = ldValue;
+                    loValues.Add(new KeyValuePair<int, double>(liCode, ldValue));
                 }
             }
             AddEntity(lsEntity, loValues, liEntityLine, loElements);
@@ -64,34 +65,85 @@ namespace Brasanor.Selrazo.CadConvert.CadFileReader.Main
             return loElements;
         }
 
-        private static void AddEntity(string sEntity, Dictionary<int, double> oValues, int iLine, List<CadElement> oElements)
+        private static void AddEntity(string sEntity, List<KeyValuePair<int, double>> oValues, int iLine, List<CadElement> oElements)
         {
-            if (sEntity == "LINE")
+            Func<int, double> loGet = iCode => Get(oValues, iCode, iLine);
+            switch (sEntity)
             {
-                oElements.Add(CadElement.Line(Get(oValues, 10, iLine), Get(oValues, 20, iLine), Value(oValues, 30),
-                                              Get(oValues, 11, iLine), Get(oValues, 21, iLine), Value(oValues, 31)));
-            }
-            else if (sEntity == "ARC")
-            {
-                oElements.Add(CadElement.Arc(Get(oValues, 10, iLine), Get(oValues, 20, iLine), Value(oValues, 30), Get(oValues, 40, iLine),
-                                             Get(oValues, 50, iLine) * Math.PI / 180.0, Get(oValues, 51, iLine) * Math.PI / 180.0));
+                case "LINE":
+                    oElements.Add(CadElement.Line(loGet(10), loGet(20), Value(oValues, 30), loGet(11), loGet(21), Value(oValues, 31)));
+                    break;
+                case "ARC":
+                    oElements.Add(CadElement.Arc(loGet(10), loGet(20), Value(oValues, 30), loGet(40), loGet(50) * Math.PI / 180.0, loGet(51) * Math.PI / 180.0));
+                    break;
+                case "CIRCLE":
+                    oElements.Add(CadElement.Arc(loGet(10), loGet(20), Value(oValues, 30), loGet(40), 0.0, 2.0 * Math.PI));
+                    break;
+                case "LWPOLYLINE":
+                    AddPolyline(oValues, oElements);
+                    break;
             }
         }
 
-        private static double Get(Dictionary<int, double> oValues, int iCode, int iLine)
+        /// <summary>
+        /// The segments of a light-weight polyline: a line, or an arc where the start vertex has a bulge
+        /// (tangent of a quarter of the included angle, positive counter-clockwise).
+        /// </summary>
+        private static void AddPolyline(List<KeyValuePair<int, double>> oValues, List<CadElement> oElements)
         {
-            double ldValue;
-            if (!oValues.TryGetValue(iCode, out ldValue))
+            List<double[]> loVertices = new List<double[]>();
+            foreach (KeyValuePair<int, double> loPair in oValues)
+            {
+                if (loPair.Key == 10)
+                {
+                    loVertices.Add(new double[] { loPair.Value, 0.0, 0.0 });
+                }
+                else if (loVertices.Count > 0 && (loPair.Key == 20 || loPair.Key == 42))
+                {
+                    loVertices[loVertices.Count - 1][loPair.Key == 20 ? 1 : 2] = loPair.Value;
+                }
+            }
+            double ldZ = Value(oValues, 38);
+            int liCount = ((int)Value(oValues, 70) & 1) == 1 ? loVertices.Count : loVertices.Count - 1;
+            for (int i = 0; i < liCount; i++)
+            {
+                double[] loA = loVertices[i];
+                double[] loB = loVertices[(i + 1) % loVertices.Count];
+                if (Math.Abs(loA[2]) < 1e-12)
+                {
+                    oElements.Add(CadElement.Line(loA[0], loA[1], ldZ, loB[0], loB[1], ldZ));
+                    continue;
+                }
+                double ldAngle = 4.0 * Math.Atan(loA[2]);
+                double ldChordX = loB[0] - loA[0];
+                double ldChordY = loB[1] - loA[1];
+                double ldHalf = Math.Sqrt(ldChordX * ldChordX + ldChordY * ldChordY) / 2.0;
+                double ldRadius = ldHalf / Math.Sin(Math.Abs(ldAngle) / 2.0);
+                // The centre lies off the chord's middle, to the left for a counter-clockwise arc.
+                double ldOffset = ldHalf / Math.Tan(ldAngle / 2.0) / (2.0 * ldHalf);
+                double ldCx = (loA[0] + loB[0]) / 2.0 - ldChordY * ldOffset;
+                double ldCy = (loA[1] + loB[1]) / 2.0 + ldChordX * ldOffset;
+                double ldStart = Math.Atan2(loA[1] - ldCy, loA[0] - ldCx);
+                double ldEnd = Math.Atan2(loB[1] - ldCy, loB[0] - ldCx);
+                oElements.Add(ldAngle > 0.0 ? CadElement.Arc(ldCx, ldCy, ldZ, ldRadius, ldStart, ldEnd)
+                                            : CadElement.Arc(ldCx, ldCy, ldZ, ldRadius, ldEnd, ldStart).Reverse());
+            }
+        }
+
+        private static double Get(List<KeyValuePair<int, double>> oValues, int iCode, int iLine)
+        {
+            int liIndex = oValues.FindIndex(o => o.Key == iCode);
+            if (liIndex < 0)
             {
                 throw new CadConvertDxfException(E_CadConvertErrorCode.Format, iLine, "Group code " + iCode + " missing.");
             }
-            return ldValue;
+            return oValues[liIndex].Value;
         }
 
-        private static double Value(Dictionary<int, double> oValues, int iCode)
+        private static double Value(List<KeyValuePair<int, double>> oValues, int iCode)
         {
-            double ldValue;
-            return oValues.TryGetValue(iCode, out ldValue) ? ldValue : 0.0;
+            int liIndex = oValues.FindIndex(o => o.Key == iCode);
+            return liIndex < 0 ? 0.0 : oValues[liIndex].Value;
         }
     }
 }
