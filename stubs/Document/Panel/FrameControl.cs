@@ -16,6 +16,8 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
         public event EventHandler<CommentEventArgs> ChangeCommentEvent;
         /// <summary>Raised when the cursor coordinate changes</summary>
         public event EventHandler<CursorPositionEventArgs> OnChangeCoordinateEvent;
+        /// <summary>Raised when the number of calculation points changes</summary>
+        public event EventHandler<CalcPointCountEventArgs> ChangeCalcPointCountEvent;
 
         /// <summary>Constructor without target</summary>
         public FrameControl()
@@ -45,10 +47,16 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
             ChangeCommentEvent?.Invoke(this, e);
         }
 
-        /// <summary>Raises OnChangeCoordinateEvent</summary>
+        /// <summary>Raises OnChangeCoordinateEvent (null: no coordinate)</summary>
         protected void OnChangeCoordinate(CursorPositionEventArgs e)
         {
             OnChangeCoordinateEvent?.Invoke(this, e);
+        }
+
+        /// <summary>Raises ChangeCalcPointCountEvent (null: no count)</summary>
+        protected void ChangeCalcPointCount(CalcPointCountEventArgs e)
+        {
+            ChangeCalcPointCountEvent?.Invoke(this, e);
         }
     }
 }

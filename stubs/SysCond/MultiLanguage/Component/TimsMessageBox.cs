@@ -56,7 +56,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         /// </summary>
         private static DialogResult Show(string sTitleResKey, string sMessageId, string sAddition, MessageBoxButtons eButtons, MessageBoxIcon eIcon, MessageBoxDefaultButton eDefault)
         {
-            string lsMessage = ResManager.GetString(sMessageId) + (string.IsNullOrEmpty(sAddition) ? "" : "\n" + sAddition);
+            string lsMessage = ResManager.GetErrString(sMessageId) + (string.IsNullOrEmpty(sAddition) ? "" : "\n" + sAddition);
             return MessageBox.Show(lsMessage, ResManager.GetString(sTitleResKey), eButtons, eIcon, eDefault);
         }
         #endregion
