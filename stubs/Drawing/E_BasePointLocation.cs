@@ -1,6 +1,9 @@
 // Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.Drawing
 {
+    /// <summary>
+    /// Anchor of a text or of a view's data origin in a box; several names the callers use stand for the same place.
+    /// </summary>
     public enum E_BasePointLocation
     {
         BaseLeftCenter,

@@ -1,6 +1,9 @@
 // Stand-in for the maker's Drawing toolkit (not in this tree): only what ContAna calls.
 namespace Brasanor.Selrazo.Tims.Drawing
 {
+    /// <summary>
+    /// Marker shapes of DrawDot.
+    /// </summary>
     public enum E_DotType
     {
         AppliedElement,
