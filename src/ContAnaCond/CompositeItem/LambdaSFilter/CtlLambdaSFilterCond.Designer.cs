@@ -42,7 +42,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LambdaSFilter
             this.ctlFilterType.Name = "ctlFilterType";
             this.ctlFilterType.Size = new System.Drawing.Size(200, 34);
             this.ctlFilterType.TabIndex = 0;
-            this.ctlFilterType.SelectedIndexChanged += new System.EventHandler(this.ctlFilterType_SelectedIndexChanged);
+            this.ctlFilterType.SelectedIndexChanged += new System.EventHandler<System.EventArgs>(this.ctlFilterType_SelectedIndexChanged);
             //
             // ctlCutOffValue
             //

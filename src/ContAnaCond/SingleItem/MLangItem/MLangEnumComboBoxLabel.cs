@@ -62,7 +62,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.MLangItem {
 		/// <summary>
 		/// 選択項目変更イベント
 		/// </summary>
-		public event EventHandler SelectedIndexChanged;
+		public event EventHandler<EventArgs> SelectedIndexChanged;
 
 		#endregion
 
