@@ -1,40 +1,36 @@
-using System.Windows.Forms;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LeadAngleProjection;
-using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
-
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LeadAngleProjection
 {
-    /// <summary>
-    /// 進み角投影（ねじ・ナット）の演算条件画面
-    /// </summary>
-    public class CtlElementLeadAngleProjectionCond : CondPanelBase
-    {
-        /// <summary>進み角投影条件</summary>
-        private readonly CtlLeadAngleProjectionCond moProjection = new CtlLeadAngleProjectionCond { Dock = DockStyle.Fill };
+    using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
+    using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LeadAngleProjection;
 
+    /// <summary>
+    /// リード角投影の計算条件パネル
+    /// </summary>
+    public partial class CtlElementLeadAngleProjectionCond : CondPanelBase
+    {
         /// <summary>
         /// コンストラクタ
         /// </summary>
         public CtlElementLeadAngleProjectionCond()
         {
-            this.Controls.Add(this.moProjection);
-            this.Size = this.moProjection.Size;
+            this.InitializeComponent();
         }
 
         /// <summary>
-        /// データ初期化（ナットは内径、ねじは外径を入力する）
+        /// 指定データを画面上に表示します。
         /// </summary>
         public void InitData(LeadAngleProjectionCond obj, bool tIsNut)
         {
-            this.moProjection.InitData(obj, tIsNut);
+            this.ctlLeadAngleProjectionCond.InitData(obj, tIsNut);
         }
 
         /// <summary>
-        /// 入力値を検査する（編集は条件へ直接反映されている）
+        /// 画面値反映
         /// </summary>
         public override void ApplyData()
         {
-            this.moProjection.CheckData();
+            base.ApplyData();
+            this.ctlLeadAngleProjectionCond.CheckData();
         }
     }
 }

@@ -1,18 +1,26 @@
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbsoluteDisplay;
-
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew
 {
+    using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
+
     /// <summary>
-    /// ボールねじ・オーバーピンの算出条件画面：絶対値表示
+    /// ボールねじの条件画面
     /// </summary>
-    public class CtlBallscrewCalcCond : CtlAbsoluteDisplayCalcCondBase
+    public partial class CtlBallscrewCalcCond : CondPanelBase
     {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public CtlBallscrewCalcCond()
+        {
+            this.InitializeComponent();
+        }
+
         /// <summary>
         /// 指定データを画面上に表示します。
         /// </summary>
         public void InitData(BallscrewCalcCond obj)
         {
-            this.InitAbsoluteDisplay(obj.AbsoluteDisplayCond);
+            this.ctlAbsoluteDisplayCond.InitData(obj.AbsoluteDisplayCond);
         }
     }
 }
