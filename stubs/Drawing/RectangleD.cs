@@ -35,16 +35,16 @@ namespace Brasanor.Selrazo.Tims.Drawing
         }
 
         /// <summary>X of the location.</summary>
-        public double X { get; set; }
+        public double X;
 
         /// <summary>Y of the location.</summary>
-        public double Y { get; set; }
+        public double Y;
 
         /// <summary>Width.</summary>
-        public double Width { get; set; }
+        public double Width;
 
         /// <summary>Height.</summary>
-        public double Height { get; set; }
+        public double Height;
 
         /// <summary>Left edge (X).</summary>
         public double Left

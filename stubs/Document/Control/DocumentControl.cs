@@ -28,7 +28,7 @@ namespace Brasanor.Selrazo.Tims.Document.Control
 
         #region ----- Event -----
         /// <summary>Raised when the zoom changes</summary>
-        public event Action ZoomChanged;
+        public event EventHandler ZoomChanged;
         /// <summary>Raised when form data changes</summary>
         public event EventHandler<FormDataChangedEventArgs> FormDataChanged;
         /// <summary>Raised when the form data tree is to be refreshed</summary>
@@ -73,7 +73,7 @@ namespace Brasanor.Selrazo.Tims.Document.Control
             {
                 if (mfZoom == value) return;
                 mfZoom = value;
-                ZoomChanged?.Invoke();
+                ZoomChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         #endregion

@@ -13,6 +13,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
         private string msData = string.Empty;
         private int mnMinLength;
         private int mnMaxLength;
+        private System.Windows.Forms.CharacterCasing meCasing = System.Windows.Forms.CharacterCasing.Normal;
         #endregion
 
         #region Constructor
@@ -36,6 +37,14 @@ namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
             }
             msData = sData;
         }
+
+        /// <summary>Holds sData, at most nMaxLength long, turned to the letter case eCasing.</summary>
+        public CheckString(string sData, System.Windows.Forms.CharacterCasing eCasing, int nMaxLength)
+            : this(sData, 0, nMaxLength)
+        {
+            meCasing = eCasing;
+            msData = ToCase(sData);
+        }
         #endregion
 
         #region Property
@@ -49,12 +58,17 @@ namespace Brasanor.Selrazo.Tims.SysCond.CheckValue
                 {
                     throw new CheckValueException("CheckString.Data(data is out of range).");
                 }
-                msData = value;
+                msData = ToCase(value);
             }
         }
         #endregion
 
         #region Method
+        private string ToCase(string sData)
+        {
+            return meCasing == System.Windows.Forms.CharacterCasing.Upper ? sData.ToUpper() : meCasing == System.Windows.Forms.CharacterCasing.Lower ? sData.ToLower() : sData;
+        }
+
         /// <summary>True when sData has an allowed length.</summary>
         protected virtual bool IsValid(string sData)
         {

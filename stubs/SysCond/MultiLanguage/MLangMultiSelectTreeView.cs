@@ -1,4 +1,5 @@
 // Stand-in for the maker's SysCond system-conditions library (not in this tree): only what ContAna calls.
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -12,7 +13,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage
         private readonly List<TreeNode> moSelectedNodes = new List<TreeNode>();
 
         /// <summary>Raised after the selection changed.</summary>
-        public event TreeViewEventHandler MultiSelected;
+        public event EventHandler<TreeViewEventArgs> MultiSelected;
 
         /// <summary>The selected nodes.</summary>
         public List<TreeNode> SelectedNodes

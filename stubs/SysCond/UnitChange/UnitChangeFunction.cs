@@ -59,9 +59,15 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
         }
 
         /// <summary>Pixels to µm at 96 dpi.</summary>
-        public static double PixeltoUM(double dPixel)
+        public static double PixeltoUM(this double dPixel)
         {
             return MMToUM(PixeltoMM(dPixel));
+        }
+
+        /// <summary>Whole pixels to µm at 96 dpi.</summary>
+        public static double PixeltoUM(this int nPixel)
+        {
+            return PixeltoUM((double)nPixel);
         }
         #endregion
 

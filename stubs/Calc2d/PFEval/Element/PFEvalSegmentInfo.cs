@@ -5,7 +5,7 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
     public partial class PFEvalSegmentInfo
     {
         /// <summary>Range nStart..nEnd evaluated (when bEnabled) by eType with tolerances dUpper/dLower, matching within dEffectRange (0: any distance).</summary>
-        public PFEvalSegmentInfo(bool bEnabled, int nStart, int nEnd, ComparisonType eType, double dUpper, double dLower, double dEffectRange)
+        public PFEvalSegmentInfo(bool bEnabled, int nStart, int nEnd, ComparisonType eType, double dUpper = 0.0, double dLower = 0.0, double dEffectRange = 0.0)
         {
             Enabled = bEnabled;
             SegmentStartPoint = nStart;

@@ -18,7 +18,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
             {
                 if (this.moPanel == null && this.MakePanel != null)
                 {
-                    this.moPanel = this.MakePanel();
+                    this.moPanel = (System.Windows.Forms.UserControl)this.MakePanel();
                 }
                 return this.moPanel;
             }

@@ -4,5 +4,5 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
     /// <summary>
     /// Makes a condition panel when it is first needed.
     /// </summary>
-    public delegate System.Windows.Forms.UserControl CreateCondPanel();
+    public delegate System.Windows.Forms.Control CreateCondPanel();
 }

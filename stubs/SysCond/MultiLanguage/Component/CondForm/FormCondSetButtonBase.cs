@@ -38,7 +38,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
         /// <summary>The row of buttons.</summary>
         protected FlowLayoutPanel ButtonPanel { get; }
         /// <summary>Help topic of the dialog.</summary>
-        public int MapId { get; set; }
+        public long MapId { get; set; }
         /// <summary>OK can be pressed.</summary>
         public bool OkButtonEnabled { get { return this.moOk.Enabled; } set { this.moOk.Enabled = value; } }
         /// <summary>OK is shown.</summary>
