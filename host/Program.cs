@@ -1,0 +1,35 @@
+// Stand-in for the host program (not in this tree): it does the host's part in starting ContAna and no more.
+using System;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.Manager;
+using Brasanor.Selrazo.Tims.SystemController;
+
+namespace ContAnaHost
+{
+    /// <summary>
+    /// Starts the module as the host program does: makes the system, loads it, shows the main window, stops it at exit.
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>
+        /// Entry point.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            ContAnaSystem loSystem = ContAnaSystem.MakeSystem(true);
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, loSystem);
+            DocumentManager.ActiveDocument = new DocumentControl();
+            using (FrmHost loForm = new FrmHost(loSystem, DocumentManager.ActiveDocument))
+            {
+                SystemControl.SystemTable.MainForm = loForm;
+                loSystem.LoadSystem();
+                Application.Run(loForm);
+            }
+            loSystem.StopSystem();
+        }
+    }
+}
