@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.SysCond.FileName;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ContAna.Tests
 {
@@ -11,6 +14,23 @@ namespace ContAna.Tests
     {
         /// <summary>The data folder of this test run.</summary>
         public static readonly string DataPath = MakeDataPath();
+
+        private static readonly Lazy<ContAnaSystem> moSystem = new Lazy<ContAnaSystem>(() => ContAnaSystem.MakeSystem(true));
+
+        /// <summary>The module's system: the host makes it once per process, so every test shares it.</summary>
+        public static ContAnaSystem System
+        {
+            get
+            {
+                Assert(DataPath);
+                return moSystem.Value;
+            }
+        }
+
+        private static void Assert(string sPath)
+        {
+            if (!Directory.Exists(sPath)) throw new InvalidOperationException("no data folder");
+        }
 
         private static string MakeDataPath()
         {

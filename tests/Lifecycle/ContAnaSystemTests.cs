@@ -13,11 +13,10 @@ namespace ContAna.Tests.Lifecycle
         [Fact]
         public void StartWithoutBasicOptionDropsTheIniFolderAndStopSavesNothing()
         {
-            Assert.NotNull(TestData.DataPath);
+            ContAnaSystem loSystem = TestData.System;
             Directory.CreateDirectory(SystemFileName.ContAnaIniPath());
             File.WriteAllText(Path.Combine(SystemFileName.ContAnaIniPath(), "old.xml"), "<old/>");
 
-            ContAnaSystem loSystem = ContAnaSystem.MakeSystem(true);
             loSystem.LoadSystem();
             Assert.False(Directory.Exists(SystemFileName.ContAnaIniPath()));
 
