@@ -154,7 +154,6 @@ namespace C1.Win.C1Command
         {
             C1CommandLink loLink = oItem.Tag as C1CommandLink;
             bool ltMenu = oItem.Owner is ToolStripDropDown || oItem is ToolStripMenuItem;
-            oItem.Text = loLink?.Text ?? this.msText;
             oItem.Enabled = this.mtEnabled;
             oItem.Available = this.mtVisible;
             oItem.ToolTipText = this.msToolTipText;
@@ -162,6 +161,7 @@ namespace C1.Win.C1Command
             {
                 return;
             }
+            oItem.Text = loLink?.Text ?? this.msText;
             Image loImage = this.moIconImage;
             if (loImage == null && this.mnImageIndex >= 0 && this.Holder?.ImageList != null && this.mnImageIndex < this.Holder.ImageList.Images.Count)
             {

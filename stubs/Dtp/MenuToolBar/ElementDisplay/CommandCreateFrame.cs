@@ -36,6 +36,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         {
             this.moFrame.Document = this.moDocumentControl.Document;
             this.moDocumentControl.Document.FrameList.Add(this.moFrame);
+            this.moFrame.DisplayFrame();
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
         }
 
