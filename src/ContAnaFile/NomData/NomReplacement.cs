@@ -338,9 +338,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NomData
 
             //ヘッダを読む
             iPos1 = this.FindBlock(oStrings, "*HEAD", 0) + 1;
-            // The header keys are read from the line after "*HEAD" onward, ending before the
-            // search result computed here.
-            iPos2 = this.FindBlock(oStrings, "*SEGMENT", 0) - 1;
+            // The header keys are read from the line after "*HEAD" up to, but not including, the
+            // "*SEGMENT" line.
+            iPos2 = this.FindBlock(oStrings, "*SEGMENT", 0);
             oDictionary.Add(oStrings, iPos1, iPos2);
 
             bool bUnit = oDictionary.GetBool("UNIT");

@@ -1,5 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
@@ -8,8 +9,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     /// </summary>
     public class MeasureComment
     {
-        /// <summary>Titled comments</summary>
-        public List<MeasureCommentItem> List { get; set; } = new List<MeasureCommentItem>();
+        /// <summary>Titled comments: a comment holds 30 of them</summary>
+        public List<MeasureCommentItem> List { get; set; } = Enumerable.Range(0, 30).Select(n => new MeasureCommentItem()).ToList();
         /// <summary>Lot number</summary>
         public string LotNumber { get; set; } = "";
         /// <summary>Sample number</summary>
