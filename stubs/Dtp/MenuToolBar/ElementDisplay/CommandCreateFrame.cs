@@ -37,6 +37,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
             this.moFrame.Document = this.moDocumentControl.Document;
             this.moDocumentControl.Document.FrameList.Add(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
+            this.moFrame.BeforeDisplay();
         }
 
         /// <summary>
