@@ -93,13 +93,12 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Runs the command of a menu item on the document and keeps it for undo.
+        /// Runs a menu item on the document (its GetCommand does the work) and keeps the command for undo.
         /// </summary>
         private void RunCommand(IMenuItemCmdDocument oItem)
         {
             var loCommand = oItem.GetCommand(moDocumentControl);
             if (loCommand == null) return;
-            loCommand.Execute();
             moDocumentControl.AddUndoCommand(loCommand);
             ShowDocument();
         }
