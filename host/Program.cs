@@ -22,6 +22,8 @@ namespace ContAnaHost
             Application.EnableVisualStyles();
             ContAnaSystem loSystem = ContAnaSystem.MakeSystem(true);
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, loSystem);
+            // The host's CPU system is not in the tree; ContAna stands in its place, so its TransferData flag (off) answers.
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, loSystem);
             DocumentManager.ActiveDocument = new DocumentControl();
             using (FrmHost loForm = new FrmHost(loSystem, DocumentManager.ActiveDocument))
             {
