@@ -8,16 +8,17 @@ using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using Brasanor.Selrazo.Tims.Document.Menu;
+using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 
 namespace ContAnaHost
 {
     /// <summary>
-    /// Main window: the module's readers under File, its analysis menu items under Analysis, the document's form data
+    /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File, its analysis menu items under Analysis, the document's form data
     /// on the left and its frames on the right.
     /// </summary>
-    public class FrmHost : Form
+    public class FrmHost : FrmDtp
     {
         #region ----- Variable -----
         private readonly ContAnaSystem moSystem;
