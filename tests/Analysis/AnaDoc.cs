@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
@@ -15,19 +17,26 @@ namespace ContAna.Tests.Analysis
     /// </summary>
     public static class AnaDoc
     {
-        /// <summary>Writes an arc of n points (radius 1000 µm) as .cud and reads it back through the system's CRD reader.</summary>
-        public static IFormData ReadMeasured(int n = 40)
+        /// <summary>Measured data as the instrument hands it: an arc of n points, radius 1000 µm.</summary>
+        public static MeasureDataContAna Measured(int n = 40)
         {
             var loMeas = new MeasureDataContAna();
             loMeas.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, n)
                 .Select(i => (IRPoint2d)new Point2d(1000 * Math.Cos(Math.PI * i / (n - 1)), 1000 * Math.Sin(Math.PI * i / (n - 1)))));
+            loMeas.UpdateCalc(true);
+            return loMeas;
+        }
+
+        /// <summary>Writes measured data as .cud and reads it back through the system's CRD reader.</summary>
+        public static IFormData ReadMeasured(int n = 40)
+        {
             string lsFile = TestData.NewFile("cud");
-            new CrdWriter().Write(lsFile, loMeas);
+            new CrdWriter().Write(lsFile, Measured(n));
             return TestData.System.FormDataReader()[0].Read(lsFile);
         }
 
-        /// <summary>A new active document with measured data added and selected.</summary>
-        public static DocumentControl NewDocument(int n = 40)
+        /// <summary>A new active document with the data (default: a read .cud) added and selected.</summary>
+        public static DocumentControl NewDocument(IFormData oData = null)
         {
             // The host's part: the system is registered (its TransferData flag is asked for under Cpu) and loaded.
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
@@ -35,8 +44,15 @@ namespace ContAna.Tests.Analysis
             TestData.System.LoadSystem();
             var loDoc = new DocumentControl();
             DocumentManager.ActiveDocument = loDoc;
-            loDoc.AddFormData(ReadMeasured(n));
+            loDoc.AddFormData(oData ?? ReadMeasured());
             return loDoc;
+        }
+
+        /// <summary>Runs the Analysis menu's "create contour analysis" on the selection as the host does (the command goes to the undo list); returns the new manager.</summary>
+        public static ContAnaManager CreateAnalysis(DocumentControl oDoc)
+        {
+            oDoc.AddUndoCommand(TestData.System.MakeFrameMenuItem().OfType<MenuItemCreateFileContAna>().Single().GetCommand(oDoc));
+            return oDoc.Document.FormDataList.OfType<ContAnaManager>().Last();
         }
     }
 }

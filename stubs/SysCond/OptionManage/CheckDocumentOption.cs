@@ -11,6 +11,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.OptionManage
     {
         private readonly List<Enum> moMissing = new List<Enum>();
 
+        /// <summary>The missing options noted, in order (the host reports them).</summary>
+        public IReadOnlyList<Enum> Missing { get { return moMissing; } }
+
         /// <summary>Notes the missing option eOption once.</summary>
         public void Add(Enum eOption)
         {
