@@ -3,6 +3,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     public enum E_DataCondition
     {
+        /// <summary>No fault (the default); eNONE, NONE, None, NON, OK and Ok are other names of it</summary>
+        Normal = 0,
         Before,
         CalcError,
         CalcResultControlReduction,
@@ -21,16 +23,10 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         MasterNC,
         MeasureError,
         NOMIAL_DATA,
-        NON,
-        NONE,
         NOT_DATA,
         NoCalcData,
         NoData,
-        None,
-        Normal,
-        OK,
         OK_Solid,
-        Ok,
         ParentError,
         Preparation,
         ProcessError,
@@ -42,8 +38,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         ZERO,
         eDATACLEAR,
         eDATAERROR,
-        eNONE,
         eOVERFLOW,
-        eTRANSLATEERR
+        eTRANSLATEERR,
+        NON = Normal,
+        NONE = Normal,
+        None = Normal,
+        OK = Normal,
+        Ok = Normal,
+        eNONE = Normal
     }
 }
