@@ -151,13 +151,16 @@ namespace Brasanor.Selrazo.Tims.Document.Control
         /// <summary>Activates a frame by a double click</summary>
         public void ActiveDblClickFrame(Frame oFrame)
         {
+            NonActiveDblClickFrame();
             moDblClickFrame = oFrame;
             if (oFrame != null) SelectFrame(oFrame, E_FrameStateType.Active);
+            if (oFrame?.FrameControl() != null) oFrame.FrameControl().Visible = true;
         }
 
         /// <summary>Ends the double click activation</summary>
         public void NonActiveDblClickFrame()
         {
+            if (moDblClickFrame?.FrameControl() != null) moDblClickFrame.FrameControl().Visible = false;
             moDblClickFrame = null;
         }
 

@@ -3,13 +3,14 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     public enum E_DataType
     {
-        Analysis,
-        ContAna,
-        ContAnaNominal,
         LOCUS,
         ONLY_CONTOUR_ANALY,
         Profile,
-        Result,
-        TYPE_CONTANA
+        TYPE_CONTANA,
+        // The data of the contour system goes by several names in src; they are one kind.
+        Analysis = Profile,
+        ContAna = Profile,
+        ContAnaNominal = Profile,
+        Result = Profile
     }
 }

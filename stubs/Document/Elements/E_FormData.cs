@@ -4,22 +4,23 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     public enum E_FormData
     {
         AREA,
-        Analysis,
         CIRCLE,
         ContAna,
-        Form,
         Import,
-        ImportData,
         MeasAfter,
         MinuteFormData,
-        Nominal,
         NominalData,
         NominalProcessFile,
         None,
         POINT,
-        Process,
-        ProcessFormData,
         ePROCESS,
-        process
+        // Other names src gives the same kinds: analysis, measured, nominal, process and import data.
+        Analysis = ContAna,
+        process = ContAna,
+        Form = MeasAfter,
+        Nominal = NominalData,
+        Process = ePROCESS,
+        ProcessFormData = ePROCESS,
+        ImportData = Import
     }
 }

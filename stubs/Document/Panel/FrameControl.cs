@@ -30,6 +30,8 @@ namespace Brasanor.Selrazo.Tims.Document.Panel
             Target = oTarget;
             oTarget.FrameLocationSizeChanged += OnTargetSizeLocationChanged;
             Size = oTarget.InnerRectanglePixelZoom.Size;
+            // The page shows a frame's control only while the frame is activated for editing.
+            Visible = false;
         }
 
         /// <summary>Frame shown</summary>

@@ -1,0 +1,43 @@
+using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Xunit;
+
+namespace ContAna.Tests.Analysis
+{
+    /// <summary>
+    /// J19: overlap analysis set in the general settings: every measured data of the document in one analysis, later data joins it.
+    /// </summary>
+    public class OverlapTests
+    {
+        [Fact]
+        public void OverlapAnalysisTakesAllMeasuredDataAndLaterDataJoinsIt()
+        {
+            var loDoc = AnaDoc.NewDocument(AnaDoc.Measured());
+            var loFirst = loDoc.SelectFormData;
+            var loSecond = AnaDoc.Measured(30);
+            loDoc.AddFormData(loSecond);
+            loDoc.SelectFormData = loFirst;
+            DisplayItemsInfo loCond = ContAnaSystemCond.GetInstance.GeneralSettingCond;
+            loCond.IsCreateAnalysisData = true;
+            loCond.IsOverlapContAna = true;
+            try
+            {
+                ContAnaManager loManager = AnaDoc.CreateAnalysis(loDoc);
+                Assert.True(loManager.IsOverlapCont);
+                Assert.Equal(new[] { loFirst, loSecond }, loManager.ParentDataList);
+
+                var loThird = AnaDoc.Measured(20);
+                loDoc.AddFormData(loThird);
+                AnaDoc.CreateAnalysis(loDoc);
+                Assert.Same(loManager, loDoc.Document.FormDataList.OfType<ContAnaManager>().Single());
+                Assert.Equal(new[] { loFirst, loSecond, loThird }, loManager.ParentDataList);
+            }
+            finally
+            {
+                loCond.IsOverlapContAna = false;
+            }
+        }
+    }
+}
