@@ -151,6 +151,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData.Data
                     moCdtFileData.MeasureDateTime = DateTime.Now;
                 }
             }
+            catch (TimsErrorException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 throw new TimsErrorException("E0121060", ex);
