@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
 
@@ -18,7 +20,7 @@ namespace ContAna.Tests.Files
         {
             ImportData loData = new ImportData();
             PointArray2dMaker loMaker = new PointArray2dMaker();
-            for (int i = 0; i < n; i++) loMaker.Add(i * 10.0, i * i * 0.5);
+            for (int i = 0; i < n; i++) loMaker.Add(i * 10.0, (i % 100) * (i % 100) * 0.5);
             loData.MeasureData.Point2d = loMaker.PointsArray();
             return loData;
         }
@@ -43,12 +45,47 @@ namespace ContAna.Tests.Files
             Assert.Equal(18.0, loRead.MeasureData.Point2d[6].Z, 6);
         }
 
+        [Fact]
+        public void MeasuredDataSavedAndReplacedKeepsPointsCommentsConditionsAndDiscontinuities()
+        {
+            MeasureDataContAna loData = new MeasureDataContAna();
+            loData.MeasureData = MakeData(12).MeasureData;
+            loData.MeasureComments.LotNumber = "LOT-9";
+            loData.MeasureData.MeasDataInfo.MeasLength = 4500.0;
+            loData.DiscontinuityPointData.AddDicontinuityPointList(new List<int> { 6 }, 12);
+            string lsFile = TestData.NewFile("cud");
+            loData.Save(lsFile);
+
+            MeasureDataContAna loBack = new MeasureDataContAna();
+            loBack.Replace(lsFile);
+
+            Assert.Equal(12, loBack.MeasureData.Point2d.Length());
+            Assert.Equal(50.0, loBack.MeasureData.Point2d[10].Z, 6);
+            Assert.Equal("LOT-9", loBack.MeasureComments.LotNumber);
+            Assert.Equal(4500.0, loBack.MeasureData.MeasDataInfo.MeasLength, 6);
+            Assert.Equal(new[] { 6 }, loBack.DiscontinuityPointData.DiscontinuityList.ToArray());
+        }
+
         [Theory]
         [InlineData(4, "E0121082")]
         [InlineData(5, null)]
-        public void PointCountBelowFiveIsRefused(int n, string sCode)
+        [InlineData(450000, null)]
+        [InlineData(450001, "E0121081")]
+        [InlineData(-1, "E0121083")]
+        public void PointCountFiveTo450000AndPointsInRangeAreAccepted(int n, string sCode)
         {
-            string lsFile = WriteCrd(n);
+            string lsFile;
+            if (n < 0)
+            {
+                ImportData loFar = MakeData(6);
+                loFar.MeasureData.Point2d.Point(5).X = 2.0e7;
+                lsFile = TestData.NewFile("cud");
+                new CrdWriter().Write(lsFile, loFar);
+            }
+            else
+            {
+                lsFile = WriteCrd(n);
+            }
             if (sCode == null)
             {
                 Assert.NotNull(new CrdReader().Read(lsFile));

@@ -75,6 +75,7 @@ namespace ContAna.Tests.Files
         [InlineData("limits", "E0121202")]
         [InlineData("dirc0", "E0121202")]
         [InlineData("zerodir", "E0121201")]
+        [InlineData("300001", "E0118504")]
         public void BadNomTextIsRefused(string sCase, string sCode)
         {
             string lsText;
@@ -86,6 +87,7 @@ namespace ContAna.Tests.Files
                 case "dirc0": lsText = MakeNom(0, Points(6)).Replace("DIRC=3", "DIRC=0"); break;
                 case "limits": lsText = MakeNom(0, Points(6)).Replace("LLMT=-0.02", "LLMT=0.01"); break;
                 case "zerodir": lsText = MakeNom(0, Points(6) + "0 1 1 0 0\n"); break;
+                case "300001": lsText = MakeNom(0, Points(150000), Points(150001)); break;
                 default: lsText = sCase; break;
             }
             TimsErrorException loEx = Assert.Throws<TimsErrorException>(() => Read(lsText));
