@@ -14,13 +14,13 @@ namespace ContAna.Tests.Files
     public class CdtTests
     {
         /// <summary>
-        /// A CDT file: signature, version, comments at 23, stylus block at 756 (detector type, LH 0 so no arc
+        /// A CDT file (V201: 30 comment titles and texts after the info block, discontinuities at 3694, points at 4394): signature, version, comments at 23, stylus block at 756 (detector type, LH 0 so no arc
         /// correction), conditions at 920, info at 984 (count, X scale 0.001 mm, Z scale 0.0005 mm, origin 1 mm, 2 mm;
         /// from V200 on, discontinuity indexes), points as Int32 pairs at 1784 (V100: 1140).
         /// </summary>
         internal static string WriteCdt(string sSignature = "CDT", short nVersion = 200, int nPoints = 12, short nDetector = 99, double dLv2 = 0)
         {
-            int lnData = nVersion == 100 ? 1140 : 1784;
+            int lnData = nVersion == 100 ? 1140 : nVersion == 201 ? 4394 : 1784;
             MemoryStream loStream = new MemoryStream(new byte[lnData + nPoints * 8]);
             BinaryWriter loWriter = new BinaryWriter(loStream);
             loWriter.Write(Encoding.ASCII.GetBytes(sSignature));
@@ -46,6 +46,12 @@ namespace ContAna.Tests.Files
             loWriter.Write(1.0);
             loWriter.Write(2.0);
             loStream.Position = 984 + 4 + 12 * 8;
+            if (nVersion == 201)
+            {
+                loStream.Position += 29 * 40;
+                loWriter.Write(Encoding.ASCII.GetBytes("TITLE30"));
+                loStream.Position = 3694;
+            }
             loWriter.Write(nPoints >= 12 ? 7 : 0);
             loStream.Position = lnData;
             for (int i = 0; i < nPoints; i++)
@@ -74,12 +80,16 @@ namespace ContAna.Tests.Files
             Assert.Equal(new[] { 6 }, loData.DiscontinuityPointData.DiscontinuityList.ToArray());
         }
 
-        [Fact]
-        public void Version100ReadsItsPointsAt1140()
+        [Theory]
+        [InlineData(100, 0, "WORK")]
+        [InlineData(201, 1, "")]
+        public void VersionsReadTheirOwnLayout(short nVersion, int nDiscontinuities, string sTitle1)
         {
-            FormDataContAna loData = (FormDataContAna)new CdtReader().Read(WriteCdt(nVersion: 100, nPoints: 5));
-            Assert.Equal(4 * 100 - 1000.0, loData.MeasureData.Point2d[4].X, 6);
-            Assert.Empty(loData.DiscontinuityPointData.DiscontinuityList);
+            FormDataContAna loData = (FormDataContAna)new CdtReader().Read(WriteCdt(nVersion: nVersion));
+            Assert.Equal(11 * 100 - 1000.0, loData.MeasureData.Point2d[11].X, 6);
+            Assert.Equal(nDiscontinuities, loData.DiscontinuityPointData.DiscontinuityList.Count);
+            Assert.Equal(sTitle1, loData.MeasureComments.List[0].Title);
+            Assert.Equal(nVersion == 201 ? "TITLE30" : "", loData.MeasureComments.List[29].Title);
         }
 
         [Theory]

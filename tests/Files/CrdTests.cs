@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
@@ -93,6 +94,16 @@ namespace ContAna.Tests.Files
             }
             TimsErrorException loEx = Assert.Throws<TimsErrorException>(() => new CrdReader().Read(lsFile));
             Assert.Equal(sCode, loEx.ErrorId);
+        }
+    
+        [Theory]
+        [InlineData(false, "E0000037")]
+        [InlineData(true, "E0230004")]
+        public void MissingOrBrokenCudIsRefused(bool tExists, string sCode)
+        {
+            string lsFile = TestData.NewFile("cud");
+            if (tExists) File.WriteAllText(lsFile, "not a zip");
+            Assert.Equal(sCode, Assert.Throws<TimsErrorException>(() => new CrdReader().Read(lsFile)).ErrorId);
         }
     }
 }

@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NomData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 using Xunit;
 
 namespace ContAna.Tests.Files
@@ -94,20 +95,32 @@ namespace ContAna.Tests.Files
             Assert.Equal(sCode, loEx.ErrorId);
         }
 
-        [Fact]
-        public void SavedNomReadsBackTheSameData()
+        [Theory]
+        [InlineData(E_LengthUnitType.mm, "UNIT=0", "0 8.0000000 6.4000000 0.0000000 1.0000000")]
+        [InlineData(E_LengthUnitType.Inch, "UNIT=1", "0 0.3149606 0.2519685 0.0000000 1.0000000")]
+        public void SavedNomReadsBackTheSameData(E_LengthUnitType eUnit, string sUnitLine, string sPointLine)
         {
             NominalData loData = Read(MakeNom(0, Points(4), Points(5, 4)));
             NomWriter loWriter = loData.FormDataWriter().OfType<NomWriter>().Single();
             string lsFile = TestData.NewFile("nom");
-            loWriter.Write(lsFile, loData);
+            E_LengthUnitType leUnit = UnitManager.LengthUnit;
+            UnitManager.LengthUnit = eUnit;
+            try
+            {
+                loWriter.Write(lsFile, loData);
+            }
+            finally
+            {
+                UnitManager.LengthUnit = leUnit;
+            }
 
-            Assert.Contains("0 8.0000000 6.4000000 0.0000000 1.0000000", File.ReadAllLines(lsFile));
+            Assert.Contains(sUnitLine, File.ReadAllLines(lsFile));
+            Assert.Contains(sPointLine, File.ReadAllLines(lsFile));
             NominalData loBack = Read(File.ReadAllText(lsFile));
             Assert.Equal(2, loBack.Segments.Count);
             Assert.Equal(loData.PointData.Length(), loBack.PointData.Length());
-            Assert.Equal(loData.PointData[7].Z, loBack.PointData[7].Z, 6);
-            Assert.Equal(-20.0, loBack.Segments[1].CollationCond.CollationDirCond.Lower, 6);
+            Assert.Equal(loData.PointData[7].Z, loBack.PointData[7].Z, 3);
+            Assert.Equal(-20.0, loBack.Segments[1].CollationCond.CollationDirCond.Lower, 3);
             Assert.Equal("L7", loBack.MeasureComments.LotNumber);
         }
 

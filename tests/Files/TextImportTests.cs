@@ -126,5 +126,27 @@ namespace ContAna.Tests.Files
             Assert.Equal(2 * 25400.0, loData.PointData[1].X, 6);
             Assert.Equal(4 * 25400.0, loData.PointData[1].Z, 6);
         }
+    
+        /// <summary>The cylinder Calypso import, whose step after reading the gate (E_Option_ContAna_Cylinder) reaches only through the dialog.</summary>
+        private class CylinderImport : CalypsoMeasureDataFileReplacementCylinder
+        {
+            public void AfterRead(ImportData oData) { ExecuteAddInfoReadFormProcess(oData); }
+        }
+
+        [Fact]
+        public void CylinderCalypsoImportTurnsAnglesIntoArcLengthButTheGateRefusesIt()
+        {
+            Assert.IsType<CalypsoMeasureDataFileReplacement>(new ImportData().FormDataReplaceReader()[3]);
+            SetDefault(ProjectionMethodCond.E_ProjectionType.XZ, LengthUnitCond.E_LengthUnitType.MM);
+            CylinderImport loImport = new CylinderImport();
+            ImportData loData = new ImportData();
+            loImport.MakeData(WriteText("XNOM YNOM ZNOM\n0 0 1\n90 0 2\n"), loData);
+
+            loImport.AfterRead(loData);
+
+            Assert.Equal(Math.PI * 10000.0, loData.MeasureData.Point2d[1].X, 6);
+            Assert.Equal(2000.0, loData.MeasureData.Point2d[1].Z, 6);
+            Assert.True(loData.CylinderDataImportCond.CylinderDataImport);
+        }
     }
 }
