@@ -8,16 +8,17 @@ using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using Brasanor.Selrazo.Tims.Document.Menu;
+using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 
 namespace ContAnaHost
 {
     /// <summary>
-    /// Main window: the module's readers under File, its analysis menu items under Analysis, the document's form data
+    /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File, its analysis menu items under Analysis, the document's form data
     /// on the left and its frames on the right.
     /// </summary>
-    public class FrmHost : Form
+    public class FrmHost : FrmDtp
     {
         #region ----- Variable -----
         private readonly ContAnaSystem moSystem;
@@ -93,13 +94,12 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Runs the command of a menu item on the document and keeps it for undo.
+        /// Runs a menu item on the document (its GetCommand does the work) and keeps the command for undo.
         /// </summary>
         private void RunCommand(IMenuItemCmdDocument oItem)
         {
             var loCommand = oItem.GetCommand(moDocumentControl);
             if (loCommand == null) return;
-            loCommand.Execute();
             moDocumentControl.AddUndoCommand(loCommand);
             ShowDocument();
         }
