@@ -1,25 +1,100 @@
 using System;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.CrossAngle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CrossPoint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.ZMaxPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Xunit;
 
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J35 choose and execute an element, J37 lines, J38 circles.
+    /// J34 calculation points, J35 choose and execute an element, J36 points, J37 lines, J38 circles, J40 angles.
     /// </summary>
     public class ElementTests
     {
+        private static double P(Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CalcParameterElement oElement, E_ParameterType eType)
+        {
+            return oElement.ParameterList[eType].Actual;
+        }
+
         [Fact]
         public void RegressionLineOverAFormRangeGivesTheLinesAngle()
         {
             ProcessDoc loDoc = new ProcessDoc();
-            loDoc.Activate(new CalcLine());
-            loDoc.Range(5, 40);
-            CalcLine loLine = loDoc.Execute<CalcLine>();
+            CalcLine loLine = loDoc.Run(new CalcLine(), 5, 40);
 
-            Assert.Equal(Math.Atan(0.5), loLine.ParameterList[E_ParameterType.LineAngle].Actual, 6);
-            Assert.Equal(0.0, loLine.ParameterList[E_ParameterType.Straightness].Actual, 6);
+            Assert.Equal(Math.Atan(0.5), P(loLine, E_ParameterType.LineAngle), 6);
+            Assert.Equal(0.0, P(loLine, E_ParameterType.Straightness), 6);
+            Assert.Contains(loLine, loDoc.Manager.ContAnaProcessResultList);
+        }
+
+        [Fact]
+        public void LineThroughTwoFormPoints()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            loDoc.Activate(new CalcLine());
+            loDoc.Point(150);
+            loDoc.Point(199);
+            Assert.Equal(0.0, Math.Sin(P(loDoc.Execute<CalcLine>(), E_ParameterType.LineAngle)), 6);
+        }
+
+        [Fact]
+        public void CircleOverTheArcGivesItsCentreAndRadius()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+
+            Assert.Equal(ProcessDoc.R, P(loCircle, E_ParameterType.Radius), 3);
+            Assert.Equal(ProcessDoc.CX, P(loCircle, E_ParameterType.X), 3);
+            Assert.Equal(ProcessDoc.CZ, P(loCircle, E_ParameterType.Z), 3);
+        }
+
+        [Fact]
+        public void ZMaxOverAllPointsIsTheTopOfTheArc()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            loDoc.Activate(new CalcZMaxPoint());
+            loDoc.Manager.CalcPointAdd(new InputFormAllSelectResult(loDoc.Frame));
+            CalcZMaxPoint loPoint = loDoc.Execute<CalcZMaxPoint>();
+
+            Assert.Equal(ProcessDoc.CZ + ProcessDoc.R, P(loPoint, E_ParameterType.Z), 1);
+            Assert.InRange(P(loPoint, E_ParameterType.X), ProcessDoc.CX - 10, ProcessDoc.CX + 10);
+        }
+
+        [Fact]
+        public void CrossPointAndCrossAngleOfTwoRecalledLines()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcLine loSlope = loDoc.Run(new CalcLine(), 0, 49);
+            CalcLine loFlat = loDoc.Run(new CalcLine(), 150, 199);
+
+            loDoc.Activate(new CalcCrossPoint());
+            loDoc.Recall(loSlope, 200, 100);
+            loDoc.Recall(loFlat, 1500, 0);
+            CalcCrossPoint loCross = loDoc.Execute<CalcCrossPoint>();
+            Assert.Equal(0.0, P(loCross, E_ParameterType.X), 3);
+            Assert.Equal(0.0, P(loCross, E_ParameterType.Z), 3);
+
+            loDoc.Activate(new CalcCrossAngle());
+            loDoc.Recall(loSlope, 200, 100);
+            loDoc.Recall(loFlat, 1500, 0);
+            CalcCrossAngle loAngle = loDoc.Execute<CalcCrossAngle>();
+            Assert.Equal(Math.Atan(0.5), Math.Min(P(loAngle, E_ParameterType.CrossAngle), Math.PI - P(loAngle, E_ParameterType.CrossAngle)), 6);
+        }
+
+        [Fact]
+        public void OnePointIsTooFewForALine()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            loDoc.Activate(new CalcLine());
+            loDoc.Point(10);
+            int lnBefore = loDoc.Manager.ContAnaProcessResultList.Count;
+
+            Assert.False(loDoc.Manager.ActiveProcess.IsExecute);
+            Assert.Equal(lnBefore, loDoc.Manager.ContAnaProcessResultList.Count);
         }
     }
 }

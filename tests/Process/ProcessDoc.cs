@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
@@ -10,11 +13,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManage
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Manager;
-using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.Document.Command;
-using Brasanor.Selrazo.Tims.Document.Elements;
-using System.Collections.Generic;
 
 namespace ContAna.Tests.Process
 {
@@ -34,7 +33,7 @@ namespace ContAna.Tests.Process
         {
             TestData.System.LoadSystem();
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
-            if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu)) SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, new CpuSystem());
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
             Doc = new DocumentControl();
             DocumentManager.ActiveDocument = Doc;
             MeasureDataContAna loMeas = new MeasureDataContAna();
@@ -69,7 +68,27 @@ namespace ContAna.Tests.Process
         {
             IRPoint2d loS = Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iStart);
             IRPoint2d loE = Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iEnd);
-            Manager.CalcPointAdd(new Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope.InputFormScopeResult(Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loS, loE, iStart, iEnd));
+            Manager.CalcPointAdd(new InputFormScopeResult(Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loS, loE, iStart, iEnd));
+        }
+
+        /// <summary>Adds the form point iIndex as the form-point input does.</summary>
+        public void Point(int iIndex)
+        {
+            Manager.CalcPointAdd(new InputFormPointResult(Frame, E_CursorVerticalHorizontal.Vertical, Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iIndex), iIndex));
+        }
+
+        /// <summary>Recalls a computed element as the element-recall input does, clicked at (dX, dZ).</summary>
+        public void Recall(BaseContAnaProcess oElement, double dX, double dZ)
+        {
+            Manager.CalcPointAdd(new InputElementRecallResult(Frame, oElement, oElement.FormNumber, new Point2d(dX, dZ)));
+        }
+
+        /// <summary>Runs oProcess on one form range.</summary>
+        public T Run<T>(T oProcess, int iStart, int iEnd) where T : BaseContAnaProcess
+        {
+            Activate(oProcess);
+            Range(iStart, iEnd);
+            return Execute<T>();
         }
 
         /// <summary>Runs the execute command of the input panel and gives the newest result.</summary>
@@ -78,18 +97,5 @@ namespace ContAna.Tests.Process
             Manager.ExecuteController.MenuExecute(Frame);
             return (T)Manager.ContAnaProcessResultList.Last();
         }
-    }
-
-    /// <summary>The host's measuring (Cpu) system as the analysis sees it: no data transfer running.</summary>
-    internal sealed class CpuSystem : IAnalysisSystem
-    {
-        public bool TransferData { get; set; }
-        public List<IFormDataReader> FormDataReader() { return new List<IFormDataReader>(); }
-        public void SetGeneralInfo() { }
-        public IFormDataTranslate NewFormDataTranslate() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDual() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDualLine() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDualCircle() { return null; }
-        public IConnectCutSurface3dfData NewConnectCutSurface3dfData() { return null; }
     }
 }

@@ -2,7 +2,7 @@
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
 {
     /// <summary>
-    /// How the cursor position is shown in the status bar.
+    /// How the cursor position is shown in the status bar (XZ, AR and their deltas are src's other names of the click modes).
     /// </summary>
     public enum E_CursorPositionType
     {
@@ -15,11 +15,11 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
         PositionByRightClick,
         DeltaToLeftClick,
         DeltaToRightClick,
-        XZ,
+        XZ = PositionByLeftClick,
         X_Z,
-        DeltaXZ,
-        AR,
-        DeltaAR,
+        DeltaXZ = DeltaToRightClick,
+        AR = PositionByRightClick,
+        DeltaAR = DeltaToLeftClick,
         R_F,
         Xi_Eta,
         Xm_Ym,
