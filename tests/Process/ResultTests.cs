@@ -1,0 +1,66 @@
+using System;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Distance.DistanceCenter;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation.PlusOperation;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
+using Xunit;
+
+namespace ContAna.Tests.Process
+{
+    /// <summary>
+    /// J40 distances, J44 numeric operations, J45 coordinate-system control.
+    /// </summary>
+    public class ResultTests
+    {
+        private static double P(CalcParameterElement oElement, E_ParameterType eType)
+        {
+            return oElement.ParameterList[eType].Actual;
+        }
+
+        [Fact]
+        public void CentringDistanceFromTheCircleToTheFlatLine()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+            CalcLine loFlat = loDoc.Run(new CalcLine(), 150, 199);
+
+            loDoc.Activate(new CalcDistanceCenter());
+            loDoc.Recall(loCircle, ProcessDoc.CX, ProcessDoc.CZ + ProcessDoc.R);
+            loDoc.Recall(loFlat, 1500, 0);
+            Assert.Equal(ProcessDoc.CZ, P(loDoc.Execute<CalcDistanceCenter>(), E_ParameterType.Len), 3);
+        }
+
+        [Fact]
+        public void PlusAddsTwoPickedParameters()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+
+            loDoc.Activate(new CalcPlusOperation());
+            loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loCircle, loCircle.ParameterList[E_ParameterType.Radius]));
+            loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loCircle, loCircle.ParameterList[E_ParameterType.X]));
+            // Operations work on the values as shown (mm).
+            Assert.Equal((ProcessDoc.R + ProcessDoc.CX) / 1000.0, P(loDoc.Execute<CalcPlusOperation>(), E_ParameterType.OperationResult), 6);
+        }
+
+        [Fact]
+        public void OriginOnAFormPointShiftsLaterResults()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            loDoc.Activate(new CalcOriginPointSettings());
+            loDoc.Point(49);
+            loDoc.Execute<BaseContAnaProcess>();
+
+            loDoc.Activate(new CalcPoint());
+            loDoc.Point(199);
+            CalcPoint loPoint = loDoc.Execute<CalcPoint>();
+            Assert.Equal(1890.0 - 490.0, P(loPoint, E_ParameterType.X), 3);
+            Assert.Equal(-245.0, P(loPoint, E_ParameterType.Z), 3);
+        }
+    }
+}
