@@ -29,7 +29,10 @@ namespace ContAna.Tests.Process
         public readonly ContAnaManager Manager;
         public readonly FrameContAna Frame;
 
-        public ProcessDoc()
+        public ProcessDoc() : this(null) { }
+
+        /// <summary>A document whose form holds the points oPoints gives (the default geometry when null).</summary>
+        public ProcessDoc(Action<PointArray2dMaker> oPoints)
         {
             TestData.System.LoadSystem();
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
@@ -38,13 +41,7 @@ namespace ContAna.Tests.Process
             DocumentManager.ActiveDocument = Doc;
             MeasureDataContAna loMeas = new MeasureDataContAna();
             PointArray2dMaker loMaker = new PointArray2dMaker();
-            for (int i = 0; i < 50; i++) loMaker.Add(i * 10.0, i * 5.0);
-            for (int i = 0; i < 100; i++)
-            {
-                double ldA = Math.PI * (1.0 - i / 99.0);
-                loMaker.Add(CX + R * Math.Cos(ldA), CZ + R * Math.Sin(ldA));
-            }
-            for (int i = 0; i < 50; i++) loMaker.Add(1400.0 + i * 10.0, 0.0);
+            (oPoints ?? Default)(loMaker);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             string lsFile = TestData.NewFile("cud");
             new CrdWriter().Write(lsFile, loMeas);
@@ -52,6 +49,17 @@ namespace ContAna.Tests.Process
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();
             Manager = Frame.ContAnaManager;
+        }
+
+        private static void Default(PointArray2dMaker oMaker)
+        {
+            for (int i = 0; i < 50; i++) oMaker.Add(i * 10.0, i * 5.0);
+            for (int i = 0; i < 100; i++)
+            {
+                double ldA = Math.PI * (1.0 - i / 99.0);
+                oMaker.Add(CX + R * Math.Cos(ldA), CZ + R * Math.Sin(ldA));
+            }
+            for (int i = 0; i < 50; i++) oMaker.Add(1400.0 + i * 10.0, 0.0);
         }
 
         /// <summary>Makes oProcess the active process as a click on the page list does.</summary>
