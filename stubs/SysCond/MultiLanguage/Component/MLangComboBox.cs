@@ -13,6 +13,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         {
             this.DisplayMember = nameof(IListControlItem.DisplayWord);
             this.Refill(oList);
+            // Like a bound list, the first entry is selected once the list is set.
+            this.SelectedIndex = this.Items.Count > 0 ? 0 : -1;
         }
 
         /// <summary>The value of the selected item (null when none); setting it selects the item with that value.</summary>
