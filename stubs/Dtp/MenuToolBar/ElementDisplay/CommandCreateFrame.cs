@@ -37,6 +37,8 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
             this.moFrame.Document = this.moDocumentControl.Document;
             this.moDocumentControl.Document.FrameList.Add(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
+            // The frame is now on the shown page: it gets ready to display itself.
+            this.moFrame.BeforeDisplay();
         }
 
         /// <summary>
