@@ -33,6 +33,12 @@ namespace ContAna.Tests.FormProcess
 
         /// <summary>Opens the points z = f(x) at x = 0, 10, … (µm) and makes the analysis.</summary>
         public FormDoc(Func<double, double> oZ, int nPoints = 201)
+            : this(Enumerable.Range(0, nPoints).Select(i => (IRPoint2d)new Point2d(i * 10.0, oZ(i * 10.0))))
+        {
+        }
+
+        /// <summary>Opens the given points (µm) and makes the analysis.</summary>
+        public FormDoc(IEnumerable<IRPoint2d> oPoints)
         {
             TestData.System.LoadSystem();
             if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu))
@@ -41,7 +47,7 @@ namespace ContAna.Tests.FormProcess
             }
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
-            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, nPoints).Select(i => (IRPoint2d)new Point2d(i * 10.0, oZ(i * 10.0))));
+            loImport.MeasureData.Point2d = new PointArray2d(oPoints);
             string lsFile = TestData.NewFile("cud");
             new CrdWriter().Write(lsFile, loImport);
             Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));

@@ -1,0 +1,62 @@
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormCompositionPattern;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialDeletePattern;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDelete;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.MirrorInverse;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Xunit;
+
+namespace ContAna.Tests.FormProcess
+{
+    /// <summary>J46: shape composition and partial edits give a new derived form.</summary>
+    public class CompositionTests
+    {
+        [Theory]
+        [InlineData(FormCompositionPatternCond.E_FormCompositionPatternType.Pattern1, 0.0, -100.0)]
+        [InlineData(FormCompositionPatternCond.E_FormCompositionPatternType.Pattern4, 100.0, 0.0)]
+        public void CompositionJoinsTheSelectedFormAndTheChosenOneInThePatternsOrder(FormCompositionPatternCond.E_FormCompositionPatternType ePattern, double dFirstX, double dLastX)
+        {
+            var loDoc = new FormDoc(x => x * 0.5, 11);
+            loDoc.Activate(new CalcMirrorInverse()).DirectionReverseCond.XAxisFlag = true;
+            int lnMirror = loDoc.Execute<CalcMirrorInverse>().AddFormNumber;
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+
+            var loCond = loDoc.Activate(new CalcFormComposition()).FormCompositionCond;
+            loCond.FormDataNumberCond.CompositionFormNumber = lnMirror;
+            loCond.FormCompositionPatternCond.PatternType = ePattern;
+            var loPoints = loDoc.Execute<CalcFormComposition>().ResultFormDataContAna.MeasureData.Point2d;
+
+            Assert.Equal(22, loPoints.Length());
+            Assert.Equal(dFirstX, loPoints[0].X, 9);
+            Assert.Equal(dLastX, loPoints[21].X, 9);
+        }
+
+        [Theory]
+        [InlineData(PartialDeletePatternCond.E_PartialDeletePatternType.Pattern0, 7, 0.0)]
+        [InlineData(PartialDeletePatternCond.E_PartialDeletePatternType.Pattern1, 15, 60.0)]
+        public void PartialDeleteKeepsThePartUpToOrFromThePickedPoint(PartialDeletePatternCond.E_PartialDeletePatternType ePattern, int nCount, double dFirstX)
+        {
+            var loDoc = new FormDoc(x => x * 0.5, 21);
+            var loProcess = loDoc.Activate(new CalcFormPartialDelete());
+            loProcess.PatternCond.PatternType = ePattern;
+            loProcess.AddCalcPoint(new InputFormPointResult(loDoc.Frame, E_CursorVerticalHorizontal.Vertical, new Brasanor.Selrazo.Calc2d.Element.Point2d(60.0, 30.0), 6));
+            var loPoints = loDoc.Execute<CalcFormPartialDelete>().ResultFormDataContAna.MeasureData.Point2d;
+
+            Assert.Equal(nCount, loPoints.Length());
+            Assert.Equal(dFirstX, loPoints[0].X, 9);
+        }
+
+        [Fact]
+        public void PartialDeleteRefusesToKeepFewerThanFivePoints()
+        {
+            var loDoc = new FormDoc(x => x * 0.5, 21);
+            var loProcess = loDoc.Activate(new CalcFormPartialDelete());
+            loProcess.PatternCond.PatternType = PartialDeletePatternCond.E_PartialDeletePatternType.Pattern0;
+            loProcess.AddCalcPoint(new InputFormPointResult(loDoc.Frame, E_CursorVerticalHorizontal.Vertical, new Brasanor.Selrazo.Calc2d.Element.Point2d(30.0, 15.0), 3));
+            Assert.Equal("E0118400", Assert.Throws<TimsErrorException>(() => loDoc.Execute<CalcFormPartialDelete>()).ErrorId);
+        }
+    }
+}

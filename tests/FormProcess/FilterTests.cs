@@ -1,0 +1,55 @@
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LambdaSFilter;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.Smoothing;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Xunit;
+
+namespace ContAna.Tests.FormProcess
+{
+    /// <summary>J47: smoothing and λs filter of the selected form.</summary>
+    public class FilterTests
+    {
+        [Theory]
+        [InlineData(SmoothingTypeCond.E_SmoothingType.Median, 0.0)]
+        [InlineData(SmoothingTypeCond.E_SmoothingType.MovingAverage, 30.0)]
+        public void SmoothingTakesTheChosenKindOverTheCutLevelWindow(SmoothingTypeCond.E_SmoothingType eType, double dAtSpike)
+        {
+            var loDoc = new FormDoc(x => x == 100.0 ? 90.0 : 0.0, 21);
+            var loCond = loDoc.Activate(new CalcSmoothing()).SmoothingCond;
+            loCond.SmoothingTypeCond.Type = eType;
+            loCond.CutLevelPitchCond.Pitch = 10.0;
+            loCond.CutLevelPitchCond.CutLevel = 30.0;
+            var loProcess = loDoc.Execute<CalcSmoothing>();
+
+            var loPoints = loProcess.ResultFormDataContAna.MeasureData.Point2d;
+            Assert.Equal(21, loPoints.Length());
+            Assert.Equal(dAtSpike, loPoints[10].Z, 9);
+            Assert.Equal(new[] { 1 }, loProcess.HideFormNumberList);
+        }
+
+        [Fact]
+        public void LambdaSFilterRemovesAShortRippleAndKeepsTheLine()
+        {
+            var loDoc = new FormDoc(x => 0.5 * x + ((int)(x / 10.0) % 2 == 0 ? 1.0 : -1.0), 201);
+            loDoc.Activate(new CalcLambdaSFilter()).LambdaSFilterCond.CutOffCond.CutOffValue = 250.0;
+            var loPoints = loDoc.Execute<CalcLambdaSFilter>().ResultFormDataContAna.MeasureData.Point2d;
+
+            Assert.Equal(201, loPoints.Length());
+            for (int i = 50; i <= 150; i++)
+            {
+                Assert.InRange(loPoints[i].Z - 0.5 * loPoints[i].X, -0.2, 0.2);
+            }
+        }
+
+        [Fact]
+        public void LambdaSFilterRefusesAProfileThatRunsBackPastItsEnd()
+        {
+            var loDoc = new FormDoc(Enumerable.Range(0, 21).Select(i => (IRPoint2d)new Point2d(i == 5 ? 500.0 : i * 10.0, 0.0)));
+            loDoc.Activate(new CalcLambdaSFilter());
+            var loError = Assert.Throws<TimsErrorException>(() => loDoc.Execute<CalcLambdaSFilter>());
+            Assert.Equal("E0115400", loError.ErrorId);
+        }
+    }
+}
