@@ -12,9 +12,11 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.SystemController;
-using Brasanor.Selrazo.Tims.Document.Command;
-using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using System.Collections.Generic;
+using System.Globalization;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+
+using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
@@ -41,10 +43,9 @@ namespace ContAna.Tests.FormProcess
         public FormDoc(IEnumerable<IRPoint2d> oPoints)
         {
             TestData.System.LoadSystem();
-            if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu))
-            {
-                SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, new HostSystem());
-            }
+            // The host's part: the system is registered (its TransferData flag is asked for under Cpu).
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Point2d = new PointArray2d(oPoints);
@@ -54,6 +55,26 @@ namespace ContAna.Tests.FormProcess
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Last();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();
+            // The host repaints the shown frame, which makes its drawing area again after the size change let it go.
+            Assert.NotNull(Frame.ActiveController.DrawManager);
+        }
+
+        /// <summary>
+        /// Writes a .nom of the line z = dSlope·x (x = 0 … 0.2 mm in 21 points, normals computed by the reader's rules:
+        /// flag, X, Z, nx, nz) with the limits ±dLimit mm, reads it with the NOM reader and adds it to the analysis as the add/remove dialog does after OK.
+        /// </summary>
+        public NominalData AddNominal(double dSlope, double dLimit)
+        {
+            double ldN = Math.Sqrt(1.0 + dSlope * dSlope);
+            string lsText = "NOM\n*HEAD\nDATE=2024/01/02\nTIME=10:20:30\nUNIT=0\nTITLE1=T\nTITLE2=T\nTITLE3=T\nTITLE4=T\nTITLE5=T\nWORK=W\nMODEL=M\nCOMMENT1=C\nCOMMENT2=C\nPERSON=P\nLOT=L\n"
+                + "*SEGMENT\nCONT=1\nDIRC=3\nULMT=" + dLimit.ToString(CultureInfo.InvariantCulture) + "\nLLMT=" + (-dLimit).ToString(CultureInfo.InvariantCulture) + "\nBAND=0.05\n*DATA\n"
+                + string.Concat(Enumerable.Range(0, 21).Select(i => string.Format(CultureInfo.InvariantCulture, "0 {0} {1} {2} {3}\n", i * 0.01, dSlope * i * 0.01, -dSlope / ldN, 1.0 / ldN)));
+            string lsFile = TestData.NewFile("nom");
+            System.IO.File.WriteAllText(lsFile, lsText);
+            var loNominal = (NominalData)TestData.System.MakeFormDataImportNomReader().Read(lsFile);
+            Doc.AddFormData(loNominal);
+            Manager.FormDataManager.AddFormParentDataLink(loNominal);
+            return loNominal;
         }
 
         /// <summary>Makes oProcess active in rectangular mode.</summary>
@@ -74,18 +95,5 @@ namespace ContAna.Tests.FormProcess
             Manager.ExecuteController.ExecuteProcess(Frame.ActiveController, loProcess);
             return (T)loProcess;
         }
-    }
-
-    /// <summary>The host's own analysis system, idle (no data transfer running).</summary>
-    internal sealed class HostSystem : IAnalysisSystem
-    {
-        public bool TransferData { get; set; }
-        public List<IFormDataReader> FormDataReader() { return new List<IFormDataReader>(); }
-        public void SetGeneralInfo() { }
-        public IFormDataTranslate NewFormDataTranslate() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDual() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDualLine() { return null; }
-        public IFormDataTranslate NewFormDataTranslateDualCircle() { return null; }
-        public IConnectCutSurface3dfData NewConnectCutSurface3dfData() { return null; }
     }
 }
