@@ -11,7 +11,7 @@ namespace ContAna.Tests.FormProcess
         public void CollationGivesTheNormalDeviationOfAnOffsetProfile()
         {
             var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
-            loDoc.AddNominal(0.5, 0.001);
+            loDoc.AddNominal(x => 0.5 * x, 0.001);
             loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
             var loResult = loDoc.Execute<CalcCollationDraw>().ResultFormCollationInfo.ComparisonResult;
 

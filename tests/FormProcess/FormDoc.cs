@@ -27,7 +27,7 @@ namespace ContAna.Tests.FormProcess
     public sealed class FormDoc
     {
         /// <summary>The document.</summary>
-        public readonly DocumentControl Doc = new DocumentControl();
+        public readonly DocumentControl Doc;
         /// <summary>The contour analysis.</summary>
         public readonly ContAnaManager Manager;
         /// <summary>The contour frame.</summary>
@@ -46,6 +46,7 @@ namespace ContAna.Tests.FormProcess
             // The host's part: the system is registered (its TransferData flag is asked for under Cpu).
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
+            Doc = new DocumentControl();
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Point2d = new PointArray2d(oPoints);
@@ -60,15 +61,19 @@ namespace ContAna.Tests.FormProcess
         }
 
         /// <summary>
-        /// Writes a .nom of the line z = dSlope·x (x = 0 … 0.2 mm in 21 points, normals computed by the reader's rules:
-        /// flag, X, Z, nx, nz) with the limits ±dLimit mm, reads it with the NOM reader and adds it to the analysis as the add/remove dialog does after OK.
+        /// Writes a .nom of z = oZ(x) (µm; x = 0 … 200 µm in 21 points; lines "flag X Z nx nz" in mm) with the limits
+        /// ±dLimit mm, reads it with the NOM reader and adds it to the analysis as the add/remove dialog does after OK.
         /// </summary>
-        public NominalData AddNominal(double dSlope, double dLimit)
+        public NominalData AddNominal(Func<double, double> oZ, double dLimit)
         {
-            double ldN = Math.Sqrt(1.0 + dSlope * dSlope);
+            var loLines = Enumerable.Range(0, 21).Select(i =>
+            {
+                double ldX = i * 10.0, ldSlope = (oZ(ldX + 0.001) - oZ(ldX - 0.001)) / 0.002, ldN = Math.Sqrt(1.0 + ldSlope * ldSlope);
+                return string.Format(CultureInfo.InvariantCulture, "0 {0} {1} {2} {3}\n", ldX / 1000.0, oZ(ldX) / 1000.0, -ldSlope / ldN, 1.0 / ldN);
+            });
             string lsText = "NOM\n*HEAD\nDATE=2024/01/02\nTIME=10:20:30\nUNIT=0\nTITLE1=T\nTITLE2=T\nTITLE3=T\nTITLE4=T\nTITLE5=T\nWORK=W\nMODEL=M\nCOMMENT1=C\nCOMMENT2=C\nPERSON=P\nLOT=L\n"
                 + "*SEGMENT\nCONT=1\nDIRC=3\nULMT=" + dLimit.ToString(CultureInfo.InvariantCulture) + "\nLLMT=" + (-dLimit).ToString(CultureInfo.InvariantCulture) + "\nBAND=0.05\n*DATA\n"
-                + string.Concat(Enumerable.Range(0, 21).Select(i => string.Format(CultureInfo.InvariantCulture, "0 {0} {1} {2} {3}\n", i * 0.01, dSlope * i * 0.01, -dSlope / ldN, 1.0 / ldN)));
+                + string.Concat(loLines);
             string lsFile = TestData.NewFile("nom");
             System.IO.File.WriteAllText(lsFile, lsText);
             var loNominal = (NominalData)TestData.System.MakeFormDataImportNomReader().Read(lsFile);
