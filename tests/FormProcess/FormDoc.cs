@@ -82,10 +82,10 @@ namespace ContAna.Tests.FormProcess
             return loNominal;
         }
 
-        /// <summary>Makes oProcess active in rectangular mode.</summary>
-        public T Activate<T>(T oProcess) where T : BaseContAnaProcess
+        /// <summary>Makes oProcess active (in rectangular mode unless given).</summary>
+        public T Activate<T>(T oProcess, E_ContAnaCoordinateMode eMode = E_ContAnaCoordinateMode.RectCoord) where T : BaseContAnaProcess
         {
-            Manager.MakeActiveProcess(E_ContAnaCoordinateMode.RectCoord, oProcess);
+            Manager.MakeActiveProcess(eMode, oProcess);
             return (T)Manager.ActiveProcess;
         }
 

@@ -1,0 +1,31 @@
+using System;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MaxDeviation;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MinDeviation;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
+using Xunit;
+
+namespace ContAna.Tests.FormProcess
+{
+    /// <summary>J57: deviation outputs on the collation result.</summary>
+    public class DeviationOutputTests
+    {
+        [Theory]
+        [InlineData(true, 10)]
+        [InlineData(false, 0)]
+        public void MaximumAndMinimumDeviationPickTheirPointOfTheWholeForm(bool tMax, int nIndex)
+        {
+            var loDoc = new FormDoc(x => 0.5 * x + 1.0 + 0.002 * x + 3.0 * Math.Exp(-Math.Pow((x - 100.0) / 30.0, 2)), 21);
+            loDoc.AddNominal(x => 0.5 * x, 0.01);
+            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
+            loDoc.Execute<CalcCollationDraw>();
+
+            DeviationPointElement loProcess = tMax ? (DeviationPointElement)new MaxDeviationOutput() : new MinDeviationOutput();
+            loDoc.Activate(loProcess, E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            Assert.Equal(nIndex, loDoc.Execute<DeviationPointElement>().DeviationPointIndex);
+        }
+    }
+}
