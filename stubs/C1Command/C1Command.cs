@@ -154,7 +154,7 @@ namespace C1.Win.C1Command
         {
             C1CommandLink loLink = oItem.Tag as C1CommandLink;
             bool ltMenu = oItem.Owner is ToolStripDropDown || oItem is ToolStripMenuItem;
-            oItem.Text = loLink?.Text ?? this.msText;
+            if (!(oItem is ToolStripControlHost)) oItem.Text = loLink?.Text ?? this.msText;
             oItem.Enabled = this.mtEnabled;
             oItem.Available = this.mtVisible;
             oItem.ToolTipText = this.msToolTipText;

@@ -1,4 +1,5 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+using System;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Command
@@ -41,7 +42,10 @@ namespace C1.Win.C1Command
             {
                 return base.MakeItem(oLink, tMenu);
             }
-            return this.Attach(new ToolStripControlHost(this.Control), oLink);
+            ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
+            // The host's finaliser would dispose the control, which later hosts share, on the finaliser thread.
+            GC.SuppressFinalize(loHost);
+            return this.Attach(loHost, oLink);
         }
         #endregion
     }

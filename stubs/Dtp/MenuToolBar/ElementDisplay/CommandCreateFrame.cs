@@ -30,13 +30,13 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         }
 
         /// <summary>
-        /// Puts the frame on the document and selects it.
+        /// Puts the frame on the document, selects it and shows it.
         /// </summary>
         public override void Execute()
         {
-            this.moFrame.Document = this.moDocumentControl.Document;
-            this.moDocumentControl.Document.FrameList.Add(this.moFrame);
+            this.moDocumentControl.Document.AddFrame(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
+            this.moFrame.DisplayFrame();
         }
 
         /// <summary>
@@ -45,7 +45,8 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         public override void Undo()
         {
             this.moDocumentControl.SelectFrameClear();
-            this.moDocumentControl.Document.FrameList.Remove(this.moFrame);
+            this.moFrame.BeforeDelete();
+            this.moDocumentControl.Document.RemoveFrame(this.moFrame);
         }
     }
 }

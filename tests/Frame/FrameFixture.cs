@@ -1,0 +1,56 @@
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.Document.Manager;
+using Brasanor.Selrazo.Tims.Document.Command;
+using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
+using Brasanor.Selrazo.Tims.SystemController;
+using System;
+using System.Collections.Generic;
+
+namespace ContAna.Tests.Frame
+{
+    /// <summary>
+    /// A document with one contour analysis frame, built the way the program does it.
+    /// </summary>
+    public class FrameFixture
+    {
+        public DocumentControl Doc = new DocumentControl();
+        public FrameContAna Frame;
+
+        public FrameFixture()
+        {
+            TestData.System.LoadSystem();
+            DocumentManager.ActiveDocument = Doc;
+            if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu)) SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, new HostCpuSystem());
+            MeasureDataContAna loMeas = new MeasureDataContAna();
+            PointArray2dMaker loMaker = new PointArray2dMaker();
+            for (int n = 0; n <= 100; n++) loMaker.Add(n * 0.1, n < 50 ? 0.0 : (n - 50) * 0.1);
+            loMeas.MeasureData.Point2d = loMaker.PointsArray();
+            string lsFile = TestData.NewFile("crd");
+            new CrdWriter().Write(lsFile, loMeas);
+            IFormData loRead = new CrdReader().Read(lsFile);
+            Doc.AddFormData(loRead);
+            new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
+            Frame = Doc.Document.FrameList.OfType<FrameContAna>().First();
+        }
+    }
+
+    /// <summary>The host's own (CPU) system, which the host always registers: it transfers no data.</summary>
+    internal class HostCpuSystem : IAnalysisSystem
+    {
+        public bool TransferData { get; set; }
+        public List<IFormDataReader> FormDataReader() { return new List<IFormDataReader>(); }
+        public void SetGeneralInfo() { }
+        public IFormDataTranslate NewFormDataTranslate() { throw new NotSupportedException(); }
+        public IFormDataTranslate NewFormDataTranslateDual() { throw new NotSupportedException(); }
+        public IFormDataTranslate NewFormDataTranslateDualLine() { throw new NotSupportedException(); }
+        public IFormDataTranslate NewFormDataTranslateDualCircle() { throw new NotSupportedException(); }
+        public IConnectCutSurface3dfData NewConnectCutSurface3dfData() { throw new NotSupportedException(); }
+    }
+}

@@ -1,0 +1,113 @@
+using System.Drawing;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord.Polarity;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.ZoomControl;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.CondDraw;
+using Xunit;
+
+namespace ContAna.Tests.Frame
+{
+    /// <summary>
+    /// J26-J29: display mode, zoom and view area, grid and polarity, colours and parameter style of a contour frame.
+    /// </summary>
+    public class FrameViewTests
+    {
+        [Fact]
+        public void J26_DisplayModeSwitchesControllerAndProcessPagesAndUndoes()
+        {
+            FrameFixture f = new FrameFixture();
+            f.Frame.OperationControl();
+            Assert.IsType<RectCoordController>(f.Frame.ActiveController);
+            object loRectPages = f.Frame.ActiveController.ProcessPageList();
+
+            CommandChangeDisplayMode loCommand = new CommandChangeDisplayMode(f.Frame, E_ContAnaCoordinateMode.PolarCoord);
+            loCommand.Execute();
+            Assert.Equal(E_ContAnaCoordinateMode.PolarCoord, f.Frame.DisplayMode);
+            Assert.IsType<PolarCoordController>(f.Frame.ActiveController);
+            Assert.NotEqual(loRectPages.GetType(), f.Frame.ActiveController.ProcessPageList().GetType());
+
+            loCommand.Undo();
+            Assert.Equal(E_ContAnaCoordinateMode.RectCoord, f.Frame.DisplayMode);
+            Assert.IsType<RectCoordController>(f.Frame.ActiveController);
+        }
+
+        [Fact]
+        public void J27_ZoomValueAllAreaAndAutoZoomChangeTheViewAndUndo()
+        {
+            FrameFixture f = new FrameFixture();
+            DisplayController loCtl = f.Frame.ActiveController;
+            ZoomSettings loZoom = loCtl.ZoomSettings.Clone();
+            double ldOld = loCtl.DrawManager.XDataZoom;
+            loZoom.HZoom = ldOld * 4; loZoom.VZoom = ldOld * 4;
+            CommandSetZoomValue loSet = new CommandSetZoomValue(f.Frame, loZoom);
+            loSet.Execute();
+            Assert.Equal(ldOld * 4, loCtl.DrawManager.XDataZoom, 6);
+            loSet.Undo();
+            Assert.Equal(ldOld, loCtl.DrawManager.XDataZoom, 6);
+
+            bool ltAll = loCtl.AllAreaDisplay;
+            CommandChangeAllAreaDisplay loAll = new CommandChangeAllAreaDisplay(f.Frame, !ltAll);
+            loAll.Execute();
+            Assert.Equal(!ltAll, loCtl.AllAreaDisplay);
+            loAll.Undo();
+            Assert.Equal(ltAll, loCtl.AllAreaDisplay);
+        }
+
+        [Fact]
+        public void J28_GridSwitchAndPolarityCommandsChangeTheConditionsAndUndo()
+        {
+            FrameFixture f = new FrameFixture();
+            RectGridCond loLive = f.Frame.FrameDisplayManager.RectCoordController.RectGridCond;
+            RectGridCond loNew = loLive.Clone();
+            bool ltGrid = loLive.RectTypeGridCond.GridDisplayFlag;
+            loNew.RectTypeGridCond.GridDisplayFlag = !ltGrid;
+            CommandChangeRectGridCond loGrid = new CommandChangeRectGridCond(f.Frame, loLive, loLive.Clone(), loNew);
+            loGrid.Execute();
+            Assert.Equal(!ltGrid, loLive.RectTypeGridCond.GridDisplayFlag);
+            loGrid.Undo();
+            Assert.Equal(ltGrid, loLive.RectTypeGridCond.GridDisplayFlag);
+
+            new CommandChangeDisplayMode(f.Frame, E_ContAnaCoordinateMode.PolarCoord).Execute();
+            PolarCoordController loPolar = f.Frame.FrameDisplayManager.PolarCoordController;
+            PolarCoordController.E_Polarity leOld = loPolar.Polarity;
+            CommandChangePolarity loPol = new CommandChangePolarity(loPolar, PolarCoordController.E_Polarity.RMinusAMinus);
+            loPol.Execute();
+            Assert.Equal(PolarCoordController.E_Polarity.RMinusAMinus, loPolar.Polarity);
+            Assert.True(loPolar.DrawManager.DataXAxisSetting.IsIverted);
+            Assert.False(loPolar.DrawManager.DataYAxisSettings.IsIverted);
+            loPol.Undo();
+            Assert.Equal(leOld, loPolar.Polarity);
+        }
+
+        [Fact]
+        public void J29_BackColoursAndParameterStyleApplyAndUndo()
+        {
+            FrameFixture f = new FrameFixture();
+            Color loOld = f.Frame.DataBackColor;
+            CommandChangeDataBackColor loBack = new CommandChangeDataBackColor(f.Frame, Color.Navy);
+            loBack.Execute();
+            Assert.Equal(Color.Navy.ToArgb(), f.Frame.DataBackColor.ToArgb());
+            loBack.Undo();
+            Assert.Equal(loOld.ToArgb(), f.Frame.DataBackColor.ToArgb());
+
+            CommandChangeInfoBackColor loInfo = new CommandChangeInfoBackColor(f.Frame, Color.Olive);
+            loInfo.Execute();
+            Assert.Equal(Color.Olive.ToArgb(), f.Frame.InfoBackColor.ToArgb());
+
+            bool ltDisp = f.Frame.CondDrawContAna.CondReferenceInfoStyle.ParamStyleAnalysisData.IsStyleDisp;
+            CondReferenceInfoStyle loStyle = new CondReferenceInfoStyle();
+            loStyle.ParamStyleAnalysisData.IsStyleDisp = !ltDisp;
+            CommandChangeParameterStyle loParam = new CommandChangeParameterStyle(f.Frame, loStyle);
+            loParam.Execute();
+            Assert.Equal(!ltDisp, f.Frame.CondDrawContAna.CondReferenceInfoStyle.ParamStyleAnalysisData.IsStyleDisp);
+            loParam.Undo();
+            Assert.Equal(ltDisp, f.Frame.CondDrawContAna.CondReferenceInfoStyle.ParamStyleAnalysisData.IsStyleDisp);
+        }
+    }
+}
