@@ -19,7 +19,7 @@ namespace ContAna.Tests.Lifecycle
             AnaDoc.CreateAnalysis(loDoc);
             var loCheck = new CheckDocumentOption();
             foreach (IFormData lo in loDoc.Document.FormDataList) ((AbstractFormData)lo).CheckOption(loCheck);
-            foreach (Frame lo in loDoc.Document.FrameList) lo.CheckOption(loCheck);
+            foreach (Brasanor.Selrazo.Tims.Document.Elements.Frame lo in loDoc.Document.FrameList) lo.CheckOption(loCheck);
 
             Assert.Equal(new Enum[] { E_Option_Basic.Memory_, E_Option_Basic.ContAna, E_Option_Basic.cbc }, loCheck.Missing.Take(3));
         }
