@@ -57,7 +57,7 @@ namespace ContAna.Tests.Process
         {
             ProcessDoc loDoc = new ProcessDoc();
             loDoc.Activate(new CalcZMaxPoint());
-            loDoc.Manager.CalcPointAdd(new InputFormAllSelectResult(loDoc.Frame));
+            loDoc.Add(new InputFormAllSelectResult(loDoc.Frame));
             CalcZMaxPoint loPoint = loDoc.Execute<CalcZMaxPoint>();
 
             Assert.Equal(ProcessDoc.CZ + ProcessDoc.R, P(loPoint, E_ParameterType.Z), 1);

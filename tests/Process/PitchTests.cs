@@ -29,7 +29,7 @@ namespace ContAna.Tests.Process
         {
             ProcessDoc loDoc = new ProcessDoc(Grooves);
             loDoc.Activate(new CalcCircleCenterPitch());
-            loDoc.Manager.CalcPointAdd(new InputRectangleScopeResult(loDoc.Frame, new RectangleD(-600, -100, 4200, 350)));
+            loDoc.Add(new InputRectangleScopeResult(loDoc.Frame, new RectangleD(-600, -100, 4200, 350)));
             CalcCircleCenterPitch loPitch = loDoc.Execute<CalcCircleCenterPitch>();
 
             Assert.Equal(1000.0, loPitch.ParameterList[E_ParameterType.AveragePitch].Actual, 1);

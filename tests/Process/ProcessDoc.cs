@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementRecall;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
@@ -28,6 +29,8 @@ namespace ContAna.Tests.Process
         public readonly DocumentControl Doc;
         public readonly ContAnaManager Manager;
         public readonly FrameContAna Frame;
+        public readonly int FormNumber;
+        private const E_ContAnaCoordinateMode Mode = E_ContAnaCoordinateMode.RectCoord;
 
         public ProcessDoc() : this(null) { }
 
@@ -49,6 +52,12 @@ namespace ContAna.Tests.Process
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();
             Manager = Frame.ContAnaManager;
+            // The input panel's "Detail" is on: picks preview and wait for Execute (errors stay silent until then).
+            ContAnaSystemCond.GetInstance.OperationCond.Detail = true;
+            // The form that holds the data read (the user's target shape).
+            int lnCount = loMaker.PointsArray().Length();
+            FormNumber = Enumerable.Range(1, Manager.FormDataManager.FormDataInfoList.Count - 1).First(n => Manager.FormDataManager.FormPointList(Mode, n)?.Length() == lnCount);
+            Manager.FormDataManager.SelectFormNumber = FormNumber;
         }
 
         private static void Default(PointArray2dMaker oMaker)
@@ -65,7 +74,7 @@ namespace ContAna.Tests.Process
         /// <summary>Makes oProcess the active process as a click on the page list does.</summary>
         public T Activate<T>(T oProcess) where T : BaseContAnaProcess
         {
-            Manager.MakeActiveProcess(Frame.DisplayMode, oProcess);
+            Manager.MakeActiveProcess(Mode, oProcess);
             // The user's setting "show the condition dialog on execute" is off (a modal dialog would block the test).
             ((BaseContAnaProcess)Manager.ActiveProcess).DisplayCondFrmElementCond.DisplayCondFlag = false;
             return (T)Manager.ActiveProcess;
@@ -74,15 +83,25 @@ namespace ContAna.Tests.Process
         /// <summary>Adds the form range iStart..iEnd as the form-scope input does.</summary>
         public void Range(int iStart, int iEnd)
         {
-            IRPoint2d loS = Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iStart);
-            IRPoint2d loE = Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iEnd);
-            Manager.CalcPointAdd(new InputFormScopeResult(Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loS, loE, iStart, iEnd));
+            Add(new InputFormScopeResult(Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, FormPoint(iStart), FormPoint(iEnd), iStart, iEnd));
         }
 
         /// <summary>Adds the form point iIndex as the form-point input does.</summary>
         public void Point(int iIndex)
         {
-            Manager.CalcPointAdd(new InputFormPointResult(Frame, E_CursorVerticalHorizontal.Vertical, Manager.FormDataManager.SelectFormPoint(Frame.DisplayMode, iIndex), iIndex));
+            Add(new InputFormPointResult(Frame, E_CursorVerticalHorizontal.Vertical, FormPoint(iIndex), iIndex));
+        }
+
+        /// <summary>Hands a picked input of the data's form to the analysis.</summary>
+        public void Add(CalcPointInputTypeResult oInput)
+        {
+            oInput.FormNumber = FormNumber;
+            Manager.CalcPointAdd(oInput);
+        }
+
+        private IRPoint2d FormPoint(int iIndex)
+        {
+            return Manager.FormDataManager.FormPoint(Mode, FormNumber, iIndex);
         }
 
         /// <summary>Recalls a computed element as the element-recall input does, clicked at (dX, dZ).</summary>
