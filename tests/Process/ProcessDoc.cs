@@ -56,7 +56,7 @@ namespace ContAna.Tests.Process
             ContAnaSystemCond.GetInstance.OperationCond.Detail = true;
             // The form that holds the data read (the user's target shape).
             int lnCount = loMaker.PointsArray().Length();
-            FormNumber = Enumerable.Range(1, Manager.FormDataManager.FormDataInfoList.Count - 1).First(n => Manager.FormDataManager.FormPointList(Mode, n)?.Length() == lnCount);
+            FormNumber = Enumerable.Range(1, Manager.FormDataManager.FormDataInfoList.Count - 1).First(n => Manager.FormDataManager.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && Manager.FormDataManager.FormPointList(Mode, n).Length() == lnCount);
             Manager.FormDataManager.SelectFormNumber = FormNumber;
         }
 
