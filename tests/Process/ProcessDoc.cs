@@ -50,13 +50,19 @@ namespace ContAna.Tests.Process
             new CrdWriter().Write(lsFile, loMeas);
             Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
-            Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();
+            // The analysis frame that holds the data read, and the data's form in it (the user's target shape).
+            int lnCount = loMaker.PointsArray().Length();
+            foreach (FrameContAna loFrame in Doc.Document.FrameList.OfType<FrameContAna>().Reverse())
+            {
+                FormDataManager loForms = loFrame.ContAnaManager.FormDataManager;
+                FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && loForms.FormPointList(Mode, n).Length() == lnCount);
+                Frame = loFrame;
+                if (FormNumber > 0) break;
+            }
+            if (FormNumber == 0) throw new InvalidOperationException("no contour analysis holds the data read");
             Manager = Frame.ContAnaManager;
             // The input panel's "Detail" is on: picks preview and wait for Execute (errors stay silent until then).
             ContAnaSystemCond.GetInstance.OperationCond.Detail = true;
-            // The form that holds the data read (the user's target shape).
-            int lnCount = loMaker.PointsArray().Length();
-            FormNumber = Enumerable.Range(1, Manager.FormDataManager.FormDataInfoList.Count - 1).First(n => Manager.FormDataManager.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && Manager.FormDataManager.FormPointList(Mode, n).Length() == lnCount);
             Manager.FormDataManager.SelectFormNumber = FormNumber;
         }
 
