@@ -48,14 +48,14 @@ namespace ContAna.Tests.Process
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             string lsFile = TestData.NewFile("cud");
             new CrdWriter().Write(lsFile, loMeas);
-            object loRead = TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile);
-            Doc.AddFormData((Brasanor.Selrazo.Tims.Document.Elements.IFormData)loRead);
+            Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             // The analysis frame that holds the data read, and the data's form in it (the user's target shape).
+            int lnCount = loMaker.PointsArray().Length();
             foreach (FrameContAna loFrame in Doc.Document.FrameList.OfType<FrameContAna>().Reverse())
             {
                 FormDataManager loForms = loFrame.ContAnaManager.FormDataManager;
-                FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => ReferenceEquals(loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData, loRead));
+                FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && loForms.FormPointList(Mode, n).Length() == lnCount);
                 Frame = loFrame;
                 if (FormNumber > 0) break;
             }
