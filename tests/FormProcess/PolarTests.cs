@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
+using Xunit;
+
+namespace ContAna.Tests.FormProcess
+{
+    /// <summary>J50–J52: polar data made from a circular profile.</summary>
+    public class PolarTests
+    {
+        /// <summary>41 points of a circle of radius 200 µm around (100, -50), from 150° down to 30°.</summary>
+        internal static FormDoc ArcDoc()
+        {
+            return new FormDoc(Enumerable.Range(0, 41).Select(i =>
+            {
+                double ldA = (150.0 - i * 3.0) * Math.PI / 180.0;
+                return (IRPoint2d)new Point2d(100.0 + 200.0 * Math.Cos(ldA), -50.0 + 200.0 * Math.Sin(ldA));
+            }));
+        }
+
+        internal static InputFormScopeResult Scope(FormDoc oDoc, int nStart, int nEnd)
+        {
+            var loPoints = oDoc.Manager.FormDataManager.FormPointList(Brasanor.Selrazo.Tims.ContAna.E_ContAnaCoordinateMode.RectCoord, 1);
+            return new InputFormScopeResult(oDoc.Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loPoints[nStart], loPoints[nEnd], nStart, nEnd) { FormNumber = 1 };
+        }
+
+        [Fact]
+        public void AutomaticPolarDataTakesTheFittedCircleCentreAsOrigin()
+        {
+            var loDoc = ArcDoc();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(Scope(loDoc, 0, 40));
+            var loInfo = loDoc.Execute<CalcCreatePolarAutomatic>().ResultPolarCoordinateInfo;
+
+            Assert.Equal(100.0, loInfo.OriginPoint.X, 6);
+            Assert.Equal(-50.0, loInfo.OriginPoint.Z, 6);
+            Assert.Equal(41, loInfo.Points.Length());
+            Assert.Equal(150.0 * Math.PI / 180.0, loInfo.Points[0].X, 6);
+            Assert.Equal(30.0 * Math.PI / 180.0, loInfo.Points[40].X, 6);
+            Assert.All(Enumerable.Range(0, 41), i => Assert.Equal(200.0, loInfo.Points[i].Z, 6));
+        }
+
+        [Fact]
+        public void TransferToPolarMakesANewPolarFormAroundThePickedCentre()
+        {
+            var loDoc = ArcDoc();
+            var loProcess = loDoc.Activate(new CalcTransferPolar());
+            loProcess.AddCalcPoint(new InputArbitraryPointResult(loDoc.Frame, new Point2d(100.0, -50.0)) { FormNumber = 1 });
+            loProcess.AddCalcPoint(Scope(loDoc, 0, 40));
+            loProcess = loDoc.Execute<CalcTransferPolar>();
+
+            Assert.IsType<ProcessDataPolar>(loProcess.ResultFormDataContAna);
+            Assert.Contains(loProcess.ResultFormDataContAna, loDoc.Doc.Document.FormDataList);
+            Assert.Equal(41, loProcess.ResultPolarCoordinateInfo.Points.Length());
+            Assert.All(Enumerable.Range(0, 41), i => Assert.Equal(200.0, loProcess.ResultPolarCoordinateInfo.Points[i].Z, 6));
+        }
+    }
+}
