@@ -5,6 +5,10 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarDetail;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint.RMaxPointAR;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Xunit;
@@ -58,6 +62,25 @@ namespace ContAna.Tests.FormProcess
             Assert.Contains(loProcess.ResultFormDataContAna, loDoc.Doc.Document.FormDataList);
             Assert.Equal(41, loProcess.ResultPolarCoordinateInfo.Points.Length());
             Assert.All(Enumerable.Range(0, 41), i => Assert.Equal(200.0, loProcess.ResultPolarCoordinateInfo.Points[i].Z, 6));
+        }
+
+        [Fact]
+        public void RMaxInPolarModeGivesTheLargestRadiusAndTheSpread()
+        {
+            var loDoc = new FormDoc(Enumerable.Range(0, 41).Select(i =>
+            {
+                double ldA = (150.0 - i * 3.0) * Math.PI / 180.0, ldR = 200.0 + (i == 20 ? 5.0 : 0.0);
+                return (IRPoint2d)new Point2d(100.0 + ldR * Math.Cos(ldA), -50.0 + ldR * Math.Sin(ldA));
+            }));
+            loDoc.Activate(new CalcCreatePolarDetail()).AddCalcPoint(new InputArbitraryPointResult(loDoc.Frame, new Point2d(100.0, -50.0)) { FormNumber = 1 });
+            loDoc.Manager.ActiveProcess.AddCalcPoint(Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarDetail>();
+
+            loDoc.Activate(new CalcRMaxPointAR(), E_ContAnaCoordinateMode.PolarCoord).AddCalcPoint(Scope(loDoc, 0, 40));
+            var loProcess = loDoc.Execute<CalcRMaxPointAR>();
+            Assert.Equal(205.0, loProcess.ParameterList[E_ParameterType.PolarR].Actual, 6);
+            Assert.Equal(Math.PI / 2.0, loProcess.ParameterList[E_ParameterType.PolarA].Actual, 6);
+            Assert.Equal(5.0, loProcess.ParameterList[E_ParameterType.PolarPP].Actual, 6);
         }
     }
 }
