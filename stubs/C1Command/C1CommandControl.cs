@@ -41,7 +41,10 @@ namespace C1.Win.C1Command
             {
                 return base.MakeItem(oLink, tMenu);
             }
-            return this.Attach(new ToolStripControlHost(this.Control), oLink);
+            ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
+            // The toolbar disposes its items; left to the finalizer, Mono's host would dispose the control off the UI thread.
+            System.GC.SuppressFinalize(loHost);
+            return this.Attach(loHost, oLink);
         }
         #endregion
     }

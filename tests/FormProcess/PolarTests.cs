@@ -9,13 +9,14 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarDetail
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint.RMaxPointAR;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.PolarDevelop;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J50–J52: polar data made from a circular profile.</summary>
+    /// <summary>J49–J52: polar development and polar data made from a circular profile.</summary>
     public class PolarTests
     {
         /// <summary>41 points of a circle of radius 200 µm around (100, -50), from 150° down to 30°.</summary>
@@ -81,6 +82,21 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(205.0, loProcess.ParameterList[E_ParameterType.PolarR].Actual, 6);
             Assert.Equal(Math.PI / 2.0, loProcess.ParameterList[E_ParameterType.PolarA].Actual, 6);
             Assert.Equal(5.0, loProcess.ParameterList[E_ParameterType.PolarPP].Actual, 6);
+        }
+
+        [Fact]
+        public void PolarDevelopmentUnrollsTheArcIntoArcLengthAndRadius()
+        {
+            var loDoc = ArcDoc();
+            var loProcess = loDoc.Activate(new CalcPolarDevelop());
+            loProcess.PolarDevelopCond.DrawCenterPoint = false;
+            loProcess.AddCalcPoint(Scope(loDoc, 0, 40));
+            var loPoints = loDoc.Execute<CalcPolarDevelop>().ResultFormDataContAna.MeasureData.Point2d;
+
+            Assert.Equal(41, loPoints.Length());
+            Assert.Equal(150.0 * Math.PI / 180.0 * 200.0, loPoints[0].X, 4);
+            Assert.Equal(30.0 * Math.PI / 180.0 * 200.0, loPoints[40].X, 4);
+            Assert.All(Enumerable.Range(0, 41), i => Assert.Equal(200.0, loPoints[i].Z, 6));
         }
     }
 }

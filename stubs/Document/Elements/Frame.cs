@@ -208,13 +208,11 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             return oFrame;
         }
 
-        /// <summary>Copies the rectangle, the document and the shown data</summary>
+        /// <summary>Copies the rectangle and the document; the shown data stay the frame's own (a default frame lends its settings only)</summary>
         public virtual void Copy(Frame oFrame)
         {
             moRectangle = new RectangleDouble(oFrame.moRectangle.Location, oFrame.moRectangle.Size.Clone());
             Document = oFrame.Document;
-            moFormDataList.Clear();
-            moFormDataList.AddRange(oFrame.moFormDataList);
         }
 
         /// <summary>Names of the form data, one a line</summary>
