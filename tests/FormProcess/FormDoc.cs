@@ -39,7 +39,7 @@ namespace ContAna.Tests.FormProcess
         {
         }
 
-        /// <summary>Opens the given points (µm) and makes the analysis.</summary>
+        /// <summary>Opens the given points (µm, measuring pitch 10 µm) and makes the analysis.</summary>
         public FormDoc(IEnumerable<IRPoint2d> oPoints)
         {
             TestData.System.LoadSystem();
@@ -50,6 +50,7 @@ namespace ContAna.Tests.FormProcess
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Point2d = new PointArray2d(oPoints);
+            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
             string lsFile = TestData.NewFile("cud");
             new CrdWriter().Write(lsFile, loImport);
             Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));
