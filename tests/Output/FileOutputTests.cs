@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CadFileType;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using Xunit;
+
+namespace ContAna.Tests.Output
+{
+    /// <summary>
+    /// J68-J70: the file-output processes of a contour analysis (what the file-creation command runs).
+    /// </summary>
+    public class FileOutputTests
+    {
+        private static string Target(CheckFile oFile, string sExt)
+        {
+            string lsFile = TestData.NewFile(sExt);
+            oFile.DirectoryName = Path.GetDirectoryName(lsFile) + Path.DirectorySeparatorChar;
+            oFile.FileName = Path.GetFileName(lsFile);
+            return lsFile;
+        }
+
+        /// <summary>J68: the print table has the info header, the interpolation count and one numbered X/Z row per point in mm.</summary>
+        [Fact]
+        public void PrintTableListsEveryPointInMillimetres()
+        {
+            var loDoc = new OutputDoc();
+            var loProcess = loDoc.Selected(new CreateFormPrint());
+            loProcess.CreateFileCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Uninterpolated;
+            string lsFile = Target(loProcess.CreateFileCond.FileOutputSelectCond.PrnFileDesignation, "prn");
+
+            loProcess.ExecuteAndOutputFile();
+
+            string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Contains("Res_MeasureDataOutput", lsLines[1]);
+            Assert.Contains(lsLines, o => o.Contains("Res_InterpolationCount") && o.Contains(": 201 "));
+            string[] lsRows = lsLines.Where(o => o.Length == 71 && char.IsDigit(o[5])).ToArray();
+            Assert.Equal(201, lsRows.Length);
+            Assert.Equal(new[] { "201", "2.0000000", "-0.0544021" }, lsRows[200].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(3));
+        }
+
+        /// <summary>J69: NC lines X…Y0.0000000Z… in mm, or in inch when the length unit is inch.</summary>
+        [Theory]
+        [InlineData(E_LengthUnitType.MM, "X0.1000000Y0.0000000Z0.0479426")]
+        [InlineData(E_LengthUnitType.Inch, "X0.0039370Y0.0000000Z0.0018875")]
+        public void NcDataWritesOneLinePerPointInTheLengthUnit(E_LengthUnitType eUnit, string sLast)
+        {
+            var loDoc = new OutputDoc(11);
+            var loProcess = loDoc.Selected(new CreateFormData());
+            loProcess.CreateFileCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Uninterpolated;
+            string lsFile = Target(loProcess.CreateFileCond.FileOutputSelectCond.NCFileDesignation, "nc");
+            E_LengthUnitType leUnit = UnitManager.LengthUnit;
+            UnitManager.LengthUnit = eUnit;
+            try
+            {
+                loProcess.ExecuteAndOutputFile();
+            }
+            finally
+            {
+                UnitManager.LengthUnit = leUnit;
+            }
+
+            string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Equal(11, lsLines.Length);
+            Assert.Equal("X0.0000000Y0.0000000Z0.0000000", lsLines[0]);
+            Assert.Equal(sLast, lsLines[10]);
+        }
+
+        /// <summary>J70: DXF, IGES string (106) and IGES B-spline (126) files carry the analysed points in mm.</summary>
+        [Theory]
+        [InlineData(CadFileTypeCond.E_CadFileType.Dxf, "ENTITIES\n0\nLINE")]
+        [InlineData(CadFileTypeCond.E_CadFileType.Iges_String, "106,1,11,")]
+        [InlineData(CadFileTypeCond.E_CadFileType.Iges_Bspline, "126,10,")]
+        public void CadFileHoldsThePointsInTheChosenFormat(CadFileTypeCond.E_CadFileType eType, string sMark)
+        {
+            var loDoc = new OutputDoc(11);
+            var loProcess = loDoc.Selected(new CreateCadFormData());
+            loProcess.CreateCadFileCond.CadFileTypeCond.Type = eType;
+            loProcess.CreateCadFileCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Uninterpolated;
+            string lsFile = Target(loProcess.CreateCadFileCond.FileOutputSelectCond.CadFileDesignation, "cad");
+
+            loProcess.ExecuteAndOutputFile();
+
+            string lsText = File.ReadAllText(lsFile);
+            Assert.Contains(sMark, lsText);
+            Assert.Contains("0.0479425538604203", lsText);
+        }
+
+        /// <summary>More than 450,000 interpolated rows stop the run with the process's own error, and no file is written.</summary>
+        [Fact]
+        public void TooManyRowsStopTheRunAndWriteNoFile()
+        {
+            var loDoc = new OutputDoc();
+            var loProcess = loDoc.Selected(new CreateFormData());
+            loProcess.CreateFileCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Xfixed;
+            loProcess.CreateFileCond.InterpolationFileOutputCond.X = 0.004;
+            string lsFile = Target(loProcess.CreateFileCond.FileOutputSelectCond.NCFileDesignation, "nc");
+
+            var loError = Assert.Throws<TimsErrorException>(() => loProcess.ExecuteAndOutputFile());
+
+            Assert.Equal("E0117803", loError.ErrorId);
+            Assert.False(File.Exists(lsFile));
+        }
+    }
+}

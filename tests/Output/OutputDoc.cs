@@ -1,0 +1,57 @@
+using System;
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.Document.Manager;
+
+namespace ContAna.Tests.Output
+{
+    /// <summary>
+    /// A document set up the way the program does it: measured form data saved as .cud and opened with the CRD reader,
+    /// then a contour analysis made from the analysis menu.
+    /// </summary>
+    public sealed class OutputDoc
+    {
+        /// <summary>The document.</summary>
+        public readonly DocumentControl Doc = new DocumentControl();
+        /// <summary>The measured form data read back.</summary>
+        public readonly IFormData Data;
+        /// <summary>The contour analysis.</summary>
+        public readonly ContAnaManager Manager;
+
+        /// <summary>Opens n points of z = 100 sin(x / 200) (µm) spaced 10 µm apart and makes the analysis.</summary>
+        public OutputDoc(int nPoints = 201)
+        {
+            TestData.System.LoadSystem();
+            DocumentManager.ActiveDocument = Doc;
+            var loImport = new ImportData { ReaderName = "test" };
+            loImport.MeasureData.Init();
+            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, nPoints).Select(i => (IRPoint2d)new Point2d(i * 10.0, 100.0 * Math.Sin(i / 20.0))));
+            string lsFile = TestData.NewFile("cud");
+            new CrdWriter().Write(lsFile, loImport);
+            Data = TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile);
+            Doc.AddFormData(Data);
+            // The contour frame's operation panel needs image lists that the placeholder .resx lacks, so no frame is made.
+            ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem.Clear();
+            // GetCommand runs the commands it returns (Execute again would be the redo).
+            new MenuItemCreateFileContAna(false).GetCommand(Doc);
+            Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Single();
+        }
+
+        /// <summary>Puts a process on the analysis with the whole first form selected, as the point input does.</summary>
+        public T Selected<T>(T oProcess) where T : BaseContAnaProcess
+        {
+            oProcess.ContAnaManager = Manager;
+            oProcess.CalcPointBuffer.Add(new InputFormAllSelectResult { ContAnaManager = Manager, BaseContAnaProcess = oProcess });
+            return oProcess;
+        }
+    }
+}
