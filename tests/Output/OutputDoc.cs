@@ -3,6 +3,7 @@ using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
@@ -28,12 +29,15 @@ namespace ContAna.Tests.Output
         public readonly ContAnaManager Manager;
 
         /// <summary>Opens n points of z = 100 sin(x / 200) (µm) spaced 10 µm apart and makes the analysis.</summary>
-        public OutputDoc(int nPoints = 201)
+        public OutputDoc(int nPoints = 201, bool tInfoFrame = false)
         {
             TestData.System.LoadSystem();
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Init();
+            loImport.MeasureData.MeasComment.List[0].Title = "Work";
+            loImport.MeasureData.MeasComment.List[0].CommentValue = "Gear-7";
+            loImport.MeasureData.MeasComment.LotNumber = "L42";
             loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, nPoints).Select(i => (IRPoint2d)new Point2d(i * 10.0, 100.0 * Math.Sin(i / 20.0))));
             string lsFile = TestData.NewFile("cud");
             new CrdWriter().Write(lsFile, loImport);
@@ -41,6 +45,7 @@ namespace ContAna.Tests.Output
             Doc.AddFormData(Data);
             // The contour frame's operation panel needs image lists that the placeholder .resx lacks, so no frame is made.
             ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem.Clear();
+            if (tInfoFrame) ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem.Add(DisplayItemsInfo.E_DisplayItems.DataInfoDisp);
             // GetCommand runs the commands it returns (Execute again would be the redo).
             new MenuItemCreateFileContAna(false).GetCommand(Doc);
             Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Single();

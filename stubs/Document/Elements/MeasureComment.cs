@@ -1,5 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
@@ -9,7 +10,22 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     public class MeasureComment
     {
         /// <summary>Titled comments</summary>
-        public List<MeasureCommentItem> List { get; set; } = new List<MeasureCommentItem>();
+        [XmlIgnore]
+        public List<MeasureCommentItem> List { get; set; } = NewList();
+        /// <summary>The comment slots as XmlSerializer writes and reads them (set as a whole, so loading does not add to the empty slots).</summary>
+        [XmlArray("List")]
+        public MeasureCommentItem[] Items { get { return List.ToArray(); } set { List = new List<MeasureCommentItem>(value ?? new MeasureCommentItem[0]); } }
+
+        /// <summary>A measurement carries a fixed number of comment slots (title and value), empty at first.</summary>
+        public const int CommentCount = 30;
+
+        private static List<MeasureCommentItem> NewList()
+        {
+            List<MeasureCommentItem> loList = new List<MeasureCommentItem>();
+            for (int i = 0; i < CommentCount; i++) loList.Add(new MeasureCommentItem());
+            return loList;
+        }
+
         /// <summary>Lot number</summary>
         public string LotNumber { get; set; } = "";
         /// <summary>Sample number</summary>

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.FileWrite;
+using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
+using Xunit;
+
+namespace ContAna.Tests.Output
+{
+    /// <summary>
+    /// J72: the host's "save frame" through the frame's own writers (txt with tabs, csv with commas).
+    /// </summary>
+    public class FrameWriterTests
+    {
+        /// <summary>The data-information frame of a new analysis writes its shown rows, comments and lot of the opened data included.</summary>
+        [Theory]
+        [InlineData(0, "txt", "\t")]
+        [InlineData(1, "csv", ",")]
+        public void MeasureInfoFrameWritesItsRows(int nWriter, string sExt, string sDelimiter)
+        {
+            var loDoc = new OutputDoc(11, true);
+            Frame loFrame = loDoc.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
+            var loWriters = (List<IFrameWriter>)typeof(Frame).GetMethod("FrameWriter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loFrame, null);
+            var loWriter = (MeasureInfoTxtFileWrite)loWriters[nWriter];
+            Assert.Equal(sExt, loWriter.Filter.Extension);
+            string lsFile = TestData.NewFile(sExt);
+
+            loWriter.Write(lsFile, loFrame);
+
+            string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Equal("Res_DataInfoDispColumnTitleItemName" + sDelimiter + "Res_DataInfoDispColumnTitleContents", lsLines[0]);
+            Assert.Contains("Work" + sDelimiter + "Gear-7", lsLines);
+            Assert.Contains("Res_LotNumber" + sDelimiter + "L42", lsLines);
+            Assert.Contains("Res_MachineName" + sDelimiter + "Res_MachineName_Etc", lsLines);
+        }
+    }
+}
