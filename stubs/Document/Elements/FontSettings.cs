@@ -1,5 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Drawing;
+using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
@@ -38,7 +39,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Size with its range</summary>
         public CheckDouble CheckSize { get { return moCheckSize; } }
 
-        /// <summary>Font of the setting (a font set is taken over; its size is held within the range)</summary>
+        /// <summary>Font of the setting (a font set is taken over; its size is held within the range); saved through name, size and style</summary>
+        [XmlIgnore]
         public Font ConvertFont
         {
             get { return new Font(Name, (float)Size, Style, GraphicsUnit.Point); }
