@@ -65,6 +65,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.CadNominalConverter
                 {
                     //アクセス権限のないプロセスがあることを考慮。
                 }
+                catch (InvalidOperationException)
+                {
+                    // A process that ended after the list was taken has no module to read.
+                }
             }
 
             return false;

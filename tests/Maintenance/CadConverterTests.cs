@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Brasanor.Selrazo.Tims.SysCond.FileName;
@@ -25,7 +24,7 @@ namespace ContAna.Tests.Maintenance
             string lsMarker = TestData.NewFile("started");
             Directory.CreateDirectory(Path.GetDirectoryName(lsExe));
             File.WriteAllText(lsExe, "#!/bin/sh\necho started > '" + lsMarker + "'\n");
-            Process.Start("chmod", "+x '" + lsExe + "'").WaitForExit();
+            System.Diagnostics.Process.Start("chmod", "+x '" + lsExe + "'").WaitForExit();
             try
             {
                 loSystem.StartAnaAssistantProgram();

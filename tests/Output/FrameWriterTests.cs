@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasu
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.FileWrite;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Xunit;
 
 namespace ContAna.Tests.Output
@@ -21,7 +22,8 @@ namespace ContAna.Tests.Output
         [InlineData(1, "csv", ",")]
         public void MeasureInfoFrameWritesItsRows(int nWriter, string sExt, string sDelimiter)
         {
-            var loDoc = new OutputDoc(11, true);
+            var loDoc = new OutputDoc(11);
+            new MenuItemMeasureInfo().GetCommand(loDoc.Doc);
             Frame loFrame = loDoc.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
             var loWriters = (List<IFrameWriter>)typeof(Frame).GetMethod("FrameWriter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loFrame, null);
             var loWriter = (MeasureInfoTxtFileWrite)loWriters[nWriter];

@@ -3,7 +3,6 @@ using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
@@ -12,6 +11,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManage
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Manager;
+using Brasanor.Selrazo.Tims.SystemController;
 
 namespace ContAna.Tests.Output
 {
@@ -29,8 +29,11 @@ namespace ContAna.Tests.Output
         public readonly ContAnaManager Manager;
 
         /// <summary>Opens n points of z = 100 sin(x / 200) (µm) spaced 10 µm apart and makes the analysis.</summary>
-        public OutputDoc(int nPoints = 201, bool tInfoFrame = false)
+        public OutputDoc(int nPoints = 201)
         {
+            // As the host: the system registered (also in the place of the CPU system), loaded, a document active.
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
             TestData.System.LoadSystem();
             DocumentManager.ActiveDocument = Doc;
             var loImport = new ImportData { ReaderName = "test" };
@@ -43,11 +46,20 @@ namespace ContAna.Tests.Output
             new CrdWriter().Write(lsFile, loImport);
             Data = TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile);
             Doc.AddFormData(Data);
-            // The contour frame's operation panel needs image lists that the placeholder .resx lacks, so no frame is made.
-            ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem.Clear();
-            if (tInfoFrame) ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem.Add(DisplayItemsInfo.E_DisplayItems.DataInfoDisp);
-            // GetCommand runs the commands it returns (Execute again would be the redo).
-            new MenuItemCreateFileContAna(false).GetCommand(Doc);
+            // The analysis is made without its display frames (these jobs work on the analysis, not on its views); the
+            // display-item setting is put back afterwards.
+            var loItems = ContAnaSystemCond.GetInstance.GeneralSettingCond.ContAnaDispItem;
+            var loKept = loItems.ToList();
+            loItems.Clear();
+            try
+            {
+                // GetCommand runs the commands it returns (Execute again would be the redo).
+                new MenuItemCreateFileContAna(false).GetCommand(Doc);
+            }
+            finally
+            {
+                loItems.AddRange(loKept);
+            }
             Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Single();
         }
 
