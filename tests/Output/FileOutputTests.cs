@@ -45,6 +45,27 @@ namespace ContAna.Tests.Output
             Assert.Equal(new[] { "201", "2.0000000", "-0.0544021" }, lsRows[200].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(3));
         }
 
+        /// <summary>Interpolated tables state the pitches of their kind in the header and hold the interpolated rows.</summary>
+        [Theory]
+        [InlineData(InterpolationFileOutputCond.E_InterpolationFileOutputType.Xfixed, ": 101 ", "Res_Xpitch", "Res_Zpitch")]
+        [InlineData(InterpolationFileOutputCond.E_InterpolationFileOutputType.Zfixed, "Res_Interpolation", "Res_Zpitch", "Res_Xpitch")]
+        public void InterpolatedTableStatesItsPitch(InterpolationFileOutputCond.E_InterpolationFileOutputType eType, string sCount, string sPitch, string sNotPitch)
+        {
+            var loDoc = new OutputDoc();
+            var loProcess = loDoc.Selected(new CreateFormPrint());
+            loProcess.CreateFileCond.InterpolationFileOutputCond.Type = eType;
+            loProcess.CreateFileCond.InterpolationFileOutputCond.X = 20.0;
+            loProcess.CreateFileCond.InterpolationFileOutputCond.Z = 20.0;
+            string lsFile = Target(loProcess.CreateFileCond.FileOutputSelectCond.PrnFileDesignation, "prn");
+
+            loProcess.ExecuteAndOutputFile();
+
+            string lsText = File.ReadAllText(lsFile);
+            Assert.Contains(sCount, lsText);
+            Assert.Contains(sPitch + ": 0.0200000", lsText.Replace("  ", ""));
+            Assert.DoesNotContain(sNotPitch, lsText);
+        }
+
         /// <summary>J69: NC lines X…Y0.0000000Z… in mm, or in inch when the length unit is inch.</summary>
         [Theory]
         [InlineData(E_LengthUnitType.MM, "X0.1000000Y0.0000000Z0.0479426")]
