@@ -24,8 +24,8 @@ namespace ContAna.Tests.Output
         {
             var loDoc = new OutputDoc(11);
             new MenuItemMeasureInfo().GetCommand(loDoc.Doc);
-            Frame loFrame = loDoc.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
-            var loWriters = (List<IFrameWriter>)typeof(Frame).GetMethod("FrameWriter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loFrame, null);
+            Brasanor.Selrazo.Tims.Document.Elements.Frame loFrame = loDoc.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
+            var loWriters = (List<IFrameWriter>)typeof(Brasanor.Selrazo.Tims.Document.Elements.Frame).GetMethod("FrameWriter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loFrame, null);
             var loWriter = (MeasureInfoTxtFileWrite)loWriters[nWriter];
             Assert.Equal(sExt, loWriter.Filter.Extension);
             string lsFile = TestData.NewFile(sExt);
