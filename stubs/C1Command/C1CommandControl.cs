@@ -1,4 +1,5 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+using System;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Command
@@ -42,8 +43,8 @@ namespace C1.Win.C1Command
                 return base.MakeItem(oLink, tMenu);
             }
             ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
-            // The toolbar disposes its items; left to the finalizer, Mono's host would dispose the control off the UI thread.
-            System.GC.SuppressFinalize(loHost);
+            // The host's finaliser would dispose the control, which later hosts share, on the finaliser thread.
+            GC.SuppressFinalize(loHost);
             return this.Attach(loHost, oLink);
         }
         #endregion

@@ -2,24 +2,25 @@
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
 {
     /// <summary>
-    /// How the cursor position is shown in the status bar.
+    /// How the cursor position is shown in the status bar. The rectangular view's four modes go by three names:
+    /// the click-position names, the manual-input names and the data-overview names (each switch of src uses one set).
     /// </summary>
     public enum E_CursorPositionType
     {
-        None,
-        Absolute,
-        Delta,
-        Reverse,
-        ReverseDelta,
         PositionByLeftClick,
         PositionByRightClick,
         DeltaToLeftClick,
         DeltaToRightClick,
-        XZ,
+        Absolute = PositionByLeftClick,
+        Reverse = PositionByRightClick,
+        Delta = DeltaToRightClick,
+        ReverseDelta = DeltaToLeftClick,
+        XZ = PositionByLeftClick,
+        AR = PositionByRightClick,
+        DeltaXZ = DeltaToRightClick,
+        DeltaAR = DeltaToLeftClick,
+        None,
         X_Z,
-        DeltaXZ,
-        AR,
-        DeltaAR,
         R_F,
         Xi_Eta,
         Xm_Ym,
