@@ -1,5 +1,6 @@
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LambdaSFilter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.Smoothing;
@@ -29,11 +30,15 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(new[] { 1 }, loProcess.HideFormNumberList);
         }
 
-        [Fact]
-        public void LambdaSFilterRemovesAShortRippleAndKeepsTheLine()
+        [Theory]
+        [InlineData(LambdaSFilterTypeCond.E_LambdaSFilterType.Spline)]
+        [InlineData(LambdaSFilterTypeCond.E_LambdaSFilterType.RSpline)]
+        public void LambdaSFilterRemovesAShortRippleAndKeepsTheLine(LambdaSFilterTypeCond.E_LambdaSFilterType eType)
         {
             var loDoc = new FormDoc(x => 0.5 * x + ((int)(x / 10.0) % 2 == 0 ? 1.0 : -1.0), 201);
-            loDoc.Activate(new CalcLambdaSFilter()).LambdaSFilterCond.CutOffCond.CutOffValue = 250.0;
+            var loCond = loDoc.Activate(new CalcLambdaSFilter()).LambdaSFilterCond;
+            loCond.CutOffCond.CutOffValue = 250.0;
+            loCond.TypeCond.Type = eType;
             var loPoints = loDoc.Execute<CalcLambdaSFilter>().ResultFormDataContAna.MeasureData.Point2d;
 
             Assert.Equal(201, loPoints.Length());
