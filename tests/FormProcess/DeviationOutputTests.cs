@@ -5,6 +5,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MaxDeviation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MinDeviation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Output.DeviationInfo;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.ParameterCollation;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
@@ -26,6 +28,22 @@ namespace ContAna.Tests.FormProcess
             loDoc.Activate(loProcess, E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
             loDoc.Manager.FormDataManager.SelectFormNumber = 1;
             Assert.Equal(nIndex, loDoc.Execute<DeviationPointElement>().DeviationPointIndex);
+        }
+
+        [Fact]
+        public void DeviationInformationOfAnOffsetProfileHasItsMeanAndNoSpread()
+        {
+            var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
+            loDoc.AddNominal(x => 0.5 * x, 0.01);
+            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
+            loDoc.Execute<CalcCollationDraw>();
+
+            loDoc.Activate(new DeviationInfoOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loList = loDoc.Execute<DeviationInfoOutput>().ParameterList;
+            Assert.Equal(2.0 / Math.Sqrt(1.25), ((CollationDeviationAverage)loList[E_ParameterCollationType.DeviationAverage]).Actual, 6);
+            Assert.Equal(0.0, ((CollationPP)loList[E_ParameterCollationType.PP]).Actual, 6);
+            Assert.Equal(0.0, ((CollationStandardDeviation)loList[E_ParameterCollationType.StandardDeviation]).Actual, 6);
         }
     }
 }
