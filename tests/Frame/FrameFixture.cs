@@ -1,6 +1,9 @@
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
@@ -20,12 +23,13 @@ namespace ContAna.Tests.Frame
     /// </summary>
     public class FrameFixture
     {
-        public DocumentControl Doc = new DocumentControl();
+        public DocumentControl Doc;
         public FrameContAna Frame;
 
         public FrameFixture()
         {
             TestData.System.LoadSystem();
+            Doc = new DocumentControl();
             DocumentManager.ActiveDocument = Doc;
             if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu)) SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, new HostCpuSystem());
             MeasureDataContAna loMeas = new MeasureDataContAna();
@@ -38,6 +42,17 @@ namespace ContAna.Tests.Frame
             Doc.AddFormData(loRead);
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().First();
+            Frame.OperationControl();
+        }
+
+        /// <summary>Runs a point element on an arbitrary point, as the process page, the input panel and its execute button do; returns the result.</summary>
+        public BaseContAnaProcess AddPoint(double dX, double dZ)
+        {
+            Frame.ContAnaManager.MakeActiveProcess(Frame.DisplayMode, new CalcPoint());
+            ((BaseContAnaProcess)Frame.ContAnaManager.ActiveProcess).DisplayCondFrmElementCond.DisplayCondFlag = false;
+            Frame.ContAnaManager.CalcPointAdd(new InputArbitraryPointResult(Frame, new Point2d(dX, dZ)));
+            Frame.ContAnaManager.ExecuteProcess(Frame.ActiveController);
+            return Frame.ContAnaManager.ContAnaProcessResultList.Last();
         }
     }
 

@@ -1,0 +1,81 @@
+using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.AllElementLabelDelete;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ChangeCalcCond;
+using Brasanor.Selrazo.Tims.Document.Command;
+using ContAna.Tests.Frame;
+using Xunit;
+
+namespace ContAna.Tests.ResultPanel
+{
+    /// <summary>
+    /// J61-J65: results of a contour frame: browse, change the condition, recalculate, delete, hide labels.
+    /// </summary>
+    public class ResultTests
+    {
+        private static string Actual(IResultCalcData oData, string sSymbol)
+        {
+            return oData.ResultParameterList.First(o => o.Symbol == sSymbol).ActualToSystemString;
+        }
+
+        [Fact]
+        public void J61_PointResultIsListedWithItsCoordinates()
+        {
+            FrameFixture f = new FrameFixture();
+            f.Frame.ResultControl();
+            IResultCalcData loData = f.AddPoint(3000.0, 2000.0);
+            Assert.Single(f.Frame.ContAnaManager.ContAnaProcessResultList);
+            Assert.Equal(E_ProcessCondition.Ok, loData.Status);
+            Assert.Equal("3.0000", Actual(loData, "Res_X"));
+            Assert.Equal("2.0000", Actual(loData, "Res_Z"));
+            Assert.Equal("33.6901", Actual(loData, "Res_A"));
+        }
+
+        [Fact]
+        public void J62_J63_ChangedConditionIsKeptAndRecalculatedAndUndone()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loTarget = f.AddPoint(3000.0, 2000.0);
+            BaseContAnaProcess loEdit = loTarget.Clone();
+            loEdit.DisplayCondFrmElementCond.DisplayCondFlag = true;
+            CommandChangeCalcCond loCommand = new CommandChangeCalcCond(f.Frame, loTarget, loEdit);
+            loCommand.Execute();
+            Assert.True(loTarget.DisplayCondFrmElementCond.DisplayCondFlag);
+            Assert.Equal("3.0000", Actual(loTarget, "Res_X"));
+            loCommand.Undo();
+            Assert.False(loTarget.DisplayCondFrmElementCond.DisplayCondFlag);
+
+            Assert.True(f.Frame.ContAnaManager.Recalculation(f.Frame, loTarget, false, false));
+            Assert.Equal("2.0000", Actual(loTarget, "Res_Z"));
+        }
+
+        [Fact]
+        public void J64_SelectedAndAllResultsAreDeleted()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loFirst = f.AddPoint(1000.0, 0.0);
+            BaseContAnaProcess loSecond = f.AddPoint(2000.0, 0.0);
+            f.AddPoint(3000.0, 0.0);
+            f.Frame.ContAnaManager.SelectProcessDelete(f.Frame, loSecond);
+            Assert.Equal(2, f.Frame.ContAnaManager.ContAnaProcessResultList.Count);
+            Assert.DoesNotContain(loSecond, f.Frame.ContAnaManager.ContAnaProcessResultList);
+            Assert.Same(loFirst, f.Frame.ContAnaManager.ContAnaProcessResultList[0]);
+            f.Frame.ContAnaManager.AllProcessDelete(f.Frame);
+            Assert.Empty(f.Frame.ContAnaManager.ContAnaProcessResultList);
+        }
+
+        [Fact]
+        public void J65_AllLabelsAreHiddenAndUndoShowsThemAgain()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loResult = f.AddPoint(3000.0, 2000.0);
+            bool ltShown = loResult.MakeGetElementDisplayInfo().DisplayCondArray.ElementLabel.DisplayFlag;
+            IUndoCommand loCommand = new MenuItemAllElementLabelDelete().GetCommand(f.Frame);
+            loCommand.Execute();
+            Assert.False(loResult.MakeGetElementDisplayInfo().DisplayCondArray.ElementLabel.DisplayFlag);
+            loCommand.Undo();
+            Assert.Equal(ltShown, loResult.MakeGetElementDisplayInfo().DisplayCondArray.ElementLabel.DisplayFlag);
+        }
+    }
+}
