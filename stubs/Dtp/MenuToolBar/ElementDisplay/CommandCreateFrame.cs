@@ -30,13 +30,14 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         }
 
         /// <summary>
-        /// Puts the frame on the document, selects it and shows it.
+        /// Puts the frame on the document and selects it.
         /// </summary>
         public override void Execute()
         {
-            this.moDocumentControl.Document.AddFrame(this.moFrame);
+            this.moFrame.Document = this.moDocumentControl.Document;
+            this.moDocumentControl.Document.FrameList.Add(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
-            this.moFrame.DisplayFrame();
+            this.moFrame.BeforeDisplay();
         }
 
         /// <summary>
@@ -45,8 +46,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         public override void Undo()
         {
             this.moDocumentControl.SelectFrameClear();
-            this.moFrame.BeforeDelete();
-            this.moDocumentControl.Document.RemoveFrame(this.moFrame);
+            this.moDocumentControl.Document.FrameList.Remove(this.moFrame);
         }
     }
 }
