@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplayChange;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
+using Brasanor.Selrazo.Tims.Document.Command;
+using Xunit;
+
+namespace ContAna.Tests.Frame
+{
+    /// <summary>
+    /// J30-J33: per-form visibility, label names, label arrangement and viewing aids of a contour frame.
+    /// </summary>
+    public class FrameDisplaySettingTests
+    {
+        private static List<bool> RectFlags(FrameFixture f)
+        {
+            return f.Frame.ContAnaManager.FormDataManager.FormDataInfoList.Select(o => o.RectDisplayFlag).ToList();
+        }
+
+        [Fact]
+        public void J30_MeasuredDataVisibilityTogglesAndUndoes()
+        {
+            FrameFixture f = new FrameFixture();
+            List<bool> loOld = RectFlags(f);
+            IUndoCommand loCommand = new MenuItemFormDisplayChangeMeasData1().GetCommand(f.Frame);
+            List<bool> loNew = RectFlags(f);
+            Assert.Equal(1, loOld.Zip(loNew, (a, b) => a != b).Count(o => o));
+            loCommand.Undo();
+            Assert.Equal(loOld, RectFlags(f));
+        }
+
+        [Fact]
+        public void J31_NewLabelNameIsUsedForTheNextResult()
+        {
+            FrameFixture f = new FrameFixture();
+            ElementLabelNameCond loCond = f.Frame.ContAnaManager.ElementLabelNameCond.Clone();
+            loCond.LabelNameCondLlist[ElementLabelNameCond.E_Type.Point].LabelName = "Pt-";
+            new CommandElementLabelNameCond(f.Frame, loCond).Execute();
+            Assert.Contains("[Pt-", f.AddPoint(1000.0, 1000.0).NameInfo);
+        }
+
+        [Fact]
+        public void J32_LayoutModeTogglesWithNothingSelected()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(1000.0, 1000.0);
+            new MenuItemDisplayLayout().Execute(f.Frame);
+            Assert.True(f.Frame.ActiveController.DisplayLayout);
+            Assert.Empty(f.Frame.ActiveController.LayoutTargetList);
+            new MenuItemDisplayLayout().Execute(f.Frame);
+            Assert.False(f.Frame.ActiveController.DisplayLayout);
+        }
+
+        [Fact]
+        public void J33_CursorOriginIsSetAndClearedAndCursorDirectionToggles()
+        {
+            FrameFixture f = new FrameFixture();
+            new MenuItemCursorOriginPoint().Execute(f.Frame);
+            f.Frame.ContAnaManager.CursorOriginPointManager.RegistCursorOriginPoint(new Point2d(1000.0, 500.0), f.Frame);
+            Assert.True(f.Frame.ContAnaManager.CursorOriginPointManager.CursorOriginPointData.Active);
+            Assert.Equal(1000.0, f.Frame.ContAnaManager.CursorOriginPointManager.CursorOriginPoint.X);
+            new MenuItemCursorOriginPointClear().Execute(f.Frame);
+            Assert.False(f.Frame.ContAnaManager.CursorOriginPointManager.CursorOriginPointData.Active);
+
+            E_CursorVerticalHorizontal leOld = ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal;
+            new MenuItemVerticalHorizontal().Execute(f.Frame);
+            Assert.NotEqual(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
+            new MenuItemVerticalHorizontal().Execute(f.Frame);
+            Assert.Equal(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
+        }
+    }
+}
