@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CompositeData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ResultGroupEdit;
+using Brasanor.Selrazo.Tims.Document.Elements;
+using ContAna.Tests.Frame;
+using Xunit;
+
+namespace ContAna.Tests.ResultPanel
+{
+    /// <summary>
+    /// J66-J67: grouping results, and the results handed to the host's composite-data window.
+    /// </summary>
+    public class GroupAndCompositeTests
+    {
+        [Fact]
+        public void J66_TwoResultsAreGroupedAndUndoSplitsThemAgain()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loFirst = f.AddPoint(1000.0, 0.0);
+            BaseContAnaProcess loSecond = f.AddPoint(2000.0, 0.0);
+            ResultGroupManager loEdit = f.Frame.ContAnaManager.ResultGroupManager.Clone();
+            List<bool> loExpand = loEdit.ResultGroupList.Select(o => o.Expand).ToList();
+            Assert.Equal(2, loEdit.ResultGroupList.Count);
+            ResultGroupElement loGroup = new ResultGroupElement("G1");
+            loGroup.ResultCalcDataList.AddRange(loEdit.ResultGroupList);
+            loEdit.ResultGroupList.Clear();
+            loEdit.ResultGroupList.Add(loGroup);
+
+            CommandResultGroupEdit loCommand = new CommandResultGroupEdit(f.Frame, loEdit, loExpand, new List<string>());
+            loCommand.Execute();
+            IResultCalcData loHeld = Assert.Single(f.Frame.ContAnaManager.ResultGroupManager.ResultGroupList);
+            Assert.True(loHeld.IsGroupElement);
+            Assert.Equal(new IResultCalcData[] { loFirst, loSecond }, loHeld.ResultCalcDataList);
+            Assert.Equal(E_ProcessCondition.Ok, loHeld.Status);
+            loCommand.Undo();
+            Assert.Equal(2, f.Frame.ContAnaManager.ResultGroupManager.ResultGroupList.Count);
+        }
+
+        [Fact]
+        public void J67_CompositeDataListsEachParameterOfTheResults()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(3000.0, 2000.0);
+            ICondCompositeData loCond = TestData.System.GetLastValueCondCompositeData(true, f.Frame.ContAnaManager);
+            loCond.FormData = f.Frame.ContAnaManager;
+            List<CompositeDataDispParam> loList = TestData.System.GetCompositeDataDispParam(loCond, null);
+            CompositeDataDispParam loX = loList.First(o => o.Symbol == "Res_X");
+            Assert.Equal("3.0000", loX.Actual);
+            Assert.Equal("2.0000", loList.First(o => o.Symbol == "Res_Z").Actual);
+        }
+    }
+}
