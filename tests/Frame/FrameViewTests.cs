@@ -38,7 +38,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J27_ZoomValueAllAreaAndAutoZoomChangeTheViewAndUndo()
+        public void J27_ZoomValueAutoZoomAndAllAreaChangeTheViewAndUndo()
         {
             FrameFixture f = new FrameFixture();
             DisplayController loCtl = f.Frame.ActiveController;
@@ -50,6 +50,13 @@ namespace ContAna.Tests.Frame
             Assert.Equal(ldOld * 4, loCtl.DrawManager.XDataZoom, 6);
             loSet.Undo();
             Assert.Equal(ldOld, loCtl.DrawManager.XDataZoom, 6);
+
+            loSet.Execute();
+            CommandAutoZoom loAuto = new CommandAutoZoom(f.Frame);
+            loAuto.Execute();
+            Assert.Equal(ldOld, loCtl.DrawManager.XDataZoom, 6);
+            loAuto.Undo();
+            Assert.Equal(ldOld * 4, loCtl.DrawManager.XDataZoom, 6);
 
             bool ltAll = loCtl.AllAreaDisplay;
             CommandChangeAllAreaDisplay loAll = new CommandChangeAllAreaDisplay(f.Frame, !ltAll);
