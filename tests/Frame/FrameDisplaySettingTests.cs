@@ -3,6 +3,8 @@ using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplayChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
@@ -71,6 +73,19 @@ namespace ContAna.Tests.Frame
             Assert.NotEqual(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
             new MenuItemVerticalHorizontal().Execute(f.Frame);
             Assert.Equal(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
+        }
+
+        [Fact]
+        public void J33_AngleBasePointFollowsItsElementAndGoesWithIt()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loPoint = f.AddPoint(3000.0, 2000.0);
+            new MenuItemAngleBasePoint().Execute(f.Frame);
+            f.Frame.ContAnaManager.AngleBasePointManager.RegistAngleBasePoint((CalcElement)loPoint, f.Frame);
+            Assert.Equal(3000.0, f.Frame.ContAnaManager.AngleBasePointManager.AngleBasePoint.X, 6);
+            Assert.Equal(2000.0, f.Frame.ContAnaManager.AngleBasePointManager.AngleBasePoint.Z, 6);
+            f.Frame.ContAnaManager.SelectProcessDelete(f.Frame, loPoint);
+            Assert.Null(f.Frame.ContAnaManager.AngleBasePointManager.AngleBasePointData.AngleBasePointFromElement);
         }
     }
 }
