@@ -3,7 +3,6 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     public enum E_DataType
     {
-        LOCUS,
         ONLY_CONTOUR_ANALY,
         Profile,
         TYPE_CONTANA,
@@ -11,6 +10,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         Analysis = Profile,
         ContAna = Profile,
         ContAnaNominal = Profile,
-        Result = Profile
+        Result = Profile,
+        LOCUS = Profile
     }
 }

@@ -3,8 +3,6 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     public enum E_FormData
     {
-        AREA,
-        CIRCLE,
         ContAna,
         Import,
         MeasAfter,
@@ -12,7 +10,6 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         NominalData,
         NominalProcessFile,
         None,
-        POINT,
         ePROCESS,
         // Other names src gives the same kinds: analysis, measured, nominal, process and import data.
         Analysis = ContAna,
@@ -21,6 +18,9 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         Nominal = NominalData,
         Process = ePROCESS,
         ProcessFormData = ePROCESS,
-        ImportData = Import
+        ImportData = Import,
+        POINT = ContAna,
+        CIRCLE = MeasAfter,
+        AREA = NominalData
     }
 }
