@@ -1,5 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
+using System.Xml.Serialization;
 using System.Drawing;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
@@ -35,10 +36,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Data condition</summary>
         public E_DataCondition DataCondition { get; set; }
         /// <summary>Parent data</summary>
+        [XmlIgnore]
         public List<IFormData> ParentDataList { get { return moParentDataList; } }
         /// <summary>Child data</summary>
+        [XmlIgnore]
         public List<IFormData> ChildDataList { get { return moChildDataList; } }
         /// <summary>Frames showing the data</summary>
+        [XmlIgnore]
         public List<Frame> FrameList { get { return moFrameList; } }
         /// <summary>First parent</summary>
         public IFormData ParentFormData { get { return moParentDataList.Count > 0 ? moParentDataList[0] : null; } }
@@ -61,6 +65,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Whether the stylus parameter was changed</summary>
         public bool IsChangeStylusParameter { get; set; }
         /// <summary>Measurement command of the data (none in this host)</summary>
+        [XmlIgnore]
         public ICncCommand MeasureCncCommand { get; set; }
 
         /// <summary>Name shown in the tree (the display name unless set)</summary>
@@ -97,6 +102,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Key of the version down</summary>
         public virtual string VersionDownKey { get { return GetType().FullName; } }
         /// <summary>Version downs</summary>
+        [XmlIgnore]
         public virtual List<IVersionDown> VersionDownList { get { return new List<IVersionDown>(); } }
         /// <summary>Whether the auto coordinate system can be changed</summary>
         public virtual bool IsEnabledChangeAutoCoordSys { get { return false; } }

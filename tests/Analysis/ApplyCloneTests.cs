@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CloneContAnaManager;
+using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using Xunit;
+
+namespace ContAna.Tests.Analysis
+{
+    /// <summary>
+    /// J21: apply an analysis to other data; J22: duplicate an analysis (deep copy through a temporary zip).
+    /// </summary>
+    public class ApplyCloneTests
+    {
+        [Fact]
+        public void ApplyWithoutAnyAnalysisIsRefused()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loError = Assert.Throws<TimsErrorException>(() => new MenuItemApplyContAna().GetCommand(loDoc));
+            Assert.Equal("E0125400", loError.ErrorId);
+            Assert.Single(loDoc.Document.FormDataList);
+        }
+
+        [Fact]
+        public void ApplyMakesACopyOfTheChosenAnalysisOnTheSelectedData()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            var loOther = AnaDoc.Measured(30);
+            loDoc.AddFormData(loOther);
+
+            // What the application dialog runs on OK for the chosen analysis (the class is internal).
+            Type loType = typeof(MenuItemApplyContAna).Assembly.GetType("Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna.MenuItemApplyContAnaManager");
+            var loItem = (MenuItemCreateFormData)Activator.CreateInstance(loType, loManager);
+            loDoc.AddUndoCommand(loItem.GetCommand(loDoc));
+
+            var loCopy = loDoc.Document.FormDataList.OfType<ContAnaManager>().Last();
+            Assert.NotSame(loManager, loCopy);
+            Assert.Same(loOther, loCopy.ParentData(0));
+            Assert.Same(loManager.ParentData(0), loManager.ParentDataList.Single());
+        }
+
+        [Fact]
+        public void CloneCopiesTheAnalysisWithItsFramesAndUndoRemovesIt()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            int lnFrames = loDoc.Document.FrameList.Count;
+            loDoc.SelectFormData = loManager;
+
+            loDoc.AddUndoCommand(new MenuItemContAnaClone().GetCommand(loDoc));
+
+            var loCopy = loDoc.Document.FormDataList.OfType<ContAnaManager>().Last();
+            Assert.NotSame(loManager, loCopy);
+            Assert.Same(loManager.ParentData(0), loCopy.ParentData(0));
+            Assert.Equal(loManager.ContAnaProcessResultList.Count, loCopy.ContAnaProcessResultList.Count);
+            Assert.Single(loDoc.Document.FrameList.OfType<FrameContAna>(), o => o.ContAnaManager == loCopy);
+
+            loDoc.UndoRedoManager.Undo();
+            Assert.Same(loManager, loDoc.Document.FormDataList.OfType<ContAnaManager>().Single());
+            Assert.Equal(lnFrames, loDoc.Document.FrameList.Count);
+        }
+    }
+}
