@@ -41,7 +41,11 @@ namespace C1.Win.C1Command
             {
                 return base.MakeItem(oLink, tMenu);
             }
-            return this.Attach(new ToolStripControlHost(this.Control), oLink);
+            ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
+            // The host goes with its toolbar; its own finalizer would dispose the hosted control
+            // on the finalizer thread after the display is gone (Mono), so it is not finalized.
+            System.GC.SuppressFinalize(loHost);
+            return this.Attach(loHost, oLink);
         }
         #endregion
     }

@@ -39,6 +39,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public CheckDouble CheckSize { get { return moCheckSize; } }
 
         /// <summary>Font of the setting (a font set is taken over; its size is held within the range)</summary>
+        [System.Xml.Serialization.XmlIgnore]
         public Font ConvertFont
         {
             get { return new Font(Name, (float)Size, Style, GraphicsUnit.Point); }

@@ -30,11 +30,11 @@ namespace Brasanor.Selrazo.Tims.Document.File.Zip
             return oStream;
         }
 
-        /// <summary>Stream that reads the entry</summary>
+        /// <summary>Stream that reads the entry (null when the document holds no such entry)</summary>
         public Stream GetReader(string sPath)
         {
             MemoryStream oStream;
-            if (!moEntries.TryGetValue(EntryName(sPath), out oStream)) throw new FileNotFoundException(sPath);
+            if (!moEntries.TryGetValue(EntryName(sPath), out oStream)) return null;
             return new MemoryStream(oStream.ToArray(), false);
         }
 
