@@ -4,6 +4,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CloneContAnaManager;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
@@ -62,6 +63,20 @@ namespace ContAna.Tests.Analysis
             loDoc.UndoRedoManager.Undo();
             Assert.Same(loManager, loDoc.Document.FormDataList.OfType<ContAnaManager>().Single());
             Assert.Equal(lnFrames, loDoc.Document.FrameList.Count);
+        }
+
+        [Fact]
+        public void CloneRefusesAnAnalysisHoldingAPolarTransferStep()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            loManager.ContAnaProcessResultList.Add(new CalcTransferPolar());
+            loDoc.SelectFormData = loManager;
+            int lnData = loDoc.Document.FormDataList.Count;
+
+            var loError = Assert.Throws<TimsErrorException>(() => new MenuItemContAnaClone().GetCommand(loDoc));
+            Assert.Equal("E0125302", loError.ErrorId);
+            Assert.Equal(lnData, loDoc.Document.FormDataList.Count);
         }
     }
 }
