@@ -16,6 +16,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         {
             DataGridView = new MLangNormalDataGridView();
             DataGridView.Dock = DockStyle.Fill;
+            // The host's result grid: 14 columns (a mark column, then name, value and unit groups) that the frames fill.
+            for (int nColumn = 0; nColumn < 14; nColumn++) DataGridView.Columns.Add("Column" + nColumn, "");
             Controls.Add(DataGridView);
         }
 
