@@ -13,8 +13,19 @@ namespace Brasanor.Selrazo.Tims.Document.Manager
         /// <summary>Raised when a document is saved</summary>
         public static event EventHandler<TitleEventArgs> DocumentSavedEvent;
 
-        /// <summary>Active document (the host sets it)</summary>
-        public static DocumentControl ActiveDocument { get; set; }
+        /// <summary>Active document</summary>
+        private static DocumentControl moActiveDocument;
+
+        /// <summary>Active document (the host sets it; the frame activated in the document left ends its activation)</summary>
+        public static DocumentControl ActiveDocument
+        {
+            get { return moActiveDocument; }
+            set
+            {
+                if (moActiveDocument != null && moActiveDocument != value) moActiveDocument.NonActiveDblClickFrame();
+                moActiveDocument = value;
+            }
+        }
         /// <summary>Whether a document is being inserted</summary>
         public static bool IsInsertingDocument { get; set; }
         /// <summary>Whether drawing is suspended</summary>
