@@ -52,7 +52,7 @@ namespace ContAna.Tests.Analysis
         public static ContAnaManager CreateAnalysis(DocumentControl oDoc)
         {
             oDoc.AddUndoCommand(TestData.System.MakeFrameMenuItem().OfType<MenuItemCreateFileContAna>().Single().GetCommand(oDoc));
-            return oDoc.Document.FormDataList.OfType<ContAnaManager>().Last();
+            return oDoc.Document.FormDataList.OfType<ContAnaManager>().LastOrDefault();
         }
     }
 }

@@ -31,5 +31,23 @@ namespace ContAna.Tests.Analysis
             Assert.Equal(new[] { loMeas }, loDoc.Document.FormDataList);
             Assert.Empty(loDoc.Document.FrameList);
         }
+
+        [Fact]
+        public void WithCreateAnalysisDataOffNothingIsMade()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loCond = ContAnaSystemCond.GetInstance.GeneralSettingCond;
+            loCond.IsCreateAnalysisData = false;
+            try
+            {
+                AnaDoc.CreateAnalysis(loDoc);
+            }
+            finally
+            {
+                loCond.IsCreateAnalysisData = true;
+            }
+            Assert.Single(loDoc.Document.FormDataList);
+            Assert.Empty(loDoc.Document.FrameList);
+        }
     }
 }

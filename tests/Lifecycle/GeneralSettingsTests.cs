@@ -19,7 +19,7 @@ namespace ContAna.Tests.Lifecycle
         }
 
         /// <summary>Builds the pages, ticks the overlap box as the user would, then OK (apply every page, then GeneralApplyData) or cancel.</summary>
-        private static bool RunDialog(bool tOk)
+        private static bool RunDialog(bool tOk, bool tUntickCreate = false)
         {
             ContAnaSystem loSystem = TestData.System;
             loSystem.LoadSystem();
@@ -35,6 +35,7 @@ namespace ContAna.Tests.Lifecycle
                 Control loPanel = All(loRoot).Single(o => o.ResKey == "Res_DisplayItem").PartnerCondTreeViewPanelControl;
                 ((CheckBox)loPanel.Controls.Find("chkCreateAnalysisData", true).Single()).Checked = true;
                 ((CheckBox)loPanel.Controls.Find("chkOverlapContAna", true).Single()).Checked = true;
+                if (tUntickCreate) ((CheckBox)loPanel.Controls.Find("chkCreateAnalysisData", true).Single()).Checked = false;
                 if (tOk)
                 {
                     foreach (CondTreeNode loNode in All(loRoot)) ((CondPanelBase)loNode.PartnerCondTreeViewPanelControl).ApplyData();
@@ -43,6 +44,7 @@ namespace ContAna.Tests.Lifecycle
             }
             bool ltResult = ContAnaSystemCond.GetInstance.GeneralSettingCond.IsOverlapContAna;
             ContAnaSystemCond.GetInstance.GeneralSettingCond.IsOverlapContAna = false;
+            ContAnaSystemCond.GetInstance.GeneralSettingCond.IsCreateAnalysisData = true;
             return ltResult;
         }
 
@@ -52,6 +54,12 @@ namespace ContAna.Tests.Lifecycle
         public void OkAppliesTheEditedPagesAndCancelLeavesTheLiveSettings(bool tOk)
         {
             Assert.Equal(tOk, RunDialog(tOk));
+        }
+
+        [Fact]
+        public void UntickingCreateAnalysisDataClearsTheOverlap()
+        {
+            Assert.False(RunDialog(true, true));
         }
     }
 }

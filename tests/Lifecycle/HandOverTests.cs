@@ -55,5 +55,17 @@ namespace ContAna.Tests.Lifecycle
             public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-6; }
             public int GetHashCode(double d) { return 0; }
         }
+
+        [Theory]
+        [InlineData(E_TranslateRondProcess.RoundnessX, typeof(ProcessDataRoundness))]
+        [InlineData(E_TranslateRondProcess.Flatness, typeof(ProcessDataFlatness))]
+        [InlineData(E_TranslateRondProcess.StraightnessZ, typeof(ProcessDataStraightnessZ))]
+        [InlineData(E_TranslateRondProcess.StraightnessR, typeof(ProcessDataStraightnessR))]
+        [InlineData(E_TranslateRondProcess.RoundnessSurf, typeof(ProcessDataRoundnessSurf))]
+        [InlineData(E_TranslateRondProcess.FlatnessSurf, typeof(ProcessDataFlatnessSurf))]
+        public void EachRoundnessProcessGetsItsOwnTranslation(E_TranslateRondProcess eProcess, Type oType)
+        {
+            Assert.IsType(oType, TestData.System.NewFormDataTranslateRondAna(eProcess));
+        }
     }
 }
