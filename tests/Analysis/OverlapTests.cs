@@ -39,5 +39,30 @@ namespace ContAna.Tests.Analysis
                 loCond.IsOverlapContAna = false;
             }
         }
+
+        [Fact]
+        public void OverlapTakesAtMostTenFormsAndIgnoresLaterDataWhenFull()
+        {
+            var loDoc = AnaDoc.NewDocument(AnaDoc.Measured());
+            var loFirst = loDoc.SelectFormData;
+            for (int n = 0; n < 10; n++) loDoc.AddFormData(AnaDoc.Measured(20 + n));
+            loDoc.SelectFormData = loFirst;
+            DisplayItemsInfo loCond = ContAnaSystemCond.GetInstance.GeneralSettingCond;
+            loCond.IsOverlapContAna = true;
+            try
+            {
+                ContAnaManager loManager = AnaDoc.CreateAnalysis(loDoc);
+                Assert.Equal(loDoc.Document.FormDataList.Take(10), loManager.ParentDataList);
+
+                loDoc.AddFormData(AnaDoc.Measured(50));
+                AnaDoc.CreateAnalysis(loDoc);
+                Assert.Equal(10, loManager.ParentDataList.Count);
+                Assert.Single(loDoc.Document.FormDataList.OfType<ContAnaManager>());
+            }
+            finally
+            {
+                loCond.IsOverlapContAna = false;
+            }
+        }
     }
 }
