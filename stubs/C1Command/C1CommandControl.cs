@@ -1,4 +1,5 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
+using System;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Command
@@ -42,9 +43,8 @@ namespace C1.Win.C1Command
                 return base.MakeItem(oLink, tMenu);
             }
             ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
-            // The host goes with its toolbar; its own finalizer would dispose the hosted control
-            // on the finalizer thread after the display is gone (Mono), so it is not finalized.
-            System.GC.SuppressFinalize(loHost);
+            // The host's finaliser would dispose the control, which later hosts share, on the finaliser thread.
+            GC.SuppressFinalize(loHost);
             return this.Attach(loHost, oLink);
         }
         #endregion
