@@ -46,7 +46,7 @@ namespace ContAna.Tests.Analysis
 
             var loItem = (IMenuItemCmdDocument)Activator.CreateInstance(oItemType);
             loDoc.AddUndoCommand(loItem.GetCommand(loDoc));
-            Frame loFrame = loDoc.Document.FrameList.Last();
+            var loFrame = loDoc.Document.FrameList.Last();
             Assert.IsType(oFrameType, loFrame);
             Assert.Equal(new IFormData[] { loManager }, loFrame.FormDataList);
         }
