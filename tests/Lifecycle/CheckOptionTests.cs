@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.BestFit;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using ContAna.Tests.Analysis;
@@ -22,6 +23,17 @@ namespace ContAna.Tests.Lifecycle
             foreach (Brasanor.Selrazo.Tims.Document.Elements.Frame lo in loDoc.Document.FrameList) lo.CheckOption(loCheck);
 
             Assert.Equal(new Enum[] { E_Option_Basic.Memory_, E_Option_Basic.ContAna, E_Option_Basic.cbc }, loCheck.Missing.Take(3));
+        }
+
+        [Fact]
+        public void AnAnalysisStepReportsTheOptionItNeeds()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            loManager.ContAnaProcessResultList.Add(new CalcBestFit());
+            var loCheck = new CheckDocumentOption();
+            loManager.CheckOption(loCheck);
+            Assert.Equal(new Enum[] { E_Option_Basic.ContAna, E_Option_ContAna.Contour }, loCheck.Missing);
         }
     }
 }
