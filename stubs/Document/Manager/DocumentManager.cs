@@ -13,8 +13,10 @@ namespace Brasanor.Selrazo.Tims.Document.Manager
         /// <summary>Raised when a document is saved</summary>
         public static event EventHandler<TitleEventArgs> DocumentSavedEvent;
 
+        /// <summary>Active document</summary>
         private static DocumentControl moActiveDocument;
-        /// <summary>Active document (the host sets it); the document left ends its frame activation</summary>
+
+        /// <summary>Active document (the host sets it; the frame activated in the document left ends its activation)</summary>
         public static DocumentControl ActiveDocument
         {
             get { return moActiveDocument; }
