@@ -15,8 +15,8 @@ using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 namespace ContAnaHost
 {
     /// <summary>
-    /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File, its analysis menu items under Analysis, the document's form data
-    /// on the left and its frames on the right.
+    /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File,
+    /// its analysis menu items under Analysis, the document's form data on the left and its frames' views on the right.
     /// </summary>
     public class FrmHost : FrmDtp
     {
@@ -120,11 +120,6 @@ namespace ContAnaHost
                 {
                     loView.Dock = DockStyle.Fill;
                     loPage.Controls.Add(loView);
-                }
-                foreach (Control loSide in new Control[] { loFrame.ResultControl(), loFrame.OperationControl() }.Where(o => o != null))
-                {
-                    loSide.Dock = DockStyle.Right;
-                    loPage.Controls.Add(loSide);
                 }
                 moFrames.TabPages.Add(loPage);
             }
