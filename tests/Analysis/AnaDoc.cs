@@ -30,20 +30,13 @@ namespace ContAna.Tests.Analysis
         /// <summary>Writes measured data as .cud and reads it back through the system's CRD reader.</summary>
         public static IFormData ReadMeasured(int n = 40)
         {
-            string lsFile = TestData.NewFile("cud");
-            new CrdWriter().Write(lsFile, Measured(n));
-            return TestData.System.FormDataReader()[0].Read(lsFile);
+            return TestData.OpenCud(Measured(n));
         }
 
         /// <summary>A new active document with the data (default: a read .cud) added and selected.</summary>
         public static DocumentControl NewDocument(IFormData oData = null)
         {
-            // The host's part: the system is registered (its TransferData flag is asked for under Cpu) and loaded.
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
-            TestData.System.LoadSystem();
-            var loDoc = new DocumentControl();
-            DocumentManager.ActiveDocument = loDoc;
+            var loDoc = TestData.StartHost();
             loDoc.AddFormData(oData ?? ReadMeasured());
             return loDoc;
         }

@@ -42,18 +42,11 @@ namespace ContAna.Tests.FormProcess
         /// <summary>Opens the given points (µm, measuring pitch 10 µm) and makes the analysis.</summary>
         public FormDoc(IEnumerable<IRPoint2d> oPoints)
         {
-            TestData.System.LoadSystem();
-            // The host's part: the system is registered (its TransferData flag is asked for under Cpu).
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
-            Doc = new DocumentControl();
-            DocumentManager.ActiveDocument = Doc;
+            Doc = TestData.StartHost();
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Point2d = new PointArray2d(oPoints);
             loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
-            string lsFile = TestData.NewFile("cud");
-            new CrdWriter().Write(lsFile, loImport);
-            Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));
+            Doc.AddFormData(TestData.OpenCud(loImport));
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Last();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();

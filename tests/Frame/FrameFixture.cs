@@ -28,18 +28,12 @@ namespace ContAna.Tests.Frame
 
         public FrameFixture()
         {
-            TestData.System.LoadSystem();
-            Doc = new DocumentControl();
-            DocumentManager.ActiveDocument = Doc;
-            if (!SystemControl.AnalysisSystemTable.IsAnalysisSystem(E_AnalysisSystemType.Cpu)) SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, new HostCpuSystem());
+            Doc = TestData.StartHost();
             MeasureDataContAna loMeas = new MeasureDataContAna();
             PointArray2dMaker loMaker = new PointArray2dMaker();
             for (int n = 0; n <= 100; n++) loMaker.Add(n * 0.1, n < 50 ? 0.0 : (n - 50) * 0.1);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
-            string lsFile = TestData.NewFile("crd");
-            new CrdWriter().Write(lsFile, loMeas);
-            IFormData loRead = new CrdReader().Read(lsFile);
-            Doc.AddFormData(loRead);
+            Doc.AddFormData(TestData.OpenCud(loMeas));
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().First();
             Frame.OperationControl();
@@ -54,18 +48,5 @@ namespace ContAna.Tests.Frame
             Frame.ContAnaManager.ExecuteProcess(Frame.ActiveController);
             return Frame.ContAnaManager.ContAnaProcessResultList.Last();
         }
-    }
-
-    /// <summary>The host's own (CPU) system, which the host always registers: it transfers no data.</summary>
-    internal class HostCpuSystem : IAnalysisSystem
-    {
-        public bool TransferData { get; set; }
-        public List<IFormDataReader> FormDataReader() { return new List<IFormDataReader>(); }
-        public void SetGeneralInfo() { }
-        public IFormDataTranslate NewFormDataTranslate() { throw new NotSupportedException(); }
-        public IFormDataTranslate NewFormDataTranslateDual() { throw new NotSupportedException(); }
-        public IFormDataTranslate NewFormDataTranslateDualLine() { throw new NotSupportedException(); }
-        public IFormDataTranslate NewFormDataTranslateDualCircle() { throw new NotSupportedException(); }
-        public IConnectCutSurface3dfData NewConnectCutSurface3dfData() { throw new NotSupportedException(); }
     }
 }

@@ -22,7 +22,7 @@ namespace ContAna.Tests.Output
     public sealed class OutputDoc
     {
         /// <summary>The document.</summary>
-        public readonly DocumentControl Doc = new DocumentControl();
+        public readonly DocumentControl Doc;
         /// <summary>The measured form data read back.</summary>
         public readonly IFormData Data;
         /// <summary>The contour analysis.</summary>
@@ -31,20 +31,14 @@ namespace ContAna.Tests.Output
         /// <summary>Opens n points of z = 100 sin(x / 200) (µm) spaced 10 µm apart and makes the analysis.</summary>
         public OutputDoc(int nPoints = 201)
         {
-            // As the host: the system registered (also in the place of the CPU system), loaded, a document active.
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
-            TestData.System.LoadSystem();
-            DocumentManager.ActiveDocument = Doc;
+            Doc = TestData.StartHost();
             var loImport = new ImportData { ReaderName = "test" };
             loImport.MeasureData.Init();
             loImport.MeasureData.MeasComment.List[0].Title = "Work";
             loImport.MeasureData.MeasComment.List[0].CommentValue = "Gear-7";
             loImport.MeasureData.MeasComment.LotNumber = "L42";
             loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, nPoints).Select(i => (IRPoint2d)new Point2d(i * 10.0, 100.0 * Math.Sin(i / 20.0))));
-            string lsFile = TestData.NewFile("cud");
-            new CrdWriter().Write(lsFile, loImport);
-            Data = TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile);
+            Data = TestData.OpenCud(loImport);
             Doc.AddFormData(Data);
             // The analysis is made without its display frames (these jobs work on the analysis, not on its views); the
             // display-item setting is put back afterwards.

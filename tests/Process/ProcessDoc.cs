@@ -37,18 +37,12 @@ namespace ContAna.Tests.Process
         /// <summary>A document whose form holds the points oPoints gives (the default geometry when null).</summary>
         public ProcessDoc(Action<PointArray2dMaker> oPoints)
         {
-            TestData.System.LoadSystem();
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, TestData.System);
-            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, TestData.System);
-            Doc = new DocumentControl();
-            DocumentManager.ActiveDocument = Doc;
+            Doc = TestData.StartHost();
             MeasureDataContAna loMeas = new MeasureDataContAna();
             PointArray2dMaker loMaker = new PointArray2dMaker();
             (oPoints ?? Default)(loMaker);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
-            string lsFile = TestData.NewFile("cud");
-            new CrdWriter().Write(lsFile, loMeas);
-            Doc.AddFormData(TestData.System.FormDataReader().OfType<CrdReader>().Single().Read(lsFile));
+            Doc.AddFormData(TestData.OpenCud(loMeas));
             new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
             // The analysis frame that holds the data read, and the data's form in it (the user's target shape).
             int lnCount = loMaker.PointsArray().Length();
