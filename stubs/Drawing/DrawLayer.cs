@@ -72,10 +72,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
         #region Layer
 
         /// <summary>
-        /// Makes a new bitmap of the given size, filled with the back colour.
+        /// Makes a new bitmap of the given size, filled with the back colour; a layer that has that size and resolution keeps its drawing.
         /// </summary>
         internal void Resize(Size oSize)
         {
+            if (this.moImage.Size == new Size(Math.Max(oSize.Width, 1), Math.Max(oSize.Height, 1)) && this.moImage.HorizontalResolution == this.moView.ImageDpi)
+            {
+                return;
+            }
             this.moImage.Dispose();
             this.moImage = new Bitmap(Math.Max(oSize.Width, 1), Math.Max(oSize.Height, 1));
             this.moImage.SetResolution(this.moView.ImageDpi, this.moView.ImageDpi);

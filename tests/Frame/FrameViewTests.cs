@@ -19,6 +19,30 @@ namespace ContAna.Tests.Frame
     public class FrameViewTests
     {
         [Fact]
+        public void J24_RedrawingOnlyTheSelectionKeepsTheProfileAndScales()
+        {
+            FrameFixture f = new FrameFixture();
+            DisplayController loCtl = f.Frame.ActiveController;
+            using (Bitmap loDevice = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loDevice))
+            {
+                loCtl.UpdateLayerFlag(E_LayerDrawFlag.AllLayer);
+                Bitmap loAll = new Bitmap(loCtl.Image(loGraphics));
+                loCtl.UpdateLayerFlag(E_LayerDrawFlag.SelectionLayer);
+                Bitmap loSelection = new Bitmap(loCtl.Image(loGraphics));
+                int lnChanged = 0;
+                for (int x = 0; x < loAll.Width; x++)
+                {
+                    for (int y = 0; y < loAll.Height; y++)
+                    {
+                        lnChanged += loAll.GetPixel(x, y) == loSelection.GetPixel(x, y) ? 0 : 1;
+                    }
+                }
+                Assert.Equal(0, lnChanged);
+            }
+        }
+
+        [Fact]
         public void J26_DisplayModeSwitchesControllerAndProcessPagesAndUndoes()
         {
             FrameFixture f = new FrameFixture();

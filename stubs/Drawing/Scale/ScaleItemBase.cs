@@ -32,12 +32,16 @@ namespace Brasanor.Selrazo.Tims.Drawing.Scale
 
         /// <summary>
         /// Places the strip at a rectangle of the view for a resolution; the margins are the parts of the view
-        /// outside the strip.
+        /// outside the strip. A strip that keeps its size and resolution keeps its drawing.
         /// </summary>
         public void SetSize(Rectangle oBounds, Margins oMargins, float fDpi)
         {
             this.moBounds = oBounds;
             this.mfDpi = fDpi > 0f ? fDpi : 96f;
+            if (this.moImage.Size == new Size(Math.Max(oBounds.Width, 1), Math.Max(oBounds.Height, 1)) && this.moImage.HorizontalResolution == this.mfDpi)
+            {
+                return;
+            }
             this.moImage.Dispose();
             this.moImage = new Bitmap(Math.Max(oBounds.Width, 1), Math.Max(oBounds.Height, 1));
             this.moImage.SetResolution(this.mfDpi, this.mfDpi);
