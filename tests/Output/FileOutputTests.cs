@@ -26,7 +26,7 @@ namespace ContAna.Tests.Output
             return lsFile;
         }
 
-        /// <summary>J68: the print table has the info header, the interpolation count and one numbered X/Z row per point in mm.</summary>
+        /// <summary>J68: the print table has the info header, the interpolation count and one numbered X/Z/A/R row per point in mm and degrees.</summary>
         [Fact]
         public void PrintTableListsEveryPointInMillimetres()
         {
@@ -42,7 +42,7 @@ namespace ContAna.Tests.Output
             Assert.Contains(lsLines, o => o.Contains("Res_InterpolationCount") && o.Contains(": 201 "));
             string[] lsRows = lsLines.Where(o => o.Length == 71 && char.IsDigit(o[5])).ToArray();
             Assert.Equal(201, lsRows.Length);
-            Assert.Equal(new[] { "201", "2.0000000", "-0.0544021" }, lsRows[200].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(3));
+            Assert.Equal(new[] { "201", "2.0000000", "-0.0544021", "358.4419", "2.0007398" }, lsRows[200].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Take(5));
         }
 
         /// <summary>Interpolated tables state the pitches of their kind in the header and hold the interpolated rows.</summary>

@@ -5,8 +5,8 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
     public partial interface IInterpolationReceiver
     {
         /// <summary>
-        /// Takes a point (dX, dZ); dA and dR are the unit normal of the profile there (for polar types the point's
-        /// A and R); dDiff is the path length from the start. Returns false to cancel.
+        /// Takes a point (dX, dZ); dA and dR are the point's angle (radian) and radius about the origin (for polar
+        /// types the polar point's own A = X and R = Z); dDiff is the path length from the start. Returns false to cancel.
         /// </summary>
         bool AddData(double dX, double dZ, double dA, double dR, double dDiff);
     }

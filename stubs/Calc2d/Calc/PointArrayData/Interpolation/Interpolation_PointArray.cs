@@ -57,9 +57,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
             for (int i = 0; i < loOut.Count; i++)
             {
                 if (i > 0) dDist += loOut[i - 1].Distance(loOut[i]);
-                var t = new Vector2d(loOut[Math.Max(0, i - 1)], loOut[Math.Min(loOut.Count - 1, i + 1)]);
-                t.Normalize();
-                bool bOk = bPolar ? oReceiver.AddData(loOut[i].X, loOut[i].Z, loOut[i].X, loOut[i].Z, dDist) : oReceiver.AddData(loOut[i].X, loOut[i].Z, -t.Z, t.X, dDist);
+                bool bOk = oReceiver.AddData(loOut[i].X, loOut[i].Z, bPolar ? loOut[i].X : loOut[i].A, bPolar ? loOut[i].Z : loOut[i].R, dDist);
                 if (!bOk) throw new InterpolationCancelException(i + 1);
             }
         }
