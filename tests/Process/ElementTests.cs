@@ -42,7 +42,7 @@ namespace ContAna.Tests.Process
         }
 
         [Fact]
-        public void CircleOverTheArcGivesItsCentreAndRadius()
+        public void CircleOverTheArcGivesItsCentreRadiusAndNoProfile()
         {
             ProcessDoc loDoc = new ProcessDoc();
             CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
@@ -50,6 +50,9 @@ namespace ContAna.Tests.Process
             Assert.Equal(ProcessDoc.R, P(loCircle, E_ParameterType.Radius), 3);
             Assert.Equal(ProcessDoc.CX, P(loCircle, E_ParameterType.X), 3);
             Assert.Equal(ProcessDoc.CZ, P(loCircle, E_ParameterType.Z), 3);
+            Assert.Equal(0.0, P(loCircle, E_ParameterType.ProfileLine), 3);
+            Assert.Equal(ProcessDoc.R, P(loCircle, E_ParameterType.MaxRadius), 3);
+            Assert.Equal(ProcessDoc.R, P(loCircle, E_ParameterType.MinRadius), 3);
         }
 
         [Fact]
