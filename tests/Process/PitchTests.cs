@@ -4,6 +4,7 @@ using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitch.CircleCenterPitch;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Xunit;
 
@@ -33,6 +34,18 @@ namespace ContAna.Tests.Process
             CalcCircleCenterPitch loPitch = loDoc.Execute<CalcCircleCenterPitch>();
 
             Assert.Equal(1000.0, loPitch.ParameterList[E_ParameterType.AveragePitch].Actual, 1);
+        }
+
+        /// <summary>Four waves of amplitude 100 µm and period 1000 µm, sampled every 125 µm, so that each crossing of the X axis is a sample.</summary>
+        [Fact]
+        public void XAxisPitchOfAWaveSampledOnItsMeanLine()
+        {
+            ProcessDoc loDoc = new ProcessDoc(o => { for (int x = 0; x <= 4000; x += 125) o.Add(x, Math.Round(100.0 * Math.Sin(x * Math.PI / 500.0), 9)); });
+            CalcXAxisPitch loPitch = loDoc.Run(new CalcXAxisPitch(), 0, 32);
+
+            Assert.Equal(6.0, loPitch.ParameterList[E_ParameterType.SumPitch].Actual);
+            Assert.Equal(500.0, loPitch.ParameterList[E_ParameterType.Width1].Actual, 6);
+            Assert.Equal(200.0, loPitch.ParameterList[E_ParameterType.PP1].Actual, 6);
         }
     }
 }

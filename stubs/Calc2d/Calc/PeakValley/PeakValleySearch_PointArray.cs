@@ -20,14 +20,21 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PeakValley
             if (lo.Count < 2) throw new TimsCalcException(CalcPeakValleySearchErrorCode.DataUnderFlow);
             var loCross = new List<Point2d>();
             var ln = new List<int>();
-            for (int i = 0; i + 1 < lo.Count; i++)
+            // A crossing runs from the last point off the level to the next one off it on the other side; one that
+            // lands on samples on the level is counted once, at the first of them.
+            for (int i = 0, iLast = -1; i < lo.Count; i++)
             {
-                double d0 = lo[i].Z - dLevel, d1 = lo[i + 1].Z - dLevel;
-                if (d0 == 0.0 || d0 * d1 >= 0.0) continue;
-                var p = new Point2d(lo[i]);
-                p.Interpolate(lo[i + 1], d0 / (d0 - d1));
-                loCross.Add(p);
-                ln.Add(i);
+                double d1 = lo[i].Z - dLevel;
+                if (d1 == 0.0) continue;
+                double d0 = iLast < 0 ? d1 : lo[iLast].Z - dLevel;
+                if (d0 * d1 < 0.0)
+                {
+                    var p = new Point2d(lo[iLast + 1 < i ? iLast + 1 : iLast]);
+                    if (iLast + 1 == i) p.Interpolate(lo[i], d0 / (d0 - d1));
+                    loCross.Add(p);
+                    ln.Add(i - 1);
+                }
+                iLast = i;
             }
             if (loCross.Count == 0) throw new TimsCalcException(CalcPeakValleySearchErrorCode.FirstCrossPointError);
             var loResult = new List<PeakValleyInfo>();
