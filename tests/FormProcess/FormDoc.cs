@@ -47,7 +47,7 @@ namespace ContAna.Tests.FormProcess
             loImport.MeasureData.Point2d = new PointArray2d(oPoints);
             loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
             Doc.AddFormData(TestData.OpenCud(loImport));
-            new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
+            new MenuItemCreateFileContAna(false).GetCommand(Doc);
             Manager = Doc.Document.FormDataList.OfType<ContAnaManager>().Last();
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Last();
             // The host repaints the shown frame, which makes its drawing area again after the size change let it go.

@@ -34,8 +34,9 @@ namespace ContAna.Tests.Frame
             for (int n = 0; n <= 100; n++) loMaker.Add(n * 0.1, n < 50 ? 0.0 : (n - 50) * 0.1);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             Doc.AddFormData(TestData.OpenCud(loMeas));
-            new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
+            new MenuItemCreateFileContAna(false).GetCommand(Doc);
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().First();
+            Doc.ActiveDblClickFrame(Frame);
             Frame.OperationControl();
         }
 

@@ -43,16 +43,13 @@ namespace ContAna.Tests.Process
             (oPoints ?? Default)(loMaker);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             Doc.AddFormData(TestData.OpenCud(loMeas));
-            new MenuItemCreateFileContAna(false).GetCommand(Doc).Execute();
-            // The analysis frame that holds the data read, and the data's form in it (the user's target shape).
+            new MenuItemCreateFileContAna(false).GetCommand(Doc);
+            // The analysis frame, activated as the host does on a double click, and the data's form in it (the user's target shape).
+            Frame = Doc.Document.FrameList.OfType<FrameContAna>().Single();
+            Doc.ActiveDblClickFrame(Frame);
+            FormDataManager loForms = Frame.ContAnaManager.FormDataManager;
             int lnCount = loMaker.PointsArray().Length();
-            foreach (FrameContAna loFrame in Doc.Document.FrameList.OfType<FrameContAna>().Reverse())
-            {
-                FormDataManager loForms = loFrame.ContAnaManager.FormDataManager;
-                FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && loForms.FormPointList(Mode, n).Length() == lnCount);
-                Frame = loFrame;
-                if (FormNumber > 0) break;
-            }
+            FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && loForms.FormPointList(Mode, n).Length() == lnCount);
             if (FormNumber == 0) throw new InvalidOperationException("no contour analysis holds the data read");
             Manager = Frame.ContAnaManager;
             // The input panel's "Detail" is on: picks preview and wait for Execute (errors stay silent until then).
