@@ -18,7 +18,7 @@ namespace ContAnaHost
     /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File,
     /// its analysis menu items under Analysis, the document's form data on the left and its frames' views on the right.
     /// </summary>
-    public class FrmHost : FrmDtp
+    public partial class FrmHost : FrmDtp
     {
         #region ----- Variable -----
         private readonly ContAnaSystem moSystem;

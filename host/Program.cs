@@ -24,11 +24,12 @@ namespace ContAnaHost
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, loSystem);
             // The host's CPU system is not in the tree; ContAna stands in its place, so its TransferData flag (off) answers.
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, loSystem);
+            // Loaded before the document is made: the document copies the conditions that LoadSystem registers.
+            loSystem.LoadSystem();
             DocumentManager.ActiveDocument = new DocumentControl();
             using (FrmHost loForm = new FrmHost(loSystem, DocumentManager.ActiveDocument))
             {
                 SystemControl.SystemTable.MainForm = loForm;
-                loSystem.LoadSystem();
                 Application.Run(loForm);
             }
             loSystem.StopSystem();
