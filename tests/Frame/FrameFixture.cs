@@ -36,7 +36,6 @@ namespace ContAna.Tests.Frame
             Doc.AddFormData(TestData.OpenCud(loMeas));
             new MenuItemCreateFileContAna(false).GetCommand(Doc);
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().First();
-            Doc.ActiveDblClickFrame(Frame);
             Frame.OperationControl();
         }
 

@@ -44,9 +44,8 @@ namespace ContAna.Tests.Process
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             Doc.AddFormData(TestData.OpenCud(loMeas));
             new MenuItemCreateFileContAna(false).GetCommand(Doc);
-            // The analysis frame, activated as the host does on a double click, and the data's form in it (the user's target shape).
+            // The analysis frame and the data's form in it (the user's target shape).
             Frame = Doc.Document.FrameList.OfType<FrameContAna>().Single();
-            Doc.ActiveDblClickFrame(Frame);
             FormDataManager loForms = Frame.ContAnaManager.FormDataManager;
             int lnCount = loMaker.PointsArray().Length();
             FormNumber = Enumerable.Range(1, loForms.FormDataInfoList.Count - 1).FirstOrDefault(n => loForms.FormDataInfoList[n].ConnectionFormDataInfo?.ConnectFormData != null && loForms.FormPointList(Mode, n).Length() == lnCount);

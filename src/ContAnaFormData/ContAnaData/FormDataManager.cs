@@ -93,9 +93,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         [XmlIgnore]
         public int SelectFormNumber
         {
-            // The selection field is set only by the parameterless constructor and by
-            // ActiveProcessCoordinateMode; an instance made with the manager argument has no
-            // selection bound until the mode is set.
+            // The selection field is bound by the constructors (rectangular) and by
+            // ActiveProcessCoordinateMode.
             get { return moCheckSelectFormNumber.Data; }
             set { moCheckSelectFormNumber.Data = value; }
         }
@@ -1111,6 +1110,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 
         /// <summary> INSTANCE GENERATION PROCESSING </summary>
         public FormDataManager(ContAnaManager oContAnaManager)
+            : this()
         {
             ContAnaManager = oContAnaManager;
 
