@@ -1,6 +1,7 @@
 // Stand-in for the host program's main window (not in this tree): it shows what ContAna hands the host.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
@@ -8,23 +9,32 @@ using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using Brasanor.Selrazo.Tims.Document.Menu;
+using Brasanor.Selrazo.Tims.Document.Panel;
+using Brasanor.Selrazo.Tims.Document.SmartToolBar;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace ContAnaHost
 {
     /// <summary>
     /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File,
-    /// its analysis menu items under Analysis, the document's form data on the left and its frames' views on the right.
+    /// its analysis menu items under Analysis, the selected node's own items under Data, the document's form data on the left
+    /// and its frames on the page; a double click on a frame activates it and shows its toolbar, operation and result panels.
     /// </summary>
     public partial class FrmHost : FrmDtp
     {
         #region ----- Variable -----
         private readonly ContAnaSystem moSystem;
         private readonly DocumentControl moDocumentControl;
-        private readonly ListBox moFormDataList = new ListBox { Dock = DockStyle.Left, Width = 260 };
-        private readonly TabControl moFrames = new TabControl { Dock = DockStyle.Fill };
+        private readonly ListBox moFormDataList = new ListBox { Dock = DockStyle.Left, Width = 260, DisplayMember = "DisplayNameForTree" };
+        private readonly Panel moPage = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
+        private readonly ToolStripMenuItem moDataMenu = new ToolStripMenuItem("Data");
+        private readonly ToolStripStatusLabel moStatus = new ToolStripStatusLabel();
+        private readonly List<Control> moPanels = new List<Control>();
+        private Frame moPanelFrame;
         #endregion
 
         #region ----- Constructor -----
@@ -36,8 +46,8 @@ namespace ContAnaHost
             moSystem = oSystem;
             moDocumentControl = oDocumentControl;
             Text = "ContAna";
-            Width = 1400;
-            Height = 900;
+            Width = 1560;
+            Height = 960;
             MenuStrip loMenu = new MenuStrip();
             ToolStripMenuItem loFile = new ToolStripMenuItem("File");
             AddReaders(loFile, "Open", moSystem.FormDataReader());
@@ -48,17 +58,19 @@ namespace ContAnaHost
             loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); ShowDocument(); });
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); ShowDocument(); });
             ToolStripMenuItem loAnalysis = new ToolStripMenuItem("Analysis");
-            foreach (IMenuItemCmdDocument loItem in moSystem.MakeFrameMenuItem())
-            {
-                IMenuItemCmdDocument loTarget = loItem;
-                string lsText = loItem is MenuItemBase loBase ? ResManager.GetString(loBase.ResKey) : loItem.GetType().Name;
-                loAnalysis.DropDownItems.Add(lsText, null, (s, e) => RunCommand(loTarget));
-            }
-            loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis });
-            moFormDataList.SelectedIndexChanged += (s, e) => moDocumentControl.SelectFormData = moFormDataList.SelectedItem as IFormData;
+            AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
+            AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), moSystem.MakeFrameMenuItemDual());
+            loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis, moDataMenu });
+            moFormDataList.SelectedIndexChanged += (s, e) => ShowNodeMenu();
+            moFormDataList.DoubleClick += (s, e) => moSystem.DoubleClick();
+            moPage.Paint += OnPagePaint;
+            moPage.MouseClick += (s, e) => moDocumentControl.NonActiveDblClickFrame();
+            moPage.MouseDoubleClick += OnPageDoubleClick;
             moDocumentControl.FormDataChanged += (s, e) => ShowDocument();
-            Controls.Add(moFrames);
+            Application.Idle += (s, e) => ShowPanels();
+            Controls.Add(moPage);
             Controls.Add(moFormDataList);
+            Controls.Add(new StatusStrip { Items = { moStatus } });
             Controls.Add(loMenu);
             MainMenuStrip = loMenu;
         }
@@ -81,15 +93,43 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Reads a file the user chooses and adds its form data to the document.
+        /// Adds the menu items oItems (null: none), each running its command on the document.
+        /// </summary>
+        private void AddItems(ToolStripMenuItem oParent, IEnumerable<IMenuItemCmdDocument> oItems)
+        {
+            foreach (IMenuItemCmdDocument loItem in oItems ?? new List<IMenuItemCmdDocument>())
+            {
+                IMenuItemCmdDocument loTarget = loItem;
+                string lsText = loItem is MenuItemBase loBase ? ResManager.GetString(loBase.ResKey) : loItem.GetType().Name;
+                oParent.DropDownItems.Add(lsText, null, (s, e) => RunCommand(loTarget));
+            }
+        }
+
+        /// <summary>
+        /// Reads a file the user chooses, adds its form data to the document and runs the reader's items for a new read
+        /// (the creation of its analysis); a read error is shown as the module shows its errors.
         /// </summary>
         private void ReadFile(IFormDataReader oReader, string sExt)
         {
             using (OpenFileDialog loDialog = new OpenFileDialog { Filter = "*." + sExt + "|*." + sExt })
             {
                 if (loDialog.ShowDialog(this) != DialogResult.OK) return;
-                IFormData loData = oReader.Read(loDialog.FileName);
-                if (loData != null) moDocumentControl.AddFormData(loData);
+                IFormData loData;
+                try
+                {
+                    loData = oReader.Read(loDialog.FileName);
+                }
+                catch (TimsException ex)
+                {
+                    ex.ShowMessage();
+                    return;
+                }
+                if (loData == null) return;
+                moDocumentControl.AddFormData(loData);
+                foreach (IMenuItemCmdDocument loItem in (oReader as IFormDataMakeFrameList)?.MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+                {
+                    RunCommand(loItem);
+                }
             }
         }
 
@@ -105,24 +145,117 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Shows the document's form data and frames.
+        /// Runs a command of the active frame's toolbar and keeps it for undo.
+        /// </summary>
+        private void RunToolCommand(object sender, CommandEventArgs e)
+        {
+            e.Command.Execute();
+            moDocumentControl.AddUndoCommand(e.Command);
+        }
+
+        /// <summary>
+        /// Shows the document's form data (keeping the selected node) and places the views of new frames on the page; views
+        /// already placed stay, so a refresh raised while a view changes its visibility leaves the active view in place.
         /// </summary>
         private void ShowDocument()
         {
+            IFormData loSelect = moDocumentControl.SelectFormData;
             moFormDataList.Items.Clear();
             moFormDataList.Items.AddRange(moDocumentControl.Document.FormDataList.Cast<object>().ToArray());
-            moFrames.TabPages.Clear();
-            foreach (Frame loFrame in moDocumentControl.Document.FrameList)
+            moFormDataList.SelectedItem = loSelect;
+            foreach (FrameControl loView in moPage.Controls.OfType<FrameControl>().Where(o => !moDocumentControl.Document.FrameList.Contains(o.Target)).ToList())
             {
-                TabPage loPage = new TabPage(loFrame.DisplayText());
-                Control loView = loFrame.FrameControl();
-                if (loView != null)
-                {
-                    loView.Dock = DockStyle.Fill;
-                    loPage.Controls.Add(loView);
-                }
-                moFrames.TabPages.Add(loPage);
+                moPage.Controls.Remove(loView);
             }
+            foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl() != null))
+            {
+                FrameControl loView = loFrame.FrameControl();
+                if (loView.Parent != moPage)
+                {
+                    loView.OnChangeCoordinateEvent += OnChangeCoordinate;
+                    moPage.Controls.Add(loView);
+                }
+                loView.Location = loFrame.InnerRectanglePixelZoom.Location;
+            }
+            moPage.Invalidate();
+        }
+
+        /// <summary>
+        /// Offers the selected node's own items (its data operations and analyses) under Data.
+        /// </summary>
+        private void ShowNodeMenu()
+        {
+            moDocumentControl.SelectFormData = moFormDataList.SelectedItem as IFormData;
+            AbstractFormData loData = moFormDataList.SelectedItem as AbstractFormData;
+            moDataMenu.DropDownItems.Clear();
+            AddItems(moDataMenu, loData?.MenuDataOperation()?.Select(o => (IMenuItemCmdDocument)o.UserData));
+            AddItems(moDataMenu, loData?.MenuAnalysis()?.Select(o => (IMenuItemCmdDocument)o.UserData));
+        }
+
+        /// <summary>
+        /// Draws the frames on the page; an active frame shows itself through its view.
+        /// </summary>
+        private void OnPagePaint(object sender, PaintEventArgs e)
+        {
+            foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl()?.Visible != true))
+            {
+                loFrame.Draw(e.Graphics);
+            }
+        }
+
+        /// <summary>
+        /// A double click on a frame that supports it activates the frame.
+        /// </summary>
+        private void OnPageDoubleClick(object sender, MouseEventArgs e)
+        {
+            Frame loFrame = moDocumentControl.Document.FrameList.LastOrDefault(o => o.IsDblClickSupported && o.InnerRectanglePixelZoom.Contains(e.Location));
+            if (loFrame != null) moDocumentControl.ActiveDblClickFrame(loFrame);
+        }
+
+        /// <summary>
+        /// Once the document's activated frame changes: takes the former frame's panels away and shows the active frame's
+        /// toolbar, operation panel and result panel beside the page (asked after the activation, the view staying in place).
+        /// </summary>
+        private void ShowPanels()
+        {
+            Frame loFrame = moDocumentControl.DblClickFrame;
+            if (loFrame == moPanelFrame) return;
+            moPanelFrame = loFrame;
+            moPanels.ForEach(o => Controls.Remove(o));
+            moPanels.Clear();
+            if (loFrame == null) return;
+            SmartToolBarControl loToolBar = loFrame.SmartToolBar();
+            if (loToolBar != null)
+            {
+                loToolBar.FireCommandEvent -= RunToolCommand;
+                loToolBar.FireCommandEvent += RunToolCommand;
+            }
+            AddPanel(loToolBar, DockStyle.Top);
+            AddPanel(loFrame.OperationControl(), DockStyle.Left);
+            AddPanel(loFrame.ResultControl(), DockStyle.Right, 420);
+            moPage.BringToFront();
+        }
+
+        /// <summary>
+        /// Docks a panel of the active frame (null: none) beside the page, nWidth wide when given.
+        /// </summary>
+        private void AddPanel(Control oPanel, DockStyle eDock, int nWidth = 0)
+        {
+            if (oPanel == null) return;
+            oPanel.Dock = eDock;
+            if (nWidth > 0) oPanel.Width = nWidth;
+            Controls.Add(oPanel);
+            oPanel.BringToFront();
+            moPanels.Add(oPanel);
+        }
+
+        /// <summary>
+        /// Shows the cursor position on the active frame (and its offset from the cursor origin) in the status bar.
+        /// </summary>
+        private void OnChangeCoordinate(object sender, CursorPositionEventArgs e)
+        {
+            string lsPoint = e?.PointString(E_CursorPositionType.Absolute) ?? "", lsDelta = e?.PointString(E_CursorPositionType.Delta) ?? "";
+            moStatus.Text = lsDelta == lsPoint ? lsPoint : lsPoint + "    " + lsDelta;
         }
         #endregion
     }
