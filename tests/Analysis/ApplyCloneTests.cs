@@ -5,8 +5,11 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CloneContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.TransferPolar;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using ContAna.Tests.Process;
 using Xunit;
 
 namespace ContAna.Tests.Analysis
@@ -63,6 +66,24 @@ namespace ContAna.Tests.Analysis
             loDoc.UndoRedoManager.Undo();
             Assert.Same(loManager, loDoc.Document.FormDataList.OfType<ContAnaManager>().Single());
             Assert.Equal(lnFrames, loDoc.Document.FrameList.Count);
+        }
+
+        [Fact]
+        public void CloneAndApplyKeepAComputedLine()
+        {
+            var loDoc = new ProcessDoc();
+            double ldAngle = loDoc.Run(new CalcLine(), 5, 40).ParameterList[E_ParameterType.LineAngle].Actual;
+            loDoc.Doc.SelectFormData = loDoc.Manager;
+            loDoc.Doc.AddUndoCommand(new MenuItemContAnaClone().GetCommand(loDoc.Doc));
+            var loOther = AnaDoc.Measured(30);
+            loDoc.Doc.AddFormData(loOther);
+            Type loType = typeof(MenuItemApplyContAna).Assembly.GetType("Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna.MenuItemApplyContAnaManager");
+            loDoc.Doc.AddUndoCommand(((MenuItemCreateFormData)Activator.CreateInstance(loType, loDoc.Manager)).GetCommand(loDoc.Doc));
+
+            var loCopies = loDoc.Doc.Document.FormDataList.OfType<ContAnaManager>().Where(o => o != loDoc.Manager).ToList();
+            Assert.Equal(2, loCopies.Count);
+            Assert.Equal(ldAngle, loCopies[0].ContAnaProcessResultList.OfType<CalcLine>().Single().ParameterList[E_ParameterType.LineAngle].Actual, 9);
+            Assert.Single(loCopies[1].ContAnaProcessResultList.OfType<CalcLine>());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.SysCond.FileName;
 using Xunit;
@@ -10,6 +11,25 @@ namespace ContAna.Tests.Lifecycle
     /// </summary>
     public class ContAnaSystemTests
     {
+        /// <summary>What StopSystem and LoadSystem run behind the licence check: the settings are saved and read back.</summary>
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            TestData.StartHost();
+            string lsFile = TestData.NewFile("xml");
+            ContAnaSystemCond.GetInstance.GeneralSettingCond.IsAutoContAna = true;
+            Call("SaveData", lsFile);
+            ContAnaSystemCond.GetInstance.GeneralSettingCond.IsAutoContAna = false;
+
+            Call("LoadData", lsFile);
+            Assert.True(ContAnaSystemCond.GetInstance.GeneralSettingCond.IsAutoContAna);
+        }
+
+        private static void Call(string sMethod, string sFile)
+        {
+            typeof(ContAnaSystemCond).GetMethod(sMethod, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { sFile });
+        }
+
         [Fact]
         public void StartWithoutBasicOptionDropsTheIniFolderAndStopSavesNothing()
         {

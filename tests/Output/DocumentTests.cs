@@ -2,8 +2,11 @@ using System.Linq;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
+using ContAna.Tests.Process;
 using Xunit;
 
 namespace ContAna.Tests.Output
@@ -21,23 +24,41 @@ namespace ContAna.Tests.Output
             var loProcess = loDoc.Selected(new CreateFormPrint());
             loProcess.CreateFileCond.InterpolationFileOutputCond.X = 2.5;
             loDoc.Manager.ContAnaProcessResultList.Add(loProcess);
+            var loLoaded = SaveAndLoad(loDoc.Manager);
+
+            var loResult = Assert.IsType<CreateFormPrint>(loLoaded.ContAnaProcessResultList.Single());
+            Assert.Equal(2.5, loResult.CreateFileCond.InterpolationFileOutputCond.X);
+            Assert.Equal(loDoc.Manager.FormDataManager.FormDataInfoList.Count, loLoaded.FormDataManager.FormDataInfoList.Count);
+        }
+
+        /// <summary>A computed line (its parameters are subclasses in a dictionary) comes back from the document file with its result.</summary>
+        [Fact]
+        public void ComputedLineComesBackFromTheDocumentFile()
+        {
+            var loDoc = new ProcessDoc();
+            CalcLine loLine = loDoc.Run(new CalcLine(), 5, 40);
+            var loLoaded = SaveAndLoad(loDoc.Manager);
+
+            var loResult = Assert.IsType<CalcLine>(loLoaded.ContAnaProcessResultList.Last());
+            Assert.Equal(loLine.ParameterList[E_ParameterType.LineAngle].Actual, loResult.ParameterList[E_ParameterType.LineAngle].Actual, 9);
+        }
+
+        /// <summary>Saves oManager into a document file and loads it into a new analysis.</summary>
+        private static ContAnaManager SaveAndLoad(ContAnaManager oManager)
+        {
             string lsFile = TestData.NewFile("zip");
             using (var loZip = new DocZipStreamController(FileVersionManager.ContAnaData))
             {
                 loZip.Create(lsFile);
-                loDoc.Manager.DocSave(loZip, "FormData\\01");
+                oManager.DocSave(loZip, "FormData\\01");
             }
-
             var loLoaded = new ContAnaManager();
             using (var loZip = new DocZipStreamController(FileVersionManager.ContAnaData))
             {
                 loZip.Open(lsFile);
                 loLoaded.DocLoad(loZip, "FormData\\01");
             }
-
-            var loResult = Assert.IsType<CreateFormPrint>(loLoaded.ContAnaProcessResultList.Single());
-            Assert.Equal(2.5, loResult.CreateFileCond.InterpolationFileOutputCond.X);
-            Assert.Equal(loDoc.Manager.FormDataManager.FormDataInfoList.Count, loLoaded.FormDataManager.FormDataInfoList.Count);
+            return loLoaded;
         }
 
         /// <summary>The measured data opened from the CRD file keeps its comment slots and values.</summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
+using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Events;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
@@ -46,14 +47,17 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         #endregion
 
         #region ----- Property -----
-        /// <summary>Document of the frame</summary>
+        /// <summary>Document of the frame (the host's state, not part of a settings file)</summary>
+        [XmlIgnore]
         public Document Document { get; set; }
-        /// <summary>Form data shown</summary>
+        /// <summary>Form data shown (the host's state)</summary>
+        [XmlIgnore]
         public List<IFormData> FormDataList { get { return moFormDataList; } }
         /// <summary>Batch save setting</summary>
         public FrameBatchSaveSettingCond FrameBatchSaveSettingCond { get; } = new FrameBatchSaveSettingCond();
 
         /// <summary>Rectangle on the page (mm); setting it raises FrameLocationSizeChanged</summary>
+        [XmlIgnore]
         public RectangleDouble Rectangle
         {
             get { return moRectangle; }
@@ -91,7 +95,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         }
         /// <summary>Top (mm)</summary>
         public double Top { get { return moRectangle.Y; } }
-        /// <summary>Whether the frame was disposed</summary>
+        /// <summary>Whether the frame was disposed (the host's state, not part of a settings file)</summary>
+        [XmlIgnore]
         public bool IsDisposed { get; private set; }
 
         /// <summary>Inner rectangle on the page (mm)</summary>

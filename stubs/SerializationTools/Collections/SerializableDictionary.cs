@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
 {
     /// <summary>
-    /// A dictionary that XmlSerializer can write and read: &lt;item&gt;&lt;key&gt;…&lt;/key&gt;&lt;value&gt;…&lt;/value&gt;&lt;/item&gt;.
+    /// A dictionary that XmlSerializer can write and read, each value by its own type: &lt;item&gt;&lt;key&gt;…&lt;/key&gt;&lt;value Type="…"&gt;…&lt;/value&gt;&lt;/item&gt;.
     /// </summary>
     [Serializable]
     [XmlRoot("dictionary")]
@@ -39,7 +39,6 @@ namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
         public void ReadXml(XmlReader oReader)
         {
             XmlSerializer oKeySerializer = new XmlSerializer(typeof(TKey));
-            XmlSerializer oValueSerializer = new XmlSerializer(typeof(TValue));
             bool bEmpty = oReader.IsEmptyElement;
             oReader.Read();
             if (bEmpty)
@@ -52,9 +51,15 @@ namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
                 oReader.ReadStartElement("key");
                 TKey oKey = (TKey)oKeySerializer.Deserialize(oReader);
                 oReader.ReadEndElement();
+                string lsType = oReader.GetAttribute("Type");
+                bool tValueEmpty = oReader.IsEmptyElement;
                 oReader.ReadStartElement("value");
-                TValue oValue = (TValue)oValueSerializer.Deserialize(oReader);
-                oReader.ReadEndElement();
+                TValue oValue = default(TValue);
+                if (!tValueEmpty)
+                {
+                    oValue = (TValue)SerializableCollectionSerializers.Get(lsType == null ? typeof(TValue) : Type.GetType(lsType, true)).Deserialize(oReader);
+                    oReader.ReadEndElement();
+                }
                 oReader.ReadEndElement();
                 this[oKey] = oValue;
             }
@@ -65,7 +70,6 @@ namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
         public void WriteXml(XmlWriter oWriter)
         {
             XmlSerializer oKeySerializer = new XmlSerializer(typeof(TKey));
-            XmlSerializer oValueSerializer = new XmlSerializer(typeof(TValue));
             foreach (KeyValuePair<TKey, TValue> oPair in this)
             {
                 oWriter.WriteStartElement("item");
@@ -73,7 +77,11 @@ namespace Brasanor.Selrazo.Tims.SerializationTools.Collections
                 oKeySerializer.Serialize(oWriter, oPair.Key);
                 oWriter.WriteEndElement();
                 oWriter.WriteStartElement("value");
-                oValueSerializer.Serialize(oWriter, oPair.Value);
+                if (oPair.Value != null)
+                {
+                    oWriter.WriteAttributeString("Type", oPair.Value.GetType().AssemblyQualifiedName);
+                    SerializableCollectionSerializers.Get(oPair.Value.GetType()).Serialize(oWriter, oPair.Value);
+                }
                 oWriter.WriteEndElement();
                 oWriter.WriteEndElement();
             }

@@ -45,9 +45,15 @@ namespace Brasanor.Selrazo.Tims.SysCond.IniFileVersion
         private static void Write(string sFileName, object oData)
         {
             string sTemporary = sFileName + ".tmp";
-            TimsXmlSerializer.SerializeObject(sTemporary, oData);
-            File.Copy(sTemporary, sFileName, true);
-            File.Delete(sTemporary);
+            try
+            {
+                TimsXmlSerializer.SerializeObject(sTemporary, oData);
+                File.Copy(sTemporary, sFileName, true);
+            }
+            finally
+            {
+                File.Delete(sTemporary);
+            }
         }
 
         /// <summary>Shows the error of a settings file to the user.</summary>
