@@ -1,8 +1,10 @@
 using System.Linq;
+using System.Reflection;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
+using Brasanor.Selrazo.Tims.Document.LayoutReflection.TargetSelect;
 using ContAna.Tests.Analysis;
 using Xunit;
 
@@ -43,6 +45,28 @@ namespace ContAna.Tests.Lifecycle
                 loDual.IsAutoRunContAnalysis = ltOldDual;
             }
             Assert.Same(tAutoRun ? loFrame : null, loDoc.DblClickFrame);
+        }
+
+        /// <summary>The hook run after a layout reflection skips the data that are not analyses and activates the analysis's top frame.</summary>
+        [Fact]
+        public void LayoutHookSkipsDataThatAreNotAnalyses()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            AnaDoc.CreateAnalysis(loDoc);
+            loDoc.NonActiveDblClickFrame();
+            var loTarget = new RefrectTarget();
+            loTarget.FormDataList.AddRange(loDoc.Document.FormDataList);
+            var loDual = GeneralSettingCond.GetInstance.DualDisplayItemCond;
+            loDual.IsAutoRunContAnalysis = true;
+            try
+            {
+                typeof(ContAnaSystem).GetMethod("ContAnaDoubleClickMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TestData.System, new object[] { loTarget, false });
+            }
+            finally
+            {
+                loDual.IsAutoRunContAnalysis = false;
+            }
+            Assert.Same(loDoc.Document.FrameList.OfType<FrameContAna>().Single(), loDoc.DblClickFrame);
         }
     }
 }

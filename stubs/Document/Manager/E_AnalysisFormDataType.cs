@@ -3,6 +3,8 @@ namespace Brasanor.Selrazo.Tims.Document.Manager
 {
     public enum E_AnalysisFormDataType
     {
+        /// <summary>Data that are not an analysis (measured, imported or nominal data)</summary>
+        None,
         ContAna
     }
 }
