@@ -93,6 +93,19 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
+        public void J28_GridDialogShowsItsCheckErrorAndStaysOpen()
+        {
+            var loCond = new RectGridCond();
+            loCond.PolarTypeGridCond.AnglePitch = 0.0;
+            using (var loForm = new FrmRectGridCond())
+            {
+                loForm.InitData(loCond);
+                Assert.Equal("E0106200", Maintenance.StylusParameterTests.OkMessage(loForm));
+                Assert.True(loForm.Visible);
+            }
+        }
+
+        [Fact]
         public void J29_BackColoursAndParameterStyleApplyAndUndo()
         {
             FrameFixture f = new FrameFixture();

@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
@@ -59,6 +61,40 @@ namespace ContAna.Tests.Maintenance
 
                 Assert.Equal(sError, (loError?.InnerException as TimsErrorException)?.ErrorId);
             }
+        }
+
+        /// <summary>OK with a too large averaging width shows the check's message and keeps the dialog open.</summary>
+        [Fact]
+        public void WrongWidthShowsItsMessageAndTheDialogStaysOpen()
+        {
+            var loData = (FormDataContAna)new OutputDoc(11).Data;
+            loData.MeasureData.MeasDataInfo.MeasPitch = 1.0;
+            loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.AvgWidth = 2001.0;
+            using (var loForm = new FrmContStylusParameter())
+            {
+                loForm.InitData(loData.MeasureData);
+                Assert.Equal("E0127001", OkMessage(loForm));
+                Assert.True(loForm.Visible);
+            }
+        }
+
+        /// <summary>Shows oForm, clicks its OK and gives the text of the message box that the click shows (closed at once; Mono's box keeps its text in msgbox_text).</summary>
+        internal static object OkMessage(Form oForm)
+        {
+            object loShown = null;
+            using (var loTimer = new Timer { Interval = 200 })
+            {
+                loTimer.Tick += (o, e) =>
+                {
+                    Form loBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    loShown = loBox?.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loBox) ?? loShown;
+                    loBox?.Close();
+                };
+                oForm.Show();
+                loTimer.Start();
+                oForm.AcceptButton.PerformClick();
+            }
+            return loShown;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
 {
@@ -94,7 +95,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
         #region OK・キャンセル
 
         /// <summary>
-        /// OKボタン押下時の値反映。false を返すとフォームを閉じない
+        /// OKボタン押下時の値反映。false を返すか TimsException を投げるとフォームを閉じない
         /// </summary>
         protected virtual bool ApplyData()
         {
@@ -114,11 +115,21 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CondForm
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (this.ApplyData())
+            try
             {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
+                if (!this.ApplyData())
+                {
+                    return;
+                }
             }
+            catch (TimsException ex)
+            {
+                // 入力チェックのエラーを表示し、フォームは閉じない
+                ex.ShowMessage();
+                return;
+            }
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         /// <summary>

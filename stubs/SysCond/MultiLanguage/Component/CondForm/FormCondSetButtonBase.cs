@@ -2,6 +2,7 @@
 using System;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.Document;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
 {
@@ -56,7 +57,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
         public void LoadResource() { MLangText.Load(this, this.msResKey); }
 
         /// <summary>
-        /// Applies the conditions and closes with OK (stays open when the apply is called off).
+        /// Applies the conditions and closes with OK (stays open when the apply is called off, or shows its check's error).
         /// </summary>
         public void PerformOk()
         {
@@ -67,6 +68,11 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm
             }
             catch (CancelApplyDataException)
             {
+                return;
+            }
+            catch (TimsException e)
+            {
+                e.ShowMessage();
                 return;
             }
             this.DialogResult = DialogResult.OK;
