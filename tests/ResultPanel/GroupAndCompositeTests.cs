@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDasOutputSettingPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CompositeData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
@@ -51,6 +53,21 @@ namespace ContAna.Tests.ResultPanel
             CompositeDataDispParam loX = loList.First(o => o.Symbol == "Res_X");
             Assert.Equal("3.0000", loX.Actual);
             Assert.Equal("2.0000", loList.First(o => o.Symbol == "Res_Z").Actual);
+        }
+
+        [Fact]
+        public void J67_QDasSettingPanelListsTheKFieldsOfTheFirstParameter()
+        {
+            FrameFixture f = new FrameFixture();
+            CalcParameterElement loPoint = (CalcParameterElement)f.AddPoint(3000.0, 2000.0);
+            using (CtlQDasOutputSettingPanel loPanel = new CtlQDasOutputSettingPanel())
+            {
+                loPanel.InitData(loPoint.ParameterList);
+                DataGridView loGrid = (DataGridView)loPanel.Controls.Find("dgvQDasOutputSetting", true).Single();
+                Assert.Equal(new[] { "K2002", "K2003" }, loGrid.Rows.Cast<DataGridViewRow>().Select(o => (string)o.Cells[1].Value));
+                // An empty characteristic description shows the parameter's symbol.
+                Assert.Equal(loPoint.ParameterList.First().Value.Symbol, loGrid.Rows[0].Cells[4].Value);
+            }
         }
     }
 }

@@ -10,6 +10,21 @@ namespace Brasanor.Selrazo.Tims.Document.Statistics.QDas.KfieldDefinition
     {
         /// <summary>K-field items by key</summary>
         public Dictionary<string, KfieldItem> GetKfieldItem { get; } = new Dictionary<string, KfieldItem>();
+
+        /// <summary>Constructor: the public Q-DAS ASCII fields that the module's Q-DAS settings name</summary>
+        public KfieldDefinitionInfo()
+        {
+            Add("K2002", "Characteristic description", "A", 80);
+            Add("K2003", "Characteristic abbreviation", "A", 20);
+        }
+
+        /// <summary>Adds a field that every measurement type may set</summary>
+        private void Add(string sKey, string sDescription, string sTyp, int nLength)
+        {
+            KfieldItem oItem = new KfieldItem { FieldDescription = sDescription, Typ = sTyp, Length = nLength };
+            foreach (MeasurementType eType in System.Enum.GetValues(typeof(MeasurementType))) oItem.IsSelectQDasSetting[eType] = EnableOrDisable.Enable;
+            GetKfieldItem.Add(sKey, oItem);
+        }
     }
 
     /// <summary>
