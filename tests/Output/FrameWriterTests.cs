@@ -2,11 +2,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.FileWrite;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
+using ContAna.Tests.Frame;
 using Xunit;
 
 namespace ContAna.Tests.Output
@@ -37,6 +39,24 @@ namespace ContAna.Tests.Output
             Assert.Contains("Work" + sDelimiter + "Gear-7", lsLines);
             Assert.Contains("Res_LotNumber" + sDelimiter + "L42", lsLines);
             Assert.Contains("Res_MachineName" + sDelimiter + "Res_MachineName_Etc", lsLines);
+        }
+
+        /// <summary>A calc-result frame placed from the menu writes the analysis' results at once (the host brings a placed frame up to date).</summary>
+        [Fact]
+        public void CalcResultFramePlacedFromTheMenuWritesTheResults()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(3000.0, 2000.0);
+            new MenuItemCreateFrameCalcResult().GetCommand(f.Doc);
+            Brasanor.Selrazo.Tims.Document.Elements.Frame loFrame = f.Doc.Document.FrameList.OfType<FrameCalcResult>().Single();
+            var loWriters = (List<IFrameWriter>)typeof(Brasanor.Selrazo.Tims.Document.Elements.Frame).GetMethod("FrameWriter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loFrame, null);
+            string lsFile = TestData.NewFile("txt");
+
+            ((Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult.FileWrite.CalcResultTxtFileWrite)loWriters[0]).Write(lsFile, loFrame);
+
+            string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Equal("Res_Point (Res_Point) [Point_1]\t", lsLines[1]);
+            Assert.Contains("\t\tRes_X\t3.0000mm", lsLines);
         }
     }
 }

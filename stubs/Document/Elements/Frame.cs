@@ -227,12 +227,10 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             return oText.ToString();
         }
 
-        /// <summary>Recalculates the shown data</summary>
+        /// <summary>Brings the frame up to date with its recalculated data (frames showing results override it)</summary>
         public virtual bool UpdateCalc(bool tChangeData, bool tReadDocument)
         {
-            bool tResult = true;
-            foreach (IFormData oFormData in moFormDataList) tResult &= oFormData.UpdateCalc(tChangeData);
-            return tResult;
+            return true;
         }
         #endregion
 

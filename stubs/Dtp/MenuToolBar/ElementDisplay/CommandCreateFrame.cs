@@ -30,7 +30,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         }
 
         /// <summary>
-        /// Puts the frame on the document and selects it.
+        /// Puts the frame on the document, selects it and brings it up to date with its data.
         /// </summary>
         public override void Execute()
         {
@@ -38,6 +38,7 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
             this.moDocumentControl.Document.FrameList.Add(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
             this.moFrame.BeforeDisplay();
+            this.moFrame.UpdateCalc(false, false);
         }
 
         /// <summary>
