@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
@@ -6,6 +7,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameColla
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Menu;
+using ContAna.Tests.Frame;
 using Xunit;
 
 namespace ContAna.Tests.Analysis
@@ -49,6 +51,45 @@ namespace ContAna.Tests.Analysis
             var loFrame = loDoc.Document.FrameList.Last();
             Assert.IsType(oFrameType, loFrame);
             Assert.Equal(new IFormData[] { loManager }, loFrame.FormDataList);
+        }
+
+        [Fact]
+        public void ResultFramesPlacedFromTheMenuShowTheirItemsAndValues()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(3000.0, 2000.0);
+            f.Doc.AddUndoCommand(new MenuItemMeasureInfo().GetCommand(f.Doc));
+            f.Doc.AddUndoCommand(new MenuItemCreateFrameCalcResult().GetCommand(f.Doc));
+            var loInfo = f.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
+            var loCalc = f.Doc.Document.FrameList.OfType<FrameCalcResult>().Single();
+
+            // The data-info view paints the frame's table; the calc-result frame draws its rows' texts on the page.
+            var loView = loInfo.FrameControl();
+            loView.Visible = true;
+            using (Bitmap loImage = new Bitmap(loView.Width, loView.Height))
+            {
+                loView.DrawToBitmap(loImage, new Rectangle(0, 0, loView.Width, loView.Height));
+                Assert.True(Dark(loImage, new Rectangle(2, 2, loView.Width - 4, loView.Height - 4)) > 100);
+            }
+            Rectangle loRect = loCalc.InnerRectanglePixel;
+            using (Bitmap loPage = new Bitmap(loRect.Right + 1, loRect.Bottom + 1))
+            using (Graphics loGraphics = Graphics.FromImage(loPage))
+            {
+                loGraphics.Clear(Color.White);
+                loCalc.Draw(loGraphics);
+                loRect.Inflate(-2, -2);
+                Assert.True(Dark(loPage, loRect) > 100);
+            }
+        }
+
+        /// <summary>Dark (text) pixels of an image inside a rectangle.</summary>
+        private static int Dark(Bitmap oImage, Rectangle oRect)
+        {
+            int lnDark = 0;
+            for (int x = oRect.Left; x < oRect.Right; x++)
+                for (int y = oRect.Top; y < oRect.Bottom; y++)
+                    if (oImage.GetPixel(x, y).GetBrightness() < 0.3f) lnDark++;
+            return lnDark;
         }
     }
 }
