@@ -26,12 +26,12 @@ namespace ContAna.Tests.Lifecycle
         }
 
         [Fact]
-        public void AMatchingSavedLayoutReplacesTheFrameDivision()
+        public void ASavedLayoutPlacesItsFramesForTheNewAnalysisInPlaceOfTheFrameDivision()
         {
             var loDoc = AnaDoc.NewDocument();
             GeneralSettingLayoutInfo loLayout = ContAnaSystemCond.GetInstance.GeneralSettingLayoutCond;
             string lsFile = TestData.NewFile("lay");
-            File.WriteAllText(lsFile, "layout");
+            File.WriteAllLines(lsFile, new[] { "ContAna Res_ContAnaFrame 10 20 150 100", "ContAna Res_CalcResult 170 20 80.5 60" });
             loLayout.IsSelectedLayout = true;
             loLayout.DefaultLayoutItem.FolderPath = Path.GetDirectoryName(lsFile);
             loLayout.DefaultLayoutItem.FileName = Path.GetFileName(lsFile);
@@ -44,9 +44,10 @@ namespace ContAna.Tests.Lifecycle
                 loLayout.IsSelectedLayout = false;
                 loLayout.DefaultLayoutItem.FileName = "";
             }
-            // The analysis is made, no frame of the division is placed and the undo list is dropped.
-            Assert.Single(loDoc.Document.FormDataList.OfType<ContAnaManager>());
-            Assert.Empty(loDoc.Document.FrameList.OfType<FrameContAna>());
+            // The analysis is made with the layout's frames where the layout puts them (none of the division) and the undo list is dropped.
+            ContAnaManager loManager = Assert.Single(loDoc.Document.FormDataList.OfType<ContAnaManager>());
+            Assert.Equal(new[] { "FrameContAna 10 20 150", "FrameCalcResult 170 20 80.5" }, loDoc.Document.FrameList.Select(o => o.GetType().Name + " " + o.Location.X + " " + o.Location.Y + " " + o.Width));
+            Assert.All(loDoc.Document.FrameList, o => Assert.Same(loManager, o.FormDataList.Single()));
             Assert.False(loDoc.UndoRedoManager.CanUndo);
         }
     }

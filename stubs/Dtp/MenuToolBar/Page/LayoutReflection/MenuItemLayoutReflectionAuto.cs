@@ -1,6 +1,9 @@
 // Stand-in for the host program's Dtp page editor (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using Brasanor.Selrazo.Tims.Connection.Connect.ProjectConnect.AnalysisExternal;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
@@ -8,24 +11,29 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.LayoutReflection.TargetSelect;
+using Brasanor.Selrazo.Tims.Document.Menu;
 
 namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Page.LayoutReflection
 {
     /// <summary>
-    /// Automatic layout reflection: checks that a layout is chosen and its file exists, and after reflecting hands
-    /// the document's form data to the analysis module's double-click action.
+    /// Automatic layout reflection: checks that a layout is chosen and its file exists, places the layout's frames for
+    /// the selected (new) analysis through its own frame menu items, and hands it to the analysis module's double-click action.
+    /// A layout file holds a line per frame: the analysis type (judged by the module), the key of the frame's menu item,
+    /// and the frame's left, top, width and height (mm).
     /// </summary>
     public partial class MenuItemLayoutReflectionAuto
     {
         private static ContAnaDoubleClickMode moDoubleClickMode;
+        private readonly CommandArray moCommandArray;
         private readonly DocumentControl moDocumentControl;
         private readonly GeneralSettingLayoutInfo moLayoutInfo;
 
         /// <summary>
-        /// A reflection of a layout onto a document; the stand-in places no frames, so it adds no command to the array (may be null).
+        /// A reflection of a layout onto a document; the commands placing the frames go to the array (may be null).
         /// </summary>
         public MenuItemLayoutReflectionAuto(CommandArray oCommandArray, DocumentControl oDocumentControl, GeneralSettingLayoutInfo oLayoutInfo)
         {
+            this.moCommandArray = oCommandArray;
             this.moDocumentControl = oDocumentControl;
             this.moLayoutInfo = oLayoutInfo;
         }
@@ -60,12 +68,31 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Page.LayoutReflection
         }
 
         /// <summary>
-        /// Reflects onto the document: its form data become the target, handed to the module's action.
+        /// Reflects onto the document: the selected form data is the target; each frame of the layout whose type the
+        /// module judges to be of that data is placed by the data's menu item of that key, then the target is handed to
+        /// the module's action.
         /// </summary>
         public void Execute()
         {
             RefrectTarget loTarget = new RefrectTarget();
-            loTarget.FormDataList.AddRange(this.moDocumentControl.Document.FormDataList);
+            IFormData loFormData = this.moDocumentControl.SelectFormData;
+            loTarget.FormDataList.Add(loFormData);
+            string lsFile = Path.Combine(this.moLayoutInfo.DefaultLayoutItem.FolderPath, this.moLayoutInfo.DefaultLayoutItem.FileName);
+            foreach (string[] lsFields in File.ReadAllLines(lsFile).Select(s => s.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries)).Where(a => a.Length > 0))
+            {
+                LayoutAnalysisDataProperty loProperty = LayoutFileAnalysisJudgeManager.Judge(lsFields[0]);
+                if (loProperty == null || !loProperty.FormDataType.IsInstanceOfType(loFormData))
+                {
+                    continue;
+                }
+                IMenuItemCmdDocument loItem = (IMenuItemCmdDocument)((AbstractFormData)loFormData).MenuAnalysis().Select(o => o.UserData).OfType<MenuItemBase>().First(o => o.ResKey == lsFields[1]);
+                IUndoCommand loCommand = loItem.GetCommand(this.moDocumentControl);
+                double[] ldRect = lsFields.Skip(2).Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+                loCommand.TargetFrame.Location = new PointF((float)ldRect[0], (float)ldRect[1]);
+                loCommand.TargetFrame.Width = ldRect[2];
+                loCommand.TargetFrame.Height = ldRect[3];
+                this.moCommandArray?.Add(loCommand);
+            }
             if (moDoubleClickMode != null)
             {
                 moDoubleClickMode(loTarget, this.DualType);
