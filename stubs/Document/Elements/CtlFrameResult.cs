@@ -47,11 +47,11 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             base.SetVisibleCore(tValue || (mtIsDrawingVisible && mtVisibleBeforeDrawing));
         }
 
-        /// <summary>Before the grid is drawn: layout suspended, grid shown</summary>
+        /// <summary>Before the grid is drawn: grid shown (laid out over the control), layout suspended</summary>
         public void DrawPreProcess()
         {
-            SuspendLayout();
             DataGridView.Visible = true;
+            SuspendLayout();
         }
 
         /// <summary>After the grid is drawn: layout resumed</summary>
