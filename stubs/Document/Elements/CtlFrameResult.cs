@@ -12,6 +12,13 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     /// </summary>
     public class CtlFrameResult : FrameControl
     {
+        /// <summary>Whether the control is shown (its own state)</summary>
+        private bool mtShown;
+        /// <summary>Whether the control is shown for the drawing only</summary>
+        private bool mtIsDrawingVisible;
+        /// <summary>Whether the control was shown before the drawing showed it</summary>
+        private bool mtShownBeforeDrawing;
+
         /// <summary>Constructor</summary>
         public CtlFrameResult(Frame oFrame) : base(oFrame)
         {
@@ -34,17 +41,16 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             get { return mtIsDrawingVisible; }
             set
             {
-                if (value && !mtIsDrawingVisible) mtVisibleBeforeDrawing = Visible;
+                if (value && !mtIsDrawingVisible) mtShownBeforeDrawing = mtShown;
                 mtIsDrawingVisible = value;
             }
         }
-        private bool mtIsDrawingVisible;
-        private bool mtVisibleBeforeDrawing;
 
         /// <summary>Shows or hides the control; while shown for the drawing only, it is hidden only if it was hidden before</summary>
         protected override void SetVisibleCore(bool tValue)
         {
-            base.SetVisibleCore(tValue || (mtIsDrawingVisible && mtVisibleBeforeDrawing));
+            mtShown = tValue || (mtIsDrawingVisible && mtShownBeforeDrawing);
+            base.SetVisibleCore(mtShown);
         }
 
         /// <summary>Before the grid is drawn: grid shown (laid out over the control), layout suspended</summary>
