@@ -759,6 +759,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
         {
             this.FrameContAna.DblClickEventRegist();
             this.DblClickEventRegist();
+            ContAnaMenuTool.SetFormExist = true;
             this.Activate();
         }
 
@@ -793,6 +794,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 
         private void Deactivate()
         {
+            ContAnaMenuTool.SetFormExist = false;
             this.mtIsOverViewEnabled = false;
             this.DisplayLayout = false;
             this.FrameContAna.ClearZoomInOut();
