@@ -1,12 +1,17 @@
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FormDataOverview;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint.RMaxPointAR;
 using Brasanor.Selrazo.Tims.Drawing;
 using C1.Win.C1Command;
+using ContAna.Tests.FormProcess;
 using Xunit;
 
 namespace ContAna.Tests.Frame
@@ -59,6 +64,23 @@ namespace ContAna.Tests.Frame
             Command(loPanel, "cmdExecute").PerformClick();
             CalcLine loLine = Assert.IsType<CalcLine>(f.Frame.ContAnaManager.ContAnaProcessResultList.Last());
             Assert.Equal("0.0000", loLine.ResultParameterList.First(p => p.Symbol == "Res_LineAngle").ActualToSystemString);
+        }
+
+        [Fact]
+        public void APolarPickShowsAngleThenRadiusInTheDataOverview()
+        {
+            FormDoc loDoc = PolarTests.ArcDoc();
+            loDoc.Doc.ActiveDblClickFrame(loDoc.Frame);
+            loDoc.Frame.OperationControl();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            loDoc.Activate(new CalcRMaxPointAR(), E_ContAnaCoordinateMode.PolarCoord);
+
+            Click(loDoc.Frame, 10);
+            Control loView = Application.OpenForms.OfType<FrmDataOverview>().Single();
+            Assert.Equal("Res_ARes_CharColon", loView.Controls.Find("lblXACoordinate", true).Single().Text);
+            Assert.Equal("Res_RRes_CharColon", loView.Controls.Find("lblZRCoordinate", true).Single().Text);
+            Assert.Equal("0.2000", loView.Controls.Find("lblZRCoordinateValue", true).Single().Text);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
 
         #region Methods
         /// <summary>
-        /// The position as text: the offset for the offset kinds (when there is one), A and R for the angle kinds, Z first for the reverse kinds.
+        /// The position as text: the offset for the offset kinds (when there is one), A and R (A first) for the angle kinds, which the manual input calls the reverse kinds.
         /// </summary>
         public string PointString(E_CursorPositionType eType)
         {
@@ -54,9 +54,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
             bool ltAR = ldValues.Length > 2 && (eType == E_CursorPositionType.AR || eType == E_CursorPositionType.DeltaAR || eType == E_CursorPositionType.R_F);
             string lsFirst = ltAR ? Shown("A", ldValues[2], UnitManager.E_ValueType.Angle) : Shown("X", ldValues[0], UnitManager.E_ValueType.X);
             string lsSecond = ltAR ? Shown("R", ldValues[3], UnitManager.E_ValueType.Radius) : Shown("Z", ldValues[1], UnitManager.E_ValueType.Z);
-            bool ltReverse = eType == E_CursorPositionType.Reverse || eType == E_CursorPositionType.ReverseDelta;
             string lsPrefix = ltDelta ? "d" : "";
-            return lsPrefix + (ltReverse ? lsSecond : lsFirst) + "  " + lsPrefix + (ltReverse ? lsFirst : lsSecond);
+            return lsPrefix + lsFirst + "  " + lsPrefix + lsSecond;
         }
 
         /// <summary>

@@ -2,8 +2,9 @@
 namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
 {
     /// <summary>
-    /// How the cursor position is shown in the status bar. The rectangular view's four modes go by three names:
-    /// the click-position names, the manual-input names and the data-overview names (each switch of src uses one set).
+    /// How the cursor position is shown in the status bar. The four readouts go by several names: the click-position
+    /// names, the manual-input names, the data-overview names and the polar and collation controllers' names (each
+    /// switch of src uses one set).
     /// </summary>
     public enum E_CursorPositionType
     {
@@ -11,6 +12,14 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
         PositionByRightClick,
         DeltaToLeftClick,
         DeltaToRightClick,
+        None,
+        X_Z,
+        Xi_Eta,
+        Xm_Ym,
+        Data_deg,
+        Relative_mm,
+        Relative_deg,
+        Length,
         Absolute = PositionByLeftClick,
         Reverse = PositionByRightClick,
         Delta = DeltaToRightClick,
@@ -19,17 +28,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
         AR = PositionByRightClick,
         DeltaXZ = DeltaToRightClick,
         DeltaAR = DeltaToLeftClick,
-        None,
-        X_Z,
-        R_F,
-        Xi_Eta,
-        Xm_Ym,
-        Data_mm,
-        Data_deg,
-        Relative_mm,
-        Relative_deg,
-        DegU,
-        SecB,
-        Length
+        R_F = PositionByRightClick,
+        Data_mm = PositionByLeftClick,
+        SecB = PositionByLeftClick,
+        DegU = PositionByRightClick
     }
 }
