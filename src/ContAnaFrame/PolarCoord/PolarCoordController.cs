@@ -453,12 +453,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord
             // expected to have at least one point.
             var oMove = JudgeSlightMove(polar[0], polar[polar.Length() - 1]);
 
-            if (ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal == Tims.ContAna.CalcPointInput.E_CursorVerticalHorizontal.Horizontal)
+            if (ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal == Tims.ContAna.CalcPointInput.E_CursorVerticalHorizontal.Vertical)
             {
                 if (this.Polarity == PolarCoordController.E_Polarity.RMinusAMinus ||
                     this.Polarity == PolarCoordController.E_Polarity.RPlusAMinus)
                 {
-                    // In horizontal cursor mode, a negative angle direction (A-) mirrors the
+                    // In vertical cursor mode (X, the angle, is judged), a negative angle direction (A-) mirrors the
                     // horizontal axis, so the forward and back moves are swapped to keep
                     // the cursor moving in the direction the user sees.
                     oMove = oMove == DisplayController.E_SlightMove.SlightMoveFoward ? DisplayController.E_SlightMove.SlightMoveBack : DisplayController.E_SlightMove.SlightMoveFoward;
@@ -469,7 +469,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord
                 if (this.Polarity == PolarCoordController.E_Polarity.RMinusAMinus ||
                     this.Polarity == PolarCoordController.E_Polarity.RMinusAPlus)
                 {
-                    // In vertical cursor mode the swap depends on the radius sign instead; only R-
+                    // In horizontal cursor mode the swap depends on the radius sign instead; only R-
                     // polarities mirror the vertical axis.
                     oMove = oMove == DisplayController.E_SlightMove.SlightMoveFoward ? DisplayController.E_SlightMove.SlightMoveBack : DisplayController.E_SlightMove.SlightMoveFoward;
                 }
