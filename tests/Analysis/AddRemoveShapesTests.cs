@@ -1,12 +1,19 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.FormDataAddRemove;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel;
+using C1.Win.C1Command;
 using Xunit;
 
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J20: add and remove a measured form of an analysis, as the add/remove dialog applies the user's list on OK
-    /// (the dialog's grids cannot be driven under Mono without disposing the shared overview window).
+    /// J20: add and remove a measured form of an analysis, as the add/remove dialog applies the user's list on OK,
+    /// and through the dialog itself, opened from the condition panel's command.
     /// </summary>
     public class AddRemoveShapesTests
     {
@@ -26,6 +33,40 @@ namespace ContAna.Tests.Analysis
             loManager.RectFormDelete(loFrame, 2);
             loManager.FormDataManager.RemoveFormData(2);
             Assert.Equal(new[] { loFirst }, loManager.ParentDataList);
+        }
+
+        [Fact]
+        public void TheAddRemoveCommandIsEnabledAndItsDialogShowsIconsAndAddsTheSecondForm()
+        {
+            var loDoc = AnaDoc.NewDocument(AnaDoc.Measured());
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            var loSecond = AnaDoc.Measured(30);
+            loDoc.AddFormData(loSecond);
+            FrameContAna loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
+            loDoc.ActiveDblClickFrame(loFrame);
+            var loPanel = All(loFrame.OperationControl()).OfType<CtlAnaCondPanel>().Single();
+            Assert.True(((C1Command)typeof(CtlAnaCondPanel).GetField("cmdFormDataAddDel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loPanel)).Enabled);
+
+            using (var loForm = new FrmAddRemoveContAnaFromData())
+            {
+                loForm.Init(loFrame);
+                var loSlots = (DataGridView)loForm.Controls.Find("dgvManagerData", true).Single();
+                var loPool = (DataGridView)loForm.Controls.Find("dgvPoolItems", true).Single();
+                loForm.Shown += (o, e) =>
+                {
+                    loPool.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Selected = true;
+                    ((Button)loForm.Controls.Find("btnAdd", true).Single()).PerformClick();
+                    loForm.AcceptButton.PerformClick();
+                };
+                Assert.Equal(DialogResult.OK, loForm.ShowDialog());
+                Assert.All(loSlots.Rows.Cast<DataGridViewRow>(), r => Assert.IsAssignableFrom<Image>(r.Cells[2].Value));
+            }
+            Assert.Equal(loSecond, loManager.ParentDataList.Last());
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
     }
 }

@@ -3,7 +3,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     public enum E_DataCondition
     {
-        /// <summary>No fault (the default); eNONE, NONE, None, NON, OK and Ok are other names of it</summary>
+        /// <summary>No fault (the default); eNONE, NONE, None, NON, OK, Ok, OK_Solid, NOMIAL_DATA and SHAPE_DATA are other names of it</summary>
         Normal = 0,
         Before,
         CalcError,
@@ -22,17 +22,14 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         MasterError,
         MasterNC,
         MeasureError,
-        NOMIAL_DATA,
         NOT_DATA,
         NoCalcData,
         NoData,
-        OK_Solid,
         ParentError,
         Preparation,
         ProcessError,
         RefDisable,
         RefError,
-        SHAPE_DATA,
         SettingError,
         TranslateError,
         ZERO,
@@ -40,11 +37,14 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         eDATAERROR,
         eOVERFLOW,
         eTRANSLATEERR,
+        NOMIAL_DATA = Normal,
         NON = Normal,
         NONE = Normal,
         None = Normal,
         OK = Normal,
+        OK_Solid = Normal,
         Ok = Normal,
+        SHAPE_DATA = Normal,
         eNONE = Normal
     }
 }

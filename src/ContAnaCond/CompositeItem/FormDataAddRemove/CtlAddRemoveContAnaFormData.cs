@@ -327,8 +327,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.FormDataAddRem
 		/// <param name="e">イベントオブジェクト</param>
 		void dgvManagerData_SelectionChanged( object sender, System.EventArgs e )
 		{
-			// Empty or locked slots cannot be deleted. This reads SelectedRows[0] with no check
-			// for an empty selection.
+			// Empty or locked slots cannot be deleted. The change that Mono raises while the grid is
+			// built, before a row is selected, waits for the selection.
+			if( dgvManagerData.SelectedRows.Count == 0 )
+			{
+				return;
+			}
 			btnDelete.Enabled =	! moManagerControl.Items[ dgvManagerData.SelectedRows[0].Index ].IsEmpty &&
 								! moManagerControl.Items[ dgvManagerData.SelectedRows[0].Index ].IsLocked;
 		}

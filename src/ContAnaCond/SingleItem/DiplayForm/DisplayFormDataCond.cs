@@ -269,7 +269,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DiplayForm
             {
                 return (new object[4] { SysCond.MultiLanguage.ResManager.GetString(msResKey),
                                         DataImage,                                        
-                                        Resources.Empty,
+                                        Resources.Empty.ToBitmap(),
                                         "" });
             }
 
