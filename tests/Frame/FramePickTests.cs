@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FormDataOverview;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
@@ -66,8 +68,8 @@ namespace ContAna.Tests.Frame
             Assert.Equal("0.0000", loLine.ResultParameterList.First(p => p.Symbol == "Res_LineAngle").ActualToSystemString);
         }
 
-        [Fact]
-        public void APolarPickShowsAngleThenRadiusInTheDataOverview()
+        /// <summary>An arc (150° down to 30°) made polar data on the activated frame, shown in polar mode.</summary>
+        private static FormDoc PolarDoc()
         {
             FormDoc loDoc = PolarTests.ArcDoc();
             loDoc.Doc.ActiveDblClickFrame(loDoc.Frame);
@@ -75,12 +77,41 @@ namespace ContAna.Tests.Frame
             loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
             loDoc.Execute<CalcCreatePolarAutomatic>();
             loDoc.Activate(new CalcRMaxPointAR(), E_ContAnaCoordinateMode.PolarCoord);
+            return loDoc;
+        }
+
+        [Fact]
+        public void APolarPickShowsAngleThenRadiusInTheDataOverview()
+        {
+            FormDoc loDoc = PolarDoc();
 
             Click(loDoc.Frame, 10);
             Control loView = Application.OpenForms.OfType<FrmDataOverview>().Single();
             Assert.Equal("Res_ARes_CharColon", loView.Controls.Find("lblXACoordinate", true).Single().Text);
             Assert.Equal("Res_RRes_CharColon", loView.Controls.Find("lblZRCoordinate", true).Single().Text);
             Assert.Equal("0.2000", loView.Controls.Find("lblZRCoordinateValue", true).Single().Text);
+        }
+
+        [Fact]
+        public void WithTheVerticalCursorAnAMinusPolaritySwapsThePolarSlightMove()
+        {
+            FormDoc loDoc = PolarDoc();
+            var loController = Assert.IsType<PolarCoordController>(loDoc.Frame.ActiveController);
+            var loCond = ContAnaSystemCond.GetInstance.OperationCond;
+            E_CursorVerticalHorizontal eOld = loCond.CursorVerticalHorizontal;
+            loCond.CursorVerticalHorizontal = E_CursorVerticalHorizontal.Vertical;
+            try
+            {
+                int nForm = loDoc.Manager.FormDataManager.SelectFormNumber;
+                loController.Polarity = PolarCoordController.E_Polarity.RPlusAPlus;
+                Assert.Equal(DisplayController.E_SlightMove.SlightMoveBack, loController.SlightMove(loCond.CursorVerticalHorizontal, nForm));
+                loController.Polarity = PolarCoordController.E_Polarity.RPlusAMinus;
+                Assert.Equal(DisplayController.E_SlightMove.SlightMoveFoward, loController.SlightMove(loCond.CursorVerticalHorizontal, nForm));
+            }
+            finally
+            {
+                loCond.CursorVerticalHorizontal = eOld;
+            }
         }
     }
 }
