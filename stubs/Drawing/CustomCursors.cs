@@ -22,6 +22,11 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// </summary>
         internal static Cursor ToCursor(E_CursorType eType)
         {
+            // The input cursors share their values by kind, so their kind, not the name ToString picks, gives the shape.
+            if (eType == E_CursorType.InputRError || eType == E_CursorType.InputRError_TopLeft)
+            {
+                return eType == E_CursorType.InputRError ? Cursors.SizeWE : Cursors.SizeNS;
+            }
             string lsName = eType.ToString().ToUpperInvariant();
             if (lsName.Contains("IBEAM"))
             {
