@@ -18,7 +18,7 @@ namespace ContAnaHost
     /// Main window (the page editor, FrmDtp, which the module's dialogs take as owner): the module's readers under File,
     /// its analysis menu items under Analysis, the document's form data on the left and its frames' views on the right.
     /// </summary>
-    public class FrmHost : FrmDtp
+    public partial class FrmHost : FrmDtp
     {
         #region ----- Variable -----
         private readonly ContAnaSystem moSystem;
@@ -55,6 +55,7 @@ namespace ContAnaHost
                 loAnalysis.DropDownItems.Add(lsText, null, (s, e) => RunCommand(loTarget));
             }
             loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis });
+            AddEntries(loMenu);
             moFormDataList.SelectedIndexChanged += (s, e) => moDocumentControl.SelectFormData = moFormDataList.SelectedItem as IFormData;
             moDocumentControl.FormDataChanged += (s, e) => ShowDocument();
             Controls.Add(moFrames);

@@ -24,6 +24,8 @@ namespace ContAnaHost
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, loSystem);
             // The host's CPU system is not in the tree; ContAna stands in its place, so its TransferData flag (off) answers.
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Cpu, loSystem);
+            // The other analysis systems that ContAna hands sections to: plain stand-ins (HostAnalysisSystem).
+            foreach (E_AnalysisSystemType leType in new[] { E_AnalysisSystemType.Surf, E_AnalysisSystemType.Form, E_AnalysisSystemType.XYZ, E_AnalysisSystemType.SingleSystem }) SystemControl.AnalysisSystemTable.Register(leType, new HostAnalysisSystem());
             DocumentManager.ActiveDocument = new DocumentControl();
             using (FrmHost loForm = new FrmHost(loSystem, DocumentManager.ActiveDocument))
             {

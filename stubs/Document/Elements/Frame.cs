@@ -273,6 +273,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public virtual E_FrameShapeType FrameShapeType() { return default(E_FrameShapeType); }
         /// <summary>Writers of the frame</summary>
         protected virtual List<IFrameWriter> FrameWriter() { return new List<IFrameWriter>(); }
+        /// <summary>Writers of the frame, for the host's save frame</summary>
+        public List<IFrameWriter> Writers { get { return FrameWriter(); } }
         /// <summary>Judgement</summary>
         public virtual E_DtpResult JudgeValue() { return E_DtpResult.Normal; }
         /// <summary>Map id</summary>

@@ -1,4 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+using Brasanor.Selrazo.Tims.Document.File.Zip;
+
 namespace Brasanor.Selrazo.Tims.Document.Elements
 {
     /// <summary>
@@ -8,5 +10,9 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
     {
         /// <summary>Dual measured data holding this child</summary>
         DualParentFormData DualParentFormData { get; }
+        /// <summary>Reads the child's data at sFilePath of a double-layout document</summary>
+        IFormData ReadCreateFormData(DocStreamController oStream, string sFileName, string sFilePath);
+        /// <summary>Takes over the data read</summary>
+        void ExecuteReplace(IFormData oSrcFormData);
     }
 }
