@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Elements;
@@ -153,7 +154,7 @@ namespace ContAnaHost
         private void ExportFrame()
         {
             Frame loFrame = moDocumentControl.Document.FrameList[moFrames.SelectedIndex];
-            List<IFrameWriter> loWriters = loFrame.Writers;
+            List<IFrameWriter> loWriters = loFrame.FrameWriterList();
             string lsFile = ChooseFile(true, loWriters.ConvertAll(o => o.Filter), out int lnIndex);
             if (lsFile != null) loWriters[lnIndex].Write(lsFile, loFrame);
         }
@@ -206,7 +207,7 @@ namespace ContAnaHost
 
         #region ----- Document file -----
         /// <summary>
-        /// J81 / J07: saves the document (the form data and frames, each through its own DocSave and DocInfoSave) into a
+        /// J81 / J07: saves the document (the form data through their DocSave and DocInfoSave, the frames serialized and through their DocSave) into a
         /// zip file, after reporting the options that the licence lacks. oVersion: the older version to save for, null for this one.
         /// </summary>
         private void SaveDocument(VersionInfo oVersion)
@@ -284,6 +285,7 @@ namespace ContAnaHost
                     loList.Add(new XElement("Frame", new XAttribute("Type", loFrame.GetType().AssemblyQualifiedName), new XAttribute("X", loFrame.Location.X),
                         new XAttribute("Y", loFrame.Location.Y), new XAttribute("Width", loFrame.Width), new XAttribute("Height", loFrame.Height),
                         loFrame.FormDataList.Select(o => new XElement("Data", oDocument.FormDataIndex(o)))));
+                    using (Stream loStream = loZip.GetWriter("Frame\\" + i + "\\Frame.xml")) new XmlSerializer(loFrame.GetType()).Serialize(loStream, loFrame);
                     loFrame.DocSave(loZip, "Frame\\" + i);
                 }
                 using (Stream loStream = loZip.GetWriter("Document.xml")) loList.Save(loStream);
@@ -317,7 +319,7 @@ namespace ContAnaHost
                 int lnFrame = 0;
                 foreach (XElement loItem in loList.Elements("Frame"))
                 {
-                    Frame loFrame = (Frame)Activator.CreateInstance(Type.GetType((string)loItem.Attribute("Type"), true));
+                    Frame loFrame = (Frame)new XmlSerializer(Type.GetType((string)loItem.Attribute("Type"), true)).Deserialize(loZip.GetReader("Frame\\" + lnFrame + "\\Frame.xml"));
                     loItem.Elements("Data").ToList().ForEach(o => loFrame.AddFormData(oDocument.FormDataList[(int)o]));
                     loFrame.Location = new PointF((float)loItem.Attribute("X"), (float)loItem.Attribute("Y"));
                     loFrame.Width = (double)loItem.Attribute("Width");

@@ -274,7 +274,7 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         /// <summary>Writers of the frame</summary>
         protected virtual List<IFrameWriter> FrameWriter() { return new List<IFrameWriter>(); }
         /// <summary>Writers of the frame, for the host's save frame</summary>
-        public List<IFrameWriter> Writers { get { return FrameWriter(); } }
+        public List<IFrameWriter> FrameWriterList() { return FrameWriter(); }
         /// <summary>Judgement</summary>
         public virtual E_DtpResult JudgeValue() { return E_DtpResult.Normal; }
         /// <summary>Map id</summary>
