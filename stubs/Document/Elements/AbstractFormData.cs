@@ -106,8 +106,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public virtual List<IVersionDown> VersionDownList { get { return new List<IVersionDown>(); } }
         /// <summary>Whether the auto coordinate system can be changed</summary>
         public virtual bool IsEnabledChangeAutoCoordSys { get { return false; } }
-        /// <summary>Whether the measurement can be changed</summary>
-        public virtual bool IsEnabledChangeMeasure { get { return false; } }
+        /// <summary>Whether the measurement can be changed: when the data has a measurement command</summary>
+        public virtual bool IsEnabledChangeMeasure { get { return MeasureCncCommand != null; } }
         /// <summary>Whether the process can be changed</summary>
         public virtual bool IsEnabledChangeProcess { get { return false; } }
         /// <summary>Whether the stylus parameter can be changed</summary>
@@ -122,8 +122,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public virtual bool IsEnabledOverlapCont { get { return false; } }
         /// <summary>Whether the data can be protected</summary>
         public virtual bool IsEnabledProtect { get { return false; } }
-        /// <summary>Whether the data can be remeasured</summary>
-        public virtual bool IsEnabledRemeasure { get { return false; } }
+        /// <summary>Whether the data can be remeasured: when it has a measurement command</summary>
+        public virtual bool IsEnabledRemeasure { get { return MeasureCncCommand != null; } }
         /// <summary>Whether the data file can be replaced</summary>
         public virtual bool IsEnabledReplaceDataFile { get { return false; } }
         /// <summary>Whether the input can be replaced</summary>
