@@ -258,6 +258,7 @@ namespace ContAnaHost
             if (lsFile == null) return;
             moDocumentControl.Document.FrameList.ToList().ForEach(o => { o.BeforeDelete(); o.Dispose(); });
             moDocumentControl.Document.FormDataList.Clear();
+            moDocumentControl.UndoRedoManager.UndoRedoBufferClear();
             ReadDocument(moDocumentControl.Document, lsFile);
             moDocumentControl.OnChangeFormData(Brasanor.Selrazo.Tims.Document.Events.E_EventType.Change);
         }
