@@ -35,6 +35,7 @@ namespace ContAnaHost
         private readonly ToolStripStatusLabel moStatus = new ToolStripStatusLabel();
         private readonly List<Control> moPanels = new List<Control>();
         private Frame moPanelFrame;
+        private Frame moSelectFrame;
         #endregion
 
         #region ----- Constructor -----
@@ -61,10 +62,11 @@ namespace ContAnaHost
             AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
             AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), moSystem.MakeFrameMenuItemDual());
             loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis, moDataMenu });
+            AddEntries(loMenu);
             moFormDataList.SelectedIndexChanged += (s, e) => ShowNodeMenu();
             moFormDataList.DoubleClick += (s, e) => moSystem.DoubleClick();
             moPage.Paint += OnPagePaint;
-            moPage.MouseClick += (s, e) => moDocumentControl.NonActiveDblClickFrame();
+            moPage.MouseClick += (s, e) => { moSelectFrame = FrameAt(e.Location, false); moDocumentControl.NonActiveDblClickFrame(); };
             moPage.MouseDoubleClick += OnPageDoubleClick;
             moDocumentControl.FormDataChanged += (s, e) => ShowDocument();
             Application.Idle += (s, e) => ShowPanels();
@@ -173,6 +175,7 @@ namespace ContAnaHost
                 if (loView.Parent != moPage)
                 {
                     loView.OnChangeCoordinateEvent += OnChangeCoordinate;
+                    loView.MouseDown += (s, e) => moSelectFrame = loFrame;
                     moPage.Controls.Add(loView);
                 }
                 loView.Location = loFrame.InnerRectanglePixelZoom.Location;
@@ -208,8 +211,16 @@ namespace ContAnaHost
         /// </summary>
         private void OnPageDoubleClick(object sender, MouseEventArgs e)
         {
-            Frame loFrame = moDocumentControl.Document.FrameList.LastOrDefault(o => o.IsDblClickSupported && o.InnerRectanglePixelZoom.Contains(e.Location));
+            Frame loFrame = FrameAt(e.Location, true);
             if (loFrame != null) moDocumentControl.ActiveDblClickFrame(loFrame);
+        }
+
+        /// <summary>
+        /// The topmost frame at oPoint on the page (only one that supports a double click when tDblClick); null: none.
+        /// </summary>
+        private Frame FrameAt(Point oPoint, bool tDblClick)
+        {
+            return moDocumentControl.Document.FrameList.LastOrDefault(o => (!tDblClick || o.IsDblClickSupported) && o.InnerRectanglePixelZoom.Contains(oPoint));
         }
 
         /// <summary>
