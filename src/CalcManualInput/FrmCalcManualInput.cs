@@ -397,8 +397,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput
 
 				// The panel is reduced by 18 and 16 pixels before conversion, so a 700 x 514 panel
 				// gives 682 x 498 pixels in millimetres.
-				stSize.Width = UnitChangeFunction.PixeltoMM( this.spcDisplayLeftArea.Panel1.Width - 18 );
-				stSize.Height = UnitChangeFunction.PixeltoMM( this.spcDisplayLeftArea.Panel1.Height - 16 );
+				stSize.Width = UnitChangeFunction.PixeltoMM( this.spcDisplayLeftArea.Panel1.Size.Width - 18 );
+				stSize.Height = UnitChangeFunction.PixeltoMM( this.spcDisplayLeftArea.Panel1.Size.Height - 16 );
 
 				moFrameContAna.Size = stSize;
 				moFrameContAna.ActiveController.FrameSizeLocationChanged( this.moFrameContAna, true );

@@ -289,9 +289,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             // EventDelete needs moFrameContAna, so it must run before the field is cleared. The
             // hover and leave handlers return early once the frame is null.
             this.EventDelete();
+            trvCalcArea.Nodes.Clear();
             this.moFrameContAna = null;
             this.moResultCalcData = null;
-            trvCalcArea.Nodes.Clear();
         }
 
         /// <summary>

@@ -1,4 +1,12 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.MenuItem;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.AllElementLabelDelete;
@@ -48,6 +56,49 @@ namespace ContAna.Tests.ResultPanel
 
             Assert.True(f.Frame.ContAnaManager.Recalculation(f.Frame, loTarget, false, false));
             Assert.Equal("2.0000", Actual(loTarget, "Res_Z"));
+        }
+
+        [Fact]
+        public void J63_PanelLetGoWithASelectedResultClearsItsTree()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(1000.0, 0.0);
+            f.AddPoint(2000.0, 0.0);
+            CtlContAnaResult loPanel = (CtlContAnaResult)f.Frame.ResultControl();
+            TreeView loTree = loPanel.Controls.Find("trvCalcArea", true).OfType<TreeView>().Single();
+            using (Form loHost = new Form())
+            {
+                loHost.Controls.Add(loPanel);
+                loHost.Show();
+                // The user picks the first result; the frame is then let go (as Recalculate does).
+                loTree.SelectedNode = loTree.Nodes[0];
+                loPanel.EventCancel();
+            }
+            Assert.Empty(loTree.Nodes);
+        }
+
+        [Fact]
+        public void J63_RecalculationWithManualReEntryGivesTheSameResult()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loTarget = f.AddPoint(3000.0, 2000.0);
+            ContAnaManager loManager = f.Frame.ContAnaManager;
+            Timer loUser = new Timer { Interval = 200 };
+            // The user in the manual-input dialog: takes the paused step, enters its point again and executes it.
+            loUser.Tick += (o, e) =>
+            {
+                loUser.Stop();
+                FrameContAna loFrame = (FrameContAna)typeof(ContAnaManager).GetProperty("RecalcActivateFrameContAna", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loManager);
+                loManager.MakeActiveProcess(loFrame.DisplayMode, loManager.ManualBaseContAnaProcess);
+                loManager.ActiveProcess.BeforeManualRecalc();
+                loManager.CalcPointAdd(new InputArbitraryPointResult(loFrame, new Point2d(3000.0, 2000.0)));
+                loManager.ExecuteController.MenuExecute(loFrame);
+            };
+            loUser.Start();
+            IMenuItemFrameResult loRecalc = (IMenuItemFrameResult)Activator.CreateInstance(typeof(CtlContAnaResult).Assembly.GetType("Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.SelectRecalcExecute.MenuItemSelectRecalcExecute"), true);
+            loRecalc.Execute(f.Frame, loTarget);
+            Assert.Equal("3.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_X"));
+            Assert.Equal("2.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_Z"));
         }
 
         [Fact]
