@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplayChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
@@ -73,6 +76,29 @@ namespace ContAna.Tests.Frame
             Assert.NotEqual(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
             new MenuItemVerticalHorizontal().Execute(f.Frame);
             Assert.Equal(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
+        }
+
+        [Fact]
+        public void J33_CursorOriginPickedOnTheShownViewKeepsTheElementBeingEntered()
+        {
+            FrameFixture f = new FrameFixture();
+            Form loHost = new Form();
+            loHost.Controls.Add(f.Frame.FrameControl());
+            loHost.Show();
+            try
+            {
+                f.Frame.ContAnaManager.MakeActiveProcess(f.Frame.DisplayMode, new CalcCircle());
+                new MenuItemCursorOriginPoint().Execute(f.Frame);
+                new InputArbitraryPoint(f.Frame).MouseDown(f.Frame.ActiveController, new Point2d(1000.0, 500.0), null);
+                Assert.True(f.Frame.ContAnaManager.CursorOriginPointManager.CursorOriginPointData.Active);
+                Assert.IsType<CalcCircle>(f.Frame.ContAnaManager.ActiveProcess);
+            }
+            finally
+            {
+                // The view outlives this window (the frame keeps it).
+                loHost.Controls.Clear();
+                loHost.Dispose();
+            }
         }
 
         [Fact]

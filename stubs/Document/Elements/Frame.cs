@@ -187,10 +187,9 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             return Document == null ? -1 : Document.FrameList.IndexOf(this);
         }
 
-        /// <summary>Shows the frame again</summary>
+        /// <summary>Shows the frame again: redraws it (its display controller stays as it is)</summary>
         public void DisplayFrame()
         {
-            BeforeDisplay();
             Invalidate();
         }
 
