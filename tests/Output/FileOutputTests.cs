@@ -3,6 +3,9 @@ using System.IO;
 using System.Linq;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CadFileType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutput;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CadData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint;
@@ -111,6 +114,32 @@ namespace ContAna.Tests.Output
             string lsText = File.ReadAllText(lsFile);
             Assert.Contains(sMark, lsText);
             Assert.Contains("0.0479425538604203", lsText);
+        }
+
+        /// <summary>J70: IGES chosen on the condition panel names the file with the filter's first extension (a name already
+        /// IGES stays as it is), and the CAD import reads the file back.</summary>
+        [Fact]
+        public void IgesOutputIsNamedIgsAndReadBackByTheCadImport()
+        {
+            var loProcess = new OutputDoc(11).Selected(new CreateCadFormData());
+            CreateFileCond loCond = loProcess.CreateCadFileCond;
+            loCond.CadFileTypeCond.Type = CadFileTypeCond.E_CadFileType.Iges_String;
+            loCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Uninterpolated;
+            loCond.FileOutputSelectCond.CadFileDesignation.DirectoryName = Path.GetDirectoryName(TestData.NewFile("igs")) + Path.DirectorySeparatorChar;
+            var loPanel = new CtlCreateFileCadFormDataCond();
+            loPanel.InitData(loCond);
+            loPanel.ApplyData();
+            Assert.Equal("FormData.igs", loCond.FileOutputSelectCond.CadFileDesignation.FileName);
+            loProcess.ExecuteAndOutputFile();
+
+            NominalData loData = new NominalData();
+            new CadIgsNominalDataFileRead().Replacement.MakeData(Path.Combine(loCond.FileOutputSelectCond.CadFileDesignation.DirectoryName, "FormData.igs"), loData);
+            Assert.Equal(11, loData.PointData.Length());
+
+            loCond.FileOutputSelectCond.CadFileDesignation.FileName = "part.iges";
+            loPanel.InitData(loCond);
+            loPanel.ApplyData();
+            Assert.Equal("part.iges", loCond.FileOutputSelectCond.CadFileDesignation.FileName);
         }
 
         /// <summary>More than 450,000 interpolated rows stop the run with the process's own error, and no file is written.</summary>

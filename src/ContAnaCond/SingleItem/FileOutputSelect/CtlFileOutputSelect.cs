@@ -2,6 +2,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 {
     using System;
     using System.IO;
+    using System.Linq;
     using System.Windows.Forms;
     using Brasanor.Selrazo.Tims.SysCond.CheckValue;
     using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
@@ -103,8 +104,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
                 lsDirectory += "\\";
             }
             loFile.DirectoryName = lsDirectory;
-            loFile.FileName = obj.IDialogFilter == null ? this.mtxtFileName.Text
-                : Path.ChangeExtension(this.mtxtFileName.Text, obj.IDialogFilter.Extension);
+            // The filter's Extension may list several extensions ("igs;iges"): a name with one of
+            // them is kept, any other name takes the first.
+            string[] lsExtensions = obj.IDialogFilter == null ? null : obj.IDialogFilter.Extension.Split(';');
+            loFile.FileName = lsExtensions == null || lsExtensions.Contains(Path.GetExtension(this.mtxtFileName.Text).TrimStart('.'), StringComparer.OrdinalIgnoreCase) ? this.mtxtFileName.Text
+                : Path.ChangeExtension(this.mtxtFileName.Text, lsExtensions[0]);
             this.mtxtFileName.Text = loFile.FileName;
         }
 

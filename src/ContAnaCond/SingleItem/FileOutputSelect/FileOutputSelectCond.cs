@@ -366,7 +366,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 			}
 			else if(eFileType == E_CreateFileType.ExtCad) {
 				if(CadFileName == null) {
-					CadFileName = "FormData" + "." + moIDialogFilter.Extension;
+					CadFileName = "FormData" + "." + moIDialogFilter.Extension.Split(';')[0];
 				}
 				if(CadDirectoryName == null) {
 					CadDirectoryName = sPathFull;
