@@ -271,8 +271,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         public void DrawCircle(PointD oCenter, double dRadius, Color oColor, float fWidth, DashStyle eDashStyle)
         {
             PointF loCenter = this.ToPixel(oCenter);
-            float lfRx = (float)(dRadius * this.moView.XZoom);
-            float lfRy = (float)(dRadius * this.moView.YZoom);
+            float lfRx = (float)(dRadius * this.moView.XPixels);
+            float lfRy = (float)(dRadius * this.moView.YPixels);
             using (Graphics loGraphics = this.Open())
             using (Pen loPen = DrawTool.CreatePen(oColor, fWidth, eDashStyle, ArrowCup.None))
             {
@@ -686,8 +686,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
             if (oCircle != null)
             {
                 PointF loCenter = this.ToPixel(new PointD(oCircle.CenterPoint));
-                float lfRx = (float)(oCircle.Radius * this.moView.XZoom);
-                float lfRy = (float)(oCircle.Radius * this.moView.YZoom);
+                float lfRx = (float)(oCircle.Radius * this.moView.XPixels);
+                float lfRy = (float)(oCircle.Radius * this.moView.YPixels);
                 using (GraphicsPath loCircle = new GraphicsPath())
                 {
                     loCircle.AddEllipse(loCenter.X - lfRx, loCenter.Y - lfRy, 2f * lfRx, 2f * lfRy);

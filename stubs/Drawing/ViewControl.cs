@@ -23,6 +23,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         private PointD moBasePoint;
         private double mdXZoom = 1.0;
         private double mdYZoom = 1.0;
+        /// <summary>Pixels a data unit (um) takes at zoom 1: a zoom is the magnification of the screen (96 pixels an inch) over the data.</summary>
+        private const double PIXELS_PER_UNIT = 96.0 / 25400.0;
         private float mfDpi = 96f;
         private readonly DrawLayer moProfiler;
 
@@ -99,16 +101,28 @@ namespace Brasanor.Selrazo.Tims.Drawing
             get { return this.LayerRectangle.Height; }
         }
 
-        /// <summary>Pixels per data unit along X.</summary>
+        /// <summary>Magnification along X (screen length over data length).</summary>
         public double XZoom
         {
             get { return this.mdXZoom; }
         }
 
-        /// <summary>Pixels per data unit along Y.</summary>
+        /// <summary>Magnification along Y (screen length over data length).</summary>
         public double YZoom
         {
             get { return this.mdYZoom; }
+        }
+
+        /// <summary>Pixels per data unit along X.</summary>
+        internal double XPixels
+        {
+            get { return this.mdXZoom * PIXELS_PER_UNIT; }
+        }
+
+        /// <summary>Pixels per data unit along Y.</summary>
+        internal double YPixels
+        {
+            get { return this.mdYZoom * PIXELS_PER_UNIT; }
         }
 
         /// <summary>Resolution the view draws for (dots per inch).</summary>
@@ -180,8 +194,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         public PointD DPtoGP(PointD oDataPoint)
         {
             PointD loBase = this.BasePixel;
-            return new PointD(loBase.X + this.XSign * (oDataPoint.X - this.moBasePoint.X) * this.mdXZoom,
-                              loBase.Y + this.YSign * (oDataPoint.Y - this.moBasePoint.Y) * this.mdYZoom);
+            return new PointD(loBase.X + this.XSign * (oDataPoint.X - this.moBasePoint.X) * this.XPixels,
+                              loBase.Y + this.YSign * (oDataPoint.Y - this.moBasePoint.Y) * this.YPixels);
         }
 
         /// <summary>
@@ -209,8 +223,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         public PointD GPtoDP(PointD oGraphicsPoint)
         {
             PointD loBase = this.BasePixel;
-            return new PointD(this.moBasePoint.X + this.XSign * (oGraphicsPoint.X - loBase.X) / this.mdXZoom,
-                              this.moBasePoint.Y + this.YSign * (oGraphicsPoint.Y - loBase.Y) / this.mdYZoom);
+            return new PointD(this.moBasePoint.X + this.XSign * (oGraphicsPoint.X - loBase.X) / this.XPixels,
+                              this.moBasePoint.Y + this.YSign * (oGraphicsPoint.Y - loBase.Y) / this.YPixels);
         }
 
         /// <summary>
@@ -305,8 +319,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// </summary>
         public void ZoomInDataRect(RectangleD oDataRect, bool tKeepRatio)
         {
-            double ldX = Math.Abs(oDataRect.Width) > 0.0 ? this.LayerWidth / Math.Abs(oDataRect.Width) : double.PositiveInfinity;
-            double ldY = Math.Abs(oDataRect.Height) > 0.0 ? this.LayerHeight / Math.Abs(oDataRect.Height) : double.PositiveInfinity;
+            double ldX = Math.Abs(oDataRect.Width) > 0.0 ? this.LayerWidth / Math.Abs(oDataRect.Width) / PIXELS_PER_UNIT : double.PositiveInfinity;
+            double ldY = Math.Abs(oDataRect.Height) > 0.0 ? this.LayerHeight / Math.Abs(oDataRect.Height) / PIXELS_PER_UNIT : double.PositiveInfinity;
             this.ApplyZoom(ldX, ldY, tKeepRatio, oDataRect.X + oDataRect.Width / 2.0, oDataRect.Y + oDataRect.Height / 2.0);
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
@@ -58,6 +60,30 @@ namespace ContAna.Tests.Frame
             Assert.Empty(f.Frame.ActiveController.LayoutTargetList);
             new MenuItemDisplayLayout().Execute(f.Frame);
             Assert.False(f.Frame.ActiveController.DisplayLayout);
+        }
+
+        [Fact]
+        public void J32_ElementLabelTextIsDrawnBesideItsElement()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loPoint = f.AddPoint(5.0, 2.0);
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(f.Frame.ActiveController.Image(loGraphics)))
+            {
+                // The text stands on its base point: label-coloured pixels above the leader, clear of the point's mark.
+                var loBase = f.Frame.ActiveController.DrawManager.DPtoGP(loPoint.Coord2LabelLocationPoint);
+                int lnText = 0;
+                for (int x = -30; x <= 30; x++)
+                {
+                    for (int y = -12; y <= -4; y++)
+                    {
+                        Color loPixel = loImage.GetPixel((int)loBase.X + x, (int)loBase.Y + y);
+                        if (Math.Abs(x) > 3 && loPixel.B > 150 && loPixel.R < 100) lnText++;
+                    }
+                }
+                Assert.InRange(lnText, 10, 1000);
+            }
         }
 
         [Fact]
