@@ -1,10 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.FormDisplayChange;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
@@ -58,6 +63,30 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
+        public void J32_ElementLabelTextIsDrawnBesideItsElement()
+        {
+            FrameFixture f = new FrameFixture();
+            BaseContAnaProcess loPoint = f.AddPoint(5.0, 2.0);
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(f.Frame.ActiveController.Image(loGraphics)))
+            {
+                // The text stands on its base point: label-coloured pixels above the leader, clear of the point's mark.
+                var loBase = f.Frame.ActiveController.DrawManager.DPtoGP(loPoint.Coord2LabelLocationPoint);
+                int lnText = 0;
+                for (int x = -30; x <= 30; x++)
+                {
+                    for (int y = -12; y <= -4; y++)
+                    {
+                        Color loPixel = loImage.GetPixel((int)loBase.X + x, (int)loBase.Y + y);
+                        if (Math.Abs(x) > 3 && loPixel.B > 150 && loPixel.R < 100) lnText++;
+                    }
+                }
+                Assert.InRange(lnText, 10, 1000);
+            }
+        }
+
+        [Fact]
         public void J33_CursorOriginIsSetAndClearedAndCursorDirectionToggles()
         {
             FrameFixture f = new FrameFixture();
@@ -73,6 +102,29 @@ namespace ContAna.Tests.Frame
             Assert.NotEqual(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
             new MenuItemVerticalHorizontal().Execute(f.Frame);
             Assert.Equal(leOld, ContAnaSystemCond.GetInstance.OperationCond.CursorVerticalHorizontal);
+        }
+
+        [Fact]
+        public void J33_CursorOriginPickedOnTheShownViewKeepsTheElementBeingEntered()
+        {
+            FrameFixture f = new FrameFixture();
+            Form loHost = new Form();
+            loHost.Controls.Add(f.Frame.FrameControl());
+            loHost.Show();
+            try
+            {
+                f.Frame.ContAnaManager.MakeActiveProcess(f.Frame.DisplayMode, new CalcCircle());
+                new MenuItemCursorOriginPoint().Execute(f.Frame);
+                new InputArbitraryPoint(f.Frame).MouseDown(f.Frame.ActiveController, new Point2d(1000.0, 500.0), null);
+                Assert.True(f.Frame.ContAnaManager.CursorOriginPointManager.CursorOriginPointData.Active);
+                Assert.IsType<CalcCircle>(f.Frame.ContAnaManager.ActiveProcess);
+            }
+            finally
+            {
+                // The view outlives this window (the frame keeps it).
+                loHost.Controls.Clear();
+                loHost.Dispose();
+            }
         }
 
         [Fact]
