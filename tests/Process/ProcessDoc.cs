@@ -11,6 +11,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Manager;
@@ -117,7 +118,7 @@ namespace ContAna.Tests.Process
         /// <summary>Runs the execute command of the input panel and gives the newest result.</summary>
         public T Execute<T>() where T : BaseContAnaProcess
         {
-            Manager.ExecuteController.MenuExecute(Frame);
+            new MenuItemExecute().Execute(Frame);
             return (T)Manager.ContAnaProcessResultList.Last();
         }
     }

@@ -1,4 +1,5 @@
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.MenuItem;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel
@@ -18,10 +19,18 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel
 
         /// <summary>
         /// アクティブなプロセスを実行し登録する
+        /// 複数操作の途中のプロセスは次の操作へ進め、入力を続ける
         /// </summary>
         /// <param name="oFrameContAna">フレーム</param>
         public void Execute(FrameContAna oFrameContAna)
         {
+            BaseContAnaProcess loProcess = (BaseContAnaProcess)oFrameContAna.ContAnaManager.ActiveProcess;
+            if (loProcess.MultiOperation())
+            {
+                loProcess.NextOperation();
+                oFrameContAna.ContAnaManager.OnNextPointInput();
+                return;
+            }
             oFrameContAna.ContAnaManager.ExecuteController.MenuExecute(oFrameContAna);
         }
     }
