@@ -26,14 +26,15 @@ namespace ContAna.Tests.Output
             return lsFile;
         }
 
-        /// <summary>J68: the print table has the info header, the interpolation count and one numbered X/Z/A/R row per point in mm and degrees.</summary>
+        /// <summary>J68: the print table, written to its default file in the user data folder, has the info header, the interpolation count and one numbered X/Z/A/R row per point in mm and degrees.</summary>
         [Fact]
         public void PrintTableListsEveryPointInMillimetres()
         {
             var loDoc = new OutputDoc();
             var loProcess = loDoc.Selected(new CreateFormPrint());
             loProcess.CreateFileCond.InterpolationFileOutputCond.Type = InterpolationFileOutputCond.E_InterpolationFileOutputType.Uninterpolated;
-            string lsFile = Target(loProcess.CreateFileCond.FileOutputSelectCond.PrnFileDesignation, "prn");
+            CheckFile loFile = loProcess.CreateFileCond.FileOutputSelectCond.PrnFileDesignation;
+            string lsFile = loFile.DirectoryName + loFile.FileName;
 
             loProcess.ExecuteAndOutputFile();
 

@@ -22,10 +22,12 @@ namespace Brasanor.Selrazo.Tims.SysCond.FileName
             return string.IsNullOrEmpty(sPath) ? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".contana") : sPath;
         }
 
-        /// <summary>Folder of the user's data, ending with a separator.</summary>
+        /// <summary>Folder of the user's data (made when missing, as the program's installation makes it), ending with a separator.</summary>
         public static string UserDataPath()
         {
-            return System.IO.Path.Combine(DataPath(), "UserData") + System.IO.Path.DirectorySeparatorChar;
+            string sPath = System.IO.Path.Combine(DataPath(), "UserData");
+            System.IO.Directory.CreateDirectory(sPath);
+            return sPath + System.IO.Path.DirectorySeparatorChar;
         }
 
         /// <summary>Folder of the settings files of ContAna (removed and rebuilt when asked).</summary>
