@@ -1,4 +1,6 @@
 // Stand-in for the host program's Dtp page editor (not in this tree): the command behind MenuItemElementDisplay.
+using System.Drawing;
+using System.Linq;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Control.FrameSelection;
@@ -30,10 +32,11 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay
         }
 
         /// <summary>
-        /// Puts the frame on the document, selects it and brings it up to date with its data.
+        /// Puts the frame on the document below the frames already there, selects it and brings it up to date with its data.
         /// </summary>
         public override void Execute()
         {
+            this.moFrame.Location = new PointF(this.moFrame.Location.X, (float)this.moDocumentControl.Document.FrameList.Select(o => o.Top + o.Height).DefaultIfEmpty(this.moFrame.Top).Max());
             this.moFrame.Document = this.moDocumentControl.Document;
             this.moDocumentControl.Document.FrameList.Add(this.moFrame);
             this.moDocumentControl.SelectFrame(this.moFrame, E_FrameStateType.EntireSelected);
