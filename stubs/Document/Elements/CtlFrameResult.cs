@@ -46,10 +46,10 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             }
         }
 
-        /// <summary>Shows or hides the control; while shown for the drawing only, it is hidden only if it was hidden before</summary>
+        /// <summary>Shows or hides the control; while shown for the drawing only, it keeps the state it had before (a show then would blank the page under it)</summary>
         protected override void SetVisibleCore(bool tValue)
         {
-            mtShown = tValue || (mtIsDrawingVisible && mtShownBeforeDrawing);
+            mtShown = mtIsDrawingVisible ? mtShownBeforeDrawing : tValue;
             base.SetVisibleCore(mtShown);
         }
 

@@ -153,10 +153,15 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             RectangleF oRect = InnerRectangle;
             return MakeContainer(oGraphics, oRect, new RectangleF(0, 0, oRect.Width, oRect.Height), GraphicsUnit.Millimeter);
         }
-        /// <summary>Opens a container mapping a source rectangle to a destination rectangle</summary>
+        /// <summary>Opens a container mapping a source rectangle to a destination rectangle, both in eUnit (Mono's
+        /// BeginContainer ignores the rectangles, so the mapping is set on the container's transform)</summary>
         public GraphicsContainer MakeContainer(Graphics oGraphics, RectangleF oDest, RectangleF oSrc, GraphicsUnit eUnit)
         {
-            return oGraphics.BeginContainer(oDest, oSrc, eUnit);
+            GraphicsContainer loState = oGraphics.BeginContainer();
+            oGraphics.PageUnit = eUnit;
+            oGraphics.TranslateTransform(oDest.X - oSrc.X * oDest.Width / oSrc.Width, oDest.Y - oSrc.Y * oDest.Height / oSrc.Height);
+            oGraphics.ScaleTransform(oDest.Width / oSrc.Width, oDest.Height / oSrc.Height);
+            return loState;
         }
         #endregion
 
