@@ -72,7 +72,7 @@ namespace ContAnaHost
             Application.Idle += (s, e) => ShowPanels();
             Controls.Add(moPage);
             Controls.Add(moFormDataList);
-            Controls.Add(new StatusStrip { Items = { moStatus } });
+            Controls.Add(new StatusStrip { AutoSize = false, Items = { moStatus } });
             Controls.Add(loMenu);
             MainMenuStrip = loMenu;
         }
