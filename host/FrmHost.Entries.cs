@@ -257,6 +257,7 @@ namespace ContAnaHost
         {
             string lsFile = ChooseFile(false, new List<IDialogFilter> { new HostFilter("tdoc") }, out int lnIndex);
             if (lsFile == null) return;
+            moDocumentControl.NonActiveDblClickFrame();
             moDocumentControl.Document.FrameList.ToList().ForEach(o => { o.BeforeDelete(); o.Dispose(); });
             moDocumentControl.Document.FormDataList.Clear();
             moDocumentControl.UndoRedoManager.UndoRedoBufferClear();
