@@ -31,7 +31,7 @@ namespace ContAna.Tests.Output
             Assert.Equal(loDoc.Manager.FormDataManager.FormDataInfoList.Count, loLoaded.FormDataManager.FormDataInfoList.Count);
         }
 
-        /// <summary>A computed line (its parameters are subclasses in a dictionary) comes back from the document file with its result.</summary>
+        /// <summary>A computed line (its parameters are subclasses in a dictionary) comes back from the document file with its result and its label colour.</summary>
         [Fact]
         public void ComputedLineComesBackFromTheDocumentFile()
         {
@@ -41,6 +41,7 @@ namespace ContAna.Tests.Output
 
             var loResult = Assert.IsType<CalcLine>(loLoaded.ContAnaProcessResultList.Last());
             Assert.Equal(loLine.ParameterList[E_ParameterType.LineAngle].Actual, loResult.ParameterList[E_ParameterType.LineAngle].Actual, 9);
+            Assert.Equal(loDoc.Manager.CalcElementDisplayCond.ElementStyleCond.DimensionLineElementLabelCond.ElementLabelStyle.Color.ToArgb(), loLoaded.CalcElementDisplayCond.ElementStyleCond.DimensionLineElementLabelCond.ElementLabelStyle.Color.ToArgb());
         }
 
         /// <summary>Saves oManager into a document file and loads it into a new analysis.</summary>

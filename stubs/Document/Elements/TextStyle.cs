@@ -1,5 +1,6 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Drawing;
+using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
@@ -19,11 +20,18 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         #region ----- Property -----
         /// <summary>Colour holder</summary>
         public CheckColor CheckColor { get { return moCheckColor; } }
-        /// <summary>Colour</summary>
+        /// <summary>Colour (saved through Argb)</summary>
+        [XmlIgnore]
         public Color Color
         {
             get { return moCheckColor.Color; }
             set { moCheckColor.Color = value; }
+        }
+        /// <summary>Colour as ARGB number, for XmlSerializer</summary>
+        public int Argb
+        {
+            get { return moCheckColor.Argb; }
+            set { moCheckColor.Argb = value; }
         }
         /// <summary>Font setting</summary>
         public FontSettings FontSettings
