@@ -90,6 +90,7 @@ namespace ContAna.Tests.Frame
             Assert.Equal("Res_ARes_CharColon", loView.Controls.Find("lblXACoordinate", true).Single().Text);
             Assert.Equal("Res_RRes_CharColon", loView.Controls.Find("lblZRCoordinate", true).Single().Text);
             Assert.Equal("0.2000", loView.Controls.Find("lblZRCoordinateValue", true).Single().Text);
+            Assert.True(loView.Controls.Find("pnlDataOverview", true).Single().Bottom <= loView.Controls.Find("ctlCoordinateview", true).Single().Top);
         }
 
         [Fact]

@@ -41,13 +41,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.FormDataOverview
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.ClientSize = new System.Drawing.Size(242, 176);
             this.ControlBox = false;
             this.Controls.Add(this.pnlDataOverview);
             this.Controls.Add(this.ctlCoordinateview);
             this.Cursor = System.Windows.Forms.Cursors.Default;
             this.DoubleBuffered = true;
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FrmDataOverview";
