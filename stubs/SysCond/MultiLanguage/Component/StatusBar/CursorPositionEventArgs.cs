@@ -39,7 +39,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
 
         #region Methods
         /// <summary>
-        /// The position as text: the offset for the offset kinds (when there is one), A and R (A first) for the angle kinds, which the manual input calls the reverse kinds.
+        /// The position as text: the offset for the offset kinds (when there is one), A and R (A first) for the angle kinds, which the manual input calls the reverse kinds, and for a polar point (its X the angle, its Z the radius).
         /// </summary>
         public string PointString(E_CursorPositionType eType)
         {
@@ -51,9 +51,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.StatusBar
                 || eType == E_CursorPositionType.DeltaToLeftClick || eType == E_CursorPositionType.DeltaToRightClick
                 || eType == E_CursorPositionType.DeltaXZ || eType == E_CursorPositionType.DeltaAR);
             double[] ldValues = ltDelta ? this.Delta : this.Point;
-            bool ltAR = ldValues.Length > 2 && (eType == E_CursorPositionType.AR || eType == E_CursorPositionType.DeltaAR || eType == E_CursorPositionType.R_F);
-            string lsFirst = ltAR ? Shown("A", ldValues[2], UnitManager.E_ValueType.Angle) : Shown("X", ldValues[0], UnitManager.E_ValueType.X);
-            string lsSecond = ltAR ? Shown("R", ldValues[3], UnitManager.E_ValueType.Radius) : Shown("Z", ldValues[1], UnitManager.E_ValueType.Z);
+            bool ltAR = this is CursorPositionPolarEventArgs || ldValues.Length > 2 && (eType == E_CursorPositionType.AR || eType == E_CursorPositionType.DeltaAR || eType == E_CursorPositionType.R_F);
+            string lsFirst = ltAR ? Shown("A", ldValues[ldValues.Length - 2], UnitManager.E_ValueType.Angle) : Shown("X", ldValues[0], UnitManager.E_ValueType.X);
+            string lsSecond = ltAR ? Shown("R", ldValues[ldValues.Length - 1], UnitManager.E_ValueType.Radius) : Shown("Z", ldValues[1], UnitManager.E_ValueType.Z);
             string lsPrefix = ltDelta ? "d" : "";
             return lsPrefix + lsFirst + "  " + lsPrefix + lsSecond;
         }
