@@ -60,7 +60,7 @@ namespace ContAnaHost
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); ShowDocument(); });
             ToolStripMenuItem loAnalysis = new ToolStripMenuItem("Analysis");
             AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
-            AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), moSystem.MakeFrameMenuItemDual());
+            AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), HostAnalysisSystem.DualItems(moSystem.MakeFrameMenuItemDual()));
             loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis, moDataMenu });
             AddEntries(loMenu);
             moFormDataList.SelectedIndexChanged += (s, e) => ShowNodeMenu();
@@ -193,6 +193,7 @@ namespace ContAnaHost
             moDataMenu.DropDownItems.Clear();
             AddItems(moDataMenu, loData?.MenuDataOperation()?.Select(o => (IMenuItemCmdDocument)o.UserData));
             AddItems(moDataMenu, loData?.MenuAnalysis()?.Select(o => (IMenuItemCmdDocument)o.UserData));
+            AddItems(moDataMenu, HostAnalysisSystem.DualParentItems(loData as DualParentFormData));
         }
 
         /// <summary>

@@ -1,12 +1,16 @@
 // Stand-in for the host program's other analysis systems (surface, form, XYZ, single; not in this tree): what ContAna calls on them.
 using System.Collections.Generic;
+using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Elements.CommonEnum;
+using Brasanor.Selrazo.Tims.Document.File.DsdData;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
+using Brasanor.Selrazo.Tims.Document.Menu;
+using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SystemController;
 
 namespace ContAnaHost
@@ -59,6 +63,55 @@ namespace ContAnaHost
         public IConnectCutSurface3dfData NewConnectCutSurface3dfData()
         {
             return null;
+        }
+
+        /// <summary>Sets the surface items of a surface + contour item: this system has none</summary>
+        public void MenuItemSurfAnaContAna(IMenuItemSurfAnaContAna oMenuItem)
+        {
+            oMenuItem.SurfList(new List<IMenuItemCmdDocument>());
+            oMenuItem.SurfListDialog(new List<IMenuItemCmdDocument>());
+        }
+
+        /// <summary>
+        /// Items of the dual parent oParent (null: none): its contour child's surface + contour item, its contour items set by
+        /// the child and its surface items by the surface system.
+        /// </summary>
+        public static List<IMenuItemCmdDocument> DualParentItems(DualParentFormData oParent)
+        {
+            if (oParent?.ChildContFormData == null) return null;
+            IMenuItemSurfAnaContAna loItem = (IMenuItemSurfAnaContAna)oParent.ChildContFormData.MakeMenuSurfAnaContAna().UserData;
+            oParent.ChildContFormData.MenuItemSurfAnaContAna(loItem);
+            ((HostAnalysisSystem)SystemControl.AnalysisSystemTable.AnalysisSystemObject(E_AnalysisSystemType.Surf)).MenuItemSurfAnaContAna(loItem);
+            return new List<IMenuItemCmdDocument> { (IMenuItemCmdDocument)loItem };
+        }
+
+        /// <summary>The dual items oItems (null: none) of a system, each run on the contour child of a selected dual parent</summary>
+        public static IEnumerable<IMenuItemCmdDocument> DualItems(List<IMenuItemCmdDocument> oItems)
+        {
+            return oItems?.Select(o => (IMenuItemCmdDocument)new HostDualItem((MenuItemBase)o));
+        }
+    }
+
+    /// <summary>
+    /// A system's dual item as the host runs it: on the contour child of the selected dual parent.
+    /// </summary>
+    internal class HostDualItem : MenuItemBase, IMenuItemCmdDocument
+    {
+        /// <summary>Item run</summary>
+        private readonly IMenuItemCmdDocument moItem;
+
+        /// <summary>The item oItem run on the contour child</summary>
+        public HostDualItem(MenuItemBase oItem)
+            : base(oItem.ResKey, oItem.Menu, oItem.AccessKey, oItem.IsToolBarItem, oItem.ExplanationResKey, oItem.LogId, oItem.ToolbarCategory)
+        {
+            moItem = (IMenuItemCmdDocument)oItem;
+        }
+
+        /// <summary>Selects the contour child of a selected dual parent and runs the item</summary>
+        public IUndoCommand GetCommand(DocumentControl oDocumentControl)
+        {
+            if (oDocumentControl.SelectFormData is DualParentFormData loParent) oDocumentControl.SelectFormData = (IFormData)loParent.ChildContFormData;
+            return moItem.GetCommand(oDocumentControl);
         }
     }
 

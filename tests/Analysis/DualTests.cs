@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.Menu;
@@ -17,15 +18,22 @@ namespace ContAna.Tests.Analysis
     /// </summary>
     public class DualTests
     {
+        /// <summary>A new active document holding measured contour child data and its dual parent (selected).</summary>
+        internal static DocumentControl DualDocument(out MeasureDataContAnaChild oChild, out DualParentFormData oParent)
+        {
+            oChild = new MeasureDataContAnaChild();
+            oChild.MeasureData.Point2d = AnaDoc.Measured().MeasureData.Point2d;
+            oChild.UpdateCalc(true);
+            oParent = new DualParentFormData { ChildContFormData = oChild };
+            var loDoc = AnaDoc.NewDocument(oChild);
+            loDoc.AddFormData(oParent);
+            return loDoc;
+        }
+
         [Fact]
         public void DualRunMakesTheContourAnalysisOnTheContourChild()
         {
-            var loChild = new MeasureDataContAnaChild();
-            loChild.MeasureData.Point2d = AnaDoc.Measured().MeasureData.Point2d;
-            loChild.UpdateCalc(true);
-            var loParent = new DualParentFormData { ChildContFormData = loChild };
-            var loDoc = AnaDoc.NewDocument(loChild);
-            loDoc.AddFormData(loParent);
+            var loDoc = DualDocument(out MeasureDataContAnaChild loChild, out _);
 
             var loDual = GeneralSettingCond.GetInstance.DualCreateAnaDataCond;
             bool ltOld = loDual.IsCreateContData;

@@ -1,4 +1,5 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
+using Brasanor.Selrazo.Tims.Document.File.DsdData;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
 
 namespace Brasanor.Selrazo.Tims.Document.Elements
@@ -14,5 +15,9 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         IFormData ReadCreateFormData(DocStreamController oStream, string sFileName, string sFilePath);
         /// <summary>Takes over the data read</summary>
         void ExecuteReplace(IFormData oSrcFormData);
+        /// <summary>The surface + contour item that the dual parent offers</summary>
+        C1.Win.C1Command.C1Command MakeMenuSurfAnaContAna();
+        /// <summary>Sets the child's items that the surface + contour item runs</summary>
+        void MenuItemSurfAnaContAna(IMenuItemSurfAnaContAna oMenuItem);
     }
 }
