@@ -1,7 +1,13 @@
 // Stand-in for the host program's other analysis systems (surface, form, XYZ, single; not in this tree): what ContAna calls on them.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.Connection.Connect.ProjectConnect.AnalysisExternal;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.Document.Command;
 using Brasanor.Selrazo.Tims.Document.Control;
@@ -12,6 +18,7 @@ using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar;
 using Brasanor.Selrazo.Tims.SystemController;
+using C1.Win.C1Command;
 
 namespace ContAnaHost
 {
@@ -116,9 +123,48 @@ namespace ContAnaHost
     }
 
     /// <summary>
-    /// Plain data node of another system: keeps the section of the contour analysis step that made it.
+    /// Hand-over of a data node of these systems to contour analysis: the ContAna system makes its node of the roundness
+    /// kind (the surface kind when none), which is linked to the data node, added to the document and runs its own commands
+    /// (the contour analysis).
     /// </summary>
-    internal class HostTranslateData : AbstractFormData, IFormDataTranslate
+    internal class HostHandOverItem : MenuItemBase, IMenuItemCmdDocument
+    {
+        /// <summary>Data node handed over</summary>
+        private readonly HostTranslateData moData;
+        /// <summary>Roundness kind; null: the surface kind</summary>
+        private readonly E_TranslateRondProcess? meKind;
+
+        /// <summary>Hand-over of oData as the roundness kind eKind (null: the surface kind)</summary>
+        public HostHandOverItem(HostTranslateData oData, E_TranslateRondProcess? eKind)
+            : base("Res_TranslateContAna (" + (eKind?.ToString() ?? "Surface") + ")", E_Menu.Analysis, "", false, "", "", E_ToolbarCategory.None)
+        {
+            moData = oData;
+            meKind = eKind;
+        }
+
+        /// <summary>Makes the node, adds it and creates its contour analysis; the roundness kinds read the data node's
+        /// readings, the surface kind takes its section as measured points</summary>
+        public IUndoCommand GetCommand(DocumentControl oDocumentControl)
+        {
+            ContAnaSystem loSystem = (ContAnaSystem)SystemControl.AnalysisSystemTable.AnalysisSystemObject(E_AnalysisSystemType.ContAna);
+            IFormDataTranslate loNode = meKind.HasValue ? loSystem.NewFormDataTranslateRondAna(meKind.Value) : loSystem.NewFormDataTranslate();
+            ((AbstractFormData)loNode).AddParentData(moData);
+            if (loNode is ProcessDataRond loRond) loRond.SetTranslateSettingFromRondAna(true, 0, false);
+            else ((FormDataContAna)loNode).MeasureData.Point2d = new PointArray2d(moData.Section);
+            CommandArray loCommand = new CommandArray(true);
+            IUndoCommand loAdd = new CommandCreateFormData(oDocumentControl, loNode);
+            loAdd.Execute();
+            loCommand.Add(loAdd);
+            loNode.GetCommandList(oDocumentControl).ForEach(loCommand.Add);
+            return loCommand;
+        }
+    }
+
+    /// <summary>
+    /// Plain data node of another system: keeps the section of the contour analysis step that made it and serves its
+    /// heights as readings (one turn when read as roundness) to a hand-over back to contour analysis.
+    /// </summary>
+    internal class HostTranslateData : AbstractFormData, IFormDataTranslate, IConnectRondAnaData
     {
         #region ----- Variable -----
         /// <summary>Step that hands the section over</summary>
@@ -134,6 +180,28 @@ namespace ContAnaHost
         public bool IsHoldCommand { get { return false; } }
         /// <summary>No condition dialog</summary>
         public bool IsShowTranslateConditionDialog { get { return false; } }
+        /// <summary>Number of readings: the section's points</summary>
+        public int PointCount { get { return Section == null ? 0 : Section.Length(); } }
+        /// <summary>Pitch of the readings along the section</summary>
+        public double DataPitch { get { return PointCount < 2 ? 0 : (Section[PointCount - 1].X - Section[0].X) / (PointCount - 1); } }
+        /// <summary>Start of the readings: the section's first position</summary>
+        public double MesStartPos { get { return PointCount == 0 ? 0 : Section[0].X; } }
+        /// <summary>Diameter of the turn whose circumference the readings span</summary>
+        public double Diam { get { return DataPitch * PointCount / Math.PI; } }
+        /// <summary>Angle of the readings: one turn</summary>
+        public double MeasAngle { get { return 360; } }
+        /// <summary>Start angle: the section's start</summary>
+        public double MeasStartAngle { get { return 0; } }
+        /// <summary>Angle travelled before the readings: none</summary>
+        public double BeforeTravelAngle { get { return 0; } }
+        /// <summary>Measuring range of the measurement analysed</summary>
+        public double MeasureRange { get { return MeasInfo.MeasRange; } }
+        /// <summary>Measuring speed of the measurement analysed</summary>
+        public double MeasureSpeed { get { return MeasInfo.MeasSpeed; } }
+        /// <summary>Machine of the measurement analysed</summary>
+        public string MachineResKey { get { return MeasInfo.MachineName; } }
+        /// <summary>Measurement of the contour analysis that handed the section over</summary>
+        private MeasureDataInfo MeasInfo { get { return ((FormDataContAna)OriginFormData).MeasureData.MeasDataInfo; } }
 
         /// <summary>Step that hands the section over; the section is taken from it</summary>
         public IConnectContAnaData ResultContAnaData
@@ -148,6 +216,19 @@ namespace ContAnaHost
         #endregion
 
         #region ----- Method -----
+        /// <summary>Readings: the section's heights</summary>
+        public double[] GetDRPoints()
+        {
+            return Enumerable.Range(0, PointCount).Select(i => Section[i].Z).ToArray();
+        }
+
+        /// <summary>Hand-overs to contour analysis: each roundness kind, then the surface kind</summary>
+        public override List<C1Command> MenuAnalysis()
+        {
+            return Enum.GetValues(typeof(E_TranslateRondProcess)).Cast<E_TranslateRondProcess?>().Concat(new E_TranslateRondProcess?[] { null })
+                .Select(o => new C1Command { UserData = new HostHandOverItem(this, o) }).ToList();
+        }
+
         /// <summary>Commands that make the translation: none</summary>
         public List<IUndoCommand> GetCommandList(DocumentControl oDocumentControl)
         {
