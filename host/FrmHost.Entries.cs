@@ -45,6 +45,7 @@ namespace ContAnaHost
             AddEntry(loDocument, "Replace data", ReplaceData);
             AddEntry(loDocument, "Open DSD contour data", OpenDsd);
             AddEntry(loDocument, "Export frame", ExportFrame);
+            AddEntry(loDocument, "Save layout", SaveLayout);
             ToolStripMenuItem loTools = new ToolStripMenuItem("Tools");
             AddEntry(loTools, "General settings", ShowGeneralSettings);
             AddEntry(loTools, "Contour options", () => ((IOptionCond)DocumentSystem.ContAnaOptionCond).ShowSettingDialog());

@@ -1,9 +1,13 @@
+using System.IO;
 using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NormalCalc;
 using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.Document.GeneralSetting;
+using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.SystemController;
 using ContAna.Tests.Analysis;
@@ -14,7 +18,7 @@ using Xunit;
 namespace ContAna.Tests.Host
 {
     /// <summary>
-    /// The host's part in J23 (dual data) and J06 (data handed over by other systems).
+    /// The host's part in J23 (dual data), J06 (data handed over by other systems) and J05 (layout reflection).
     /// </summary>
     public class HostJobsTests
     {
@@ -46,6 +50,35 @@ namespace ContAna.Tests.Host
             Assert.Same(loSection, loNode.ParentFormData);
             Assert.Equal(Enumerable.Range(0, 50).Select(i => loSection.Section[i].Z), Enumerable.Range(0, 50).Select(i => loNode.PointList[i].Z));
             Assert.Equal(loSection.Section[49].X, loNode.PointList[49].X, 6);
+        }
+
+        [Fact]
+        public void ASavedLayoutIsListedAndANewAnalysisTakesItsFramesPlaces()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            AnaDoc.CreateAnalysis(loDoc);
+            loDoc.Document.FrameList[0].Location = new System.Drawing.PointF(30, 40);
+            Directory.CreateDirectory(FileSelect.LayoutFolderPath);
+            FrmHost.WriteLayout(loDoc.Document, Path.Combine(FileSelect.LayoutFolderPath, "page.lay"));
+            var loList = new FileSelect.CtlLayoutList();
+            loList.InitData(new LayoutItemCond(), E_LayoutListAnalysisType.OnlyResultFile);
+            loList.SelectedItem = "page.lay";
+            Assert.Equal("page.lay", loList.SelectedItem);
+
+            GeneralSettingLayoutInfo loLayout = ContAnaSystemCond.GetInstance.GeneralSettingLayoutCond;
+            loLayout.DefaultLayoutItem.Copy(loList.SelectedItemCond);
+            loLayout.IsSelectedLayout = true;
+            loDoc.AddFormData(AnaDoc.ReadMeasured());
+            try
+            {
+                AnaDoc.CreateAnalysis(loDoc);
+            }
+            finally
+            {
+                loLayout.IsSelectedLayout = false;
+            }
+            var loNew = loDoc.Document.FrameList.Where(o => o.FormDataList[0] == loDoc.Document.FormDataList.Last()).ToList();
+            Assert.Equal(loDoc.Document.FrameList.Except(loNew).Select(o => o.GetType().Name + o.Location + o.Size), loNew.Select(o => o.GetType().Name + o.Location + o.Size));
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.IO;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.SysCond.FileName;
 
 namespace Brasanor.Selrazo.Tims.Document.LayoutReflection
 {
@@ -9,6 +10,12 @@ namespace Brasanor.Selrazo.Tims.Document.LayoutReflection
     /// </summary>
     public static class FileSelect
     {
+        /// <summary>Folder of the layouts that the page editor saves (in the data folder)</summary>
+        public static string LayoutFolderPath
+        {
+            get { return Path.Combine(SystemFileName.DataPath(), "Layout"); }
+        }
+
         /// <summary>
         /// List of the layout files of a folder; the chosen one is kept
         /// </summary>
@@ -29,11 +36,11 @@ namespace Brasanor.Selrazo.Tims.Document.LayoutReflection
                 }
             }
 
-            /// <summary>Lists the folder of the item and chooses it</summary>
+            /// <summary>Lists the folder of the item (the layout folder when it names none) and chooses it</summary>
             public void InitData(LayoutItemCond oItem, E_LayoutListAnalysisType eType)
             {
                 AnalysisType = eType;
-                msFolderPath = oItem.FolderPath;
+                msFolderPath = string.IsNullOrEmpty(oItem.FolderPath) ? LayoutFolderPath : oItem.FolderPath;
                 Items.Clear();
                 if (Directory.Exists(msFolderPath))
                 {
