@@ -1,6 +1,8 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MaxDeviation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Point.MinDeviation;
@@ -15,9 +17,10 @@ namespace ContAna.Tests.FormProcess
     public class DeviationOutputTests
     {
         [Theory]
-        [InlineData(true, 10)]
-        [InlineData(false, 0)]
-        public void MaximumAndMinimumDeviationPickTheirPointOfTheWholeForm(bool tMax, int nIndex)
+        [InlineData(true, 10, -1)]
+        [InlineData(false, 1, -1)]
+        [InlineData(true, 12, 12)]
+        public void MaximumAndMinimumDeviationPickTheirPointOfTheWholeForm(bool tMax, int nIndex, int nRangeStart)
         {
             var loDoc = new FormDoc(x => 0.5 * x + 1.0 + 0.002 * x + 3.0 * Math.Exp(-Math.Pow((x - 100.0) / 30.0, 2)), 21);
             loDoc.AddNominal(x => 0.5 * x, 0.01);
@@ -25,7 +28,9 @@ namespace ContAna.Tests.FormProcess
             loDoc.Execute<CalcCollationDraw>();
 
             DeviationPointElement loProcess = tMax ? (DeviationPointElement)new MaxDeviationOutput() : new MinDeviationOutput();
-            loDoc.Activate(loProcess, E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            // A range of the design points (nRangeStart..20) or the whole form.
+            loDoc.Activate(loProcess, E_ContAnaCoordinateMode.Collation).AddCalcPoint(nRangeStart < 0 ? new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 }
+                : (CalcPointInputTypeResult)new InputFormScopeLineDrawResult(loDoc.Frame, nRangeStart, 20) { FormNumber = 1 });
             loDoc.Manager.FormDataManager.SelectFormNumber = 1;
             Assert.Equal(nIndex, loDoc.Execute<DeviationPointElement>().DeviationPointIndex);
         }

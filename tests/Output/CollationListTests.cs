@@ -33,7 +33,7 @@ namespace ContAna.Tests.Output
             string[] lsLines = File.ReadAllLines(lsFile);
             Assert.Contains(lsLines, o => o.StartsWith("Res_DesignCollationFileName : ") && o.EndsWith(".nom"));
             int nMax = System.Array.IndexOf(lsLines, "Res_MaxDeviation");
-            Assert.Equal(new[] { "1", "0.0000000", "0.0000000", "0.0017889", "0.0007889" }, lsLines[nMax + 2].Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Take(5));
+            Assert.Equal(new[] { "2", "0.0100000", "0.0050000", "0.0017889", "0.0007889" }, lsLines[nMax + 2].Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Take(5));
             Assert.Contains(lsLines, o => o.Replace(" ", "") == "Res_P-P:0.0000000Res_DeviationAverage:0.0017889Res_StandardDeviation:0.0000000");
         }
     }

@@ -33,12 +33,12 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
         /// <summary>Drops the results.</summary>
         public void ClearData() { PointReturnDataList.Clear(); Max = Min = -1; Average = StandardDeviation = 0.0; }
 
-        /// <summary>Result of the valid points of a list, with their statistics.</summary>
-        internal static ComparisonResult Make(List<PointReturnData> oList)
+        /// <summary>Result of a list, with the statistics of its valid points among nStart..nEnd-1.</summary>
+        internal static ComparisonResult Make(List<PointReturnData> oList, int nStart = 0, int nEnd = int.MaxValue)
         {
             int nMax = -1, nMin = -1, nCount = 0;
             double dSum = 0.0, dSquares = 0.0;
-            for (int i = 0; i < oList.Count; i++)
+            for (int i = nStart; i < Math.Min(nEnd, oList.Count); i++)
             {
                 if (!oList[i].IsValid || !oList[i].IsUsed) continue;
                 double d = oList[i].Deviation;

@@ -53,11 +53,10 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Eval
             return ComparisonResult.Make(oList);
         }
 
-        /// <summary>Result of the entries nStart..nEnd-1 of a result list, with their statistics.</summary>
+        /// <summary>Statistics of the entries nStart..nEnd-1 of a result list; Max and Min index the whole list.</summary>
         public static ComparisonResult MakeComparisonResult(int nStart, int nEnd, List<PointReturnData> oList)
         {
-            nStart = Math.Max(0, nStart);
-            return ComparisonResult.Make(oList.GetRange(nStart, Math.Max(0, Math.Min(nEnd, oList.Count) - nStart)));
+            return ComparisonResult.Make(new List<PointReturnData>(oList), Math.Max(0, nStart), Math.Min(nEnd, oList.Count));
         }
 
         private static bool InRanges(List<IRangeIndex> oRanges, int n)
@@ -91,7 +90,7 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Eval
                 double ex = b.X - a.X, ez = b.Z - a.Z, dDen = nx * ez - nz * ex;
                 if (dDen == 0.0) continue;
                 double ax = a.X - p.X, az = a.Z - p.Z;
-                double s = (nx * az - nz * ax) / dDen;
+                double s = (nz * ax - nx * az) / dDen;
                 if (s < 0.0 || s > 1.0) continue;
                 double t = (ax * ez - az * ex) / dDen;
                 if (dRange > 0.0 && Math.Abs(t) > dRange) continue;
