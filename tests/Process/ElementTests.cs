@@ -56,6 +56,23 @@ namespace ContAna.Tests.Process
         }
 
         [Fact]
+        public void CircleOverAFlatPartAndAnArcIsTheLeastSquaresCircle()
+        {
+            // A flat from x = 7000 to the half circle r 2000 about (10000, 881.6), at a 10 µm pitch; the range ends at x = 11725.
+            ProcessDoc loDoc = new ProcessDoc(o =>
+            {
+                for (int i = 0; i < 100; i++) o.Add(7000.0 + i * 10.0, 881.6);
+                for (int i = 0; i <= 628; i++) o.Add(10000.0 - 2000.0 * Math.Cos(Math.PI * i / 628.0), 881.6 + 2000.0 * Math.Sin(Math.PI * i / 628.0));
+            });
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 0, 622);
+
+            // The least-squares circle of these points (computed apart with scipy's least_squares).
+            Assert.Equal(10024.6225, P(loCircle, E_ParameterType.X), 3);
+            Assert.Equal(406.4671, P(loCircle, E_ParameterType.Z), 3);
+            Assert.Equal(2397.7094, P(loCircle, E_ParameterType.Radius), 3);
+        }
+
+        [Fact]
         public void ZMaxOverAllPointsIsTheTopOfTheArc()
         {
             ProcessDoc loDoc = new ProcessDoc();

@@ -144,14 +144,16 @@ namespace Brasanor.Selrazo.Calc2d.Calc
                 double r = 0;
                 foreach (var o in lo) r += Math.Sqrt((o.X - mx - cx) * (o.X - mx - cx) + (o.Z - mz - cz) * (o.Z - mz - cz));
                 r /= lo.Count;
-                double a11 = 0, a12 = 0, a22 = 0, g1 = 0, g2 = 0;
+                double a11 = 0, a12 = 0, a22 = 0, g1 = 0, g2 = 0, sjx = 0, sjz = 0, se = 0;
                 foreach (var o in lo)
                 {
                     double dx = cx - (o.X - mx), dz = cz - (o.Z - mz), di = Math.Sqrt(dx * dx + dz * dz);
                     if (di == 0.0) continue;
                     double jx = dx / di, jz = dz / di, e = di - r;
-                    a11 += jx * jx; a12 += jx * jz; a22 += jz * jz; g1 += jx * e; g2 += jz * e;
+                    a11 += jx * jx; a12 += jx * jz; a22 += jz * jz; g1 += jx * e; g2 += jz * e; sjx += jx; sjz += jz; se += e;
                 }
+                // r is the mean distance, so each residual's gradient is its own less the mean one.
+                a11 -= sjx * sjx / lo.Count; a12 -= sjx * sjz / lo.Count; a22 -= sjz * sjz / lo.Count; g1 -= sjx * se / lo.Count; g2 -= sjz * se / lo.Count;
                 double dD = a11 * a22 - a12 * a12;
                 if (dD == 0.0) break;
                 double sx = (g1 * a22 - g2 * a12) / dD, sz = (g2 * a11 - g1 * a12) / dD;
