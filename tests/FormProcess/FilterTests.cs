@@ -13,15 +13,16 @@ namespace ContAna.Tests.FormProcess
     public class FilterTests
     {
         [Theory]
-        [InlineData(SmoothingTypeCond.E_SmoothingType.Median, 0.0)]
-        [InlineData(SmoothingTypeCond.E_SmoothingType.MovingAverage, 30.0)]
-        public void SmoothingTakesTheChosenKindOverTheCutLevelWindow(SmoothingTypeCond.E_SmoothingType eType, double dAtSpike)
+        [InlineData(SmoothingTypeCond.E_SmoothingType.Median, 0.0, 0.0)]
+        [InlineData(SmoothingTypeCond.E_SmoothingType.MovingAverage, 0.0, 30.0)]
+        [InlineData(SmoothingTypeCond.E_SmoothingType.MovingAverage, 70.0, 90.0)]
+        public void SmoothingTakesTheChosenKindOverThePitchWherePointsPassTheCutLevel(SmoothingTypeCond.E_SmoothingType eType, double dCutLevel, double dAtSpike)
         {
             var loDoc = new FormDoc(x => x == 100.0 ? 90.0 : 0.0, 21);
             var loCond = loDoc.Activate(new CalcSmoothing()).SmoothingCond;
             loCond.SmoothingTypeCond.Type = eType;
-            loCond.CutLevelPitchCond.Pitch = 10.0;
-            loCond.CutLevelPitchCond.CutLevel = 30.0;
+            loCond.CutLevelPitchCond.Pitch = 30.0;
+            loCond.CutLevelPitchCond.CutLevel = dCutLevel;
             var loProcess = loDoc.Execute<CalcSmoothing>();
 
             var loPoints = loProcess.ResultFormDataContAna.MeasureData.Point2d;

@@ -7,7 +7,10 @@ using Brasanor.Selrazo.Calc2d.Exception;
 
 namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Smoothing
 {
-    /// <summary>Smoothing of a profile over a window of dCutLevel / dPitch points.</summary>
+    /// <summary>
+    /// Smoothing of a profile over a window dPitch wide in X; a point takes the window's value where it differs from it
+    /// by more than the cut level dCutLevel (0: every point).
+    /// </summary>
     public static class Smoothing_PointArray
     {
         /// <summary>Each Z replaced by the median of the Z values in the window around it.</summary>
@@ -21,14 +24,17 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Smoothing
 
         private static IRPointArray2d Smooth(double dPitch, double dCutLevel, IRPointArray2d oPoints, Func<List<double>, double> oValue)
         {
-            if (!(dPitch > 0.0) || !(dCutLevel > 0.0) || oPoints.Length() == 0) throw new TimsCalcException(CalcPointArrayErrorCode_Smoothing.ParameterError);
-            int nHalf = Math.Max(0, (int)Math.Round(dCutLevel / dPitch) / 2);
+            if (!(dPitch > 0.0) || !(dCutLevel >= 0.0) || oPoints.Length() == 0) throw new TimsCalcException(CalcPointArrayErrorCode_Smoothing.ParameterError);
             var o = new PointArray2d(oPoints.Length());
             for (int i = 0; i < oPoints.Length(); i++)
             {
+                int nFirst = i, nLast = i;
+                while (nFirst > 0 && Math.Abs(oPoints[nFirst - 1].X - oPoints[i].X) <= dPitch / 2.0) nFirst--;
+                while (nLast + 1 < oPoints.Length() && Math.Abs(oPoints[nLast + 1].X - oPoints[i].X) <= dPitch / 2.0) nLast++;
                 var ld = new List<double>();
-                for (int j = Math.Max(0, i - nHalf); j <= Math.Min(oPoints.Length() - 1, i + nHalf); j++) ld.Add(oPoints[j].Z);
-                o[i] = new Point2d(oPoints[i].X, oValue(ld));
+                for (int j = nFirst; j <= nLast; j++) ld.Add(oPoints[j].Z);
+                double dZ = oValue(ld);
+                o[i] = new Point2d(oPoints[i].X, Math.Abs(oPoints[i].Z - dZ) > dCutLevel ? dZ : oPoints[i].Z);
             }
             return o;
         }
