@@ -1,3 +1,5 @@
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.BestFit;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
@@ -22,6 +24,24 @@ namespace ContAna.Tests.FormProcess
             Assert.InRange(lo.OriginPoint.X, 19.0, 22.0);
             Assert.InRange(lo.OriginPoint.Z, 2.5, 3.5);
             Assert.Equal(1.0, lo.XAxisCosine.X, 9);
+        }
+
+        [Fact]
+        public void BestFitRecoversTheTurnOfTheMeasuredForm()
+        {
+            // z = x² / 400 turned by 2 mrad about (100, 25).
+            double ldC = System.Math.Cos(0.002), ldS = System.Math.Sin(0.002);
+            var loDoc = new FormDoc(Enumerable.Range(0, 21).Select(i => (IRPoint2d)new Point2d(100.0 + ldC * (i * 10.0 - 100.0) - ldS * (i * i / 4.0 - 25.0), 25.0 + ldS * (i * 10.0 - 100.0) + ldC * (i * i / 4.0 - 25.0))));
+            loDoc.AddNominal(x => x * x / 400.0, 0.001);
+            var loProcess = loDoc.Activate(new CalcBestFit());
+            loProcess.BestFitCond.ParallelTransferCond.ZDirExecuteFlag = true;
+            loProcess.BestFitCond.ParallelTransferCond.JudgeLength = 0.0001;
+            loProcess.BestFitCond.RotationTransferCond.AngleDirExecuteFlag = true;
+            loProcess.BestFitCond.RotationTransferCond.JudgeAngle = 1e-7;
+            loProcess.AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            loProcess.AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 0 });
+            var lo = loDoc.Execute<CalcBestFit>().ResultFormCoordinateInfo.CoordinateInfoList[1];
+            Assert.Equal(0.002, System.Math.Atan2(lo.XAxisCosine.Z, lo.XAxisCosine.X), 5);
         }
 
         [Fact]
