@@ -11,10 +11,18 @@ namespace Brasanor.Selrazo.Tims.Drawing
     /// </summary>
     internal static class DrawTool
     {
+        /// <summary>The anchor fractions of every location, by its value, worked out once from the names.</summary>
+        private static readonly PointF[] moRatios = Array.ConvertAll((E_BasePointLocation[])Enum.GetValues(typeof(E_BasePointLocation)), NameRatio);
+
         /// <summary>
         /// Where an anchor sits in a box, as fractions of its width (X) and height (Y): 0 left/top, 1 right/bottom.
         /// </summary>
         internal static PointF LocationRatio(E_BasePointLocation eLocation)
+        {
+            return moRatios[(int)eLocation];
+        }
+
+        private static PointF NameRatio(E_BasePointLocation eLocation)
         {
             string lsName = eLocation.ToString().ToUpperInvariant();
             float lfX = lsName.Contains("LEFT") ? 0f : lsName.Contains("RIGHT") ? 1f : 0.5f;

@@ -116,13 +116,21 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <summary>Pixels per data unit along X.</summary>
         internal double XPixels
         {
-            get { return this.mdXZoom * PIXELS_PER_UNIT; }
+            get { return this.mdXZoom * PIXELS_PER_UNIT * UnitLength(this.moXAxis); }
         }
 
         /// <summary>Pixels per data unit along Y.</summary>
         internal double YPixels
         {
-            get { return this.mdYZoom * PIXELS_PER_UNIT; }
+            get { return this.mdYZoom * PIXELS_PER_UNIT * UnitLength(this.moYAxis); }
+        }
+
+        /// <summary>
+        /// The length (um) a data unit of the axis takes at zoom 1: a Degree axis holds radians and takes a degree as a millimetre.
+        /// </summary>
+        private static double UnitLength(AxisSettings oAxis)
+        {
+            return oAxis.DataUnit == E_DataUnit.Degree ? 180000.0 / Math.PI : 1.0;
         }
 
         /// <summary>Resolution the view draws for (dots per inch).</summary>
@@ -232,7 +240,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// </summary>
         public double DataAngleToDrawAngle(double dAngle)
         {
-            return Math.Atan2(this.YSign * Math.Sin(dAngle) * this.mdYZoom, this.XSign * Math.Cos(dAngle) * this.mdXZoom);
+            return Math.Atan2(this.YSign * Math.Sin(dAngle) * this.YPixels, this.XSign * Math.Cos(dAngle) * this.XPixels);
         }
 
         /// <summary>
@@ -240,7 +248,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// </summary>
         public double DrawAngleToDataAngle(double dAngle)
         {
-            return Math.Atan2(this.YSign * Math.Sin(dAngle) / this.mdYZoom, this.XSign * Math.Cos(dAngle) / this.mdXZoom);
+            return Math.Atan2(this.YSign * Math.Sin(dAngle) / this.YPixels, this.XSign * Math.Cos(dAngle) / this.XPixels);
         }
 
         #endregion
@@ -319,8 +327,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// </summary>
         public void ZoomInDataRect(RectangleD oDataRect, bool tKeepRatio)
         {
-            double ldX = Math.Abs(oDataRect.Width) > 0.0 ? this.LayerWidth / Math.Abs(oDataRect.Width) / PIXELS_PER_UNIT : double.PositiveInfinity;
-            double ldY = Math.Abs(oDataRect.Height) > 0.0 ? this.LayerHeight / Math.Abs(oDataRect.Height) / PIXELS_PER_UNIT : double.PositiveInfinity;
+            double ldX = Math.Abs(oDataRect.Width) > 0.0 ? this.LayerWidth / Math.Abs(oDataRect.Width) / PIXELS_PER_UNIT / UnitLength(this.moXAxis) : double.PositiveInfinity;
+            double ldY = Math.Abs(oDataRect.Height) > 0.0 ? this.LayerHeight / Math.Abs(oDataRect.Height) / PIXELS_PER_UNIT / UnitLength(this.moYAxis) : double.PositiveInfinity;
             this.ApplyZoom(ldX, ldY, tKeepRatio, oDataRect.X + oDataRect.Width / 2.0, oDataRect.Y + oDataRect.Height / 2.0);
         }
 

@@ -12,6 +12,8 @@ using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.PolarDevelop;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.Drawing;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
@@ -82,6 +84,20 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(205.0, loProcess.ParameterList[E_ParameterType.PolarR].Actual, 6);
             Assert.Equal(Math.PI / 2.0, loProcess.ParameterList[E_ParameterType.PolarA].Actual, 6);
             Assert.Equal(5.0, loProcess.ParameterList[E_ParameterType.PolarPP].Actual, 6);
+        }
+
+        [Fact]
+        public void PolarViewTakesADegreeAsAMillimetreOfScreenAtItsZoom()
+        {
+            var loDoc = ArcDoc();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            new CommandChangeDisplayMode(loDoc.Frame, E_ContAnaCoordinateMode.PolarCoord).Execute();
+
+            // The grid pitch and the zoom value shown are worked out so (PolarCoordController.UpdateDataDispZoomVal).
+            var loView = loDoc.Frame.ActiveController.DrawManager;
+            double ldPixels = loView.DPtoGP(new PointD(Math.PI / 6.0, 200.0)).X - loView.DPtoGP(new PointD(150.0 * Math.PI / 180.0, 200.0)).X;
+            Assert.Equal(loView.XDataZoom * 120.0 * 96.0 / 25.4, Math.Abs(ldPixels), 3);
         }
 
         [Fact]
