@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.DisposeTool;
 
@@ -498,15 +499,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public void DrawCurve(IRPointArray2d oPoints, IRCoord2dInfo oCoord, Color oColor, float fWidth, DashStyle eDashStyle)
         {
-            IRVector2d loAxis = oCoord.Vector;
-            IRPoint2d[] loPoints = new IRPoint2d[oPoints.Length()];
-            for (int i = 0; i < loPoints.Length; i++)
-            {
-                IRPoint2d loPoint = oPoints[i];
-                loPoints[i] = new Point2d(oCoord.OriginPoint.X + loPoint.X * loAxis.X - loPoint.Z * loAxis.Z,
-                                          oCoord.OriginPoint.Z + loPoint.X * loAxis.Z + loPoint.Z * loAxis.X);
-            }
-            this.DrawCurve(new PointArray2d(loPoints), oColor, fWidth, eDashStyle);
+            this.DrawCurve(PointArray_PointArray.CalcCreateC1toC2(oCoord, oPoints), oColor, fWidth, eDashStyle);
         }
 
         /// <inheritdoc/>

@@ -113,7 +113,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <summary>A solid curve through data points.</summary>
         void DrawCurve(IRPointArray2d oPoints, Color oColor, float fWidth);
 
-        /// <summary>A curve through points given in a coordinate system (origin, X direction) of the data.</summary>
+        /// <summary>A curve through points of the base system, drawn as seen in the coordinate system oCoord (its origin and X direction in the base system).</summary>
         void DrawCurve(IRPointArray2d oPoints, IRCoord2dInfo oCoord, Color oColor, float fWidth, DashStyle eDashStyle);
 
         /// <summary>A marker at a data point.</summary>

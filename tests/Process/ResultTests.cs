@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
@@ -48,19 +51,53 @@ namespace ContAna.Tests.Process
             Assert.Equal((ProcessDoc.R + ProcessDoc.CX) / 1000.0, P(loDoc.Execute<CalcPlusOperation>(), E_ParameterType.OperationResult), 6);
         }
 
-        [Fact]
-        public void OriginOnAFormPointShiftsLaterResults()
+        /// <summary>A document whose origin is set on form point 49 (490, 245).</summary>
+        private static ProcessDoc OriginOnPoint49()
         {
             ProcessDoc loDoc = new ProcessDoc();
             loDoc.Activate(new CalcOriginPointSettings());
             loDoc.Point(49);
             loDoc.Execute<BaseContAnaProcess>();
+            return loDoc;
+        }
+
+        [Fact]
+        public void OriginOnAFormPointShiftsLaterResults()
+        {
+            ProcessDoc loDoc = OriginOnPoint49();
 
             loDoc.Activate(new CalcPoint());
             loDoc.Point(199);
             CalcPoint loPoint = loDoc.Execute<CalcPoint>();
             Assert.Equal(1890.0 - 490.0, P(loPoint, E_ParameterType.X), 3);
             Assert.Equal(-245.0, P(loPoint, E_ParameterType.Z), 3);
+        }
+
+        [Fact]
+        public void AfterAnOriginIsSetTheProfileIsDrawnThroughItsFormPoints()
+        {
+            ProcessDoc loDoc = OriginOnPoint49();
+
+            DisplayController loCtl = loDoc.Frame.ActiveController;
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(loCtl.Image(loGraphics)))
+            {
+                foreach (int n in new[] { 60, 99, 140 })
+                {
+                    // The point as the elements take it (in the new system), and the dark pixels of the profile about it.
+                    var loAt = loCtl.DrawManager.DPtoGP(loDoc.Manager.FormDataManager.FormPoint(E_ContAnaCoordinateMode.RectCoord, loDoc.FormNumber, n));
+                    int lnDark = 0;
+                    for (int x = -2; x <= 2; x++)
+                    {
+                        for (int y = -2; y <= 2; y++)
+                        {
+                            lnDark += loImage.GetPixel((int)loAt.X + x, (int)loAt.Y + y).GetBrightness() < 0.3f ? 1 : 0;
+                        }
+                    }
+                    Assert.True(lnDark > 0, "no profile at form point " + n);
+                }
+            }
         }
     }
 }
