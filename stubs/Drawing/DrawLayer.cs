@@ -349,6 +349,19 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public TextBounds MeasureString(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
         {
+            TextBounds loBounds = this.TextPixels(oPoint, eLocation, dAngle, sText, oFont);
+            loBounds.LeftTop = this.moView.GPtoDP(loBounds.LeftTop);
+            loBounds.RightTop = this.moView.GPtoDP(loBounds.RightTop);
+            loBounds.LeftBottom = this.moView.GPtoDP(loBounds.LeftBottom);
+            loBounds.RightBottom = this.moView.GPtoDP(loBounds.RightBottom);
+            return loBounds;
+        }
+
+        /// <summary>
+        /// The corners of a text in control pixels.
+        /// </summary>
+        private TextBounds TextPixels(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
+        {
             Rectangle loSize = this.GetTextSize(sText, oFont);
             PointD loAnchor = this.moView.DPtoGP(oPoint);
             return DrawTool.TextCorners(loAnchor.ConvertToPointF, eLocation, loSize.Size, this.DrawDegrees(dAngle));
@@ -774,7 +787,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public TextBounds TextProfile(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
         {
-            return this.MeasureString(new PointD(oPoint), eLocation, dAngle, sText, oFont);
+            return this.TextPixels(new PointD(oPoint), eLocation, dAngle, sText, oFont);
         }
 
         /// <inheritdoc/>

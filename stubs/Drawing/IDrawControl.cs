@@ -80,7 +80,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <summary>A text anchored at a data point; tFillBack fills its box with the back colour first.</summary>
         void DrawText(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Color oColor, Font oFont, bool tFillBack);
 
-        /// <summary>The corners (view pixels) a text drawn by DrawText would cover.</summary>
+        /// <summary>The corners (data points) a text drawn by DrawText would cover.</summary>
         TextBounds MeasureString(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont);
 
         /// <summary>Pixel size of a text.</summary>
@@ -158,7 +158,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <summary>A text anchored at a data point; tFillBack fills its box with the back colour first.</summary>
         void DrawText(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Color oColor, Font oFont, bool tFillBack);
 
-        /// <summary>The corners (view pixels) a text drawn by DrawText would cover.</summary>
+        /// <summary>The corners (data points) a text drawn by DrawText would cover.</summary>
         TextBounds MeasureString(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont);
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.DimensionLineChangeDisplay;
+using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
@@ -49,6 +51,34 @@ namespace ContAna.Tests.Process
             loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loCircle, loCircle.ParameterList[E_ParameterType.X]));
             // Operations work on the values as shown (mm).
             Assert.Equal((ProcessDoc.R + ProcessDoc.CX) / 1000.0, P(loDoc.Execute<CalcPlusOperation>(), E_ParameterType.OperationResult), 6);
+        }
+
+        [Fact]
+        public void DiameterDimensionLineDrawsNothingLeftOfItsCircle()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+            int lnDiameter = loCircle.ResultParameterList.FindIndex(o => o.Symbol == "Res_Diameter");
+            new MenuItemDimensionLineChangeDisplay().GetCommand(loDoc.Frame, loCircle, lnDiameter);
+
+            DisplayController loCtl = loDoc.Frame.ActiveController;
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(loCtl.Image(loGraphics)))
+            {
+                // The line goes out from the circle at 45 degrees up right; left of the circle there is only the profile (black).
+                var loLeft = loCtl.DrawManager.DPtoGP(new PointD(ProcessDoc.CX - ProcessDoc.R - 50.0, 0.0));
+                int lnBlue = 0;
+                for (int x = loCtl.DrawManager.ActiveBounds.Left; x < loLeft.X; x++)
+                {
+                    for (int y = loCtl.DrawManager.ActiveBounds.Top; y < loCtl.DrawManager.ActiveBounds.Bottom; y++)
+                    {
+                        Color loPixel = loImage.GetPixel(x, y);
+                        lnBlue += loPixel.B > 150 && loPixel.R < 100 ? 1 : 0;
+                    }
+                }
+                Assert.Equal(0, lnBlue);
+            }
         }
 
         /// <summary>A document whose origin is set on form point 49 (490, 245).</summary>
