@@ -1,3 +1,4 @@
+using System.Reflection;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.LineDraw;
@@ -10,21 +11,36 @@ namespace ContAna.Tests.FormProcess
     /// <summary>J56: collation results shown as the substantial or the line view.</summary>
     public class CollationViewTests
     {
-        [Fact]
-        public void LineViewReplacesTheSubstantialViewAndUndoBringsItBack()
+        /// <summary>A profile collated with its nominal, shown in collation mode.</summary>
+        private static FormDoc Collated()
         {
             var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
             loDoc.AddNominal(x => 0.5 * x, 0.001);
             loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
             loDoc.Execute<CalcCollationDraw>();
-
             new CommandChangeDisplayMode(loDoc.Frame, E_ContAnaCoordinateMode.Collation).Execute();
+            return loDoc;
+        }
+
+        [Fact]
+        public void LineViewReplacesTheSubstantialViewAndUndoBringsItBack()
+        {
+            var loDoc = Collated();
             Assert.IsType<SubstantialDrawController>(loDoc.Frame.ActiveController);
             var loCommand = new CommandChangeCollationViewMode(loDoc.Frame, E_CollationMode.LineDraw);
             loCommand.Execute();
             Assert.IsType<LineDrawController>(loDoc.Frame.ActiveController);
             loCommand.Undo();
             Assert.IsType<SubstantialDrawController>(loDoc.Frame.ActiveController);
+        }
+
+        [Fact]
+        public void SubstantialViewsVerticalAxisReadsTheProfilesUnit()
+        {
+            var loDoc = Collated();
+            // The unit text of the axis, whose labels show the profile's lengths as the rectangular view's do.
+            PropertyInfo loUnit = typeof(DisplayController).GetProperty("VUnit", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(loUnit.GetValue(loDoc.Frame.FrameDisplayManager.RectCoordController), loUnit.GetValue(loDoc.Frame.ActiveController));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
         #region Enum
         /// <summary>
         /// Kinds of values, in groups: lengths (stored µm), angles (stored radian), angles shown as
-        /// degree-minute-second, radians, micrometres, percentages, plain numbers.
+        /// degree-minute-second, radians, micrometres (MicroMeterShow, a µm value as shown, is a length), percentages, plain numbers.
         /// </summary>
         public enum E_ValueType
         {
@@ -55,7 +55,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
         /// <summary>The unit change of the kind eValueType.</summary>
         public static IUnitChange UnitChange(E_ValueType eValueType)
         {
-            return eValueType < E_ValueType.ANA_ACOORDINATE ? moLength
+            return eValueType < E_ValueType.ANA_ACOORDINATE || eValueType == E_ValueType.MicroMeterShow ? moLength
                 : eValueType < E_ValueType.DMS ? moAngle
                 : eValueType < E_ValueType.RADIAN ? moDms
                 : eValueType < E_ValueType.MicroMeter ? moRadian
