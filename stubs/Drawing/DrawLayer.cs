@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.DisposeTool;
 
@@ -348,6 +349,19 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public TextBounds MeasureString(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
         {
+            TextBounds loBounds = this.TextPixels(oPoint, eLocation, dAngle, sText, oFont);
+            loBounds.LeftTop = this.moView.GPtoDP(loBounds.LeftTop);
+            loBounds.RightTop = this.moView.GPtoDP(loBounds.RightTop);
+            loBounds.LeftBottom = this.moView.GPtoDP(loBounds.LeftBottom);
+            loBounds.RightBottom = this.moView.GPtoDP(loBounds.RightBottom);
+            return loBounds;
+        }
+
+        /// <summary>
+        /// The corners of a text in control pixels.
+        /// </summary>
+        private TextBounds TextPixels(PointD oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
+        {
             Rectangle loSize = this.GetTextSize(sText, oFont);
             PointD loAnchor = this.moView.DPtoGP(oPoint);
             return DrawTool.TextCorners(loAnchor.ConvertToPointF, eLocation, loSize.Size, this.DrawDegrees(dAngle));
@@ -498,15 +512,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public void DrawCurve(IRPointArray2d oPoints, IRCoord2dInfo oCoord, Color oColor, float fWidth, DashStyle eDashStyle)
         {
-            IRVector2d loAxis = oCoord.Vector;
-            IRPoint2d[] loPoints = new IRPoint2d[oPoints.Length()];
-            for (int i = 0; i < loPoints.Length; i++)
-            {
-                IRPoint2d loPoint = oPoints[i];
-                loPoints[i] = new Point2d(oCoord.OriginPoint.X + loPoint.X * loAxis.X - loPoint.Z * loAxis.Z,
-                                          oCoord.OriginPoint.Z + loPoint.X * loAxis.Z + loPoint.Z * loAxis.X);
-            }
-            this.DrawCurve(new PointArray2d(loPoints), oColor, fWidth, eDashStyle);
+            this.DrawCurve(PointArray_PointArray.CalcCreateC1toC2(oCoord, oPoints), oColor, fWidth, eDashStyle);
         }
 
         /// <inheritdoc/>
@@ -781,7 +787,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public TextBounds TextProfile(IRPoint2d oPoint, E_BasePointLocation eLocation, double dAngle, string sText, Font oFont)
         {
-            return this.MeasureString(new PointD(oPoint), eLocation, dAngle, sText, oFont);
+            return this.TextPixels(new PointD(oPoint), eLocation, dAngle, sText, oFont);
         }
 
         /// <inheritdoc/>

@@ -1,4 +1,9 @@
 using System;
+using System.Drawing;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.DimensionLineChangeDisplay;
+using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
@@ -49,18 +54,80 @@ namespace ContAna.Tests.Process
         }
 
         [Fact]
-        public void OriginOnAFormPointShiftsLaterResults()
+        public void DiameterDimensionLineDrawsNothingLeftOfItsCircle()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+            int lnDiameter = loCircle.ResultParameterList.FindIndex(o => o.Symbol == "Res_Diameter");
+            new MenuItemDimensionLineChangeDisplay().GetCommand(loDoc.Frame, loCircle, lnDiameter);
+
+            DisplayController loCtl = loDoc.Frame.ActiveController;
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(loCtl.Image(loGraphics)))
+            {
+                // The line goes out from the circle at 45 degrees up right; left of the circle there is only the profile (black).
+                var loLeft = loCtl.DrawManager.DPtoGP(new PointD(ProcessDoc.CX - ProcessDoc.R - 50.0, 0.0));
+                int lnBlue = 0;
+                for (int x = loCtl.DrawManager.ActiveBounds.Left; x < loLeft.X; x++)
+                {
+                    for (int y = loCtl.DrawManager.ActiveBounds.Top; y < loCtl.DrawManager.ActiveBounds.Bottom; y++)
+                    {
+                        Color loPixel = loImage.GetPixel(x, y);
+                        lnBlue += loPixel.B > 150 && loPixel.R < 100 ? 1 : 0;
+                    }
+                }
+                Assert.Equal(0, lnBlue);
+            }
+        }
+
+        /// <summary>A document whose origin is set on form point 49 (490, 245).</summary>
+        private static ProcessDoc OriginOnPoint49()
         {
             ProcessDoc loDoc = new ProcessDoc();
             loDoc.Activate(new CalcOriginPointSettings());
             loDoc.Point(49);
             loDoc.Execute<BaseContAnaProcess>();
+            return loDoc;
+        }
+
+        [Fact]
+        public void OriginOnAFormPointShiftsLaterResults()
+        {
+            ProcessDoc loDoc = OriginOnPoint49();
 
             loDoc.Activate(new CalcPoint());
             loDoc.Point(199);
             CalcPoint loPoint = loDoc.Execute<CalcPoint>();
             Assert.Equal(1890.0 - 490.0, P(loPoint, E_ParameterType.X), 3);
             Assert.Equal(-245.0, P(loPoint, E_ParameterType.Z), 3);
+        }
+
+        [Fact]
+        public void AfterAnOriginIsSetTheProfileIsDrawnThroughItsFormPoints()
+        {
+            ProcessDoc loDoc = OriginOnPoint49();
+
+            DisplayController loCtl = loDoc.Frame.ActiveController;
+            using (Bitmap loCanvas = new Bitmap(1, 1))
+            using (Graphics loGraphics = Graphics.FromImage(loCanvas))
+            using (Bitmap loImage = new Bitmap(loCtl.Image(loGraphics)))
+            {
+                foreach (int n in new[] { 60, 99, 140 })
+                {
+                    // The point as the elements take it (in the new system), and the dark pixels of the profile about it.
+                    var loAt = loCtl.DrawManager.DPtoGP(loDoc.Manager.FormDataManager.FormPoint(E_ContAnaCoordinateMode.RectCoord, loDoc.FormNumber, n));
+                    int lnDark = 0;
+                    for (int x = -2; x <= 2; x++)
+                    {
+                        for (int y = -2; y <= 2; y++)
+                        {
+                            lnDark += loImage.GetPixel((int)loAt.X + x, (int)loAt.Y + y).GetBrightness() < 0.3f ? 1 : 0;
+                        }
+                    }
+                    Assert.True(lnDark > 0, "no profile at form point " + n);
+                }
+            }
         }
     }
 }
