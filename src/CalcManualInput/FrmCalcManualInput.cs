@@ -480,9 +480,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcManualInput
 				// The form implements IEventCancellation itself, so this also detaches the form's
 				// own handlers.
 				EventCancellation(this);
-				this.Controls.Remove( FrameContAnaManualController.GetInstance.FrameContAnaToolBar );
-				this.Controls.Remove( FrameContAnaManualController.GetInstance.ContAnaOperation );
-				this.Controls.Remove( FrameContAnaManualController.GetInstance.ContAnaResult );
+				// The shared panels are taken out of the containers they were added to, so the
+				// reused dialog does not show the old result panel again on its next opening.
+				this.ccdSmartToolBar.Controls.Remove( FrameContAnaManualController.GetInstance.FrameContAnaToolBar );
+				this.spcDisplayRightArea.Panel1.Controls.Remove( FrameContAnaManualController.GetInstance.ContAnaOperation );
+				this.spcDisplayLeftArea.Panel2.Controls.Remove( FrameContAnaManualController.GetInstance.ContAnaResult );
 				// This is reset so that a reused instance asks for confirmation again on its next
 				// close.
 				tEndManual = false;

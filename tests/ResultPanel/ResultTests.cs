@@ -99,6 +99,9 @@ namespace ContAna.Tests.ResultPanel
             loRecalc.Execute(f.Frame, loTarget);
             Assert.Equal("3.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_X"));
             Assert.Equal("2.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_Z"));
+            // The reused dialog lets go of its result panel: shown again, the panel's tree would select a node of this run.
+            Form loDialog = (Form)typeof(FrameContAnaManualController).GetField("moManualDialog", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.Empty(loDialog.Controls.Find("trvCalcArea", true));
         }
 
         [Fact]
