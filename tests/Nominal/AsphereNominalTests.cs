@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.AsphereNominal;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
 
@@ -36,6 +39,26 @@ namespace ContAna.Tests.Nominal
             Assert.Equal(0.0, loPoints[20].Z, 9);
             Assert.Equal(0.2, loPoints[0].EvalDirection.X, 9);
             Assert.Equal(Math.Sqrt(0.96), loPoints[0].EvalDirection.Z, 9);
+        }
+
+        /// <summary>The dialog's conic constant and radius boxes lie inside their controls, free of their labels, which show their resource keys.</summary>
+        [Fact]
+        public void FirstItemBoxesLieFreeOfTheirLabels()
+        {
+            using (var loForm = new FrmAsphereNominal())
+            {
+                loForm.InitData(AsphereNominalCond.NewDefault(), new NominalData());
+                loForm.Show();
+                foreach (string sKey in new[] { "KCircularConeConst", "RRadius" })
+                {
+                    Control loInput = loForm.Controls.Find("ctl" + sKey, true).Single();
+                    Label loLabel = loInput.Controls.OfType<Label>().First();
+                    TextBox loBox = loInput.Controls.OfType<TextBox>().Single();
+                    Assert.Equal("Res_" + sKey, loLabel.Text);
+                    Assert.False(loLabel.Bounds.IntersectsWith(loBox.Bounds));
+                    Assert.True(loInput.ClientRectangle.Contains(loBox.Bounds));
+                }
+            }
         }
 
         /// <summary>A range beyond the sphere's edge, or one giving fewer than 5 points, is refused with its own error.</summary>

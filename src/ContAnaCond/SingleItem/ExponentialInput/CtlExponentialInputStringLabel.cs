@@ -32,10 +32,6 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput
         {
             this.SuspendLayout();
             this.mlblLabel.AutoSize = true;
-            this.mlblLabel.Location = new System.Drawing.Point(0, 3);
-            this.mtxtValue.Location = new System.Drawing.Point(60, 0);
-            this.mtxtValue.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.mtxtValue.Size = new System.Drawing.Size(120, 19);
             this.mtxtValue.Validating += this.mtxtValue_Validating;
             this.Controls.Add(this.mlblLabel);
             this.Controls.Add(this.mtxtValue);
@@ -58,6 +54,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput
         #endregion
 
         #region メソッド
+
+        /// <summary>
+        /// ラベルと入力欄を配置する。両方が縦に入る高さならラベルを入力欄の上に、それ以外は横に置く
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (this.ClientSize.Height >= this.mlblLabel.Height + this.mtxtValue.Height)
+            {
+                this.mlblLabel.Location = new System.Drawing.Point(0, 0);
+                this.mtxtValue.SetBounds(0, this.mlblLabel.Bottom, this.ClientSize.Width, this.mtxtValue.Height);
+            }
+            else
+            {
+                this.mlblLabel.Location = new System.Drawing.Point(0, 3);
+                this.mtxtValue.SetBounds(60, 0, this.ClientSize.Width - 60, this.mtxtValue.Height);
+            }
+        }
 
         /// <summary>
         /// チェック値を設定して表示する

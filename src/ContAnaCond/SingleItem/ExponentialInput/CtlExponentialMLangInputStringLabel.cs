@@ -1,12 +1,13 @@
 using System.ComponentModel;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput
 {
     /// <summary>
     /// マルチランゲージ対応の指数表記文字列入力コントロールクラスです（ラベル付き）
     /// </summary>
-    public class CtlExponentialMLangInputStringLabel : CtlExponentialInputStringLabel
+    public class CtlExponentialMLangInputStringLabel : CtlExponentialInputStringLabel, IMLangComponent
     {
         /// <summary>ラベルのリソースキー</summary>
         private string msLabelResKey;
@@ -21,8 +22,28 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput
             set
             {
                 this.msLabelResKey = value;
-                this.LabelText = ResManager.GetString(value);
+                this.LoadResource();
             }
+        }
+
+        /// <summary>
+        /// ラベルにリソースキーの文字列を表示する（デザイン時の表示文字列は実行時に置き換わる）
+        /// </summary>
+        public void LoadResource()
+        {
+            if (!string.IsNullOrEmpty(this.msLabelResKey))
+            {
+                this.LabelText = ResManager.GetString(this.msLabelResKey);
+            }
+        }
+
+        /// <summary>
+        /// 表示時にリソースを読み込む
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            this.LoadResource();
         }
     }
 }

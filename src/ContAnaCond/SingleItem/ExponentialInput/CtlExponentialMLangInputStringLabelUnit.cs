@@ -16,11 +16,18 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ExponentialInput
         /// </summary>
         public CtlExponentialMLangInputStringLabelUnit()
         {
-            this.mtxtValue.Width -= 40;
             this.mlblUnit.AutoSize = true;
-            this.mlblUnit.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.mlblUnit.Location = new System.Drawing.Point(this.mtxtValue.Right + 4, 3);
             this.Controls.Add(this.mlblUnit);
+        }
+
+        /// <summary>
+        /// 入力欄の右に単位ラベルの幅を空けて置く
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            this.mtxtValue.Width -= 40;
+            this.mlblUnit.Location = new System.Drawing.Point(this.mtxtValue.Right + 4, this.mtxtValue.Top + 3);
         }
 
         /// <summary>
