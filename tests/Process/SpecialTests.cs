@@ -1,17 +1,21 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemInputPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ballscrew.BSCircle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.DistanceAndRatio;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Xunit;
 
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J41 screw specials: distance and ratio, BS circle.
+    /// J41 screw specials: distance and ratio, BS circle, the over-pin information panel.
     /// </summary>
     public class SpecialTests
     {
@@ -52,6 +56,21 @@ namespace ContAna.Tests.Process
             IRCircle2d loBall = ((CircleElement)loResult.CalcElementList[E_ContAnaProcessType.SampleCircle]).Coord1Circle;
             Assert.Equal(1000.0, loBall.CenterPoint.X, 3);
             Assert.Equal(200.0 - Math.Sqrt(37500.0), loBall.CenterPoint.Z, 3);
+        }
+
+        /// <summary>The over-pin information panel shows the whole sample-circle radius box inside the view its designer sizes.</summary>
+        [Fact]
+        public void OverPinRadiusBoxLiesInsideItsView()
+        {
+            using (Form loHost = new Form())
+            {
+                CtlOverPinCondView loView = new CtlOverPinCondView();
+                loHost.Controls.Add(loView);
+                loHost.Show();
+                Control loRadius = loView.Controls.Find("ctlBSCircleRadiusCondview", false).Single();
+                Control loBox = loRadius.Controls[0].Controls.OfType<MLangInputDouble>().Single();
+                Assert.True(loBox.Parent.Left + loBox.Right <= loRadius.ClientSize.Width);
+            }
         }
 
         private static void Groove(PointArray2dMaker oMaker)

@@ -16,15 +16,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CircleRadius
         public CtlCircleRadiusCondview()
         {
             this.SuspendLayout();
+            this.Size = new System.Drawing.Size(250, 40);
             this.mctlRadiusValue.CalculatorResKey = "Res_Radius";
             this.mctlRadiusValue.LabelResKey = "Res_Radius";
             this.mctlRadiusValue.LabelText = "半径";
             this.mctlRadiusValue.Location = new System.Drawing.Point(3, 3);
             this.mctlRadiusValue.MinimumSize = new System.Drawing.Size(0, 34);
-            this.mctlRadiusValue.Size = new System.Drawing.Size(200, 34);
+            // The input spans the view, so a view sized by its parent's designer shows the whole box.
+            this.mctlRadiusValue.Size = new System.Drawing.Size(244, 34);
+            this.mctlRadiusValue.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.mctlRadiusValue.TextChange += (sender, e) => this.OnUpdateCondition();
             this.Controls.Add(this.mctlRadiusValue);
-            this.Size = new System.Drawing.Size(250, 40);
             this.ResumeLayout(false);
         }
 
