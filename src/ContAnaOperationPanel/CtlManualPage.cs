@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using C1.Win.C1Command;
@@ -273,12 +274,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
             }
 
             ListView objList = (ListView)sender;
-            int iCount = objList.SelectedItems.Count;
+            // The items' own Selected flags are read: Mono's SelectedItems stays empty until the list
+            // has a handle, which the manual dialog's list lacks when the dialog first opens.
+            List<ListViewItem> objSelected = objList.Items.Cast<ListViewItem>().Where(o => o.Selected).ToList();
+            int iCount = objSelected.Count;
 
             if (iCount > 0)
             {
                 // MultiSelect is off, so this is the only selected item.
-                ProcessSelectListViewItem objItem = (ProcessSelectListViewItem)objList.SelectedItems[iCount - 1];
+                ProcessSelectListViewItem objItem = (ProcessSelectListViewItem)objSelected[iCount - 1];
 
                 if (objItem != null)
                 {

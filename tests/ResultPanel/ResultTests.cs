@@ -78,26 +78,24 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J63_RecalculationWithManualReEntryGivesTheSameResult()
+        public void J63_RecalculationWithManualReEntryGivesTheEnteredResult()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loTarget = f.AddPoint(3000.0, 2000.0);
             ContAnaManager loManager = f.Frame.ContAnaManager;
             Timer loUser = new Timer { Interval = 200 };
-            // The user in the manual-input dialog: takes the paused step, enters its point again and executes it.
+            // The user in the manual-input dialog, where the paused step is shown selected: enters its point anew and executes it.
             loUser.Tick += (o, e) =>
             {
                 loUser.Stop();
                 FrameContAna loFrame = (FrameContAna)typeof(ContAnaManager).GetProperty("RecalcActivateFrameContAna", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loManager);
-                loManager.MakeActiveProcess(loFrame.DisplayMode, loManager.ManualBaseContAnaProcess);
-                loManager.ActiveProcess.BeforeManualRecalc();
-                loManager.CalcPointAdd(new InputArbitraryPointResult(loFrame, new Point2d(3000.0, 2000.0)));
+                loManager.CalcPointAdd(new InputArbitraryPointResult(loFrame, new Point2d(4000.0, 2000.0)));
                 loManager.ExecuteController.MenuExecute(loFrame);
             };
             loUser.Start();
             IMenuItemFrameResult loRecalc = (IMenuItemFrameResult)Activator.CreateInstance(typeof(CtlContAnaResult).Assembly.GetType("Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.SelectRecalcExecute.MenuItemSelectRecalcExecute"), true);
             loRecalc.Execute(f.Frame, loTarget);
-            Assert.Equal("3.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_X"));
+            Assert.Equal("4.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_X"));
             Assert.Equal("2.0000", Actual(loManager.ContAnaProcessResultList.Single(), "Res_Z"));
             // The reused dialog lets go of its result panel: shown again, the panel's tree would select a node of this run.
             Form loDialog = (Form)typeof(FrameContAnaManualController).GetField("moManualDialog", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
