@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
@@ -30,7 +31,7 @@ namespace ContAnaHost
         private readonly ContAnaSystem moSystem;
         private readonly DocumentControl moDocumentControl;
         private readonly ListBox moFormDataList = new ListBox { Dock = DockStyle.Left, Width = 260, DisplayMember = "DisplayNameForTree" };
-        private readonly Panel moPage = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
+        private readonly Panel moPage = new Panel { Dock = DockStyle.Fill, BackColor = Color.White, AutoScroll = true };
         private readonly ToolStripMenuItem moDataMenu = new ToolStripMenuItem("Data");
         private readonly ToolStripStatusLabel moStatus = new ToolStripStatusLabel();
         private readonly List<Control> moPanels = new List<Control>();
@@ -56,10 +57,12 @@ namespace ContAnaHost
             AddReaders(loFile, "Import nominal", moSystem.FormDataImportNomReader());
             loFile.DropDownItems.Add("Exit", null, (s, e) => Close());
             ToolStripMenuItem loEdit = new ToolStripMenuItem("Edit");
-            loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); ShowDocument(); });
-            loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); ShowDocument(); });
+            loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
+            loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
             ToolStripMenuItem loAnalysis = new ToolStripMenuItem("Analysis");
             AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
+            // The analysis items link the selected node as the analysis' data: offered for data nodes only.
+            loAnalysis.DropDownOpening += (s, e) => loAnalysis.DropDownItems.OfType<ToolStripMenuItem>().Where(o => !o.HasDropDownItems).ToList().ForEach(o => o.Enabled = moDocumentControl.SelectFormData is IConnectFormData);
             AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), moSystem.MakeFrameMenuItemDual());
             loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis, moDataMenu });
             AddEntries(loMenu);
@@ -136,13 +139,21 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Runs a menu item on the document (its GetCommand does the work) and keeps the command for undo.
+        /// Runs a menu item on the document (its GetCommand does the work) and keeps the command for undo; an error is
+        /// shown as the module shows its errors.
         /// </summary>
-        private void RunCommand(IMenuItemCmdDocument oItem)
+        internal void RunCommand(IMenuItemCmdDocument oItem)
         {
-            var loCommand = oItem.GetCommand(moDocumentControl);
-            if (loCommand == null) return;
-            moDocumentControl.AddUndoCommand(loCommand);
+            try
+            {
+                var loCommand = oItem.GetCommand(moDocumentControl);
+                if (loCommand == null) return;
+                moDocumentControl.AddUndoCommand(loCommand);
+            }
+            catch (TimsException ex)
+            {
+                ex.ShowMessage();
+            }
             ShowDocument();
         }
 
@@ -153,11 +164,13 @@ namespace ContAnaHost
         {
             e.Command.Execute();
             moDocumentControl.AddUndoCommand(e.Command);
+            moPage.Invalidate();
         }
 
         /// <summary>
         /// Shows the document's form data (keeping the selected node) and places the views of new frames on the page; views
-        /// already placed stay, so a refresh raised while a view changes its visibility leaves the active view in place.
+        /// already placed stay, so a refresh raised while a view changes its visibility leaves the active view in place. The
+        /// page scrolls over all its frames.
         /// </summary>
         private void ShowDocument()
         {
@@ -178,8 +191,10 @@ namespace ContAnaHost
                     loView.MouseDown += (s, e) => moSelectFrame = loFrame;
                     moPage.Controls.Add(loView);
                 }
-                loView.Location = loFrame.InnerRectanglePixelZoom.Location;
+                loView.Location = loFrame.InnerRectanglePixelZoom.Location + (Size)moPage.AutoScrollPosition;
             }
+            Rectangle loExtent = moDocumentControl.Document.FrameList.Select(o => o.InnerRectanglePixelZoom).Aggregate(Rectangle.Empty, Rectangle.Union);
+            moPage.AutoScrollMinSize = new Size(loExtent.Right, loExtent.Bottom);
             moPage.Invalidate();
         }
 
@@ -196,10 +211,15 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Draws the frames on the page; an active frame shows itself through its view.
+        /// Draws the frames on the page (in millimetres at the page zoom, from the scroll position); an active frame shows
+        /// itself through its view.
         /// </summary>
         private void OnPagePaint(object sender, PaintEventArgs e)
         {
+            float lfZoom = moDocumentControl.Zoom;
+            e.Graphics.TranslateTransform(moPage.AutoScrollPosition.X * 25.4f / (lfZoom * e.Graphics.DpiX), moPage.AutoScrollPosition.Y * 25.4f / (lfZoom * e.Graphics.DpiY));
+            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+            e.Graphics.PageScale = lfZoom;
             foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl()?.Visible != true))
             {
                 loFrame.Draw(e.Graphics);
@@ -220,16 +240,18 @@ namespace ContAnaHost
         /// </summary>
         private Frame FrameAt(Point oPoint, bool tDblClick)
         {
+            oPoint -= (Size)moPage.AutoScrollPosition;
             return moDocumentControl.Document.FrameList.LastOrDefault(o => (!tDblClick || o.IsDblClickSupported) && o.InnerRectanglePixelZoom.Contains(oPoint));
         }
 
         /// <summary>
         /// Once the document's activated frame changes: takes the former frame's panels away and shows the active frame's
-        /// toolbar, operation panel and result panel beside the page (asked after the activation, the view staying in place).
+        /// toolbar, operation panel and result panel beside the page (asked after the activation, the view staying in place);
+        /// a selected frame that has no activation shows its toolbar.
         /// </summary>
         private void ShowPanels()
         {
-            Frame loFrame = moDocumentControl.DblClickFrame;
+            Frame loFrame = moDocumentControl.DblClickFrame ?? (moSelectFrame?.IsDblClickSupported == false ? moSelectFrame : null);
             if (loFrame == moPanelFrame) return;
             moPanelFrame = loFrame;
             moPanels.ForEach(o => Controls.Remove(o));
@@ -242,19 +264,23 @@ namespace ContAnaHost
                 loToolBar.FireCommandEvent += RunToolCommand;
             }
             AddPanel(loToolBar, DockStyle.Top);
-            AddPanel(loFrame.OperationControl(), DockStyle.Left);
-            AddPanel(loFrame.ResultControl(), DockStyle.Right, 420);
+            if (loFrame == moDocumentControl.DblClickFrame)
+            {
+                AddPanel(loFrame.OperationControl(), DockStyle.Left);
+                ResultControl loResult = loFrame.ResultControl();
+                AddPanel(loResult, DockStyle.Right);
+                loResult?.Setting();
+            }
             moPage.BringToFront();
         }
 
         /// <summary>
-        /// Docks a panel of the active frame (null: none) beside the page, nWidth wide when given.
+        /// Docks a panel of the active frame (null: none) beside the page, at its own width.
         /// </summary>
-        private void AddPanel(Control oPanel, DockStyle eDock, int nWidth = 0)
+        private void AddPanel(Control oPanel, DockStyle eDock)
         {
             if (oPanel == null) return;
             oPanel.Dock = eDock;
-            if (nWidth > 0) oPanel.Width = nWidth;
             Controls.Add(oPanel);
             oPanel.BringToFront();
             moPanels.Add(oPanel);

@@ -20,6 +20,8 @@ namespace ContAnaHost
         private static void Main()
         {
             Application.EnableVisualStyles();
+            // An error that reaches the window's message loop is shown, and the program goes on.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "ContAna", MessageBoxButtons.OK, MessageBoxIcon.Error);
             ContAnaSystem loSystem = ContAnaSystem.MakeSystem(true);
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.ContAna, loSystem);
             // The host's CPU system is not in the tree; ContAna stands in its place, so its TransferData flag (off) answers.

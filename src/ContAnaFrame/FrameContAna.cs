@@ -547,8 +547,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 					if (!this.FrameControl().Visible)
 					{
 						// A hidden frame is rendered as an image onto the canvas and its draw area
-						// released right after, so printing or thumbnails do not keep one alive.
-						canvas.DrawImage(this.ActiveController.Image(canvas), this.InnerRectangle.X, this.InnerRectangle.Y);
+						// released right after, so printing or thumbnails do not keep one alive. The image is
+						// made at the frame's size and drawn into its inner rectangle (Mono's DrawImage at a point
+						// takes the image's pixels as page units).
+						canvas.DrawImage(this.ActiveController.Image(canvas), this.InnerRectangle);
 						this.ActiveController.ResetDrawManager(canvas);                         
                         this.DeleteActiveDrawManager();
 					}
