@@ -15,6 +15,8 @@ using Brasanor.Selrazo.Tims.Document.File.FormDataReplaceReader;
 using Brasanor.Selrazo.Tims.Document.File.FormDataWriter;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
+using Brasanor.Selrazo.Tims.Document.Manager;
+using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Tool.ToolGeneralSettings;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
@@ -86,65 +88,82 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Keeps a command that a dialog returned in the undo list.
+        /// Runs a command that a dialog returned (null: cancelled) and keeps it in the undo list.
         /// </summary>
-        private void AddUndo(IUndoCommand oCommand)
+        internal void AddUndo(IUndoCommand oCommand)
         {
-            if (oCommand != null) moDocumentControl.AddUndoCommand(oCommand);
+            if (oCommand == null) return;
+            oCommand.Execute();
+            moDocumentControl.AddUndoCommand(oCommand);
         }
 
         /// <summary>
-        /// File the user chooses in a file dialog for one of the filters; null when cancelled.
+        /// File the user chooses in a file dialog for one of the filters (nIndex: the filter chosen); null when cancelled
+        /// or when there is no filter.
         /// </summary>
         private string ChooseFile(bool tSave, List<IDialogFilter> oFilters, out int nIndex)
         {
+            nIndex = 0;
+            if (oFilters == null || oFilters.Count == 0) return null;
             FileData loFile = tSave ? CondDialogFile.ShowSaveDialog("Save", oFilters, 1, "", "") : CondDialogFile.ShowOpenDialog("Open", oFilters, 1, "", "");
-            string lsExt = Path.GetExtension(loFile.FileName ?? "").TrimStart('.');
-            nIndex = Math.Max(0, oFilters.FindIndex(o => string.Equals(o.Extension, lsExt, StringComparison.OrdinalIgnoreCase)));
+            nIndex = Math.Max(0, loFile.FilterIndex - 1);
             return loFile.Result == DialogResult.OK ? loFile.FileName : null;
         }
 
         /// <summary>
-        /// J17: saves the selected node through one of its writers.
+        /// J17: saves the selected node through one of its writers (none: nothing to do).
         /// </summary>
         private void SaveData()
         {
-            List<IFormDataWriter> loWriters = ((AbstractFormData)moDocumentControl.SelectFormData).FormDataWriter();
-            string lsFile = ChooseFile(true, loWriters.ConvertAll(o => o.Filter), out int lnIndex);
+            List<IFormDataWriter> loWriters = (moDocumentControl.SelectFormData as AbstractFormData)?.FormDataWriter();
+            string lsFile = ChooseFile(true, loWriters?.ConvertAll(o => o.Filter), out int lnIndex);
             if (lsFile == null) return;
             loWriters[lnIndex].SetActualFileName(lsFile);
             loWriters[lnIndex].Write(lsFile, moDocumentControl.SelectFormData);
         }
 
         /// <summary>
-        /// J15: replaces the selected node's data from a file through one of its replace readers.
+        /// J15: replaces the selected node's data from a file through one of its replace readers (none: nothing to do).
         /// </summary>
         private void ReplaceData()
         {
-            List<IFormDataReplaceReader> loReaders = ((IFormDataReplace)moDocumentControl.SelectFormData).FormDataReplaceReader();
-            string lsFile = ChooseFile(false, loReaders.ConvertAll(o => o.Filter), out int lnIndex);
+            List<IFormDataReplaceReader> loReaders = (moDocumentControl.SelectFormData as IFormDataReplace)?.FormDataReplaceReader();
+            string lsFile = ChooseFile(false, loReaders?.ConvertAll(o => o.Filter), out int lnIndex);
             if (lsFile == null || loReaders[lnIndex].ReplaceFormData(lsFile, moDocumentControl.SelectFormData) == null) return;
             moDocumentControl.SelectFormData.UpdateCalc(true);
             moDocumentControl.SetDocumentChanged();
         }
 
         /// <summary>
-        /// J16: reads the contour child of a double-layout (DSD) file through the system's child replace reader.
+        /// J16: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
+        /// the reader's items with the child selected (the creation of its analysis). A file that is no zip, or has no
+        /// contour entry, goes to the module's reading as it is, which reports it.
         /// </summary>
-        private void OpenDsd()
+        internal void OpenDsd()
         {
             string lsFile = ChooseFile(false, new List<IDialogFilter> { new HostFilter("dsd") }, out int lnIndex);
             if (lsFile == null) return;
             using (DocZipStreamController loZip = new DocZipStreamController(FileVersionManager.Document))
             {
-                loZip.Open(lsFile);
+                try
+                {
+                    loZip.Open(lsFile);
+                }
+                catch (InvalidDataException)
+                {
+                    // No zip: no entries, which the module's reading reports.
+                }
                 IFormData loChild = moSystem.ChildReplaceReader().CreateReplaceFormData();
-                string lsPath = loZip.EntryNames.First(o => o.Contains("/contana/"));
+                string lsPath = loZip.EntryNames.FirstOrDefault(o => o.Contains("/contana/")) ?? "/contana/";
                 ((IChildFormData)loChild).ExecuteReplace(((IChildFormData)loChild).ReadCreateFormData(loZip, Path.GetFileName(lsFile), lsPath.Substring(0, lsPath.IndexOf("/contana/"))));
                 DualParentFormData loParent = new DualParentFormData { ChildContFormData = (IChildFormData)loChild };
                 ((AbstractFormData)loChild).AddParentData(loParent);
                 moDocumentControl.AddFormData(loParent);
                 moDocumentControl.AddFormData(loChild);
+            }
+            foreach (IMenuItemCmdDocument loItem in moSystem.ChildReplaceReader().MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+            {
+                RunCommand(loItem);
             }
         }
 
@@ -154,9 +173,8 @@ namespace ContAnaHost
         private void ExportFrame()
         {
             Frame loFrame = moSelectFrame;
-            if (loFrame == null) return;
-            List<IFrameWriter> loWriters = loFrame.FrameWriterList();
-            string lsFile = ChooseFile(true, loWriters.ConvertAll(o => o.Filter), out int lnIndex);
+            List<IFrameWriter> loWriters = loFrame?.FrameWriterList();
+            string lsFile = ChooseFile(true, loWriters?.ConvertAll(o => o.Filter), out int lnIndex);
             if (lsFile != null) loWriters[lnIndex].Write(lsFile, loFrame);
         }
 
@@ -193,10 +211,11 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J67: the composite-data window: the records of the selected analysis.
+        /// J67: the composite-data window: the records of the selected analysis (none selected: nothing to do).
         /// </summary>
         private void ShowCompositeData()
         {
+            if ((moDocumentControl.SelectFormData as AbstractFormData)?.AnalysisFormDataType != E_AnalysisFormDataType.ContAna) return;
             ICondCompositeData loCond = moSystem.CondCompositeDataNew();
             loCond.FormData = (IAnalysisResultData)moDocumentControl.SelectFormData;
             var loRows = moSystem.GetCompositeDataDispParam(loCond, null).Select(o => new { o.AnaData, o.Symbol, o.Actual, o.Unit, o.Nominal, o.Deviation, o.Upper, o.Lower, o.JudgeResult }).ToList();
@@ -211,7 +230,7 @@ namespace ContAnaHost
         /// J81 / J07: saves the document (the form data through their DocSave and DocInfoSave, the frames serialized and through their DocSave) into a
         /// zip file, after reporting the options that the licence lacks. oVersion: the older version to save for, null for this one.
         /// </summary>
-        private void SaveDocument(VersionInfo oVersion)
+        internal void SaveDocument(VersionInfo oVersion)
         {
             CheckDocumentOption loCheck = new CheckDocumentOption();
             moDocumentControl.Document.FormDataList.ForEach(o => ((AbstractFormData)o).CheckOption(loCheck));
@@ -230,6 +249,7 @@ namespace ContAnaHost
                     else if (loStep.CheckIsModify()) loStep.VersionDown();
                 }
             }
+            loCopy.FrameList.RemoveAll(o => o.FormDataList.Exists(d => !loCopy.FormDataList.Contains(d)));
             WriteDocument(loCopy, lsFile, oVersion);
         }
 
@@ -251,17 +271,20 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J81: opens a document file in place of the document shown.
+        /// J81: opens a document file in place of the document shown, once it is read whole (a file that is no document
+        /// leaves the shown one as it is).
         /// </summary>
-        private void OpenDocument()
+        internal void OpenDocument()
         {
             string lsFile = ChooseFile(false, new List<IDialogFilter> { new HostFilter("tdoc") }, out int lnIndex);
             if (lsFile == null) return;
+            Document loRead = ReadDocument(new Brasanor.Selrazo.Tims.Document.Control.DocumentControl().Document, lsFile);
             moDocumentControl.NonActiveDblClickFrame();
             moDocumentControl.Document.FrameList.ToList().ForEach(o => { o.BeforeDelete(); o.Dispose(); });
             moDocumentControl.Document.FormDataList.Clear();
             moDocumentControl.UndoRedoManager.UndoRedoBufferClear();
-            ReadDocument(moDocumentControl.Document, lsFile);
+            moDocumentControl.Document.FormDataList.AddRange(loRead.FormDataList);
+            loRead.FrameList.ForEach(moDocumentControl.Document.AddFrame);
             moDocumentControl.OnChangeFormData(Brasanor.Selrazo.Tims.Document.Events.E_EventType.Change);
         }
 
@@ -277,7 +300,7 @@ namespace ContAnaHost
                 for (int i = 0; i < oDocument.FormDataList.Count; i++)
                 {
                     AbstractFormData loData = (AbstractFormData)oDocument.FormDataList[i];
-                    loList.Add(new XElement("FormData", new XAttribute("Type", loData.GetType().AssemblyQualifiedName),
+                    loList.Add(new XElement("FormData", new XAttribute("Type", loData.GetType().AssemblyQualifiedName), new XAttribute("Overlap", loData.IsOverlapCont),
                         loData.ParentDataList.Select(o => new XElement("Parent", oDocument.FormDataIndex(o)))));
                     loData.DocSave(loZip, "FormData\\" + i);
                     loData.DocInfoSave(loZip, "FormData\\" + i);
@@ -310,6 +333,7 @@ namespace ContAnaHost
                 foreach (XElement loItem in loList.Elements("FormData"))
                 {
                     AbstractFormData loData = (AbstractFormData)Activator.CreateInstance(Type.GetType((string)loItem.Attribute("Type"), true));
+                    loData.IsOverlapCont = (bool?)loItem.Attribute("Overlap") == true;
                     loData.DocLoad(loZip, "FormData\\" + loDataList.Count);
                     loData.DocInfoLoad(loZip, "FormData\\" + loDataList.Count);
                     loItem.Elements("Parent").ToList().ForEach(o => loData.AddParentDataIndex((int)o));

@@ -36,7 +36,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
             oDialog.InitialDirectory = sDirectory;
             oDialog.FileName = sFileName;
             DialogResult oResult = oDialog.ShowDialog();
-            return new FileData(oResult, oDialog.FileName);
+            return new FileData(oResult, oDialog.FileName, oDialog.FilterIndex);
         }
     }
 }

@@ -8,11 +8,12 @@ namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
     /// </summary>
     public class FileData
     {
-        /// <summary>Outcome oResult with the chosen file sFileName.</summary>
-        public FileData(DialogResult oResult, string sFileName)
+        /// <summary>Outcome oResult with the chosen file sFileName and the chosen filter nFilterIndex (1-based).</summary>
+        public FileData(DialogResult oResult, string sFileName, int nFilterIndex)
         {
             Result = oResult;
             FileName = sFileName;
+            FilterIndex = nFilterIndex;
         }
 
         /// <summary>How the dialog ended.</summary>
@@ -20,5 +21,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.CommonDialog
 
         /// <summary>The chosen file with its folder.</summary>
         public string FileName { get; }
+
+        /// <summary>The chosen filter (1-based).</summary>
+        public int FilterIndex { get; }
     }
 }
