@@ -12,7 +12,7 @@ namespace ContAna.Tests.Files
     /// </summary>
     public class DsdTests
     {
-        private static string WriteDsd(int n)
+        internal static string WriteDsd(int n)
         {
             string lsFile = TestData.NewFile("dsd");
             using (DocZipStreamController loZip = new DocZipStreamController(FileVersionManager.ContAnaData))

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
+using Brasanor.Selrazo.Tims.SysCond.FileVersion;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using ContAna.Tests.Files;
+using ContAna.Tests.Output;
+using ContAnaHost;
+using Xunit;
+
+namespace ContAna.Tests.Host
+{
+    /// <summary>
+    /// The host window's entries: errors reach the user, a DSD read gets its analysis, an older-version document reopens,
+    /// a dialog's command runs.
+    /// </summary>
+    public class HostTests
+    {
+        /// <summary>Apply analysis with no analysis shows the module's message; a file that is no document or DSD leaves the
+        /// document whole (the window's handler shows the error) or gives the module's message.</summary>
+        [Fact]
+        public void ErrorsReachTheUserAndLeaveTheDocumentWhole()
+        {
+            var loDoc = new OutputDoc(11);
+            var loHost = new FrmHost(TestData.System, loDoc.Doc);
+            string lsFile = TestData.NewFile("prn");
+            File.WriteAllText(lsFile, "0.0 0.0\n0.1 0.0\n");
+
+            Assert.Throws<InvalidDataException>(() => Answer(lsFile, loHost.OpenDocument));
+            Assert.Equal(2, loDoc.Doc.Document.FormDataList.Count);
+            Assert.Equal("E0230004", Assert.Throws<TimsErrorException>(() => Answer(lsFile, loHost.OpenDsd)).ErrorId);
+
+            loDoc.Doc.DeleteFormData(loDoc.Manager);
+            loDoc.Doc.SelectFormData = loDoc.Data;
+            Assert.Equal("E0125400", Answer(null, () => loHost.RunCommand(new MenuItemApplyContAna())));
+        }
+
+        /// <summary>J16: contour data read from a DSD file gets its analysis.</summary>
+        [Fact]
+        public void DsdContourDataGetsItsAnalysis()
+        {
+            var loDoc = TestData.StartHost();
+            Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd);
+
+            Assert.IsType<ImportDataChild>(loDoc.Document.FormDataList.OfType<ContAnaManager>().Single().ParentDataList.Single());
+        }
+
+        /// <summary>J80: data an older version can't hold is left out with its analysis and frames; the document reopens.</summary>
+        [Fact]
+        public void DocumentForAnOlderVersionReopens()
+        {
+            var loDoc = TestData.StartHost();
+            var loHost = new FrmHost(TestData.System, loDoc);
+            foreach (int n in new[] { 20, 30 })
+            {
+                loDoc.AddFormData(TestData.OpenCud(CrdTests.MakeData(n)));
+                loHost.RunCommand(new MenuItemCreateFileContAna(false));
+            }
+            ((FormDataContAna)loDoc.Document.FormDataList[0]).DiscontinuityPointData.DiscontinuityList.Add(5);
+            string lsFile = TestData.NewFile("tdoc");
+            Answer(lsFile, () => loHost.SaveDocument(new VersionInfo(new Version(3, (int)E_DocumentVersion.Doc_Version_101))));
+
+            Answer(lsFile, loHost.OpenDocument);
+
+            Assert.Equal(30, ((FormDataContAna)loDoc.Document.FormDataList[0]).MeasureData.Point2d.Length());
+            Assert.Equal(2, loDoc.Document.FormDataList.Count);
+            Assert.Same(loDoc.Document.FormDataList[1], loDoc.Document.FrameList.Single().FormDataList.Single());
+        }
+
+        /// <summary>J78: the stylus parameters the dialog returns are applied at once and taken back by Undo.</summary>
+        [Fact]
+        public void StylusParametersAreAppliedAndUndone()
+        {
+            var loDoc = new OutputDoc(11);
+            var loData = (FormDataContAna)loDoc.Data;
+            var loNew = loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.Clone();
+            loNew.StylusRadiusR1 = 40;
+
+            new FrmHost(TestData.System, loDoc.Doc).AddUndo(new CommandChangeStylusParameter(loData, loNew));
+            Assert.Equal(40, loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1);
+
+            loDoc.Doc.UndoRedoManager.Undo();
+            Assert.Equal(0, loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1);
+        }
+
+        /// <summary>Runs oAction while a timer answers the dialogs it opens: Mono's file dialog with sFile, a message box
+        /// closed; gives the text of the last message box (Mono's box keeps it in msgbox_text).</summary>
+        private static string Answer(string sFile, Action oAction)
+        {
+            string lsShown = null;
+            using (var loTimer = new Timer { Interval = 300 })
+            {
+                loTimer.Tick += (o, e) =>
+                {
+                    foreach (Form loForm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (loForm.GetType().Name.Contains("MessageBox"))
+                        {
+                            lsShown = (string)loForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loForm);
+                            loForm.Close();
+                        }
+                        else if (loForm.GetType().Name == "DialogForm")
+                        {
+                            Control[] loControls = All(loForm).ToArray();
+                            loControls.OfType<ComboBox>().Last(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+                            loControls.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+                        }
+                    }
+                };
+                loTimer.Start();
+                oAction();
+            }
+            return lsShown;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control oControl)
+        {
+            return oControl.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(All(o)));
+        }
+    }
+}
