@@ -217,9 +217,11 @@ namespace ContAnaHost
         private void OnPagePaint(object sender, PaintEventArgs e)
         {
             float lfZoom = moDocumentControl.Zoom;
-            e.Graphics.TranslateTransform(moPage.AutoScrollPosition.X * 25.4f / (lfZoom * e.Graphics.DpiX), moPage.AutoScrollPosition.Y * 25.4f / (lfZoom * e.Graphics.DpiY));
             e.Graphics.PageUnit = GraphicsUnit.Millimeter;
             e.Graphics.PageScale = lfZoom;
+            e.Graphics.TranslateTransform(moPage.AutoScrollPosition.X * 25.4f / (lfZoom * e.Graphics.DpiX), moPage.AutoScrollPosition.Y * 25.4f / (lfZoom * e.Graphics.DpiY));
+            // Mono keeps the paint's clip in pixels under the millimetre transform (it then clips everything): the page is drawn whole.
+            e.Graphics.ResetClip();
             foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl()?.Visible != true))
             {
                 loFrame.Draw(e.Graphics);
