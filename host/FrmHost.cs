@@ -182,6 +182,8 @@ namespace ContAnaHost
             {
                 moPage.Controls.Remove(loView);
             }
+            // A frame taken away (e.g. by Undo) ends its activation, and with it its panels.
+            if (!moDocumentControl.Document.FrameList.Contains(moDocumentControl.DblClickFrame)) moDocumentControl.NonActiveDblClickFrame();
             foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl() != null))
             {
                 FrameControl loView = loFrame.FrameControl();
