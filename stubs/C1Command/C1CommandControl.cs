@@ -1,5 +1,6 @@
 // Stand-in for ComponentOne's C1.Win.C1Command toolbar/menu library (not in this tree): only what ContAna calls.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace C1.Win.C1Command
@@ -42,10 +43,31 @@ namespace C1.Win.C1Command
             {
                 return base.MakeItem(oLink, tMenu);
             }
-            ToolStripControlHost loHost = new ToolStripControlHost(this.Control);
+            ToolStripControlHost loHost = new ControlHost(this.Control);
             // The host's finaliser would dispose the control, which later hosts share, on the finaliser thread.
             GC.SuppressFinalize(loHost);
             return this.Attach(loHost, oLink);
+        }
+
+        /// <summary>
+        /// Hosts a control at its own size.
+        /// </summary>
+        private sealed class ControlHost : ToolStripControlHost
+        {
+            /// <summary>
+            /// Hosts oControl.
+            /// </summary>
+            public ControlHost(Control oControl) : base(oControl)
+            {
+            }
+
+            /// <summary>
+            /// The hosted control's size (a user control's preferred size is empty).
+            /// </summary>
+            public override Size GetPreferredSize(Size oProposedSize)
+            {
+                return this.Control.Size;
+            }
         }
         #endregion
     }

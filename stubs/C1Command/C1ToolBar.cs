@@ -105,6 +105,9 @@ namespace C1.Win.C1Command
         {
             this.moStrip.LayoutStyle = this.mtWrap ? ToolStripLayoutStyle.Flow
                 : this.mtHorizontal ? ToolStripLayoutStyle.HorizontalStackWithOverflow : ToolStripLayoutStyle.VerticalStackWithOverflow;
+            // A button that an earlier layout put out of view stays there (a wrapping layout never moves it back):
+            // the buttons are made afresh for the new layout.
+            this.Rebuild();
         }
 
         /// <summary>
@@ -127,6 +130,8 @@ namespace C1.Win.C1Command
         /// </summary>
         private void FitSize()
         {
+            // A button is measured by its unscaled image until a layout has given it its strip: lay out again.
+            this.moStrip.PerformLayout();
             if (this.AutoSize)
             {
                 this.Size = this.GetPreferredSize(Size.Empty);

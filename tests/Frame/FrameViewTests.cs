@@ -1,5 +1,9 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterStyle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
@@ -90,6 +94,19 @@ namespace ContAna.Tests.Frame
             Assert.Equal(ltAll, loCtl.AllAreaDisplay);
         }
 
+        /// <summary>The frame's toolbar shows every button of its bars (none left in a strip's hidden overflow, as Hand and
+        /// Drawing centre were) and hosts the zoom and colour inputs at their own size (20 px and more).</summary>
+        [Fact]
+        public void J27_ToolbarShowsEveryButtonAndHostsInputsAtTheirSize()
+        {
+            FrameFixture f = new FrameFixture();
+            List<ToolStripItem> loItems = All(f.Frame.SmartToolBar()).OfType<ToolStrip>()
+                .SelectMany(o => o.Items.Cast<ToolStripItem>()).Where(o => o.Available).ToList();
+            Assert.Contains(loItems, o => o is ToolStripControlHost);
+            Assert.All(loItems, o => Assert.Equal(ToolStripItemPlacement.Main, o.Placement));
+            Assert.All(loItems.OfType<ToolStripControlHost>(), o => Assert.True(o.Width >= 20 && o.Height >= 20, o.Control.Name + " " + o.Size));
+        }
+
         [Fact]
         public void J28_GridSwitchAndPolarityCommandsChangeTheConditionsAndUndo()
         {
@@ -152,6 +169,30 @@ namespace ContAna.Tests.Frame
             Assert.Equal(!ltDisp, f.Frame.CondDrawContAna.CondReferenceInfoStyle.ParamStyleAnalysisData.IsStyleDisp);
             loParam.Undo();
             Assert.Equal(ltDisp, f.Frame.CondDrawContAna.CondReferenceInfoStyle.ParamStyleAnalysisData.IsStyleDisp);
+        }
+
+        /// <summary>The parameter style dialog keeps its OK in view below its table, and OK confirms it.</summary>
+        [Fact]
+        public void J29_ParameterStyleDialogShowsItsOkBelowTheTable()
+        {
+            CondReferenceInfoStyle loStyle = new CondReferenceInfoStyle();
+            using (FrmParamStyle loForm = new FrmParamStyle())
+            {
+                loForm.AddStyleData(loStyle.ParamStyleReferenceData);
+                loForm.AddStyleData(loStyle.ParamStyleAnalysisData);
+                loForm.Show();
+                Button loOk = All(loForm).OfType<Button>().Single(o => o.Text == "Res_OK");
+                Rectangle loOkArea = loForm.RectangleToClient(loOk.RectangleToScreen(loOk.ClientRectangle));
+                Assert.True(loForm.ClientRectangle.Contains(loOkArea));
+                Assert.False(loForm.Controls.OfType<TableLayoutPanel>().Single().Bounds.IntersectsWith(loOkArea));
+                loOk.PerformClick();
+                Assert.Equal(DialogResult.OK, loForm.DialogResult);
+            }
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
     }
 }

@@ -27,10 +27,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ParameterStyle
             this.mtblStyle.Padding = new Padding(8);
             this.CancelButtonVisible = true;
             this.OkButtonVisible = true;
-            this.AutoSize = true;
             this.Controls.Add(this.mtblStyle);
             this.Name = "FrmParamStyle";
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 表と、その下のボタンが収まる大きさにする（表はボタンの上の残りを埋める）
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            System.Drawing.Size loTable = this.mtblStyle.GetPreferredSize(System.Drawing.Size.Empty);
+            this.ClientSize = new System.Drawing.Size(System.Math.Max(loTable.Width, this.ButtonPanel.PreferredSize.Width), loTable.Height + this.ButtonPanel.Height);
         }
 
         /// <summary>
