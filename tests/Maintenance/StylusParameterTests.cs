@@ -40,6 +40,25 @@ namespace ContAna.Tests.Maintenance
             Assert.Equal(0, loLive.StylusRadiusR1);
         }
 
+        /// <summary>The dialog shows a radius of 25 micrometres as 0.0250 mm and takes a typed 0.03 mm as 30 micrometres.</summary>
+        [Fact]
+        public void RadiusIsShownAndTypedInMm()
+        {
+            var loData = (FormDataContAna)new OutputDoc(11).Data;
+            loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1 = 25;
+            var loNew = new MeasStylusRadiusInfo();
+            using (var loForm = new FrmContStylusParameter())
+            {
+                loForm.InitData(loData.MeasureData);
+                Control loR1 = loForm.Controls.Find("txtStylusRadiusR1", true).Single();
+                Assert.Equal("0.0250", loR1.Text);
+                loR1.Text = "0.03";
+                loForm.ValidateChildren();
+                loForm.GetData(loNew);
+            }
+            Assert.Equal(30, loNew.StylusRadiusR1);
+        }
+
         /// <summary>The dialog refuses an averaging width out of 1 to 1000 pitches, or too long for the measured length.</summary>
         [Theory]
         [InlineData(0.5, "E0127000")]

@@ -18,7 +18,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             ANA_RCOORDINATE, ANA_XVALUE, ANA_ZVALUE, BinGridLength, CenterInterval, ContAnaError,
             ContAnaValueDeviation, ContAnaValueDimension, ContAnaValueX, ContAnaValueZ,
             ContAna_PlanPrfSetPolarRadius, ContAna_PlanPrfSetRectX, ContAna_PlanPrfSetRectY, Coordinate,
-            DetectorDistance, Deviation, Dimension, Disp_STYLUS_ARM_LENGTH, Distance, E_Length,
+            DetectorDistance, Deviation, Dimension, Distance, E_Length,
             E_ValueDimensionStep, E_ValueSelrazoStep, E_ValueZStep, ExtractThresholdPitch, H_Amp, Height,
             LENGTH, LOGICAL_DISTANCE, Length, LengthError, LengthIncrementalQuantity, MeasPitch,
             MeasPitchIndexMode, Pitch, PointInterval, Position, Radius, RrCoord, RxCoord, RzCoord,
@@ -32,7 +32,9 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             BASEINCH, ContAnaOperation, CorrectionCoefficient, D104, D105, D107, D108, Disp_RATIO_VALUE,
             Double, E_500, ExposureTime, Force, LensMagnification, LongMul100, Magnification, Number,
             Rankings, Rate, Speed, T_Axis, Time, U_PARA, U_SECONDARY_MODULUS, Unknown, Zoom_Pixel, eCount,
-            none
+            none,
+            // Stylus lengths: stored µm, shown as lengths, their digit counts given in µm.
+            Disp_STYLUS_ARM_LENGTH
         }
         #endregion
 
@@ -44,6 +46,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
         private static readonly IUnitChange moMicroMeter = new UnitChangeScale(1.0, "\u00B5m", 0);
         private static readonly IUnitChange moPercent = new UnitChangeScale(1.0, "%", 0);
         private static readonly IUnitChange moPlain = new UnitChangeScale(1.0, string.Empty, 0);
+        private static readonly IUnitChange moStylusLength = new UnitChangeContLength(3);
         #endregion
 
         #region Property
@@ -61,7 +64,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
                 : eValueType < E_ValueType.MicroMeter ? moRadian
                 : eValueType < E_ValueType.PERCENTAGE ? moMicroMeter
                 : eValueType < E_ValueType.BASEINCH ? moPercent
-                : moPlain;
+                : eValueType < E_ValueType.Disp_STYLUS_ARM_LENGTH ? moPlain
+                : moStylusLength;
         }
         #endregion
     }

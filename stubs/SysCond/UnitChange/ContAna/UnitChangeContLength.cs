@@ -8,7 +8,13 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange.ContAna
     {
         /// <summary>A length unit change.</summary>
         public UnitChangeContLength()
-            : base(1.0, null, 0)
+            : this(0)
+        {
+        }
+
+        /// <summary>A length unit change whose values carry their digit count in a unit nDigitOffset places finer than mm (µm: 3).</summary>
+        public UnitChangeContLength(int nDigitOffset)
+            : base(1.0, null, nDigitOffset)
         {
         }
 
@@ -21,7 +27,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange.ContAna
         /// <summary>An inch has one digit more.</summary>
         protected override int DigitOffset
         {
-            get { return IsInch ? 1 : 0; }
+            get { return base.DigitOffset + (IsInch ? 1 : 0); }
         }
 
         /// <summary>"mm" or "inch".</summary>
