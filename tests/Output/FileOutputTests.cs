@@ -9,6 +9,12 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormPrintAR;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutputPolar;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
+using ContAna.Tests.FormProcess;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
@@ -68,6 +74,25 @@ namespace ContAna.Tests.Output
             Assert.Contains(sCount, lsText);
             Assert.Contains(sPitch + ": 0.0200000", lsText.Replace("  ", ""));
             Assert.DoesNotContain(sNotPitch, lsText);
+        }
+
+        /// <summary>J68 polar: each row of polar data gives the point's X and Z about the polar centre beside its A and R.</summary>
+        [Fact]
+        public void PolarPrintTableGivesRectangularXZBesideAR()
+        {
+            var loDoc = PolarTests.ArcDoc();
+            loDoc.Doc.Document.FormDataList.OfType<FormDataContAna>().First().MeasureData.Init();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            var loProcess = loDoc.Activate(new CreateFormPrintAR(), E_ContAnaCoordinateMode.PolarCoord);
+            loProcess.AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
+            loProcess.CreateFileCondPolar.InterpolationFileOutputPolarCond.Type = InterpolationFileOutputPolarCond.E_PolarType.Uninterpolated;
+            string lsFile = Target(loProcess.CreateFileCondPolar.FileOutputSelectCond.PrnFileDesignation, "prn");
+
+            loProcess.ExecuteAndOutputFile();
+
+            string lsRow = File.ReadAllLines(lsFile).First(o => o.StartsWith("     1 "));
+            Assert.Equal(new[] { "-0.1732051", "0.1000000", "150.0000", "0.2000000" }, lsRow.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).Take(4));
         }
 
         /// <summary>J69: NC lines X…Y0.0000000Z… in mm, or in inch when the length unit is inch.</summary>

@@ -12,8 +12,8 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
         /// <summary>
         /// Hands the receiver the profile resampled by eType: X types at multiples of dXPitch of X, Z types at multiples
         /// of dZPitch of Z (A and R types likewise on the polar point's A = X and R = Z), XZ types at steps of dXPitch
-        /// along the path, other types the points unchanged. ParameterError for a pitch that is not positive or an
-        /// empty profile; InterpolationCancelException when the receiver refuses a point.
+        /// along the path, other types the points unchanged (None: polar points). ParameterError for a pitch that is not
+        /// positive or an empty profile; InterpolationCancelException when the receiver refuses a point.
         /// </summary>
         public static void CalcInterpolate(IRPointArray2d oPoints, double dXPitch, double dZPitch, E_InterpolationType eType, IInterpolationReceiver oReceiver)
         {
@@ -21,7 +21,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
             if (lo.Count == 0) throw new TimsCalcException(Interpolation_PointArray2dErrorCode.ParameterError);
             // The file-output names map onto the axis names: LINE = X, LINE_T = Z, LINE_XZ = XZ, ANGLE(_SN) = A.
         string s = eType.ToString().Replace("LINE_T", "Z").Replace("LINE_XZ", "XZ").Replace("LINE", "X").Replace("ANGLE_SN", "A").Replace("ANGLE", "A");
-            bool bPolar = s == "A" || s == "R" || s.StartsWith("ACenter") || s.StartsWith("Polar");
+            bool bPolar = s == "A" || s == "R" || s == "None" || s.StartsWith("ACenter") || s.StartsWith("Polar");
             int nAxis = s.StartsWith("XZ") || s.EndsWith("XZ") || s.StartsWith("Distance") || s.StartsWith("FixDistance") ? 2
                 : s.StartsWith("X") || s.EndsWith("X") || s.StartsWith("RectItemX") || s == "A" || s.StartsWith("ACenter") || s.StartsWith("PolarItemA") || s.StartsWith("Polar_A") ? 0
                 : s.StartsWith("Z") || s.EndsWith("Z") || s.StartsWith("RectItemZ") || s == "R" || s.StartsWith("PolarItemR") || s.StartsWith("Polar_R") ? 1 : -1;
@@ -53,11 +53,13 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
                 }
                 if (loOut.Count == 0) throw new TimsCalcException(Interpolation_PointArray2dErrorCode.CalcError);
             }
+            // A polar point (A, R) is handed on in rectangular coordinates about its origin.
+            var loXZ = loOut.ConvertAll(o => bPolar ? new Point2d(o.Z * Math.Cos(o.X), o.Z * Math.Sin(o.X)) : o);
             double dDist = 0.0;
             for (int i = 0; i < loOut.Count; i++)
             {
-                if (i > 0) dDist += loOut[i - 1].Distance(loOut[i]);
-                bool bOk = oReceiver.AddData(loOut[i].X, loOut[i].Z, bPolar ? loOut[i].X : loOut[i].A, bPolar ? loOut[i].Z : loOut[i].R, dDist);
+                if (i > 0) dDist += loXZ[i - 1].Distance(loXZ[i]);
+                bool bOk = oReceiver.AddData(loXZ[i].X, loXZ[i].Z, bPolar ? loOut[i].X : loOut[i].A, bPolar ? loOut[i].Z : loOut[i].R, dDist);
                 if (!bOk) throw new InterpolationCancelException(i + 1);
             }
         }
