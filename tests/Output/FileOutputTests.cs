@@ -117,6 +117,7 @@ namespace ContAna.Tests.Output
             }
 
             string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Equal((byte)'X', File.ReadAllBytes(lsFile)[0]);
             Assert.Equal(11, lsLines.Length);
             Assert.Equal("X0.0000000Y0.0000000Z0.0000000", lsLines[0]);
             Assert.Equal(sLast, lsLines[10]);

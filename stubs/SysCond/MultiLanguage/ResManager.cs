@@ -20,10 +20,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage
             return sErrorId;
         }
 
-        /// <summary>Encoding of the text files of the current language.</summary>
+        /// <summary>Encoding of the text files of the current language: UTF-8 with no byte-order mark before the first line.</summary>
         public static Encoding GetEncoding
         {
-            get { return Encoding.UTF8; }
+            get { return new UTF8Encoding(false); }
         }
     }
 }
