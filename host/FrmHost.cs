@@ -61,8 +61,9 @@ namespace ContAnaHost
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
             ToolStripMenuItem loAnalysis = new ToolStripMenuItem("Analysis");
             AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
-            // The analysis items link the selected node as the analysis' data: offered for data nodes only.
-            loAnalysis.DropDownOpening += (s, e) => loAnalysis.DropDownItems.OfType<ToolStripMenuItem>().Where(o => !o.HasDropDownItems).ToList().ForEach(o => o.Enabled = moDocumentControl.SelectFormData is IConnectFormData);
+            // The analysis items link the selected node as the analysis' data: offered for data nodes only; the dual items
+            // also for a dual parent (they run on its contour child).
+            loAnalysis.DropDownOpening += (s, e) => loAnalysis.DropDownItems.OfType<ToolStripMenuItem>().ToList().ForEach(o => o.Enabled = moDocumentControl.SelectFormData is IConnectFormData || (o.HasDropDownItems && moDocumentControl.SelectFormData is DualParentFormData));
             AddItems((ToolStripMenuItem)loAnalysis.DropDownItems.Add("Dual"), HostAnalysisSystem.DualItems(moSystem.MakeFrameMenuItemDual()));
             loMenu.Items.AddRange(new ToolStripItem[] { loFile, loEdit, loAnalysis, moDataMenu });
             AddEntries(loMenu);

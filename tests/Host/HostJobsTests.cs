@@ -1,9 +1,11 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NormalCalc;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.GeneralSetting;
@@ -33,6 +35,28 @@ namespace ContAna.Tests.Host
             loDoc.AddUndoCommand(HostAnalysisSystem.DualItems(TestData.System.MakeFrameMenuItemDual()).Single().GetCommand(loDoc));
 
             Assert.Equal(2, loDoc.Document.FormDataList.OfType<ContAnaManager>().Count(o => o.ParentData(0) == loChild));
+        }
+
+        /// <summary>Analysis > Dual is offered for a dual parent and not for an analysis node, where its item threw
+        /// InvalidCastException.</summary>
+        [Fact]
+        public void DualItemsAreOfferedForADualParentNotForAnAnalysis()
+        {
+            var loDoc = DualTests.DualDocument(out MeasureDataContAnaChild loChild, out DualParentFormData loParent);
+            var loHost = new FrmHost(TestData.System, loDoc);
+            loDoc.SelectFormData = loChild;
+            loHost.RunCommand(new MenuItemCreateFileContAna(false));
+            var loAnalysis = loHost.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(o => o.Text == "Analysis");
+            System.Func<IFormData, bool> loOffered = o =>
+            {
+                loDoc.SelectFormData = o;
+                loAnalysis.ShowDropDown();
+                loAnalysis.HideDropDown();
+                return loAnalysis.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Dual").Enabled;
+            };
+
+            Assert.False(loOffered(loDoc.Document.FormDataList.OfType<ContAnaManager>().Single()));
+            Assert.True(loOffered(loParent));
         }
 
         [Fact]
