@@ -70,7 +70,8 @@ namespace ContAnaHost
             moFormDataList.SelectedIndexChanged += (s, e) => ShowNodeMenu();
             moFormDataList.DoubleClick += (s, e) => moSystem.DoubleClick();
             moPage.Paint += OnPagePaint;
-            moPage.MouseClick += (s, e) => { moSelectFrame = FrameAt(e.Location, false); moDocumentControl.NonActiveDblClickFrame(); };
+            // A click ends the activation, but on a frame that a double click activates (which then takes its place).
+            moPage.MouseClick += (s, e) => { moSelectFrame = FrameAt(e.Location, false); if (moSelectFrame?.IsDblClickSupported != true) moDocumentControl.NonActiveDblClickFrame(); };
             moPage.MouseDoubleClick += OnPageDoubleClick;
             moDocumentControl.FormDataChanged += (s, e) => ShowDocument();
             Application.Idle += (s, e) => ShowPanels();
