@@ -670,10 +670,9 @@ namespace Brasanor.Selrazo.Tims.Drawing
                     loNormal = new PointF(-loNormal.X, -loNormal.Y);
                 }
                 const float lfFar = 100000f;
-                using (GraphicsPath loBeyond = new GraphicsPath())
+                using (GraphicsPath loBeyond = this.LayerPath(new[] { Move(loBase, loUnit, -lfFar), Move(loBase, loUnit, lfFar),
+                                                Move(Move(loBase, loUnit, lfFar), loNormal, lfFar), Move(Move(loBase, loUnit, -lfFar), loNormal, lfFar) }))
                 {
-                    loBeyond.AddPolygon(new[] { Move(loBase, loUnit, -lfFar), Move(loBase, loUnit, lfFar),
-                                                Move(Move(loBase, loUnit, lfFar), loNormal, lfFar), Move(Move(loBase, loUnit, -lfFar), loNormal, lfFar) });
                     loRegion.Exclude(loBeyond);
                 }
                 this.FillRegion(loRegion, oColor, eHatchStyle);
@@ -684,13 +683,8 @@ namespace Brasanor.Selrazo.Tims.Drawing
         private Region AreaRegion(IRPointArray2d oPoints, IRCircle2d oCircle)
         {
             Region loRegion;
-            using (GraphicsPath loPath = new GraphicsPath())
+            using (GraphicsPath loPath = this.LayerPath(this.ToPixels(oPoints)))
             {
-                PointF[] loPixels = this.ToPixels(oPoints);
-                if (loPixels.Length >= 3)
-                {
-                    loPath.AddPolygon(loPixels);
-                }
                 loRegion = new Region(loPath);
             }
             if (oCircle != null)
@@ -698,13 +692,50 @@ namespace Brasanor.Selrazo.Tims.Drawing
                 PointF loCenter = this.ToPixel(new PointD(oCircle.CenterPoint));
                 float lfRx = (float)(oCircle.Radius * this.moView.XPixels);
                 float lfRy = (float)(oCircle.Radius * this.moView.YPixels);
-                using (GraphicsPath loCircle = new GraphicsPath())
+                using (GraphicsPath loEllipse = new GraphicsPath())
                 {
-                    loCircle.AddEllipse(loCenter.X - lfRx, loCenter.Y - lfRy, 2f * lfRx, 2f * lfRy);
-                    loRegion.Exclude(loCircle);
+                    loEllipse.AddEllipse(loCenter.X - lfRx, loCenter.Y - lfRy, 2f * lfRx, 2f * lfRy);
+                    loEllipse.Flatten();
+                    using (GraphicsPath loCircle = this.LayerPath(loEllipse.PathPoints))
+                    {
+                        loRegion.Exclude(loCircle);
+                    }
                 }
             }
             return loRegion;
+        }
+
+        /// <summary>A polygon of layer pixels clipped to the layer and a margin (Sutherland-Hodgman), as a path: libgdiplus
+        /// combines regions through a bitmap of a path's bounds and ends the program on a path far larger than the layer.</summary>
+        private GraphicsPath LayerPath(PointF[] oPolygon)
+        {
+            float[] laLimit = { -4f, -4f, this.moImage.Width + 4f, this.moImage.Height + 4f };
+            List<PointF> loPoints = new List<PointF>(oPolygon);
+            for (int i = 0; i < 4; i++)
+            {
+                List<PointF> loIn = loPoints;
+                loPoints = new List<PointF>();
+                Func<PointF, float> loInside = o => i < 2 ? (i == 0 ? o.X : o.Y) - laLimit[i] : laLimit[i] - (i == 2 ? o.X : o.Y);
+                for (int j = 0; j < loIn.Count; j++)
+                {
+                    PointF loFrom = loIn[(j + loIn.Count - 1) % loIn.Count], loTo = loIn[j];
+                    float lfFrom = loInside(loFrom), lfTo = loInside(loTo);
+                    if ((lfFrom >= 0f) != (lfTo >= 0f))
+                    {
+                        loPoints.Add(Move(loFrom, new PointF(loTo.X - loFrom.X, loTo.Y - loFrom.Y), lfFrom / (lfFrom - lfTo)));
+                    }
+                    if (lfTo >= 0f)
+                    {
+                        loPoints.Add(loTo);
+                    }
+                }
+            }
+            GraphicsPath loPath = new GraphicsPath();
+            if (loPoints.Count >= 3)
+            {
+                loPath.AddPolygon(loPoints.ToArray());
+            }
+            return loPath;
         }
 
         private void FillRegion(Region oRegion, Color oColor, HatchStyle eHatchStyle)

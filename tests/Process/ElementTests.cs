@@ -1,6 +1,8 @@
 using System;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.CrossAngle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.LineDataArea;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CrossPoint;
@@ -103,6 +105,35 @@ namespace ContAna.Tests.Process
             loDoc.Recall(loFlat, 1500, 0);
             CalcCrossAngle loAngle = loDoc.Execute<CalcCrossAngle>();
             Assert.Equal(Math.Atan(0.5), Math.Min(P(loAngle, E_ParameterType.CrossAngle), Math.PI - P(loAngle, E_ParameterType.CrossAngle)), 6);
+        }
+
+        [Fact]
+        public void LineAreaIsHatchedInTheView()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcLine loFlat = loDoc.Run(new CalcLine(), 150, 199);
+            System.Drawing.Bitmap loBefore = Image(loDoc), loAfter;
+            loDoc.Activate(new CalcLineDataArea());
+            loDoc.Recall(loFlat, 1500, 0);
+            loDoc.Point(100);
+            loDoc.Execute<CalcLineDataArea>();
+            // The area's fill (the half plane beyond the line cut off) once ended the program in libgdiplus.
+            loAfter = Image(loDoc);
+
+            System.Drawing.PointF loInside = loDoc.Frame.ActiveController.DrawManager.DPtoGP(new Point2d(1000, 300)).ConvertToPointF;
+            int lnHatch = 0;
+            for (int i = -4; i <= 4; i++) for (int j = -4; j <= 4; j++) lnHatch += loBefore.GetPixel((int)loInside.X + i, (int)loInside.Y + j) == loAfter.GetPixel((int)loInside.X + i, (int)loInside.Y + j) ? 0 : 1;
+            Assert.InRange(lnHatch, 1, 80);
+        }
+
+        private static System.Drawing.Bitmap Image(ProcessDoc oDoc)
+        {
+            using (System.Drawing.Bitmap loDevice = new System.Drawing.Bitmap(1, 1))
+            using (System.Drawing.Graphics loGraphics = System.Drawing.Graphics.FromImage(loDevice))
+            {
+                oDoc.Frame.ActiveController.UpdateLayerFlag(Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.E_LayerDrawFlag.AllLayer);
+                return new System.Drawing.Bitmap(oDoc.Frame.ActiveController.Image(loGraphics));
+            }
         }
 
         [Fact]
