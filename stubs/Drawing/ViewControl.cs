@@ -126,6 +126,14 @@ namespace Brasanor.Selrazo.Tims.Drawing
         }
 
         /// <summary>
+        /// A copy of axis settings.
+        /// </summary>
+        private static AxisSettings Copy(AxisSettings oAxis)
+        {
+            return new AxisSettings(oAxis.DataUnit, oAxis.Range, oAxis.IsIverted, oAxis.ZeroOffsetType, oAxis.Offset, oAxis.OriginValue);
+        }
+
+        /// <summary>
         /// The length (um) a data unit of the axis takes at zoom 1: a Degree axis holds radians and takes a degree as a millimetre.
         /// </summary>
         private static double UnitLength(AxisSettings oAxis)
@@ -139,16 +147,16 @@ namespace Brasanor.Selrazo.Tims.Drawing
             get { return this.mfDpi; }
         }
 
-        /// <summary>X axis settings.</summary>
+        /// <summary>X axis settings (a copy: the module changes a copy and hands it back through SetAxisSetting).</summary>
         public AxisSettings XAxisSettings
         {
-            get { return this.moXAxis; }
+            get { return Copy(this.moXAxis); }
         }
 
-        /// <summary>Y axis settings.</summary>
+        /// <summary>Y axis settings (a copy, as XAxisSettings).</summary>
         public AxisSettings YAxisSettings
         {
-            get { return this.moYAxis; }
+            get { return Copy(this.moYAxis); }
         }
 
         /// <summary>The data point at the centre of the layer area, the point ScrollXTo and ScrollYto move.</summary>

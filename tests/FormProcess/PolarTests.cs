@@ -13,6 +13,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.PolarDevelop;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord.Polarity;
 using Brasanor.Selrazo.Tims.Drawing;
 using Xunit;
 
@@ -35,6 +37,16 @@ namespace ContAna.Tests.FormProcess
         {
             var loPoints = oDoc.Manager.FormDataManager.FormPointList(Brasanor.Selrazo.Tims.ContAna.E_ContAnaCoordinateMode.RectCoord, 1);
             return new InputFormScopeResult(oDoc.Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loPoints[nStart], loPoints[nEnd], nStart, nEnd) { FormNumber = 1 };
+        }
+
+        /// <summary>The arc's automatic polar data shown in polar mode.</summary>
+        private static FormDoc PolarView()
+        {
+            var loDoc = ArcDoc();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            new CommandChangeDisplayMode(loDoc.Frame, E_ContAnaCoordinateMode.PolarCoord).Execute();
+            return loDoc;
         }
 
         [Fact]
@@ -89,15 +101,25 @@ namespace ContAna.Tests.FormProcess
         [Fact]
         public void PolarViewTakesADegreeAsAMillimetreOfScreenAtItsZoom()
         {
-            var loDoc = ArcDoc();
-            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(Scope(loDoc, 0, 40));
-            loDoc.Execute<CalcCreatePolarAutomatic>();
-            new CommandChangeDisplayMode(loDoc.Frame, E_ContAnaCoordinateMode.PolarCoord).Execute();
+            var loDoc = PolarView();
 
             // The grid pitch and the zoom value shown are worked out so (PolarCoordController.UpdateDataDispZoomVal).
             var loView = loDoc.Frame.ActiveController.DrawManager;
             double ldPixels = loView.DPtoGP(new PointD(Math.PI / 6.0, 200.0)).X - loView.DPtoGP(new PointD(150.0 * Math.PI / 180.0, 200.0)).X;
             Assert.Equal(loView.XDataZoom * 120.0 * 96.0 / 25.4, Math.Abs(ldPixels), 3);
+        }
+
+        [Fact]
+        public void PolarityTurnsTheAxesOverTheAreaShown()
+        {
+            var loDoc = PolarView();
+            var loController = (PolarCoordController)loDoc.Frame.ActiveController;
+            RectangleD loShown = loController.DrawManager.CurrentViewArea;
+
+            new CommandChangePolarity(loController, PolarCoordController.E_Polarity.RMinusAMinus).Execute();
+            RectangleD loTurned = loController.DrawManager.CurrentViewArea;
+            Assert.Equal(loShown.X + loShown.Width / 2.0, loTurned.X + loTurned.Width / 2.0, 6);
+            Assert.Equal(loShown.Y + loShown.Height / 2.0, loTurned.Y + loTurned.Height / 2.0, 6);
         }
 
         [Fact]
