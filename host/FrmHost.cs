@@ -52,10 +52,18 @@ namespace ContAnaHost
             Height = 960;
             MenuStrip loMenu = new MenuStrip();
             ToolStripMenuItem loFile = new ToolStripMenuItem("File");
-            AddReaders(loFile, "Open", moSystem.FormDataReader());
-            AddReaders(loFile, "Import", moSystem.FormDataImportReader());
-            AddReaders(loFile, "Import nominal", moSystem.FormDataImportNomReader());
+            ToolStripMenuItem[] loReaders = { new ToolStripMenuItem("Open"), new ToolStripMenuItem("Import"), new ToolStripMenuItem("Import nominal") };
+            loFile.DropDownItems.AddRange(loReaders);
             loFile.DropDownItems.Add("Exit", null, (s, e) => Close());
+            // A reader takes the last projection/unit when it is made: the readers are asked for at each opening of the menu.
+            EventHandler loMakeReaders = (s, e) =>
+            {
+                AddReaders(loReaders[0], moSystem.FormDataReader());
+                AddReaders(loReaders[1], moSystem.FormDataImportReader().Concat(new[] { moSystem.MakeFormDataImportNomReader() }).ToList());
+                AddReaders(loReaders[2], moSystem.FormDataImportNomReader());
+            };
+            loMakeReaders(null, null);
+            loFile.DropDownOpening += loMakeReaders;
             ToolStripMenuItem loEdit = new ToolStripMenuItem("Edit");
             loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
@@ -85,18 +93,18 @@ namespace ContAnaHost
 
         #region ----- Method -----
         /// <summary>
-        /// Adds a menu that reads a file through one of the readers.
+        /// Fills a menu that reads a file through one of the readers (null: none, the menu disabled).
         /// </summary>
-        private void AddReaders(ToolStripMenuItem oParent, string sText, List<IFormDataReader> oReaders)
+        private void AddReaders(ToolStripMenuItem oItem, List<IFormDataReader> oReaders)
         {
-            ToolStripMenuItem loItem = new ToolStripMenuItem(sText) { Enabled = oReaders != null };
+            oItem.DropDownItems.Clear();
+            oItem.Enabled = oReaders != null;
             foreach (IFormDataReader loReader in oReaders ?? new List<IFormDataReader>())
             {
                 IFormDataReader loTarget = loReader;
                 string lsExt = loReader.Filter == null ? "*" : loReader.Filter.Extension;
-                loItem.DropDownItems.Add(loReader.GetType().Name + " (*." + lsExt + ")", null, (s, e) => ReadFile(loTarget, lsExt));
+                oItem.DropDownItems.Add(loReader.GetType().Name + " (*." + lsExt + ")", null, (s, e) => ReadFile(loTarget, lsExt));
             }
-            oParent.DropDownItems.Add(loItem);
         }
 
         /// <summary>

@@ -3,9 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LengthUnit;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ProjectionMethod;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
@@ -93,6 +96,52 @@ namespace ContAna.Tests.Host
             Assert.Equal(0, loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1);
         }
 
+        /// <summary>J09: File > Import offers the nominal reader, which opens a .nom as nominal data without the option.</summary>
+        [Fact]
+        public void FileImportOpensANomFileAsNominalData()
+        {
+            var loDoc = TestData.StartHost();
+            var loHost = new FrmHost(TestData.System, loDoc);
+            string lsFile = TextImportTests.WriteText(NomTests.MakeNom(0, NomTests.Points(5)), "nom");
+
+            Answer(lsFile, () => FileItem(loHost, "Import", "NomReader").PerformClick());
+
+            Assert.Equal(5, loDoc.Document.FormDataList.OfType<NominalData>().Single().PointData.Length());
+        }
+
+        /// <summary>J12: the readers are made when File opens, so an import after a ZY/inch one offers ZY/inch.</summary>
+        [Fact]
+        public void ASecondImportOffersTheLastProjectionAndUnit()
+        {
+            TextImportTests.SetDefault(ProjectionMethodCond.E_ProjectionType.XY, LengthUnitCond.E_LengthUnitType.MM);
+            var loDoc = TestData.StartHost();
+            using (var loHost = new FrmHost(TestData.System, loDoc))
+            {
+                // The projection/unit dialog takes the shown main window as its owner.
+                loHost.Show();
+                FileItem(loHost, "Import");
+                TextImportTests.SetDefault(ProjectionMethodCond.E_ProjectionType.ZY, LengthUnitCond.E_LengthUnitType.Inch);
+
+                string lsFile = TextImportTests.WriteText(string.Concat(Enumerable.Range(3, 6).Select(i => "1\t2\t" + i + "\n")));
+                Answer(lsFile, () => FileItem(loHost, "Import", "TabMeasureDataFileRead").PerformClick());
+                // The new analysis' active view goes with the window.
+                loDoc.NonActiveDblClickFrame();
+            }
+
+            var loPoint = loDoc.Document.FormDataList.OfType<ImportData>().Single().MeasureData.Point2d[0];
+            Assert.Equal(3 * 25400.0, loPoint.X, 6);
+            Assert.Equal(2 * 25400.0, loPoint.Z, 6);
+        }
+
+        /// <summary>The File menu's item at the path, the menu opened first as a user opens it.</summary>
+        private static ToolStripMenuItem FileItem(FrmHost oHost, params string[] sPath)
+        {
+            ToolStripMenuItem loItem = oHost.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(o => o.Text == "File");
+            loItem.ShowDropDown();
+            loItem.HideDropDown();
+            return sPath.Aggregate(loItem, (o, s) => o.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == s || i.Text.StartsWith(s + " (")));
+        }
+
         /// <summary>Runs oAction while a timer answers the dialogs it opens: Mono's file dialog with sFile, a message box
         /// closed; gives the text of the last message box (Mono's box keeps it in msgbox_text).</summary>
         private static string Answer(string sFile, Action oAction)
@@ -108,6 +157,10 @@ namespace ContAna.Tests.Host
                         {
                             lsShown = (string)loForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loForm);
                             loForm.Close();
+                        }
+                        else if (loForm.GetType().Name == "FrmProjectionLengthUnitCond")
+                        {
+                            All(loForm).OfType<Button>().First(b => b.Text == "Res_OK").PerformClick();
                         }
                         else if (loForm.GetType().Name == "DialogForm")
                         {
