@@ -84,6 +84,7 @@ namespace ContAnaHost
             moDocumentControl.FormDataChanged += (s, e) => ShowDocument();
             Application.Idle += (s, e) => ShowPanels();
             Controls.Add(moPage);
+            Controls.Add(new Splitter { Dock = DockStyle.Left });
             Controls.Add(moFormDataList);
             Controls.Add(new StatusStrip { AutoSize = false, Items = { moStatus } });
             Controls.Add(loMenu);
@@ -180,7 +181,7 @@ namespace ContAnaHost
         /// <summary>
         /// Shows the document's form data (keeping the selected node) and places the views of new frames on the page; views
         /// already placed stay, so a refresh raised while a view changes its visibility leaves the active view in place. The
-        /// page scrolls over all its frames.
+        /// page scrolls over all its frames and empty room past them, where a click ends the activation.
         /// </summary>
         private void ShowDocument()
         {
@@ -206,7 +207,7 @@ namespace ContAnaHost
                 loView.Location = loFrame.InnerRectanglePixelZoom.Location + (Size)moPage.AutoScrollPosition;
             }
             Rectangle loExtent = moDocumentControl.Document.FrameList.Select(o => o.InnerRectanglePixelZoom).Aggregate(Rectangle.Empty, Rectangle.Union);
-            moPage.AutoScrollMinSize = new Size(loExtent.Right, loExtent.Bottom);
+            moPage.AutoScrollMinSize = new Size(loExtent.Right + 200, loExtent.Bottom + 200);
             moPage.Invalidate();
         }
 
@@ -264,7 +265,7 @@ namespace ContAnaHost
         /// toolbar, operation panel and result panel beside the page (asked after the activation, the view staying in place);
         /// a selected frame that has no activation shows its toolbar.
         /// </summary>
-        private void ShowPanels()
+        internal void ShowPanels()
         {
             Frame loFrame = moDocumentControl.DblClickFrame ?? (moSelectFrame?.IsDblClickSupported == false ? moSelectFrame : null);
             if (loFrame == moPanelFrame) return;
@@ -290,15 +291,20 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Docks a panel of the active frame (null: none) beside the page, at its own width.
+        /// Docks a panel of the active frame (null: none) beside the page, at its own width (a toolbar at the height of its
+        /// bars); a side panel has a splitter beside it, by which the user widens the page.
         /// </summary>
         private void AddPanel(Control oPanel, DockStyle eDock)
         {
             if (oPanel == null) return;
-            oPanel.Dock = eDock;
-            Controls.Add(oPanel);
-            oPanel.BringToFront();
-            moPanels.Add(oPanel);
+            if (eDock == DockStyle.Top && oPanel.HasChildren) oPanel.Height = oPanel.Controls.Cast<Control>().Max(o => o.Bottom);
+            foreach (Control loControl in eDock == DockStyle.Top ? new[] { oPanel } : new[] { oPanel, new Splitter() })
+            {
+                loControl.Dock = eDock;
+                Controls.Add(loControl);
+                loControl.BringToFront();
+                moPanels.Add(loControl);
+            }
         }
 
         /// <summary>

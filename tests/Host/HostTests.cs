@@ -9,12 +9,18 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
+using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.Menu;
+using Brasanor.Selrazo.Tims.Document.Panel;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SystemController;
+using ContAna.Tests.Analysis;
 using ContAna.Tests.Files;
 using ContAna.Tests.Output;
 using ContAnaHost;
@@ -133,6 +139,23 @@ namespace ContAna.Tests.Host
             Assert.Equal(2 * 25400.0, loPoint.Z, 6);
         }
 
+        /// <summary>The active frame's side panels have splitters that widen the page, a calc-result frame's toolbar is one
+        /// bar high, and the page has room past its frames for a click that ends the activation.</summary>
+        [Fact]
+        public void PanelsLeaveThePageItsRoom()
+        {
+            var loHost = HostWithFrame(new MenuItemCreateFrameCalcResult(), out DocumentControl loDoc);
+            loDoc.ActiveDblClickFrame(loDoc.Document.FrameList.OfType<FrameCalcResult>().Single());
+            loHost.ShowPanels();
+            Assert.InRange(loHost.Controls.OfType<FrameCalcResultToolbar>().Single().Height, 20, 30);
+
+            loDoc.ActiveDblClickFrame(loDoc.Document.FrameList.OfType<FrameContAna>().Single());
+            loHost.ShowPanels();
+            loHost.Controls.OfType<Splitter>().Single(o => o.Dock == DockStyle.Right).SplitPosition = 300;
+            Assert.Equal(300, loHost.Controls.OfType<ResultControl>().Single().Width);
+            Assert.True(Page(loHost).AutoScrollMinSize.Height > loDoc.Document.FrameList.Max(o => o.InnerRectanglePixelZoom.Bottom));
+        }
+
         /// <summary>The File menu's item at the path, the menu opened first as a user opens it.</summary>
         private static ToolStripMenuItem FileItem(FrmHost oHost, params string[] sPath)
         {
@@ -140,6 +163,22 @@ namespace ContAna.Tests.Host
             loItem.ShowDropDown();
             loItem.HideDropDown();
             return sPath.Aggregate(loItem, (o, s) => o.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == s || i.Text.StartsWith(s + " (")));
+        }
+
+        /// <summary>The host window's page.</summary>
+        private static Panel Page(FrmHost oHost)
+        {
+            return oHost.Controls.OfType<Panel>().Single(o => o.Dock == DockStyle.Fill);
+        }
+
+        /// <summary>A host window on a new analysis with the frame that oItem places.</summary>
+        private static FrmHost HostWithFrame(IMenuItemCmdDocument oItem, out DocumentControl oDoc)
+        {
+            oDoc = AnaDoc.NewDocument();
+            var loHost = new FrmHost(TestData.System, oDoc);
+            AnaDoc.CreateAnalysis(oDoc);
+            loHost.RunCommand(oItem);
+            return loHost;
         }
 
         /// <summary>Runs oAction while a timer answers the dialogs it opens: Mono's file dialog with sFile, a message box
