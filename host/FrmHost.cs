@@ -263,11 +263,13 @@ namespace ContAnaHost
         /// <summary>
         /// Once the document's activated frame changes: takes the former frame's panels away and shows the active frame's
         /// toolbar, operation panel and result panel beside the page (asked after the activation, the view staying in place);
-        /// a selected frame that has no activation shows its toolbar.
+        /// a selected frame that has no activation shows its toolbar, which a click on a frame that a double click activates keeps
+        /// until that double click (so the page stays under the second click).
         /// </summary>
         internal void ShowPanels()
         {
-            Frame loFrame = moDocumentControl.DblClickFrame ?? (moSelectFrame?.IsDblClickSupported == false ? moSelectFrame : null);
+            Frame loShown = moPanelFrame?.IsDblClickSupported == false ? moPanelFrame : null;
+            Frame loFrame = moDocumentControl.DblClickFrame ?? (moSelectFrame?.IsDblClickSupported == true ? loShown : moSelectFrame);
             if (loFrame == moPanelFrame) return;
             moPanelFrame = loFrame;
             moPanels.ForEach(o => Controls.Remove(o));

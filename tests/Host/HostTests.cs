@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.CreateContAnaManager;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Menu;
@@ -154,6 +156,21 @@ namespace ContAna.Tests.Host
             loHost.Controls.OfType<Splitter>().Single(o => o.Dock == DockStyle.Right).SplitPosition = 300;
             Assert.Equal(300, loHost.Controls.OfType<ResultControl>().Single().Width);
             Assert.True(Page(loHost).AutoScrollMinSize.Height > loDoc.Document.FrameList.Max(o => o.InnerRectanglePixelZoom.Bottom));
+        }
+
+        /// <summary>A click on a contour frame keeps the data-info frame's toolbar until the double click, so the page
+        /// stays under the second click.</summary>
+        [Fact]
+        public void AClickOnAContourFrameKeepsTheDataInfoToolbar()
+        {
+            var loHost = HostWithFrame(new MenuItemMeasureInfo(), out DocumentControl loDoc);
+            foreach (Rectangle loRect in new[] { loDoc.Document.FrameList.OfType<FrameMeasureInfo>().Single().InnerRectanglePixelZoom, loDoc.Document.FrameList.OfType<FrameContAna>().Single().InnerRectanglePixelZoom })
+            {
+                Point loAt = loRect.Location + new Size(10, 10);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Page(loHost), new object[] { new MouseEventArgs(MouseButtons.Left, 1, loAt.X, loAt.Y, 0) });
+                loHost.ShowPanels();
+                Assert.Single(loHost.Controls.OfType<FrameMeasureInfoToolbar>());
+            }
         }
 
         /// <summary>The File menu's item at the path, the menu opened first as a user opens it.</summary>
