@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FormDataReader;
@@ -67,6 +68,7 @@ namespace ContAnaHost
             ToolStripMenuItem loEdit = new ToolStripMenuItem("Edit");
             loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
+            loEdit.DropDownItems.Add("Delete frame", null, (s, e) => DeleteFrame(moSelectFrame));
             ToolStripMenuItem loAnalysis = new ToolStripMenuItem("Analysis");
             AddItems(loAnalysis, moSystem.MakeFrameMenuItem());
             // The analysis items link the selected node as the analysis' data: offered for data nodes only; the dual items
@@ -179,6 +181,18 @@ namespace ContAnaHost
         }
 
         /// <summary>
+        /// Deletes a frame from the page (null: none): its analysis forgets it, as the module asks of the host.
+        /// </summary>
+        internal void DeleteFrame(Frame oFrame)
+        {
+            if (oFrame == null) return;
+            oFrame.FormDataList.OfType<ContAnaManager>().ToList().ForEach(o => moSystem.RemoveFrameInFormData(oFrame, o));
+            oFrame.BeforeDelete();
+            oFrame.Dispose();
+            moDocumentControl.OnChangeFormData(Brasanor.Selrazo.Tims.Document.Events.E_EventType.Change);
+        }
+
+        /// <summary>
         /// Shows the document's form data (keeping the selected node) and places the views of new frames on the page; views
         /// already placed stay, so a refresh raised while a view changes its visibility leaves the active view in place. The
         /// page scrolls over all its frames and empty room past them, where a click ends the activation.
@@ -193,8 +207,9 @@ namespace ContAnaHost
             {
                 moPage.Controls.Remove(loView);
             }
-            // A frame taken away (e.g. by Undo) ends its activation, and with it its panels.
+            // A frame taken away (e.g. by Undo or Delete frame) ends its activation and its selection, and with them its panels.
             if (!moDocumentControl.Document.FrameList.Contains(moDocumentControl.DblClickFrame)) moDocumentControl.NonActiveDblClickFrame();
+            if (!moDocumentControl.Document.FrameList.Contains(moSelectFrame)) moSelectFrame = null;
             foreach (Frame loFrame in moDocumentControl.Document.FrameList.Where(o => o.FrameControl() != null))
             {
                 FrameControl loView = loFrame.FrameControl();

@@ -173,6 +173,22 @@ namespace ContAna.Tests.Host
             }
         }
 
+        /// <summary>Edit > Delete frame: the deleted data-info frame is gone from the page, its analysis and the reopened document.</summary>
+        [Fact]
+        public void ADeletedFrameStaysDeletedInTheReopenedDocument()
+        {
+            var loHost = HostWithFrame(new MenuItemMeasureInfo(), out DocumentControl loDoc);
+
+            loHost.DeleteFrame(loDoc.Document.FrameList.OfType<FrameMeasureInfo>().Single());
+            string lsFile = TestData.NewFile("tdoc");
+            Answer(lsFile, () => loHost.SaveDocument(null));
+            Answer(lsFile, loHost.OpenDocument);
+
+            Assert.Empty(loDoc.Document.FrameList.OfType<FrameMeasureInfo>());
+            Assert.Empty(loDoc.Document.FormDataList.OfType<ContAnaManager>().Single().FrameList.OfType<FrameMeasureInfo>());
+            Assert.Empty(Page(loHost).Controls.OfType<FrameMeasureInfo>());
+        }
+
         /// <summary>The File menu's item at the path, the menu opened first as a user opens it.</summary>
         private static ToolStripMenuItem FileItem(FrmHost oHost, params string[] sPath)
         {
