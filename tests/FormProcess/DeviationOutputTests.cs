@@ -36,6 +36,22 @@ namespace ContAna.Tests.FormProcess
         }
 
         [Fact]
+        public void MaximumDeviationOfAZCollationLiesOnTheMeasuredProfile()
+        {
+            var loDoc = new FormDoc(x => 0.5 * x + 5.0, 21);
+            loDoc.AddNominal(x => 0.5 * x, 0.01, 1);
+            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
+            loDoc.Execute<CalcCollationDraw>();
+
+            loDoc.Activate(new MaxDeviationOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loList = loDoc.Execute<DeviationPointElement>().ParameterList;
+            double ldX = double.Parse(loList[E_ParameterCollationType.X].ActualToSystemString, System.Globalization.CultureInfo.InvariantCulture);
+            double ldZ = double.Parse(loList[E_ParameterCollationType.Z].ActualToSystemString, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(0.5 * ldX + 0.005, ldZ, 4);
+        }
+
+        [Fact]
         public void DeviationInformationOfAnOffsetProfileHasItsMeanAndNoSpread()
         {
             var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);

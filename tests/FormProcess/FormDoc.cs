@@ -56,9 +56,9 @@ namespace ContAna.Tests.FormProcess
 
         /// <summary>
         /// Writes a .nom of z = oZ(x) (µm; x = 0 … 200 µm in 21 points; lines "flag X Z nx nz" in mm) with the limits
-        /// ±dLimit mm, reads it with the NOM reader and adds it to the analysis as the add/remove dialog does after OK.
+        /// ±dLimit mm and the collation direction nDir, reads it with the NOM reader and adds it to the analysis as the add/remove dialog does after OK.
         /// </summary>
-        public NominalData AddNominal(Func<double, double> oZ, double dLimit)
+        public NominalData AddNominal(Func<double, double> oZ, double dLimit, int nDir = 3)
         {
             var loLines = Enumerable.Range(0, 21).Select(i =>
             {
@@ -66,7 +66,7 @@ namespace ContAna.Tests.FormProcess
                 return string.Format(CultureInfo.InvariantCulture, "0 {0} {1} {2} {3}\n", ldX / 1000.0, oZ(ldX) / 1000.0, -ldSlope / ldN, 1.0 / ldN);
             });
             string lsText = "NOM\n*HEAD\nDATE=2024/01/02\nTIME=10:20:30\nUNIT=0\nTITLE1=T\nTITLE2=T\nTITLE3=T\nTITLE4=T\nTITLE5=T\nWORK=W\nMODEL=M\nCOMMENT1=C\nCOMMENT2=C\nPERSON=P\nLOT=L\n"
-                + "*SEGMENT\nCONT=1\nDIRC=3\nULMT=" + dLimit.ToString(CultureInfo.InvariantCulture) + "\nLLMT=" + (-dLimit).ToString(CultureInfo.InvariantCulture) + "\nBAND=0.05\n*DATA\n"
+                + "*SEGMENT\nCONT=1\nDIRC=" + nDir + "\nULMT=" + dLimit.ToString(CultureInfo.InvariantCulture) + "\nLLMT=" + (-dLimit).ToString(CultureInfo.InvariantCulture) + "\nBAND=0.05\n*DATA\n"
                 + string.Concat(loLines);
             string lsFile = TestData.NewFile("nom");
             System.IO.File.WriteAllText(lsFile, lsText);

@@ -41,11 +41,12 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Eval
                 moProgress.Perform(i, oDesignPoints.Length());
                 PFEvalSegmentInfo oSegment = oDesign.SearchSegment(i);
                 IRPFEvalPoint2d p = oDesignPoints[i];
-                var o = new PointReturnData { PointData = new PFEvalPoint2d(p, p.EvalDirection) };
+                IRVector2d loDir = Direction(p, oSegment);
+                var o = new PointReturnData { PointData = new PFEvalPoint2d(p, loDir) };
                 if (oSegment != null && oSegment.Enabled) { o.UpperLimit = oSegment.UpperLimit; o.LowerLimit = oSegment.LowerLimit; }
                 o.IsUsed = InRanges(oDesignRanges, i);
                 double dDev = 0.0;
-                o.IsValid = o.IsUsed && Deviation(p, Direction(p, oSegment), oMeasure, oMeasureRanges, oSegment == null ? 0.0 : oSegment.EffectRange, out dDev);
+                o.IsValid = o.IsUsed && Deviation(p, loDir, oMeasure, oMeasureRanges, oSegment == null ? 0.0 : oSegment.EffectRange, out dDev);
                 if (o.IsValid) o.Deviation = dDev;
                 oList.Add(o);
             }
