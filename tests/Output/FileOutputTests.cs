@@ -10,6 +10,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormPrintAR;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.CadFormDataAR;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar.CreatePolarAutomatic;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationFileOutputPolar;
@@ -141,6 +142,28 @@ namespace ContAna.Tests.Output
             string lsText = File.ReadAllText(lsFile);
             Assert.Contains(sMark, lsText);
             Assert.Contains("0.0479425538604203", lsText);
+        }
+
+        /// <summary>J70 polar: a DXF at a fixed angle pitch holds one line per pitch, its ends X, Z about the polar centre in mm.</summary>
+        [Fact]
+        public void PolarCadFileAtAFixedAngleHasOneLinePerPitch()
+        {
+            var loDoc = PolarTests.ArcDoc();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            var loProcess = loDoc.Activate(new CreateCadFormDataAR(), E_ContAnaCoordinateMode.PolarCoord);
+            loProcess.AddCalcPoint(PolarTests.Scope(loDoc, 0, 40));
+            loProcess.CreateCadFileCondPolar.CadFileTypeCond.Type = CadFileTypeCond.E_CadFileType.Dxf;
+            loProcess.CreateCadFileCondPolar.InterpolationFileOutputPolarCond.Type = InterpolationFileOutputPolarCond.E_PolarType.Afixed;
+            loProcess.CreateCadFileCondPolar.InterpolationFileOutputPolarCond.A = 10.0 * Math.PI / 180.0;
+            string lsFile = Target(loProcess.CreateCadFileCondPolar.FileOutputSelectCond.CadFileDesignation, "dxf");
+
+            loProcess.ExecuteAndOutputFile();
+
+            string[] lsLines = File.ReadAllLines(lsFile).Select(o => o.Trim()).ToArray();
+            Assert.Equal(12, lsLines.Count(o => o == "LINE"));
+            int lnX = Array.IndexOf(lsLines, "10", Array.IndexOf(lsLines, "LINE")) + 1;
+            Assert.Equal(-0.1732051, double.Parse(lsLines[lnX], System.Globalization.CultureInfo.InvariantCulture), 6);
         }
 
         /// <summary>J70: IGES chosen on the condition panel names the file with the filter's first extension (a name already

@@ -11,9 +11,9 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
     {
         /// <summary>
         /// Hands the receiver the profile resampled by eType: X types at multiples of dXPitch of X, Z types at multiples
-        /// of dZPitch of Z (A and R types likewise on the polar point's A = X and R = Z), XZ types at steps of dXPitch
-        /// along the path, other types the points unchanged (None: polar points). ParameterError for a pitch that is not
-        /// positive or an empty profile; InterpolationCancelException when the receiver refuses a point.
+        /// of dZPitch of Z (A, FixSection* and R, FixDistanceContinue types likewise on the polar point's A = X and R = Z),
+        /// XZ types at steps of dXPitch along the path, other types the points unchanged (None, NoChange: polar points).
+        /// ParameterError for a pitch that is not positive or an empty profile; InterpolationCancelException when the receiver refuses a point.
         /// </summary>
         public static void CalcInterpolate(IRPointArray2d oPoints, double dXPitch, double dZPitch, E_InterpolationType eType, IInterpolationReceiver oReceiver)
         {
@@ -21,10 +21,10 @@ namespace Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation
             if (lo.Count == 0) throw new TimsCalcException(Interpolation_PointArray2dErrorCode.ParameterError);
             // The file-output names map onto the axis names: LINE = X, LINE_T = Z, LINE_XZ = XZ, ANGLE(_SN) = A.
         string s = eType.ToString().Replace("LINE_T", "Z").Replace("LINE_XZ", "XZ").Replace("LINE", "X").Replace("ANGLE_SN", "A").Replace("ANGLE", "A");
-            bool bPolar = s == "A" || s == "R" || s == "None" || s.StartsWith("ACenter") || s.StartsWith("Polar");
-            int nAxis = s.StartsWith("XZ") || s.EndsWith("XZ") || s.StartsWith("Distance") || s.StartsWith("FixDistance") ? 2
-                : s.StartsWith("X") || s.EndsWith("X") || s.StartsWith("RectItemX") || s == "A" || s.StartsWith("ACenter") || s.StartsWith("PolarItemA") || s.StartsWith("Polar_A") ? 0
-                : s.StartsWith("Z") || s.EndsWith("Z") || s.StartsWith("RectItemZ") || s == "R" || s.StartsWith("PolarItemR") || s.StartsWith("Polar_R") ? 1 : -1;
+            bool bPolar = s == "A" || s == "R" || s == "None" || s.StartsWith("ACenter") || s.StartsWith("Polar") || s.StartsWith("FixSection") || s.StartsWith("FixDistance") || s == "NoChange";
+            int nAxis = s.StartsWith("XZ") || s.EndsWith("XZ") || s.StartsWith("Distance") ? 2
+                : s.StartsWith("X") || s.EndsWith("X") || s.StartsWith("RectItemX") || s == "A" || s.StartsWith("ACenter") || s.StartsWith("PolarItemA") || s.StartsWith("Polar_A") || s.StartsWith("FixSection") ? 0
+                : s.StartsWith("Z") || s.EndsWith("Z") || s.StartsWith("RectItemZ") || s == "R" || s.StartsWith("PolarItemR") || s.StartsWith("Polar_R") || s.StartsWith("FixDistance") ? 1 : -1;
             double dPitch = nAxis == 1 ? dZPitch : dXPitch;
             if (nAxis >= 0 && !(dPitch > 0.0)) throw new TimsCalcException(Interpolation_PointArray2dErrorCode.ParameterError);
             var loOut = new List<Point2d>();
