@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Brasanor.Selrazo.Calc2d.Calc.Area.Area;
 using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.PointArrayData;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.DisposeTool;
@@ -649,7 +650,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public void FillArea(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW, Color oColor, HatchStyle eHatchStyle)
         {
-            using (Region loRegion = this.AreaRegion(oPoints, oCircle))
+            using (Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outline(iBaseIndex, oPoints, oCircle, tIsCW ? 1.0 : -1.0)))
             {
                 this.FillRegion(loRegion, oColor, eHatchStyle);
             }
@@ -658,58 +659,27 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public void FillArea(IRPointArray2d oPoints, int iBaseIndex, IRLine2d oLine, Color oColor, HatchStyle eHatchStyle)
         {
-            using (Region loRegion = this.AreaRegion(oPoints, null))
+            using (Region loRegion = this.AreaRegion(Area_PointArrayLine.Outline(iBaseIndex, oPoints, oLine)))
             {
-                // The half plane beyond the line, away from the base point, is cut off.
-                PointF loBase = this.ToPixel(new PointD(oLine.BasePoint));
-                PointF loUnit = Unit(loBase, this.ToPixel(new PointD(oLine.BasePoint.X + Math.Cos(oLine.Angle.Angle), oLine.BasePoint.Z + Math.Sin(oLine.Angle.Angle))));
-                PointF loInner = this.ToPixel(new PointD(oPoints[Math.Min(Math.Max(iBaseIndex, 0), oPoints.Length() - 1)]));
-                PointF loNormal = new PointF(-loUnit.Y, loUnit.X);
-                if ((loInner.X - loBase.X) * loNormal.X + (loInner.Y - loBase.Y) * loNormal.Y > 0f)
-                {
-                    loNormal = new PointF(-loNormal.X, -loNormal.Y);
-                }
-                const float lfFar = 100000f;
-                using (GraphicsPath loBeyond = this.LayerPath(new[] { Move(loBase, loUnit, -lfFar), Move(loBase, loUnit, lfFar),
-                                                Move(Move(loBase, loUnit, lfFar), loNormal, lfFar), Move(Move(loBase, loUnit, -lfFar), loNormal, lfFar) }))
-                {
-                    loRegion.Exclude(loBeyond);
-                }
                 this.FillRegion(loRegion, oColor, eHatchStyle);
             }
         }
 
-        /// <summary>The polygon of data points, less a circle (may be null), as a region of layer pixels.</summary>
-        private Region AreaRegion(IRPointArray2d oPoints, IRCircle2d oCircle)
+        /// <summary>The outline of an area (data points) as a region of layer pixels.</summary>
+        private Region AreaRegion(List<IRPoint2d> oOutline)
         {
-            Region loRegion;
-            using (GraphicsPath loPath = this.LayerPath(this.ToPixels(oPoints)))
+            using (GraphicsPath loPath = this.LayerPath(this.ToPixels(new PointArray2d(oOutline))))
             {
-                loRegion = new Region(loPath);
+                return new Region(loPath);
             }
-            if (oCircle != null)
-            {
-                PointF loCenter = this.ToPixel(new PointD(oCircle.CenterPoint));
-                float lfRx = (float)(oCircle.Radius * this.moView.XPixels);
-                float lfRy = (float)(oCircle.Radius * this.moView.YPixels);
-                using (GraphicsPath loEllipse = new GraphicsPath())
-                {
-                    loEllipse.AddEllipse(loCenter.X - lfRx, loCenter.Y - lfRy, 2f * lfRx, 2f * lfRy);
-                    loEllipse.Flatten();
-                    using (GraphicsPath loCircle = this.LayerPath(loEllipse.PathPoints))
-                    {
-                        loRegion.Exclude(loCircle);
-                    }
-                }
-            }
-            return loRegion;
         }
 
-        /// <summary>A polygon of layer pixels clipped to the layer and a margin (Sutherland-Hodgman), as a path: libgdiplus
-        /// combines regions through a bitmap of a path's bounds and ends the program on a path far larger than the layer.</summary>
+        /// <summary>A polygon of layer pixels clipped to the view's layer area (the hit-testing profiler has no image of it)
+        /// and a margin (Sutherland-Hodgman), as a path: libgdiplus combines regions through a bitmap of a path's bounds and
+        /// ends the program on a path far larger than the layer.</summary>
         private GraphicsPath LayerPath(PointF[] oPolygon)
         {
-            float[] laLimit = { -4f, -4f, this.moImage.Width + 4f, this.moImage.Height + 4f };
+            float[] laLimit = { -4f, -4f, this.moView.LayerRectangle.Width + 4f, this.moView.LayerRectangle.Height + 4f };
             List<PointF> loPoints = new List<PointF>(oPolygon);
             for (int i = 0; i < 4; i++)
             {
@@ -824,9 +794,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public Region AreaProfile(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW)
         {
-            // The polygon is the same whichever end it starts from or runs to, so the base index and the
-            // direction do not change the area.
-            Region loRegion = this.AreaRegion(oPoints, oCircle);
+            Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outline(iBaseIndex, oPoints, oCircle, tIsCW ? 1.0 : -1.0));
             loRegion.Translate(this.moView.LayerX, this.moView.LayerY);
             return loRegion;
         }

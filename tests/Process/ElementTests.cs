@@ -1,7 +1,10 @@
 using System;
+using System.Linq;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputResultSelect;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.CrossAngle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.CircleDataArea;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.LineDataArea;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
@@ -124,6 +127,29 @@ namespace ContAna.Tests.Process
             int lnHatch = 0;
             for (int i = -4; i <= 4; i++) for (int j = -4; j <= 4; j++) lnHatch += loBefore.GetPixel((int)loInside.X + i, (int)loInside.Y + j) == loAfter.GetPixel((int)loInside.X + i, (int)loInside.Y + j) ? 0 : 1;
             Assert.InRange(lnHatch, 1, 80);
+        }
+
+        [Fact]
+        public void CircleAreaCandidateIsStoredByAClickInIt()
+        {
+            // Points 0..49: the upper half circle centre (300, 0), radius 200; 50..150: the line z = 100 from x = 0 to 1000.
+            ProcessDoc loDoc = new ProcessDoc(o =>
+            {
+                for (int i = 0; i < 50; i++) o.Add(300.0 - 200.0 * Math.Cos(Math.PI * i / 49.0), 200.0 * Math.Sin(Math.PI * i / 49.0));
+                for (int i = 0; i <= 100; i++) o.Add(i * 10.0, 100.0);
+            });
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 0, 49);
+            CalcCircleDataArea loArea = loDoc.Activate(new CalcCircleDataArea());
+            loDoc.Recall(loCircle, 300, 200);
+            loDoc.Point(80);
+            var loSelect = new InputResultSelect(loDoc.Frame, loArea.PreResultList);
+            loDoc.Frame.ActiveController.SetCalcPointInputProcess(loSelect, true);
+
+            // A click inside the circle below the line chooses the circle less its cap above the line.
+            loSelect.MouseDown(loDoc.Frame.ActiveController, new Point2d(300, 50), null);
+
+            double ldCap = 40000.0 * Math.PI / 3.0 - 100.0 * Math.Sqrt(30000.0);
+            Assert.Equal(40000.0 * Math.PI - ldCap, P((CalcCircleDataArea)loDoc.Manager.ContAnaProcessResultList.Last(), E_ParameterType.Area), 10.0);
         }
 
         private static System.Drawing.Bitmap Image(ProcessDoc oDoc)

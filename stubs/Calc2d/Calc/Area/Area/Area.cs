@@ -22,10 +22,10 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
         }
 
         /// <summary>
-        /// |Shoelace area| of: crossing on segment n1, profile points n1+1..n2, crossing on segment n2, closed straight
+        /// Outline of: crossing on segment n1, profile points n1+1..n2, crossing on segment n2, closed straight
         /// (no circle) or along the circle turning the way oArc.Value gives (+1 counter-clockwise).
         /// </summary>
-        internal static double Enclosed(IRPointArray2d oPoints, int n1, int n2, Func<IRPoint2d, IRPoint2d, Point2d> oCross, KeyValuePair<IRCircle2d, double>? oArc)
+        internal static List<IRPoint2d> Outline(IRPointArray2d oPoints, int n1, int n2, Func<IRPoint2d, IRPoint2d, Point2d> oCross, KeyValuePair<IRCircle2d, double>? oArc)
         {
             var lo = new List<IRPoint2d> { oCross(oPoints[n1], oPoints[n1 + 1]) };
             for (int i = n1 + 1; i <= n2; i++) lo.Add(oPoints[i]);
@@ -38,6 +38,12 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
                 double dSweep = Angle2d.Normalize(oArc.Value.Value * (a1 - a0), 2.0 * Math.PI) * oArc.Value.Value;
                 for (int k = 1; k < 256; k++) lo.Add(new Point2d(c.X + oArc.Value.Key.Radius * Math.Cos(a0 + dSweep * k / 256), c.Z + oArc.Value.Key.Radius * Math.Sin(a0 + dSweep * k / 256)));
             }
+            return lo;
+        }
+
+        /// <summary>|Shoelace area| of an outline.</summary>
+        internal static double Enclosed(List<IRPoint2d> lo)
+        {
             double dArea = 0.0;
             for (int i = 0; i < lo.Count; i++) { IRPoint2d a = lo[i], b = lo[(i + 1) % lo.Count]; dArea += a.X * b.Z - b.X * a.Z; }
             return Math.Abs(dArea) / 2.0;

@@ -11,6 +11,14 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
         /// <summary>The two areas enclosed by the profile between its crossings with the circle around point nIndex and either arc of the circle.</summary>
         public static List<double> Calc(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle)
         {
+            var ld = new List<double>();
+            foreach (double s in new[] { 1.0, -1.0 }) ld.Add(Area.Enclosed(Outline(nIndex, oPoints, oCircle, s)));
+            return ld;
+        }
+
+        /// <summary>Outline of the area of Calc whose arc turns the way dTurn gives (+1 counter-clockwise: the first area).</summary>
+        internal static List<IRPoint2d> Outline(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle, double dTurn)
+        {
             int n1 = 0, n2 = 0;
             Area.FindCrossings(nIndex, oPoints, o => o.Distance(oCircle.CenterPoint) - oCircle.Radius, ref n1, ref n2);
             Func<IRPoint2d, IRPoint2d, Point2d> oCross = (a, b) =>
@@ -18,9 +26,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
                 foreach (var p in Geometry2d.Cross(new Line2d(a, new Vector2d(a, b)), oCircle)) if (Math.Abs(p.Distance(a) + p.Distance(b) - a.Distance(b)) <= 1e-9 * (1.0 + a.Distance(b))) return p;
                 return new Point2d(b);
             };
-            var ld = new List<double>();
-            foreach (double s in new[] { 1.0, -1.0 }) ld.Add(Area.Enclosed(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, s)));
-            return ld;
+            return Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, dTurn));
         }
     }
 }
