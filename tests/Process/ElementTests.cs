@@ -120,7 +120,7 @@ namespace ContAna.Tests.Process
             loDoc.Recall(loFlat, 1500, 0);
             loDoc.Point(100);
             loDoc.Execute<CalcLineDataArea>();
-            // The area's fill (the half plane beyond the line cut off) once ended the program in libgdiplus.
+            // The area's fill once ended the program in libgdiplus.
             loAfter = Image(loDoc);
 
             System.Drawing.PointF loInside = loDoc.Frame.ActiveController.DrawManager.DPtoGP(new Point2d(1000, 300)).ConvertToPointF;
