@@ -1,9 +1,12 @@
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LambdaSFilter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.Smoothing;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
 
@@ -46,6 +49,21 @@ namespace ContAna.Tests.FormProcess
             for (int i = 50; i <= 150; i++)
             {
                 Assert.InRange(loPoints[i].Z - 0.5 * loPoints[i].X, -0.2, 0.2);
+            }
+        }
+
+        [Fact]
+        public void LambdaSFilterDialogTakesOkAfterItsConditionPageIsOpened()
+        {
+            var loProcess = new FormDoc(x => 0.0, 21).Activate(new CalcLambdaSFilter());
+            using (FrmElementCond loForm = new FrmElementCond())
+            {
+                loForm.InitData(loProcess);
+                loForm.Show();
+                CondTreeView loTree = (CondTreeView)loForm.Controls.Find("ctlTreeViewControl", true).Single();
+                loTree.SelectNode = loTree.TopNode.Nodes.Cast<CondTreeNode>().Single(o => o.ResKey == "Res_CalculationCond");
+                loForm.PerformOk();
+                Assert.Equal(DialogResult.OK, loForm.DialogResult);
             }
         }
 

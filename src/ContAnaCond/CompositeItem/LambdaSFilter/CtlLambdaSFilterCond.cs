@@ -1,12 +1,12 @@
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LambdaSFilter
 {
     using System;
-    using System.Windows.Forms;
+    using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 
     /// <summary>
     /// λsフィルタ条件コントロールクラスです
     /// </summary>
-    public partial class CtlLambdaSFilterCond : UserControl
+    public partial class CtlLambdaSFilterCond : CondPanelBase
     {
         /// <summary>
         /// 初期化
