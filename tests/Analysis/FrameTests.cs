@@ -82,6 +82,29 @@ namespace ContAna.Tests.Analysis
             }
         }
 
+        [Fact]
+        public void DataInfoFrameDrawsItsTableAtItsSizeOnThePage()
+        {
+            FrameFixture f = new FrameFixture();
+            f.Doc.AddUndoCommand(new MenuItemMeasureInfo().GetCommand(f.Doc));
+            var loInfo = f.Doc.Document.FrameList.OfType<FrameMeasureInfo>().Single();
+            Rectangle loRect = loInfo.InnerRectanglePixel;
+            using (Bitmap loPage = new Bitmap(loRect.Right + 1, loRect.Bottom + 1))
+            using (Graphics loGraphics = Graphics.FromImage(loPage))
+            {
+                loGraphics.Clear(Color.White);
+                loInfo.Draw(loGraphics);
+                // The item column's text lines are no higher than a row (drawn 3.8 times too large, a line was 50 pixels high).
+                int lnRun = 0, lnMax = 0;
+                for (int y = loRect.Top; y < loRect.Bottom; y++)
+                {
+                    lnRun = Dark(loPage, new Rectangle(loRect.Left, y, loRect.Width / 2, 1)) > 0 ? lnRun + 1 : 0;
+                    lnMax = Math.Max(lnMax, lnRun);
+                }
+                Assert.InRange(lnMax, 1, (int)(loInfo.CondDrawMeasureInfo.FontStyleDataInfo.TextFont.GetHeight(96f)));
+            }
+        }
+
         /// <summary>Dark (text) pixels of an image inside a rectangle.</summary>
         private static int Dark(Bitmap oImage, Rectangle oRect)
         {

@@ -109,8 +109,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameM
                 return; // パフォーマンス悪いので、印刷かdxf出力の時はスキップする。
             }
 
-            // The bitmap takes the canvas DPI. DrawImage(image, x, y) then maps it 1:1 onto the
-            // canvas instead of rescaling it.
+            // The bitmap takes the canvas DPI and is drawn into the inner rectangle in the canvas's
+            // unit (Mono's DrawImage at a point takes the image's pixels as page units).
             using (Image aImage = new Bitmap(moLayerParamter.DataListAreaSize.Width, moLayerParamter.DataListAreaSize.Height))
             {
                 ((Bitmap)aImage).SetResolution(oCanvas.DpiX, oCanvas.DpiY);
@@ -123,7 +123,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameM
                     }
                 }
 
-                oCanvas.DrawImage(aImage, 0, 0);
+                oCanvas.DrawImage(aImage, new RectangleF(PointF.Empty, oCanvas.PageUnit == GraphicsUnit.Millimeter ? moFrame.InnerRectangle.Size : aImage.Size));
             }
         }
 
