@@ -189,6 +189,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
                 trvCalcLabel.Nodes.Clear();
                 // 要素ラベルリストの初期化
                 lsvParamArea.Items.Clear();
+                typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(lsvParamArea, -1, null);
                 OnSelectCalcData(this, new ResultCalcDataEventArgs(null));
             }
 
@@ -409,6 +410,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             {
                 // 要素ラベルリストの初期化
                 lsvParamArea.Items.Clear();
+                // Mono's ListView keeps its hot row's index through Clear, and its next mouse move
+                // off the rows reads that row: the emptied list starts without a hot row.
+                typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(lsvParamArea, -1, null);
                 if (e.ResultCalcData.ResultParameterList == null)
                 {
                     return;

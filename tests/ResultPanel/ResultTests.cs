@@ -78,6 +78,28 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
+        public void J61_RefilledParameterListKeepsNoHotRow()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(1000.0, 0.0);
+            CtlContAnaResult loPanel = (CtlContAnaResult)f.Frame.ResultControl();
+            TreeView loTree = loPanel.Controls.Find("trvCalcArea", true).OfType<TreeView>().Single();
+            ListView loList = loPanel.Controls.Find("lsvParamArea", true).OfType<ListView>().Single();
+            // Mono's hot row of the list (the row under the mouse at a pick).
+            PropertyInfo loHot = typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (Form loHost = new Form())
+            {
+                loHost.Controls.Add(loPanel);
+                loHost.Show();
+                loTree.SelectedNode = loTree.Nodes[0];
+                loHot.SetValue(loList, loList.Items.Count - 1);
+                f.AddPoint(2000.0, 0.0);
+                Assert.Equal(-1, loHot.GetValue(loList));
+                loPanel.EventCancel();
+            }
+        }
+
+        [Fact]
         public void J63_RecalculationWithManualReEntryGivesTheEnteredResult()
         {
             FrameFixture f = new FrameFixture();
