@@ -18,6 +18,10 @@ using ContAna.Tests.FormProcess;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ContAna.Tests.Output
@@ -183,6 +187,26 @@ namespace ContAna.Tests.Output
 
             Assert.Equal("E0117803", loError.ErrorId);
             Assert.False(File.Exists(lsFile));
+        }
+
+        /// <summary>J68: the print condition page's file panel shows both overwrite check boxes within the height the page gives it.</summary>
+        [Fact]
+        public void FilePanelShowsBothOverwriteChecksWithinItsPage()
+        {
+            using (FrmElementCond loForm = new FrmElementCond())
+            {
+                loForm.InitData(new OutputDoc(11).Selected(new CreateFormPrint()));
+                loForm.Show();
+                CondTreeView loTree = (CondTreeView)loForm.Controls.Find("ctlTreeViewControl", true).Single();
+                loTree.SelectNode = loTree.TopNode.Nodes.Cast<CondTreeNode>().Single(o => o.ResKey == "Res_CalculationCond");
+                Control loPanel = loForm.Controls.Find("ctlFileOutputSelect", true).Single();
+                Control[] loChecks = loPanel.Controls[0].Controls.OfType<MLangInputBool>().ToArray();
+                Assert.Equal(2, loChecks.Length);
+                foreach (Control loCheck in loChecks)
+                {
+                    Assert.True(loPanel.ClientRectangle.Contains(loPanel.RectangleToClient(loCheck.RectangleToScreen(loCheck.ClientRectangle))));
+                }
+            }
         }
     }
 }
