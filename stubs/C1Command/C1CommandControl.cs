@@ -55,10 +55,11 @@ namespace C1.Win.C1Command
         private sealed class ControlHost : ToolStripControlHost
         {
             /// <summary>
-            /// Hosts oControl.
+            /// Hosts oControl; the toolbar follows the control's later size.
             /// </summary>
             public ControlHost(Control oControl) : base(oControl)
             {
+                oControl.SizeChanged += (o, e) => (this.Owner?.Parent as C1ToolBar)?.FitSize();
             }
 
             /// <summary>

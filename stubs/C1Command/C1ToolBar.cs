@@ -128,7 +128,7 @@ namespace C1.Win.C1Command
         /// <summary>
         /// Sizes an auto-sized toolbar to its buttons.
         /// </summary>
-        private void FitSize()
+        internal void FitSize()
         {
             // A button is measured by its unscaled image until a layout has given it its strip: lay out again.
             this.moStrip.PerformLayout();

@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+using Brasanor.Selrazo.Tims.ContAna.NomDataEdit;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
@@ -42,6 +45,19 @@ namespace ContAna.Tests.Nominal
             Assert.Equal(40.0, loResult.PointData[1].X, 9);
             Assert.Equal(-8.0, loResult.PointData[1].Z, 9);
             Assert.Equal(-1.0, loResult.PointData[1].EvalDirection.Z, 9);
+        }
+
+        /// <summary>The edit window's operation toolbar (mirror, scale, thin-out, normals) lies inside its tool panel, below the display bar.</summary>
+        [Fact]
+        public void OperationToolBarIsInView()
+        {
+            using (var loForm = new FrmNomDataEdit())
+            {
+                loForm.InitData(Parabola());
+                Control loPanel = loForm.Controls.Find("pnlToolBar", true).Single();
+                Control loOperations = loPanel.Controls.Find("tlbOperations", true).Single();
+                Assert.InRange(loOperations.Bottom, 1, loOperations.Parent.ClientSize.Height);
+            }
         }
 
         /// <summary>Recalculated normals stand square to the profile; inverting turns them round.</summary>
