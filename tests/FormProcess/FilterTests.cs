@@ -1,5 +1,7 @@
 using System.Linq;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Smoothing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LambdaSFilter;
@@ -47,6 +49,25 @@ namespace ContAna.Tests.FormProcess
             {
                 Assert.InRange(loPoints[i].Z - 0.5 * loPoints[i].X, -0.2, 0.2);
             }
+        }
+
+        /// <summary>The smoothing panel shows Median inside its group, and a click on it chooses it.</summary>
+        [Fact]
+        public void MedianIsInViewAndChosen()
+        {
+            var loCond = new SmoothingCond();
+            using (var loForm = new Form())
+            {
+                var loPanel = new CtlElementSmoothingCond();
+                loPanel.InitData(loCond);
+                loForm.Controls.Add(loPanel);
+                loForm.Show();
+                RadioButton loMedian = loPanel.Controls.Find("ctlSmoothingType", true).Single().Controls[0].Controls[0].Controls.OfType<RadioButton>().Single(o => o.Text == "Res_Median");
+                Assert.InRange(loMedian.Right, 1, loMedian.Parent.ClientSize.Width);
+                Assert.InRange(loMedian.Top + loMedian.Height / 2, 0, loMedian.Parent.ClientSize.Height);
+                loMedian.PerformClick();
+            }
+            Assert.Equal(SmoothingTypeCond.E_SmoothingType.Median, loCond.SmoothingTypeCond.Type);
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
     /// </summary>
     public partial class MLangRadioButtonListBase : UserControl
     {
-        private readonly FlowLayoutPanel moPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+        private readonly FlowLayoutPanel moPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
         private ICheckEnum moData;
 
         /// <summary>
@@ -35,11 +35,15 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
         /// <summary>The selection changed.</summary>
         public event EventHandler SelectedChanged;
 
-        /// <summary>True: buttons in a column; false: in a row.</summary>
+        /// <summary>True: buttons in one column; false: in a row, wrapped onto more rows.</summary>
         public bool VerticalEnabled
         {
             get { return this.moPanel.FlowDirection == FlowDirection.TopDown; }
-            set { this.moPanel.FlowDirection = value ? FlowDirection.TopDown : FlowDirection.LeftToRight; }
+            set
+            {
+                this.moPanel.FlowDirection = value ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+                this.moPanel.WrapContents = !value;
+            }
         }
 
         /// <summary>The value of the checked button (null when none is checked).</summary>
