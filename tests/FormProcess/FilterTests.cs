@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LambdaSFilter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Smoothing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
@@ -68,6 +69,22 @@ namespace ContAna.Tests.FormProcess
                 loMedian.PerformClick();
             }
             Assert.Equal(SmoothingTypeCond.E_SmoothingType.Median, loCond.SmoothingTypeCond.Type);
+        }
+
+        /// <summary>The λs panel shows the 80 µm cut-off as 0.080 mm and takes a typed 0.025 mm as 25 µm.</summary>
+        [Fact]
+        public void LambdaSCutOffIsShownAndTypedInMm()
+        {
+            var loCond = new LambdaSFilterCond();
+            using (var loPanel = new CtlLambdaSFilterCond())
+            {
+                loPanel.InitData(loCond);
+                TextBox loBox = loPanel.Controls.Find("ctlCutOffValue", true).Single().Controls.OfType<TextBox>().Single();
+                Assert.Equal("0.080", loBox.Text);
+                loBox.Text = "0.025";
+                loPanel.ValidateChildren();
+            }
+            Assert.Equal(25.0, loCond.CutOffCond.CutOffValue, 9);
         }
 
         [Fact]

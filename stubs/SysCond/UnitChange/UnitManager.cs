@@ -20,7 +20,7 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             ContAna_PlanPrfSetPolarRadius, ContAna_PlanPrfSetRectX, ContAna_PlanPrfSetRectY, Coordinate,
             DetectorDistance, Deviation, Dimension, Distance, E_Length,
             E_ValueDimensionStep, E_ValueSelrazoStep, E_ValueZStep, ExtractThresholdPitch, H_Amp, Height,
-            LENGTH, LOGICAL_DISTANCE, Length, LengthError, LengthIncrementalQuantity, MeasPitch,
+            LOGICAL_DISTANCE, Length, LengthError, LengthIncrementalQuantity, MeasPitch,
             MeasPitchIndexMode, Pitch, PointInterval, Position, Radius, RrCoord, RxCoord, RzCoord,
             SmallLength, VT_DIMENSION1, X, Z, Z_Axis, eDeviation, eDimension, eX, eZ, mm, pp_PointInterval, 合否判定偏差,
             ANA_ACOORDINATE, Angle, Angle002, AngleFull, AngleMm, ContAngle, ContAna_PlanPrfSetPolarAngle,
@@ -33,8 +33,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.UnitChange
             Double, E_500, ExposureTime, Force, LensMagnification, LongMul100, Magnification, Number,
             Rankings, Rate, Speed, T_Axis, Time, U_PARA, U_SECONDARY_MODULUS, Unknown, Zoom_Pixel, eCount,
             none,
-            // Stylus lengths: stored µm, shown as lengths, their digit counts given in µm.
-            Disp_STYLUS_ARM_LENGTH
+            // Stylus lengths and the λs cut-off: stored µm, shown as lengths, their digit counts given in µm.
+            Disp_STYLUS_ARM_LENGTH, LENGTH
         }
         #endregion
 
