@@ -1,9 +1,12 @@
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.LineDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.SubstantialDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
@@ -41,6 +44,20 @@ namespace ContAna.Tests.FormProcess
             // The unit text of the axis, whose labels show the profile's lengths as the rectangular view's do.
             PropertyInfo loUnit = typeof(DisplayController).GetProperty("VUnit", BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.Equal(loUnit.GetValue(loDoc.Frame.FrameDisplayManager.RectCoordController), loUnit.GetValue(loDoc.Frame.ActiveController));
+        }
+
+        /// <summary>A thinning typed into the collation toolbar is applied to the view when it is entered.</summary>
+        [Fact]
+        public void TypedThinningIsApplied()
+        {
+            var loDoc = Collated();
+            var loBar = new CollationToolBar();
+            loBar.InitSettings(loDoc.Frame);
+            loDoc.Frame.FrameContAnaToolBar.FireCommandEvent += (o, e) => e.Command.Execute();
+            Control loBox = ((ToolStrip)loBar.C1ToolBar.Controls[0]).Items.OfType<ToolStripControlHost>().Single(o => o.Control is MLangInputInt).Control;
+            loBox.Text = "10";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(10, ((SubstantialDrawController)loDoc.Frame.ActiveController).CollationDisplayCond.ThinOut);
         }
     }
 }

@@ -67,6 +67,8 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
             this.DisplayValue();
             if (ltApplied)
             {
+                // A TextChanged handler that reads the value sees the text the value took.
+                this.OnTextChanged(EventArgs.Empty);
                 this.OnChangeText?.Invoke(this, EventArgs.Empty);
             }
         }
