@@ -68,7 +68,10 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator
                 loBox.Text = loBox.Text.Remove(lnStart, 1);
                 loBox.SelectionStart = lnStart;
             }
+            // Mono selects the whole text when the box takes the focus back: the next key goes after this one.
+            int lnCaret = loBox.SelectionStart;
             loBox.Focus();
+            loBox.Select(lnCaret, 0);
         }
     }
 }

@@ -55,6 +55,16 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.Calculator
 
         #region Methods
         /// <summary>
+        /// Keeps the dialog, centred on its parent, on the screen.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Rectangle loArea = Screen.FromControl(this).WorkingArea;
+            this.Location = new Point(Math.Max(loArea.Left, Math.Min(this.Left, loArea.Right - this.Width)), Math.Max(loArea.Top, Math.Min(this.Top, loArea.Bottom - this.Height)));
+        }
+
+        /// <summary>
         /// One row: title, box with the value, unit and range; the keypad follows the box that has the focus.
         /// </summary>
         private Control MakeRow(int nIndex)
