@@ -1,6 +1,8 @@
 using System.Linq;
-using Brasanor.Selrazo.Calc2d.Element;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LambdaSFilter;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Smoothing;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LambdaSFilterType;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.SmoothingType;
@@ -50,6 +52,41 @@ namespace ContAna.Tests.FormProcess
             {
                 Assert.InRange(loPoints[i].Z - 0.5 * loPoints[i].X, -0.2, 0.2);
             }
+        }
+
+        /// <summary>The smoothing panel shows Median inside its group, and a click on it chooses it.</summary>
+        [Fact]
+        public void MedianIsInViewAndChosen()
+        {
+            var loCond = new SmoothingCond();
+            using (var loForm = new Form())
+            {
+                var loPanel = new CtlElementSmoothingCond();
+                loPanel.InitData(loCond);
+                loForm.Controls.Add(loPanel);
+                loForm.Show();
+                RadioButton loMedian = loPanel.Controls.Find("ctlSmoothingType", true).Single().Controls[0].Controls[0].Controls.OfType<RadioButton>().Single(o => o.Text == "Res_Median");
+                Assert.InRange(loMedian.Right, 1, loMedian.Parent.ClientSize.Width);
+                Assert.InRange(loMedian.Top + loMedian.Height / 2, 0, loMedian.Parent.ClientSize.Height);
+                loMedian.PerformClick();
+            }
+            Assert.Equal(SmoothingTypeCond.E_SmoothingType.Median, loCond.SmoothingTypeCond.Type);
+        }
+
+        /// <summary>The λs panel shows the 80 µm cut-off as 0.080 mm and takes a typed 0.025 mm as 25 µm.</summary>
+        [Fact]
+        public void LambdaSCutOffIsShownAndTypedInMm()
+        {
+            var loCond = new LambdaSFilterCond();
+            using (var loPanel = new CtlLambdaSFilterCond())
+            {
+                loPanel.InitData(loCond);
+                TextBox loBox = loPanel.Controls.Find("ctlCutOffValue", true).Single().Controls.OfType<TextBox>().Single();
+                Assert.Equal("0.080", loBox.Text);
+                loBox.Text = "0.025";
+                loPanel.ValidateChildren();
+            }
+            Assert.Equal(25.0, loCond.CutOffCond.CutOffValue, 9);
         }
 
         [Fact]
