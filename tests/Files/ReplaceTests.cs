@@ -4,10 +4,13 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.Common;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CrdData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.NomData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
+using ContAna.Tests.Analysis;
 using Xunit;
 
 namespace ContAna.Tests.Files
@@ -60,6 +63,20 @@ namespace ContAna.Tests.Files
             Assert.Equal(2, loNode.Segments.Count);
             Assert.Equal(10, loNode.PointData.Length());
             Assert.Equal("L7", loNode.MeasureComments.LotNumber);
+        }
+
+        [Fact]
+        public void ReplacedDataGivesItsAnalysisItsOwnRange()
+        {
+            var loDoc = AnaDoc.NewDocument();
+            IFormData loNode = loDoc.SelectFormData;
+            ContAnaManager loManager = AnaDoc.CreateAnalysis(loDoc);
+
+            ((AbstractDataReplacement)((IFormDataReplace)loNode).FormDataReplaceReader()[0]).ReplaceFormData(CrdTests.WriteCrd(9), loNode);
+            loNode.UpdateCalc(true);
+
+            var loBounds = loManager.FormDataManager.RectAllDataBounds.DataBounds();
+            Assert.Equal(new[] { 0.0, 0.0, 80.0, 32.0 }, new[] { loBounds.X, loBounds.Y, loBounds.Width, loBounds.Height });
         }
     }
 }

@@ -200,9 +200,10 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
             return UpdateCalc(tChangeData, false);
         }
 
-        /// <summary>Recalculates this and its children</summary>
+        /// <summary>Recalculates this and its children, its results deleted first</summary>
         public bool UpdateCalc(bool tChangeData, bool tReadDocument)
         {
+            DeleteResult(tReadDocument);
             bool tResult = UpdateCalcBody(tChangeData, tReadDocument);
             UpdateCalcChild(tChangeData);
             return tResult;
