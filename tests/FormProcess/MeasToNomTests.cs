@@ -1,7 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.MeasDataToNomData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.MeasDataToNomData;
+using ContAna.Tests.Frame;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
@@ -24,6 +31,27 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(180.0, lo.Point(16).X, 9);
             Assert.Equal(-1.0 / System.Math.Sqrt(5.0), lo.Point(8).EvalDirection.X, 9);
             Assert.Equal(2.0 / System.Math.Sqrt(5.0), lo.Point(8).EvalDirection.Z, 9);
+        }
+
+        [Fact]
+        public void AfterTheConversionOnTheActivatedFrameALineCanBeMadeAtOnce()
+        {
+            var f = new FrameFixture();
+            var loPanel = FramePickTests.Activate(f);
+            var loManager = f.Frame.ContAnaManager;
+            loManager.MakeActiveProcess(f.Frame.DisplayMode, new ConvertMeasDataToNomData());
+            loManager.CalcPointAdd(new InputFormAllSelectResult(f.Frame));
+            using (var loUser = new Timer { Interval = 300 })
+            {
+                // The user confirms the conversion's conditions and closes its closing message.
+                loUser.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList().ForEach(x => x.DialogResult = DialogResult.OK);
+                loUser.Start();
+                FramePickTests.Command(loPanel, "cmdExecute").PerformClick();
+            }
+            Assert.IsType<NominalData>(f.Doc.Document.FormDataList.Last());
+
+            loManager.MakeActiveProcess(f.Frame.DisplayMode, new CalcLine());
+            Assert.True(FramePickTests.Command(loPanel, "cmdFormAllSelect").Enabled);
         }
     }
 }

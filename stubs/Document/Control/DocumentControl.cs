@@ -148,10 +148,10 @@ namespace Brasanor.Selrazo.Tims.Document.Control
             moSelectedFrames.Clear();
         }
 
-        /// <summary>Activates a frame by a double click</summary>
+        /// <summary>Activates a frame by a double click (the frame already active stays as it is)</summary>
         public void ActiveDblClickFrame(Frame oFrame)
         {
-            NonActiveDblClickFrame();
+            if (oFrame != moDblClickFrame) NonActiveDblClickFrame();
             moDblClickFrame = oFrame;
             if (oFrame != null) SelectFrame(oFrame, E_FrameStateType.Active);
             if (oFrame?.FrameControl() != null) oFrame.FrameControl().Visible = true;
