@@ -230,6 +230,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
 
             // 右クリックメニューの選択イベントハンドラ登録
             this.moFrameContAna.ContAnaManager.RightClickAnaCondEvent += this.moAnaCondMenuEventHandler;
+            this.moFrameContAna.ContAnaManager.RightClickSelectFormEvent += this.OnRightClickSelectForm;
         }
 
         /// <summary>
@@ -250,6 +251,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
 
                 // 右クリックメニューの選択イベントハンドラ解除
                 this.moFrameContAna.ContAnaManager.RightClickAnaCondEvent -= this.moAnaCondMenuEventHandler;
+                this.moFrameContAna.ContAnaManager.RightClickSelectFormEvent -= this.OnRightClickSelectForm;
             }
         }
 
@@ -599,6 +601,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// 右クリックメニュー処理(対象形状)
+        /// </summary>
+        private void OnRightClickSelectForm(object sender, SelectFormMenuEventArgs e)
+        {
+            // The chosen form becomes the selected one and the point input goes on on it (e.g. best fit's second form).
+            this.moFrameContAna.ContAnaManager.FormDataManager.SelectFormNumber = e.FormNo;
+            this.moFrameContAna.ContAnaManager.OnNextPointInput();
         }
 
         /// <summary>
