@@ -181,7 +181,8 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// Deletes a frame from the page (null: none): its analysis forgets it, as the module asks of the host.
+        /// Deletes a frame from the page (null: none): its analysis forgets it, as the module asks of the host. The deletion
+        /// is final, so the undo history, whose commands may hold the frame (its creation), is dropped as Open document does.
         /// </summary>
         internal void DeleteFrame(Frame oFrame)
         {
@@ -189,6 +190,7 @@ namespace ContAnaHost
             oFrame.FormDataList.OfType<ContAnaManager>().ToList().ForEach(o => moSystem.RemoveFrameInFormData(oFrame, o));
             oFrame.BeforeDelete();
             oFrame.Dispose();
+            moDocumentControl.UndoRedoManager.UndoRedoBufferClear();
             moDocumentControl.OnChangeFormData(Brasanor.Selrazo.Tims.Document.Events.E_EventType.Change);
         }
 

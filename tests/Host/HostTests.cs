@@ -173,13 +173,15 @@ namespace ContAna.Tests.Host
             }
         }
 
-        /// <summary>Edit > Delete frame: the deleted data-info frame is gone from the page, its analysis and the reopened document.</summary>
+        /// <summary>Edit > Delete frame: the deleted data-info frame is gone from the page, its analysis and the reopened document,
+        /// also after Edit > Undo and Redo.</summary>
         [Fact]
         public void ADeletedFrameStaysDeletedInTheReopenedDocument()
         {
             var loHost = HostWithFrame(new MenuItemMeasureInfo(), out DocumentControl loDoc);
 
             loHost.DeleteFrame(loDoc.Document.FrameList.OfType<FrameMeasureInfo>().Single());
+            loHost.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(o => o.Text == "Edit").DropDownItems.OfType<ToolStripMenuItem>().Take(2).ToList().ForEach(o => o.PerformClick());
             string lsFile = TestData.NewFile("tdoc");
             Answer(lsFile, () => loHost.SaveDocument(null));
             Answer(lsFile, loHost.OpenDocument);
