@@ -132,7 +132,7 @@ namespace ContAnaHost
             string lsFile = ChooseFile(false, loReaders?.ConvertAll(o => o.Filter), out int lnIndex);
             if (lsFile == null || loReaders[lnIndex].ReplaceFormData(lsFile, moDocumentControl.SelectFormData) == null) return;
             moDocumentControl.SelectFormData.UpdateCalc(true);
-            moDocumentControl.SetDocumentChanged();
+            moDocumentControl.OnChangeFormData(Brasanor.Selrazo.Tims.Document.Events.E_EventType.Change);
         }
 
         /// <summary>
