@@ -149,7 +149,7 @@ namespace ContAna.Tests.Process
             loSelect.MouseDown(loDoc.Frame.ActiveController, new Point2d(300, 50), null);
 
             double ldCap = 40000.0 * Math.PI / 3.0 - 100.0 * Math.Sqrt(30000.0);
-            Assert.Equal(40000.0 * Math.PI - ldCap, P((CalcCircleDataArea)loDoc.Manager.ContAnaProcessResultList.Last(), E_ParameterType.Area), 10.0);
+            Assert.Equal(40000.0 * Math.PI - ldCap, P((CalcCircleDataArea)loDoc.Manager.ContAnaProcessResultList.Last(), E_ParameterType.Area), 0.1);
         }
 
         private static System.Drawing.Bitmap Image(ProcessDoc oDoc)

@@ -36,7 +36,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
                 IRPoint2d c = oArc.Value.Key.CenterPoint;
                 double a0 = Math.Atan2(oEnd.Z - c.Z, oEnd.X - c.X), a1 = Math.Atan2(lo[0].Z - c.Z, lo[0].X - c.X);
                 double dSweep = Angle2d.Normalize(oArc.Value.Value * (a1 - a0), 2.0 * Math.PI) * oArc.Value.Value;
-                for (int k = 1; k < 256; k++) lo.Add(new Point2d(c.X + oArc.Value.Key.Radius * Math.Cos(a0 + dSweep * k / 256), c.Z + oArc.Value.Key.Radius * Math.Sin(a0 + dSweep * k / 256)));
+                for (int k = 1; k < 4096; k++) lo.Add(new Point2d(c.X + oArc.Value.Key.Radius * Math.Cos(a0 + dSweep * k / 4096), c.Z + oArc.Value.Key.Radius * Math.Sin(a0 + dSweep * k / 4096)));
             }
             return lo;
         }
