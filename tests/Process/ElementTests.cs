@@ -132,11 +132,30 @@ namespace ContAna.Tests.Process
         [Fact]
         public void CircleAreaCandidateIsStoredByAClickInIt()
         {
-            // Points 0..49: the upper half circle centre (300, 0), radius 200; 50..150: the line z = 100 from x = 0 to 1000.
+            // The line z = 100: a click inside the circle below it chooses the circle less its cap above the line.
+            double ldCap = 40000.0 * Math.PI / 3.0 - 100.0 * Math.Sqrt(30000.0);
+            Assert.Equal(40000.0 * Math.PI - ldCap, ClickedCircleArea(x => 100.0, 50.0), 0.1);
+        }
+
+        [Fact]
+        public void CircleAreaBetweenAProfileOutsideAndTheCircleIsStoredByAClickInIt()
+        {
+            // z = -150 with a V dip to (300, -250) that leaves the circle below it: a click between the dip and the circle
+            // chooses that area (the other candidate, closed by the long arc, holds it).
+            double ldU = 100.0 - Math.Sqrt(5500.0), ldAngle = 2.0 * Math.Asin(ldU / 200.0);
+            Assert.Equal(2.0 * ldU * ldU - 20000.0 * (ldAngle - Math.Sin(ldAngle)), ClickedCircleArea(x => -150.0 - 2.0 * Math.Max(0.0, 50.0 - Math.Abs(x - 300.0)), -220.0), 0.1);
+        }
+
+        /// <summary>
+        /// Points 0..49: the upper half circle centre (300, 0), radius 200; 50..150: z = oProfile(x) from x = 0 to 1000. The
+        /// circle area on that circle around point 80 (x = 300), chosen by a click at (300, dClickZ): the area stored.
+        /// </summary>
+        private static double ClickedCircleArea(Func<double, double> oProfile, double dClickZ)
+        {
             ProcessDoc loDoc = new ProcessDoc(o =>
             {
                 for (int i = 0; i < 50; i++) o.Add(300.0 - 200.0 * Math.Cos(Math.PI * i / 49.0), 200.0 * Math.Sin(Math.PI * i / 49.0));
-                for (int i = 0; i <= 100; i++) o.Add(i * 10.0, 100.0);
+                for (int i = 0; i <= 100; i++) o.Add(i * 10.0, oProfile(i * 10.0));
             });
             CalcCircle loCircle = loDoc.Run(new CalcCircle(), 0, 49);
             CalcCircleDataArea loArea = loDoc.Activate(new CalcCircleDataArea());
@@ -144,12 +163,8 @@ namespace ContAna.Tests.Process
             loDoc.Point(80);
             var loSelect = new InputResultSelect(loDoc.Frame, loArea.PreResultList);
             loDoc.Frame.ActiveController.SetCalcPointInputProcess(loSelect, true);
-
-            // A click inside the circle below the line chooses the circle less its cap above the line.
-            loSelect.MouseDown(loDoc.Frame.ActiveController, new Point2d(300, 50), null);
-
-            double ldCap = 40000.0 * Math.PI / 3.0 - 100.0 * Math.Sqrt(30000.0);
-            Assert.Equal(40000.0 * Math.PI - ldCap, P((CalcCircleDataArea)loDoc.Manager.ContAnaProcessResultList.Last(), E_ParameterType.Area), 0.1);
+            loSelect.MouseDown(loDoc.Frame.ActiveController, new Point2d(300, dClickZ), null);
+            return P((CalcCircleDataArea)loDoc.Manager.ContAnaProcessResultList.Last(), E_ParameterType.Area);
         }
 
         private static System.Drawing.Bitmap Image(ProcessDoc oDoc)

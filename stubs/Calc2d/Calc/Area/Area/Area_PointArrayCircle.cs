@@ -12,12 +12,15 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
         public static List<double> Calc(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle)
         {
             var ld = new List<double>();
-            foreach (double s in new[] { 1.0, -1.0 }) ld.Add(Area.Enclosed(Outline(nIndex, oPoints, oCircle, s)));
+            foreach (bool t in new[] { true, false }) ld.Add(Area.Enclosed(Outline(nIndex, oPoints, oCircle, t)));
             return ld;
         }
 
-        /// <summary>Outline of the area of Calc whose arc turns the way dTurn gives (+1 counter-clockwise: the first area).</summary>
-        internal static List<IRPoint2d> Outline(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle, double dTurn)
+        /// <summary>
+        /// Outline of the first area of Calc (tFirst), closed by one arc, or of the second, closed by the other: the smaller
+        /// first, as where the profile lies outside the circle the larger (its long arc) holds the smaller.
+        /// </summary>
+        internal static List<IRPoint2d> Outline(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle, bool tFirst)
         {
             int n1 = 0, n2 = 0;
             Area.FindCrossings(nIndex, oPoints, o => o.Distance(oCircle.CenterPoint) - oCircle.Radius, ref n1, ref n2);
@@ -26,7 +29,9 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
                 foreach (var p in Geometry2d.Cross(new Line2d(a, new Vector2d(a, b)), oCircle)) if (Math.Abs(p.Distance(a) + p.Distance(b) - a.Distance(b)) <= 1e-9 * (1.0 + a.Distance(b))) return p;
                 return new Point2d(b);
             };
-            return Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, dTurn));
+            List<IRPoint2d> lo1 = Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, 1.0));
+            List<IRPoint2d> lo2 = Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, -1.0));
+            return (Area.Enclosed(lo1) <= Area.Enclosed(lo2)) == tFirst ? lo1 : lo2;
         }
     }
 }
