@@ -61,6 +61,23 @@ namespace ContAna.Tests.Nominal
             }
         }
 
+        /// <summary>The collation condition's upper and lower limit boxes both lie inside their pair's control.</summary>
+        [Fact]
+        public void CollationLimitBoxesLieInsideTheirPair()
+        {
+            using (var loForm = new FrmAsphereNominal())
+            {
+                loForm.InitData(AsphereNominalCond.NewDefault(), new NominalData());
+                loForm.Show();
+                Control loPair = loForm.Controls.Find("ctlCheckDoubleUpperLower", true).Single();
+                foreach (Control loInput in loPair.Controls)
+                {
+                    Control loBox = loInput.Controls.Cast<Control>().Single(c => !(c is Label));
+                    Assert.True(loPair.ClientRectangle.Contains(loPair.RectangleToClient(loBox.RectangleToScreen(loBox.ClientRectangle))));
+                }
+            }
+        }
+
         /// <summary>A range beyond the sphere's edge, or one giving fewer than 5 points, is refused with its own error.</summary>
         [Theory]
         [InlineData("1", 2000.0, "E0126008")]

@@ -35,6 +35,15 @@ namespace Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component
             this.moInput2.TextChange += (o, e) => this.OnChangeDoubleText2?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Shares the control's height between the two boxes, so the second stays in view.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            this.moInput1.Height = this.moInput2.Height = this.ClientSize.Height / 2;
+            base.OnSizeChanged(e);
+        }
+
         /// <summary>The first value took a new text.</summary>
         public event EventHandler OnChangeDoubleText1;
         /// <summary>The second value took a new text.</summary>
