@@ -25,7 +25,6 @@ namespace C1.Win.C1Command
             this.CommandLinks = new C1CommandLinks(this.Rebuild);
             this.moStrip.Dock = DockStyle.Fill;
             this.moStrip.GripStyle = ToolStripGripStyle.Hidden;
-            this.moStrip.CanOverflow = false;
             this.Controls.Add(this.moStrip);
             this.AutoSize = true;
         }

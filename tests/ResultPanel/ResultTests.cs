@@ -100,6 +100,26 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
+        public void J66_GroupButtonsBeyondANarrowResultToolbarAreInItsOverflow()
+        {
+            FrameFixture f = new FrameFixture();
+            f.AddPoint(1000.0, 0.0);
+            CtlContAnaResult loPanel = (CtlContAnaResult)f.Frame.ResultControl();
+            using (Form loHost = new Form())
+            {
+                loHost.Controls.Add(loPanel);
+                loHost.Show();
+                Control loBar = loPanel.Controls.Find("ctbCalcArea", true).Single();
+                ((SplitContainer)loBar.Parent.Parent).SplitterDistance = 100;
+                ToolStrip loStrip = (ToolStrip)loBar.Controls[0];
+                ToolStripItem loGroup = loStrip.Items.Cast<ToolStripItem>().Single(o => o.ToolTipText == "Res_GroupDisplay");
+                Assert.Equal(ToolStripItemPlacement.Overflow, loGroup.Placement);
+                Assert.True(loStrip.OverflowButton.Visible);
+                loPanel.EventCancel();
+            }
+        }
+
+        [Fact]
         public void J63_RecalculationWithManualReEntryGivesTheEnteredResult()
         {
             FrameFixture f = new FrameFixture();
