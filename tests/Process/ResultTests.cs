@@ -4,6 +4,7 @@ using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.DimensionLineChangeDisplay;
 using Brasanor.Selrazo.Tims.Drawing;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
@@ -81,10 +82,11 @@ namespace ContAna.Tests.Process
             }
         }
 
-        /// <summary>A document whose origin is set on form point 49 (490, 245).</summary>
-        private static ProcessDoc OriginOnPoint49()
+        /// <summary>A document whose origin is set on form point 49 (490, 245), after oBefore has run on it.</summary>
+        private static ProcessDoc OriginOnPoint49(Action<ProcessDoc> oBefore = null)
         {
             ProcessDoc loDoc = new ProcessDoc();
+            oBefore?.Invoke(loDoc);
             loDoc.Activate(new CalcOriginPointSettings());
             loDoc.Point(49);
             loDoc.Execute<BaseContAnaProcess>();
@@ -101,6 +103,18 @@ namespace ContAna.Tests.Process
             CalcPoint loPoint = loDoc.Execute<CalcPoint>();
             Assert.Equal(1890.0 - 490.0, P(loPoint, E_ParameterType.X), 3);
             Assert.Equal(-245.0, P(loPoint, E_ParameterType.Z), 3);
+        }
+
+        [Fact]
+        public void AfterAnOriginIsSetALinesCalcPointsAreDrawnOnItsFormPoints()
+        {
+            CalcLine loFlat = null;
+            OriginOnPoint49(o => loFlat = o.Run(new CalcLine(), 150, 199));
+
+            // The square and triangle of the line's range, as drawn: form points 150 and 199 in the new system.
+            var loRange = (InputFormScopeResult)loFlat.CalcPointBuffer.CalcPointList[0];
+            Assert.Equal(1400.0 - 490.0, loRange.Coord2DrawStartPoint.X, 3);
+            Assert.Equal(-245.0, loRange.Coord2DrawEndPoint.Z, 3);
         }
 
         [Fact]

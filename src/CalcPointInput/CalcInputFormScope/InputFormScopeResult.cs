@@ -91,9 +91,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 		{
 			get
 			{
-				// In Collation mode the stored point is converted from C1 to C2 with the
+				// In RectCoord mode the stored point is converted from C1 to C2 with the
 				// coordinate info of the current form, so callers always see C2 values.
-				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Collation)
+				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
 				{
 					return PointArrayData.PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawStartPoint);
 				}
@@ -103,7 +103,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 			{
 				// Mirror of the getter: C2 input is converted back to C1 before storing, keeping
 				// DrawStartPoint in C1 in every mode.
-				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Collation)
+				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
 				{
 					Coord1DrawStartPoint =  PointArrayData.PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
 				}
@@ -174,7 +174,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 			{
 				// Same C1 to C2 conversion as the start point, using the form selected by
 				// BaseContAnaProcess.FormNumber.
-				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Collation)
+				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
 				{
 					return PointArrayData.PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), Coord1DrawEndPoint);
 				}
@@ -182,7 +182,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 			}
 			set
 			{
-				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.Collation)
+				if(BaseContAnaProcess.CoordinateMode == E_ContAnaCoordinateMode.RectCoord)
 				{
 					Coord1DrawEndPoint =  PointArrayData.PointArray_PointArray.CalcCreateC2toC1(ContAnaManager.FormDataManager.FormDataInfoList[BaseContAnaProcess.FormNumber].CoordinateInfo.Coord2dInfo(), value);
 				}
