@@ -21,8 +21,8 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
             InvalidData,
             /// <summary>Not evaluated.</summary>
             Unused,
-            /// <summary>Evaluation failed.</summary>
-            ERROR
+            /// <summary>No measured profile matched: InvalidData under the name that the collation lists and point counts use.</summary>
+            ERROR = InvalidData
         }
 
         /// <summary>Empty result at the origin.</summary>
