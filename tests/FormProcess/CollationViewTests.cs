@@ -46,6 +46,18 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(loUnit.GetValue(loDoc.Frame.FrameDisplayManager.RectCoordController), loUnit.GetValue(loDoc.Frame.ActiveController));
         }
 
+        /// <summary>With NG only on, the line view keeps the difference line of each NG point (all that meet the profile here).</summary>
+        [Fact]
+        public void LineViewWithNGOnlyShowsTheNGPoints()
+        {
+            var loDoc = Collated();
+            new CommandChangeCollationViewMode(loDoc.Frame, E_CollationMode.LineDraw).Execute();
+            var loController = (LineDrawController)loDoc.Frame.ActiveController;
+            loController.CollationDisplayCond.NGOnlyDisplay = true;
+            loController.UpdateDrawData();
+            Assert.Equal(2 * 20, loDoc.Manager.FormDataManager.LineDrawControl.DiffLines().Length);
+        }
+
         /// <summary>A thinning typed into the collation toolbar is applied to the view when it is entered.</summary>
         [Fact]
         public void TypedThinningIsApplied()

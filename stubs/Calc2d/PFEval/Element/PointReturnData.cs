@@ -15,14 +15,14 @@ namespace Brasanor.Selrazo.Calc2d.PFEval.Element
             NG,
             /// <summary>Out of tolerance (point list).</summary>
             NG_Points,
-            /// <summary>Out of tolerance (data).</summary>
-            NgData,
             /// <summary>No measured profile matched.</summary>
             InvalidData,
             /// <summary>Not evaluated.</summary>
             Unused,
             /// <summary>No measured profile matched: InvalidData under the name that the collation lists and point counts use.</summary>
-            ERROR = InvalidData
+            ERROR = InvalidData,
+            /// <summary>Out of tolerance: NG under the name that the line collation view's NG-only display uses.</summary>
+            NgData = NG
         }
 
         /// <summary>Empty result at the origin.</summary>
