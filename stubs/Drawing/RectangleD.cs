@@ -83,11 +83,11 @@ namespace Brasanor.Selrazo.Tims.Drawing
         }
 
         /// <summary>
-        /// True when the rectangle has no area.
+        /// True when the rectangle has no extent: a flat profile (no height, or no width) still has bounds.
         /// </summary>
         public bool IsEmpty
         {
-            get { return this.Width <= 0.0 || this.Height <= 0.0; }
+            get { return this.Width <= 0.0 && this.Height <= 0.0; }
         }
 
         /// <summary>

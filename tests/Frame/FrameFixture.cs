@@ -26,12 +26,13 @@ namespace ContAna.Tests.Frame
         public DocumentControl Doc;
         public FrameContAna Frame;
 
-        public FrameFixture()
+        /// <summary>The profile is flat up to its middle, then rises by dSlope a point.</summary>
+        public FrameFixture(double dSlope = 0.1)
         {
             Doc = TestData.StartHost();
             MeasureDataContAna loMeas = new MeasureDataContAna();
             PointArray2dMaker loMaker = new PointArray2dMaker();
-            for (int n = 0; n <= 100; n++) loMaker.Add(n * 0.1, n < 50 ? 0.0 : (n - 50) * 0.1);
+            for (int n = 0; n <= 100; n++) loMaker.Add(n * 0.1, n < 50 ? 0.0 : (n - 50) * dSlope);
             loMeas.MeasureData.Point2d = loMaker.PointsArray();
             Doc.AddFormData(TestData.OpenCud(loMeas));
             new MenuItemCreateFileContAna(false).GetCommand(Doc);

@@ -13,6 +13,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.ParameterStyle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.ZoomControl;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common.CondDraw;
+using Brasanor.Selrazo.Tims.Drawing;
 using Xunit;
 
 namespace ContAna.Tests.Frame
@@ -92,6 +93,15 @@ namespace ContAna.Tests.Frame
             Assert.Equal(!ltAll, loCtl.AllAreaDisplay);
             loAll.Undo();
             Assert.Equal(ltAll, loCtl.AllAreaDisplay);
+        }
+
+        /// <summary>A flat profile (no height) has bounds: the new frame's view shows it, not a tiny area off it.</summary>
+        [Fact]
+        public void J18_FlatProfileIsInTheViewOfItsNewFrame()
+        {
+            FrameFixture f = new FrameFixture(0.0);
+            RectangleD loView = f.Frame.ActiveController.DrawManager.CurrentViewArea;
+            Assert.True(loView.Left <= 0.0 && loView.Right >= 10.0 && loView.Top <= 0.0 && loView.Bottom >= 0.0, loView.ToString());
         }
 
         /// <summary>The frame's toolbar shows every button of its bars (none left in a strip's hidden overflow, as Hand and
