@@ -650,7 +650,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public void FillArea(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW, Color oColor, HatchStyle eHatchStyle)
         {
-            using (Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outline(iBaseIndex, oPoints, oCircle, tIsCW)))
+            using (Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outlines(iBaseIndex, oPoints, oCircle)[tIsCW ? 0 : 1]))
             {
                 this.FillRegion(loRegion, oColor, eHatchStyle);
             }
@@ -794,7 +794,7 @@ namespace Brasanor.Selrazo.Tims.Drawing
         /// <inheritdoc/>
         public Region AreaProfile(IRPointArray2d oPoints, int iBaseIndex, IRCircle2d oCircle, bool tIsCW)
         {
-            Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outline(iBaseIndex, oPoints, oCircle, tIsCW));
+            Region loRegion = this.AreaRegion(Area_PointArrayCircle.Outlines(iBaseIndex, oPoints, oCircle)[tIsCW ? 0 : 1]);
             loRegion.Translate(this.moView.LayerX, this.moView.LayerY);
             return loRegion;
         }

@@ -11,16 +11,14 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
         /// <summary>The two areas enclosed by the profile between its crossings with the circle around point nIndex and either arc of the circle.</summary>
         public static List<double> Calc(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle)
         {
-            var ld = new List<double>();
-            foreach (bool t in new[] { true, false }) ld.Add(Area.Enclosed(Outline(nIndex, oPoints, oCircle, t)));
-            return ld;
+            return Outlines(nIndex, oPoints, oCircle).ConvertAll(Area.Enclosed);
         }
 
         /// <summary>
-        /// Outline of the first area of Calc (tFirst), closed by one arc, or of the second, closed by the other: the smaller
-        /// first, as where the profile lies outside the circle the larger (its long arc) holds the smaller.
+        /// Outlines of the two areas of Calc, each closed by one arc: the smaller first, as where the profile lies outside the
+        /// circle the larger (its long arc) holds the smaller.
         /// </summary>
-        internal static List<IRPoint2d> Outline(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle, bool tFirst)
+        internal static List<List<IRPoint2d>> Outlines(int nIndex, IRPointArray2d oPoints, IRCircle2d oCircle)
         {
             int n1 = 0, n2 = 0;
             Area.FindCrossings(nIndex, oPoints, o => o.Distance(oCircle.CenterPoint) - oCircle.Radius, ref n1, ref n2);
@@ -31,7 +29,7 @@ namespace Brasanor.Selrazo.Calc2d.Calc.Area.Area
             };
             List<IRPoint2d> lo1 = Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, 1.0));
             List<IRPoint2d> lo2 = Area.Outline(oPoints, n1, n2, oCross, new KeyValuePair<IRCircle2d, double>(oCircle, -1.0));
-            return (Area.Enclosed(lo1) <= Area.Enclosed(lo2)) == tFirst ? lo1 : lo2;
+            return Area.Enclosed(lo1) <= Area.Enclosed(lo2) ? new List<List<IRPoint2d>> { lo1, lo2 } : new List<List<IRPoint2d>> { lo2, lo1 };
         }
     }
 }
