@@ -188,8 +188,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             {
                 trvCalcLabel.Nodes.Clear();
                 // 要素ラベルリストの初期化
-                lsvParamArea.Items.Clear();
-                typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(lsvParamArea, -1, null);
+                ClearParamArea();
                 OnSelectCalcData(this, new ResultCalcDataEventArgs(null));
             }
 
@@ -409,10 +408,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             if (e.ResultCalcData != null)
             {
                 // 要素ラベルリストの初期化
-                lsvParamArea.Items.Clear();
-                // Mono's ListView keeps its hot row's index through Clear, and its next mouse move
-                // off the rows reads that row: the emptied list starts without a hot row.
-                typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(lsvParamArea, -1, null);
+                ClearParamArea();
                 if (e.ResultCalcData.ResultParameterList == null)
                 {
                     return;
@@ -469,6 +465,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
                 }
                 lsvParamArea.ResumeLayout(true);
             }
+        }
+
+        /// <summary>
+        /// Empties the parameter list. Mono's ListView keeps its hot row's index through Clear, and its next mouse move off
+        /// the rows reads that row: the emptied list starts without a hot row.
+        /// </summary>
+        private void ClearParamArea()
+        {
+            lsvParamArea.Items.Clear();
+            typeof(ListView).GetProperty("HotItemIndex", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(lsvParamArea, -1, null);
         }
         #endregion
 
