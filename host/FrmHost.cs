@@ -57,14 +57,12 @@ namespace ContAnaHost
             loFile.DropDownItems.AddRange(loReaders);
             loFile.DropDownItems.Add("Exit", null, (s, e) => Close());
             // A reader takes the last projection/unit when it is made: the readers are asked for at each opening of the menu.
-            EventHandler loMakeReaders = (s, e) =>
+            loFile.DropDownOpening += (s, e) =>
             {
                 AddReaders(loReaders[0], moSystem.FormDataReader());
                 AddReaders(loReaders[1], moSystem.FormDataImportReader().Concat(new[] { moSystem.MakeFormDataImportNomReader() }).ToList());
                 AddReaders(loReaders[2], moSystem.FormDataImportNomReader());
             };
-            loMakeReaders(null, null);
-            loFile.DropDownOpening += loMakeReaders;
             ToolStripMenuItem loEdit = new ToolStripMenuItem("Edit");
             loEdit.DropDownItems.Add("Undo", null, (s, e) => { moDocumentControl.UndoRedoManager.Undo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
             loEdit.DropDownItems.Add("Redo", null, (s, e) => { moDocumentControl.UndoRedoManager.Redo(); moPanelFrame?.SmartToolBar(); ShowDocument(); });
