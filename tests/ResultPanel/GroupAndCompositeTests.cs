@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDasOutputSettingPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
@@ -8,6 +10,8 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ResultGroupEdit;
 using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay.ElementDisplayCompositeData.QDasOutputSetting;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using ContAna.Tests.Frame;
 using Xunit;
 
@@ -68,6 +72,30 @@ namespace ContAna.Tests.ResultPanel
                 // An empty characteristic description shows the parameter's symbol.
                 Assert.Equal(loPoint.ParameterList.First().Value.Symbol, loGrid.Rows[0].Cells[4].Value);
             }
+        }
+
+        [Fact]
+        public void J67_QDasDialogOfTheElementDisplayPageShowsTheWholeItemGrid()
+        {
+            FrameFixture f = new FrameFixture();
+            CondTreeNodeList loList = new CondTreeNodeList();
+            f.AddPoint(3000.0, 2000.0).CondTreeNode(loList);
+            UserControl loPage = loList.List[0].PartnerCondTreeViewPanelControl;
+            bool tInView = false;
+            using (Timer loUser = new Timer { Interval = 300 })
+            {
+                // The user looks at the dialog and cancels it.
+                loUser.Tick += (o, e) => Application.OpenForms.OfType<FrmQDasOutputSetting>().ToList().ForEach(x =>
+                {
+                    Control loPanel = x.Controls.OfType<CtlQDasOutputSettingPanel>().Single();
+                    tInView = loPanel.ClientRectangle.Contains(loPanel.Controls.Find("dgvQDasOutputSetting", true).Single().Bounds);
+                    x.DialogResult = DialogResult.Cancel;
+                });
+                loUser.Start();
+                // The page shows the button only with the Q-DAS option (TD_014), which is off: its click handler runs.
+                loPage.GetType().GetMethod("btnQDasTypeOutputSetting_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loPage, new object[] { null, EventArgs.Empty });
+            }
+            Assert.True(tInView);
         }
     }
 }

@@ -18,12 +18,12 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.ElementDisplay.ElementDisplayCom
             Button loOk = new Button { Text = "OK", DialogResult = DialogResult.OK };
             loButtons.Controls.Add(loCancel);
             loButtons.Controls.Add(loOk);
+            this.ClientSize = new System.Drawing.Size(oPanel.Width, oPanel.Height + loOk.Height + 12);
             oPanel.Dock = DockStyle.Fill;
             this.Controls.Add(oPanel);
             this.Controls.Add(loButtons);
             this.AcceptButton = loOk;
             this.CancelButton = loCancel;
-            this.ClientSize = new System.Drawing.Size(oPanel.Width, oPanel.Height + loOk.Height + 12);
             this.StartPosition = FormStartPosition.CenterParent;
         }
     }
