@@ -1,8 +1,11 @@
+using System.Linq;
+using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormCompositionPattern;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialDeletePattern;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDelete;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.MirrorInverse;
@@ -32,6 +35,30 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(22, loPoints.Length());
             Assert.Equal(dFirstX, loPoints[0].X, 9);
             Assert.Equal(dLastX, loPoints[21].X, 9);
+        }
+
+        [Fact]
+        public void WithFormOneSelectedThePanelTakesTheSecondFormAndCompositionJoinsIt()
+        {
+            var loDoc = new FormDoc(x => x * 0.5, 11);
+            var loImport = new ImportData { ReaderName = "test" };
+            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(10, 6).Select(i => (IRPoint2d)new Point2d(i * 10.0, 50.0)));
+            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
+            var loSecond = TestData.OpenCud(loImport);
+            loDoc.Doc.AddFormData(loSecond);
+            loDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loProcess = loDoc.Activate(new CalcFormComposition());
+            var loCond = loProcess.FormCompositionCond;
+            // Held: form 1, the default (a composition run before may have saved another).
+            loCond.FormDataNumberCond.CompositionFormNumber = 1;
+
+            // The frame shows the composition panel; its candidates are form 2 only, not the held form 1.
+            loDoc.Manager.OnShowFrmConditionviewEvent(loProcess);
+            Assert.Equal(2, loCond.FormDataNumberCond.CompositionFormNumber);
+            loCond.FormCompositionPatternCond.PatternType = FormCompositionPatternCond.E_FormCompositionPatternType.Pattern1;
+            // 11 + 6 points (form 1 joined to itself gave 22).
+            Assert.Equal(17, loDoc.Execute<CalcFormComposition>().ResultFormDataContAna.MeasureData.Point2d.Length());
         }
 
         [Theory]

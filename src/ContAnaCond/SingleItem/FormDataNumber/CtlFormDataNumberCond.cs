@@ -88,7 +88,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormDataNumber
                 }
             }
             this.moFormDataNumberCond = obj;
-            this.mcmbFormData.SelectedIndex = nSelect;
+            // 合成形状数の形状が候補にない時は先頭の候補を選択し、条件へ反映する
+            this.mcmbFormData.SelectedIndex = (nSelect < 0 && loItems.Count > 0) ? 0 : nSelect;
         }
 
         /// <summary>
