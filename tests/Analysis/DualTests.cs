@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.MeasureFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
@@ -52,6 +55,36 @@ namespace ContAna.Tests.Analysis
             var loManager = loDoc.Document.FormDataList.OfType<ContAnaManager>().Single();
             Assert.Same(loChild, loManager.ParentData(0));
             Assert.Single(loDoc.Document.FrameList.OfType<FrameContAna>(), o => o.ContAnaManager == loManager);
+        }
+
+        /// <summary>With a dual layout and dual auto-run, the contour analysis made on the contour child gets the layout's
+        /// frame at its place and is run (its frame activated).</summary>
+        [Fact]
+        public void DualRunWithALayoutPlacesTheContourFrameAndRunsIt()
+        {
+            var loDoc = DualDocument(out MeasureDataContAnaChild loChild, out _);
+            string lsLayout = TestData.NewFile("lay");
+            File.WriteAllText(lsLayout, "ContAna Res_ContAnaFrame 20 30 150 80");
+            var loLayout = ContAnaSystemCond.GetInstance.GeneralSettingDualCond.GeneralSetDualContLayoutCond;
+            loLayout.DefaultLayoutItem.FileName = Path.GetFileName(lsLayout);
+            loLayout.DefaultLayoutItem.FolderPath = TestData.DataPath;
+            loLayout.IsSelectedLayout = true;
+            GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = true;
+            try
+            {
+                var loItem = (MenuItemSurfAnaContAna)loChild.MakeMenuSurfAnaContAna().UserData;
+                loChild.MenuItemSurfAnaContAna(loItem);
+                loDoc.AddUndoCommand(loItem.GetCommand(loDoc));
+            }
+            finally
+            {
+                loLayout.IsSelectedLayout = false;
+                GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = false;
+            }
+            var loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
+            Assert.Equal(new PointF(20, 30), loFrame.Location);
+            Assert.Equal(150, loFrame.Width);
+            Assert.Same(loFrame, loDoc.DblClickFrame);
         }
     }
 }

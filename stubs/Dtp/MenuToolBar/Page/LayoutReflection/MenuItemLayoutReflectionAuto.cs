@@ -68,23 +68,25 @@ namespace Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Page.LayoutReflection
         }
 
         /// <summary>
-        /// Reflects onto the document: the selected form data is the target; each frame of the layout whose type the
-        /// module judges to be of that data is placed by the data's menu item of that key, then the target is handed to
-        /// the module's action.
+        /// Reflects onto the document: the targets are the selected form data, or for a dual reflection the form data
+        /// that the array's commands made (the surface and contour analyses); each frame of the layout whose type the
+        /// module judges to be of a target is placed by that data's menu item of that key (the data selected), then the
+        /// targets are handed to the module's action.
         /// </summary>
         public void Execute()
         {
             RefrectTarget loTarget = new RefrectTarget();
-            IFormData loFormData = this.moDocumentControl.SelectFormData;
-            loTarget.FormDataList.Add(loFormData);
+            loTarget.FormDataList.AddRange(this.DualType ? this.moCommandArray.CommandList.OfType<CommandCreateFormData>().Select(o => o.FormData) : new[] { this.moDocumentControl.SelectFormData });
             string lsFile = Path.Combine(this.moLayoutInfo.DefaultLayoutItem.FolderPath, this.moLayoutInfo.DefaultLayoutItem.FileName);
             foreach (string[] lsFields in File.ReadAllLines(lsFile).Select(s => s.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries)).Where(a => a.Length > 0))
             {
                 LayoutAnalysisDataProperty loProperty = LayoutFileAnalysisJudgeManager.Judge(lsFields[0]);
-                if (loProperty == null || !loProperty.FormDataType.IsInstanceOfType(loFormData))
+                IFormData loFormData = loTarget.FormDataList.FirstOrDefault(o => loProperty != null && loProperty.FormDataType.IsInstanceOfType(o));
+                if (loFormData == null)
                 {
                     continue;
                 }
+                this.moDocumentControl.SelectFormData = loFormData;
                 IMenuItemCmdDocument loItem = (IMenuItemCmdDocument)((AbstractFormData)loFormData).MenuAnalysis().Select(o => o.UserData).OfType<MenuItemBase>().First(o => o.ResKey == lsFields[1]);
                 IUndoCommand loCommand = loItem.GetCommand(this.moDocumentControl);
                 double[] ldRect = lsFields.Skip(2).Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
