@@ -2,7 +2,16 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.BestFit;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementCollation;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
 using Brasanor.Selrazo.Tims.Document.Elements;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
+using Brasanor.Selrazo.Tims.SysCond.UnitChange;
+using ContAna.Tests.Process;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ContAna.Tests.FormProcess
@@ -29,6 +38,26 @@ namespace ContAna.Tests.FormProcess
             loX.CalcCollationCond.Lower = -dLimit;
             Assert.Equal(eStatus, loX.Status);
             Assert.Equal(eFrame, loDoc.Frame.JudgeValue());
+        }
+
+        /// <summary>A line's angle nominal on the design-collation page is shown and typed in degrees, as its limits are.</summary>
+        [Fact]
+        public void AngleNominalIsTypedInDegrees()
+        {
+            var loDoc = new ProcessDoc(m => { for (int i = 0; i < 50; i++) m.Add(i * 10.0, i * 10.0 * Math.Tan(0.002)); });
+            var loLine = loDoc.Run(new CalcLine(), 0, 49);
+            var loAngle = loLine.ParameterList[E_ParameterType.LineAngle];
+            loAngle.OutputCond.CollationType = E_CollationType.UpperLower;
+            var loPage = new CtlElementCollationCond();
+            loPage.InitData(loLine.ParameterList);
+            Control loBox = loPage.Controls.Find("txtNominal", true).OfType<MLangInputDoubleBase>().Single(o => o.GetData == loAngle.CalcCollationCond.CheckNominal);
+            Assert.Equal("0.1146", loBox.Text);
+            loBox.Text = "0.1";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loBox, new object[] { new KeyEventArgs(Keys.Enter) });
+            loAngle.CalcCollationCond.Upper = UnitChangeFunction.DegreeToRadian(0.02);
+            loAngle.CalcCollationCond.Lower = -loAngle.CalcCollationCond.Upper;
+            Assert.Equal(0.0146, UnitChangeFunction.RadianToDegree(loAngle.Deviation), 4);
+            Assert.Equal(E_ParameterCondition.Ok, loAngle.Status);
         }
     }
 }
