@@ -15,6 +15,7 @@ using Brasanor.Selrazo.Tims.Document.File.FormDataReplaceReader;
 using Brasanor.Selrazo.Tims.Document.File.FormDataWriter;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
+using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Tool.ToolGeneralSettings;
@@ -136,14 +137,18 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J16: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
-        /// the reader's items with the child selected (the creation of its analysis). A file that is no zip, or has no
-        /// contour entry, goes to the module's reading as it is, which reports it.
+        /// J16 / J05: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
+        /// the reader's items with the child selected (the creation of its analysis) as one command, framed by the reader's
+        /// layout steps: the dual layout is reflected over the items' commands when the reader says so, then the double-clicks
+        /// that dual mode leaves queued run (dual auto-run). A file that is no zip, or has no contour entry, goes to the
+        /// module's reading as it is, which reports it.
         /// </summary>
         internal void OpenDsd()
         {
             string lsFile = ChooseFile(false, new List<IDialogFilter> { new HostFilter("dsd") }, out int lnIndex);
             if (lsFile == null) return;
+            IChildReplaceReader loReader = moSystem.ChildReplaceReader();
+            IFormData loChild = loReader.CreateReplaceFormData();
             using (DocZipStreamController loZip = new DocZipStreamController(FileVersionManager.Document))
             {
                 try
@@ -154,7 +159,6 @@ namespace ContAnaHost
                 {
                     // No zip: no entries, which the module's reading reports.
                 }
-                IFormData loChild = moSystem.ChildReplaceReader().CreateReplaceFormData();
                 string lsPath = loZip.EntryNames.FirstOrDefault(o => o.Contains("/contana/")) ?? "/contana/";
                 ((IChildFormData)loChild).ExecuteReplace(((IChildFormData)loChild).ReadCreateFormData(loZip, Path.GetFileName(lsFile), lsPath.Substring(0, lsPath.IndexOf("/contana/"))));
                 DualParentFormData loParent = new DualParentFormData { ChildContFormData = (IChildFormData)loChild };
@@ -162,9 +166,36 @@ namespace ContAnaHost
                 moDocumentControl.AddFormData(loParent);
                 moDocumentControl.AddFormData(loChild);
             }
-            foreach (IMenuItemCmdDocument loItem in moSystem.ChildReplaceReader().MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+            CommandArray loArray = new CommandArray(true);
+            try
             {
-                RunCommand(loItem);
+                // This host reads no surface child.
+                bool ltLayout = loReader.LayoutPreProcess(null, loChild);
+                foreach (IMenuItemCmdDocument loItem in loReader.MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+                {
+                    (loItem.GetCommand(moDocumentControl) as CommandArray)?.CommandList.ForEach(loArray.Add);
+                }
+                if (ltLayout) loReader.LayoutProcess(loArray, moDocumentControl);
+                ExecuteDblClick(loArray);
+            }
+            catch (TimsException ex)
+            {
+                ex.ShowMessage();
+            }
+            loReader.LayoutAfterProcess();
+            moDocumentControl.AddUndoCommand(loArray);
+            ShowDocument();
+        }
+
+        /// <summary>
+        /// Runs the double-clicks queued in the commands of oArray, depth first in order.
+        /// </summary>
+        private static void ExecuteDblClick(CommandArray oArray)
+        {
+            foreach (IUndoCommand loCommand in oArray.CommandList)
+            {
+                if (loCommand is CommandArray loInner) ExecuteDblClick(loInner);
+                (loCommand as IDblClickCommand)?.DblClick();
             }
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LengthUnit;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ProjectionMethod;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData;
@@ -17,6 +18,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcR
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.StylusParameter;
 using Brasanor.Selrazo.Tims.Document.Control;
+using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Document.Panel;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
@@ -64,6 +66,34 @@ namespace ContAna.Tests.Host
             Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd);
 
             Assert.IsType<ImportDataChild>(loDoc.Document.FormDataList.OfType<ContAnaManager>().Single().ParentDataList.Single());
+        }
+
+        /// <summary>J05 / J23: with the dual layout chosen and dual auto-run, a DSD's contour analysis gets its frame where the
+        /// layout says and is run (its frame activated).</summary>
+        [Fact]
+        public void DsdContourDataGetsTheDualLayoutAndRuns()
+        {
+            var loDoc = TestData.StartHost();
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Surf, new HostAnalysisSystem());
+            string lsLayout = TestData.NewFile("lay");
+            File.WriteAllText(lsLayout, "ContAna Res_ContAnaFrame 20 30 150 80");
+            var loLayout = ContAnaSystemCond.GetInstance.GeneralSettingDualCond.GeneralSetDualContLayoutCond;
+            loLayout.DefaultLayoutItem.FileName = Path.GetFileName(lsLayout);
+            loLayout.DefaultLayoutItem.FolderPath = TestData.DataPath;
+            loLayout.IsSelectedLayout = true;
+            GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = true;
+            try
+            {
+                Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd);
+            }
+            finally
+            {
+                loLayout.IsSelectedLayout = false;
+                GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = false;
+            }
+            var loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
+            Assert.Equal(new PointF(20, 30), loFrame.Location);
+            Assert.Same(loFrame, loDoc.DblClickFrame);
         }
 
         /// <summary>J80: data an older version can't hold is left out with its analysis and frames; the document reopens.</summary>

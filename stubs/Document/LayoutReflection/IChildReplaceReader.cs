@@ -1,5 +1,7 @@
 // Stand-in for the host program's document framework (Tims.Document) (not in this tree): only what ContAna calls.
 using System.Collections.Generic;
+using Brasanor.Selrazo.Tims.Document.Command;
+using Brasanor.Selrazo.Tims.Document.Control;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.Menu;
 
@@ -15,5 +17,14 @@ namespace Brasanor.Selrazo.Tims.Document.LayoutReflection
 
         /// <summary>Menu items that make the analysis of newly read child data (null: none)</summary>
         List<IMenuItemCmdDocument> MakeFrameMenuItem();
+
+        /// <summary>Before the items run: whether the dual layout is to be reflected over the surface and contour data</summary>
+        bool LayoutPreProcess(IFormData oSurfFormData, IFormData oContFormData);
+
+        /// <summary>Reflects the dual layout over the commands that the items made</summary>
+        void LayoutProcess(CommandArray oCommandArray, DocumentControl oDocumentControl);
+
+        /// <summary>After the items and the reflection</summary>
+        void LayoutAfterProcess();
     }
 }
