@@ -15,12 +15,15 @@ using Brasanor.Selrazo.Tims.Document.File.FormDataReplaceReader;
 using Brasanor.Selrazo.Tims.Document.File.FormDataWriter;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
+using Brasanor.Selrazo.Tims.Document.GeneralSetting;
 using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Tool.ToolGeneralSettings;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
@@ -211,7 +214,8 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J02: the general settings dialog with the system's pages; OK applies every page, then the system.
+        /// J02: the general settings dialog with the system's pages and the host's Dual page (J23); OK applies every page,
+        /// then the system.
         /// </summary>
         private void ShowGeneralSettings()
         {
@@ -220,6 +224,7 @@ namespace ContAnaHost
             {
                 moSystem.SetGeneralInfo();
                 moSystem.MakeGeneralCondTreeNode(loList, loForm);
+                loList.Add(DualPage(out Action loApplyDual));
                 Panel loPanel = new Panel { Dock = DockStyle.Fill };
                 CondTreeView loTree = new CondTreeView { Dock = DockStyle.Left, Width = 220, TargetMainPanel = loPanel };
                 loList.List.ForEach(loTree.SetTreeNodes);
@@ -230,8 +235,52 @@ namespace ContAnaHost
                 loTree.SelectNode = loTree.TopNode;
                 if (loForm.ShowDialog(this) != DialogResult.OK) return;
                 foreach (CondTreeNode loNode in loList.List.SelectMany(AllNodes)) ((CondPanelBase)loNode.PartnerCondTreeViewPanelControl).ApplyData();
+                loApplyDual();
                 moSystem.GeneralApplyData();
             }
+        }
+
+        /// <summary>
+        /// The host's page of dual data: the dual display items and layout that the system handed over (SetGeneralInfo) and
+        /// the host's own dual settings; oApply writes them back (on OK, before the system takes its part back).
+        /// </summary>
+        private static CondTreeNode DualPage(out Action oApply)
+        {
+            DisplayItemsGeneralInfo loInfo = GeneralSettingManager.DualContDisplayCond;
+            CheckedListBox loItems = new CheckedListBox { Width = 300, Height = 60, CheckOnClick = true, FormattingEnabled = true };
+            loInfo.SelectedItemList.ForEach(o => loItems.Items.Add(o, true));
+            loInfo.UnselectedItemList.ForEach(o => loItems.Items.Add(o, false));
+            loItems.Format += (s, e) => e.Value = ResManager.GetString(loInfo.ItemShortNameList[(string)e.ListItem]);
+            CheckBox loReflect = new CheckBox { Text = "Reflect layout", AutoSize = true, Checked = loInfo.GeneralSetLayoutInfo.IsSelectedLayout };
+            FileSelect.CtlLayoutList loLayouts = new FileSelect.CtlLayoutList { Width = 300, Height = 120 };
+            loLayouts.InitData(loInfo.GeneralSetLayoutInfo.DefaultLayoutItem, E_LayoutListAnalysisType.ContAna);
+            GeneralSettingCond loCond = GeneralSettingCond.GetInstance;
+            CheckBox[] loFlags = new[]
+            {
+                new CheckBox { Text = "Auto-run contour analysis", Tag = loCond.DualDisplayItemCond.CheckIsAutoRunContAnalysis },
+                new CheckBox { Text = "Auto-show surface conditions", Tag = loCond.DualDisplayItemCond.CheckIsAutoRunSurfCondDisp },
+                new CheckBox { Text = "Create contour data", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateContData },
+                new CheckBox { Text = "Create surface data", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateSurfData },
+                new CheckBox { Text = "Create surface data first", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateSurfDataFirst }
+            };
+            Array.ForEach(loFlags, o => { o.AutoSize = true; o.Checked = ((CheckBool)o.Tag).Data; });
+            FlowLayoutPanel loFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            loFlow.Controls.AddRange(new Control[] { new Label { Text = "Display items", AutoSize = true }, loItems, loReflect, loLayouts });
+            loFlow.Controls.AddRange(loFlags);
+            CondPanelBase loPanel = new CondPanelBase();
+            loPanel.Controls.Add(loFlow);
+            oApply = () =>
+            {
+                List<string> loAll = loItems.Items.Cast<string>().ToList();
+                loInfo.SelectedItemList.Clear();
+                loInfo.SelectedItemList.AddRange(loItems.CheckedItems.Cast<string>());
+                loInfo.UnselectedItemList.Clear();
+                loInfo.UnselectedItemList.AddRange(loAll.Except(loInfo.SelectedItemList));
+                loInfo.GeneralSetLayoutInfo.IsSelectedLayout = loReflect.Checked;
+                loInfo.GeneralSetLayoutInfo.DefaultLayoutItem.Copy(loLayouts.SelectedItemCond);
+                Array.ForEach(loFlags, o => ((CheckBool)o.Tag).Data = o.Checked);
+            };
+            return new CondTreeNode { ResKey = "Dual", PartnerCondTreeViewPanelControl = loPanel };
         }
 
         /// <summary>
