@@ -15,11 +15,15 @@ using Brasanor.Selrazo.Tims.Document.File.FormDataReplaceReader;
 using Brasanor.Selrazo.Tims.Document.File.FormDataWriter;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.Document.File.Zip;
+using Brasanor.Selrazo.Tims.Document.GeneralSetting;
+using Brasanor.Selrazo.Tims.Document.LayoutReflection;
 using Brasanor.Selrazo.Tims.Document.Manager;
 using Brasanor.Selrazo.Tims.Document.Menu;
 using Brasanor.Selrazo.Tims.Dtp.MenuToolBar.Tool.ToolGeneralSettings;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.CommonDialog;
 using Brasanor.Selrazo.Tims.SysCond.FileVersion;
+using Brasanor.Selrazo.Tims.SysCond.MultiLanguage;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component.CondForm;
 using Brasanor.Selrazo.Tims.SysCond.OptionManage;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
@@ -136,14 +140,18 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J16: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
-        /// the reader's items with the child selected (the creation of its analysis). A file that is no zip, or has no
-        /// contour entry, goes to the module's reading as it is, which reports it.
+        /// J16 / J05: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
+        /// the reader's items with the child selected (the creation of its analysis) as one command, framed by the reader's
+        /// layout steps: the dual layout is reflected over the items' commands when the reader says so, then the double-clicks
+        /// that dual mode leaves queued run (dual auto-run). A file that is no zip, or has no contour entry, goes to the
+        /// module's reading as it is, which reports it.
         /// </summary>
         internal void OpenDsd()
         {
             string lsFile = ChooseFile(false, new List<IDialogFilter> { new HostFilter("dsd") }, out int lnIndex);
             if (lsFile == null) return;
+            IChildReplaceReader loReader = moSystem.ChildReplaceReader();
+            IFormData loChild = loReader.CreateReplaceFormData();
             using (DocZipStreamController loZip = new DocZipStreamController(FileVersionManager.Document))
             {
                 try
@@ -154,7 +162,6 @@ namespace ContAnaHost
                 {
                     // No zip: no entries, which the module's reading reports.
                 }
-                IFormData loChild = moSystem.ChildReplaceReader().CreateReplaceFormData();
                 string lsPath = loZip.EntryNames.FirstOrDefault(o => o.Contains("/contana/")) ?? "/contana/";
                 ((IChildFormData)loChild).ExecuteReplace(((IChildFormData)loChild).ReadCreateFormData(loZip, Path.GetFileName(lsFile), lsPath.Substring(0, lsPath.IndexOf("/contana/"))));
                 DualParentFormData loParent = new DualParentFormData { ChildContFormData = (IChildFormData)loChild };
@@ -162,9 +169,36 @@ namespace ContAnaHost
                 moDocumentControl.AddFormData(loParent);
                 moDocumentControl.AddFormData(loChild);
             }
-            foreach (IMenuItemCmdDocument loItem in moSystem.ChildReplaceReader().MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+            CommandArray loArray = new CommandArray(true);
+            try
             {
-                RunCommand(loItem);
+                // This host reads no surface child.
+                bool ltLayout = loReader.LayoutPreProcess(null, loChild);
+                foreach (IMenuItemCmdDocument loItem in loReader.MakeFrameMenuItem() ?? new List<IMenuItemCmdDocument>())
+                {
+                    (loItem.GetCommand(moDocumentControl) as CommandArray)?.CommandList.ForEach(loArray.Add);
+                }
+                if (ltLayout) loReader.LayoutProcess(loArray, moDocumentControl);
+                ExecuteDblClick(loArray);
+            }
+            catch (TimsException ex)
+            {
+                ex.ShowMessage();
+            }
+            loReader.LayoutAfterProcess();
+            moDocumentControl.AddUndoCommand(loArray);
+            ShowDocument();
+        }
+
+        /// <summary>
+        /// Runs the double-clicks queued in the commands of oArray, depth first in order.
+        /// </summary>
+        private static void ExecuteDblClick(CommandArray oArray)
+        {
+            foreach (IUndoCommand loCommand in oArray.CommandList)
+            {
+                if (loCommand is CommandArray loInner) ExecuteDblClick(loInner);
+                (loCommand as IDblClickCommand)?.DblClick();
             }
         }
 
@@ -180,7 +214,8 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J02: the general settings dialog with the system's pages; OK applies every page, then the system.
+        /// J02: the general settings dialog with the system's pages and the host's Dual page (J23); OK applies every page,
+        /// then the system.
         /// </summary>
         private void ShowGeneralSettings()
         {
@@ -189,6 +224,7 @@ namespace ContAnaHost
             {
                 moSystem.SetGeneralInfo();
                 moSystem.MakeGeneralCondTreeNode(loList, loForm);
+                loList.Add(DualPage(out Action loApplyDual));
                 Panel loPanel = new Panel { Dock = DockStyle.Fill };
                 CondTreeView loTree = new CondTreeView { Dock = DockStyle.Left, Width = 220, TargetMainPanel = loPanel };
                 loList.List.ForEach(loTree.SetTreeNodes);
@@ -199,8 +235,52 @@ namespace ContAnaHost
                 loTree.SelectNode = loTree.TopNode;
                 if (loForm.ShowDialog(this) != DialogResult.OK) return;
                 foreach (CondTreeNode loNode in loList.List.SelectMany(AllNodes)) ((CondPanelBase)loNode.PartnerCondTreeViewPanelControl).ApplyData();
+                loApplyDual();
                 moSystem.GeneralApplyData();
             }
+        }
+
+        /// <summary>
+        /// The host's page of dual data: the dual display items and layout that the system handed over (SetGeneralInfo) and
+        /// the host's own dual settings; oApply writes them back (on OK, before the system takes its part back).
+        /// </summary>
+        private static CondTreeNode DualPage(out Action oApply)
+        {
+            DisplayItemsGeneralInfo loInfo = GeneralSettingManager.DualContDisplayCond;
+            CheckedListBox loItems = new CheckedListBox { Width = 300, Height = 60, CheckOnClick = true, FormattingEnabled = true };
+            loInfo.SelectedItemList.ForEach(o => loItems.Items.Add(o, true));
+            loInfo.UnselectedItemList.ForEach(o => loItems.Items.Add(o, false));
+            loItems.Format += (s, e) => e.Value = ResManager.GetString(loInfo.ItemShortNameList[(string)e.ListItem]);
+            CheckBox loReflect = new CheckBox { Text = "Reflect layout", AutoSize = true, Checked = loInfo.GeneralSetLayoutInfo.IsSelectedLayout };
+            FileSelect.CtlLayoutList loLayouts = new FileSelect.CtlLayoutList { Width = 300, Height = 120 };
+            loLayouts.InitData(loInfo.GeneralSetLayoutInfo.DefaultLayoutItem, E_LayoutListAnalysisType.ContAna);
+            GeneralSettingCond loCond = GeneralSettingCond.GetInstance;
+            CheckBox[] loFlags = new[]
+            {
+                new CheckBox { Text = "Auto-run contour analysis", Tag = loCond.DualDisplayItemCond.CheckIsAutoRunContAnalysis },
+                new CheckBox { Text = "Auto-show surface conditions", Tag = loCond.DualDisplayItemCond.CheckIsAutoRunSurfCondDisp },
+                new CheckBox { Text = "Create contour data", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateContData },
+                new CheckBox { Text = "Create surface data", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateSurfData },
+                new CheckBox { Text = "Create surface data first", Tag = loCond.DualCreateAnaDataCond.CheckIsCreateSurfDataFirst }
+            };
+            Array.ForEach(loFlags, o => { o.AutoSize = true; o.Checked = ((CheckBool)o.Tag).Data; });
+            FlowLayoutPanel loFlow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            loFlow.Controls.AddRange(new Control[] { new Label { Text = "Display items", AutoSize = true }, loItems, loReflect, loLayouts });
+            loFlow.Controls.AddRange(loFlags);
+            CondPanelBase loPanel = new CondPanelBase();
+            loPanel.Controls.Add(loFlow);
+            oApply = () =>
+            {
+                List<string> loAll = loItems.Items.Cast<string>().ToList();
+                loInfo.SelectedItemList.Clear();
+                loInfo.SelectedItemList.AddRange(loItems.CheckedItems.Cast<string>());
+                loInfo.UnselectedItemList.Clear();
+                loInfo.UnselectedItemList.AddRange(loAll.Except(loInfo.SelectedItemList));
+                loInfo.GeneralSetLayoutInfo.IsSelectedLayout = loReflect.Checked;
+                loInfo.GeneralSetLayoutInfo.DefaultLayoutItem.Copy(loLayouts.SelectedItemCond);
+                Array.ForEach(loFlags, o => ((CheckBool)o.Tag).Data = o.Checked);
+            };
+            return new CondTreeNode { ResKey = "Dual", PartnerCondTreeViewPanelControl = loPanel };
         }
 
         /// <summary>
