@@ -96,6 +96,31 @@ namespace ContAna.Tests.Host
             Assert.Same(loFrame, loDoc.DblClickFrame);
         }
 
+        /// <summary>J23: the data-info frame of a DSD's contour data draws the data's measurement info (the data is its own
+        /// origin, not the dual container above it).</summary>
+        [Fact]
+        public void DsdContourDataInfoFrameDraws()
+        {
+            var loDoc = TestData.StartHost();
+            SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Surf, new HostAnalysisSystem());
+            var loItems = ContAnaSystemCond.GetInstance.GeneralSettingDualCond.DualContAnaDispItem;
+            loItems.Add(Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSettings.DisplayItem.DisplayItemsInfo.E_DisplayItems.DataInfoDisp);
+            try
+            {
+                Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd);
+            }
+            finally
+            {
+                loItems.RemoveAt(loItems.Count - 1);
+            }
+            using (Bitmap loBitmap = new Bitmap(800, 600))
+            using (Graphics loGraphics = Graphics.FromImage(loBitmap))
+            {
+                loGraphics.PageUnit = GraphicsUnit.Millimeter;
+                loDoc.Document.FrameList.OfType<FrameMeasureInfo>().Single().Draw(loGraphics);
+            }
+        }
+
         /// <summary>J80: data an older version can't hold is left out with its analysis and frames; the document reopens.</summary>
         [Fact]
         public void DocumentForAnOlderVersionReopens()

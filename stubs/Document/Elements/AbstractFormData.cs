@@ -97,8 +97,8 @@ namespace Brasanor.Selrazo.Tims.Document.Elements
         public virtual bool IsProtect { get; set; }
         /// <summary>Measure comments: the first parent's</summary>
         public virtual MeasureComment MeasureComments { get { return moParentDataList.Count > 0 ? moParentDataList[0].MeasureComments : null; } }
-        /// <summary>Origin data: the first parent's origin, else this</summary>
-        public virtual AbstractFormData OriginFormData { get { return (ParentFormData as AbstractFormData)?.OriginFormData ?? this; } }
+        /// <summary>Origin data: the first parent's origin, else this; a dual container holds its children, it is not their origin</summary>
+        public virtual AbstractFormData OriginFormData { get { return (ParentFormData is DualParentFormData ? null : ParentFormData as AbstractFormData)?.OriginFormData ?? this; } }
         /// <summary>Key of the version down</summary>
         public virtual string VersionDownKey { get { return GetType().FullName; } }
         /// <summary>Version downs</summary>
