@@ -63,6 +63,21 @@ namespace ContAna.Tests.Analysis
         public void DualRunWithALayoutPlacesTheContourFrameAndRunsIt()
         {
             var loDoc = DualDocument(out MeasureDataContAnaChild loChild, out _);
+            WithDualLayoutAndAutoRun(() =>
+            {
+                var loItem = (MenuItemSurfAnaContAna)loChild.MakeMenuSurfAnaContAna().UserData;
+                loChild.MenuItemSurfAnaContAna(loItem);
+                loDoc.AddUndoCommand(loItem.GetCommand(loDoc));
+            });
+            var loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
+            Assert.Equal(new PointF(20, 30), loFrame.Location);
+            Assert.Equal(150, loFrame.Width);
+            Assert.Same(loFrame, loDoc.DblClickFrame);
+        }
+
+        /// <summary>Runs oRun with a dual layout of one contour frame at (20,30), 150 wide, chosen and dual auto-run on.</summary>
+        internal static void WithDualLayoutAndAutoRun(System.Action oRun)
+        {
             string lsLayout = TestData.NewFile("lay");
             File.WriteAllText(lsLayout, "ContAna Res_ContAnaFrame 20 30 150 80");
             var loLayout = ContAnaSystemCond.GetInstance.GeneralSettingDualCond.GeneralSetDualContLayoutCond;
@@ -72,19 +87,13 @@ namespace ContAna.Tests.Analysis
             GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = true;
             try
             {
-                var loItem = (MenuItemSurfAnaContAna)loChild.MakeMenuSurfAnaContAna().UserData;
-                loChild.MenuItemSurfAnaContAna(loItem);
-                loDoc.AddUndoCommand(loItem.GetCommand(loDoc));
+                oRun();
             }
             finally
             {
                 loLayout.IsSelectedLayout = false;
                 GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = false;
             }
-            var loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
-            Assert.Equal(new PointF(20, 30), loFrame.Location);
-            Assert.Equal(150, loFrame.Width);
-            Assert.Same(loFrame, loDoc.DblClickFrame);
         }
     }
 }

@@ -75,22 +75,7 @@ namespace ContAna.Tests.Host
         {
             var loDoc = TestData.StartHost();
             SystemControl.AnalysisSystemTable.Register(E_AnalysisSystemType.Surf, new HostAnalysisSystem());
-            string lsLayout = TestData.NewFile("lay");
-            File.WriteAllText(lsLayout, "ContAna Res_ContAnaFrame 20 30 150 80");
-            var loLayout = ContAnaSystemCond.GetInstance.GeneralSettingDualCond.GeneralSetDualContLayoutCond;
-            loLayout.DefaultLayoutItem.FileName = Path.GetFileName(lsLayout);
-            loLayout.DefaultLayoutItem.FolderPath = TestData.DataPath;
-            loLayout.IsSelectedLayout = true;
-            GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = true;
-            try
-            {
-                Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd);
-            }
-            finally
-            {
-                loLayout.IsSelectedLayout = false;
-                GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis = false;
-            }
+            DualTests.WithDualLayoutAndAutoRun(() => Answer(DsdTests.WriteDsd(20), new FrmHost(TestData.System, loDoc).OpenDsd));
             var loFrame = loDoc.Document.FrameList.OfType<FrameContAna>().Single();
             Assert.Equal(new PointF(20, 30), loFrame.Location);
             Assert.Same(loFrame, loDoc.DblClickFrame);
