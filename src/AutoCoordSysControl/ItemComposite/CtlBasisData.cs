@@ -288,6 +288,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
             if (loPreviewImage != null)
             {
                 e.Graphics.DrawImage(loPreviewImage, 0, 0);
+                loPreviewImage.Dispose();
             }
         }
 
