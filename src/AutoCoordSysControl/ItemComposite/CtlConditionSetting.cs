@@ -218,6 +218,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.AutoCoordSysControl.ItemComposite
             {
                 moCollationData = MakeAutoCoordSysData.MakeCollationData(moFormData, moAutoCoordSysInfo, true);
             }
+            else
+            {
+                moCollationData = null;
+                moFormDataStartPoint = null;
+                moFormDataEndPoint = null;
+            }
 
             // RW座標系をView座標系(標準判定直交座標系)に置き換える
             moViewCoord2Info.RWOriginPoint = new Point2d(0, 0);
