@@ -53,8 +53,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.SmartToolBar.AllAreaDisplay
             // With no document control, the button keeps its current state.
             if (this.moFrameContAna.Document.DocumentControl != null)
             {
-                // The pressed state follows the visibility of the frame control.
-                this.cmdAllAreaDisplay.Pressed = this.moFrameContAna.FrameControl().Visible;
+                // The button is pressed only while the frame control is visible and the whole area is displayed.
+                this.cmdAllAreaDisplay.Pressed = this.moFrameContAna.FrameControl().Visible && this.moFrameContAna.ActiveController.AllAreaDisplay;
             }
         }
 		public void LoadResource()
