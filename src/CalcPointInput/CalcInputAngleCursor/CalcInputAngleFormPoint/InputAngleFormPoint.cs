@@ -153,9 +153,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
             {
                 // メッセージボックス　見つけた点が複数あります。点を選択してください
                 TimsMessageBox.ShowInfomationDialog("Res_ContAna", "J0120800");
-                // Unlike the click path, this branch does not set the menu tool's candidate-select
-                // flag.
+                // As in the click path, this branch sets the menu tool's candidate-select flag
+                // together with SelectMode.
                 SelectMode = true;
+                ContAnaMenuTool.SetCandidateSelectMode = true;
             }
             else
             {

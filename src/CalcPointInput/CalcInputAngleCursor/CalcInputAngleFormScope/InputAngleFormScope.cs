@@ -176,12 +176,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
             meCursorType = MousePointerType;
 
             // Several hits: the user must choose by click, so the index is set later in MouseDown.
-            // This path does not set ContAnaMenuTool.SetCandidateSelectMode as the mouse path
-            // does.
             if (moPointArray.Count > 1)
             {
                 Tims.SysCond.MultiLanguage.Component.TimsMessageBox.ShowInfomationDialog("Res_ContAna", "J0120800");
                 SelectMode = true;
+                ContAnaMenuTool.SetCandidateSelectMode = true;
             }
             else
             {
