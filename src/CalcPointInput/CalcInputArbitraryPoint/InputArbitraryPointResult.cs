@@ -29,7 +29,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint
         {
             // Holds the point in coordinate system 1; Coord2ArbitraryPoint converts it for
             // display.
-            get { return moArbitraryPoint; }
+            get { return moArbitraryPoint ?? (moArbitraryPoint = new SerializablePoint2d()); }
             set { moArbitraryPoint = value; }
         }
 
