@@ -407,7 +407,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
         private void RegistCalcPoint()
         {
             // First stores the start and moves to Last; Last stores the end and moves to End; in
-            // End each further pick only raises the add notification again.
+            // End each further pick replaces the end and raises the add notification again.
             switch (this.meInputMode)
             {
                 case E_InputMode.First:
@@ -428,6 +428,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
                     OnCalcPointAdd();
                     break;
                 case E_InputMode.End:
+                    miEndIndex = miActivePoint;
+                    meEndVerticalHorizontal = CursorVerticalHorizontal;
                     OnCalcPointAdd();
                     break;
                 default: break;
