@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
@@ -47,13 +48,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
         /// 設計値始点
         /// </summary>
         [NonSerialized]
-		private readonly CheckInt moCheckStartPointIndex = new CheckInt(0, 0, int.MaxValue, "");
+		private CheckInt moCheckStartPointIndex = new CheckInt(0, 0, int.MaxValue, "");
 
         /// <summary>
         /// 設計値終点
         /// </summary>
         [NonSerialized]
-		private readonly CheckInt moCheckEndPointIndex = new CheckInt(0, 0, int.MaxValue, "");
+		private CheckInt moCheckEndPointIndex = new CheckInt(0, 0, int.MaxValue, "");
         #endregion
 
         #region プロパティ
@@ -175,6 +176,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 		#endregion
 
         #region メソッド
+        [OnDeserialized]
+        private void OnDeserializedRange(StreamingContext context)
+        {
+            this.moCheckStartPointIndex = new CheckInt(0, 0, int.MaxValue, "");
+            this.moCheckEndPointIndex = new CheckInt(0, 0, int.MaxValue, "");
+            this.moDrawStartPoint = new SerializablePoint2d();
+            this.moLineDrawStartPoint = new SerializablePoint2d();
+            this.moDrawEndPoint = new SerializablePoint2d();
+            this.moLineDrawEndPoint = new SerializablePoint2d();
+        }
+
         /// <summary>
 		/// コピー
 		/// </summary>
