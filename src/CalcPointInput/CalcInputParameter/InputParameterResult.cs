@@ -220,7 +220,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter
             // The references are rebuilt from the stored indexes after loading, so the process
             // list must be in the same order it had when the result was saved.
             SelectProcess = ContAnaManager.GetContAnaProcessResult(SerializeContAnaProcessIndex);
-            SelectParameter = (ParameterValue)SelectProcess.ResultParameterList[SerializeParameterIndex];
+            SelectParameter = SerializeParameterIndex >= 0
+                ? (ParameterValue)SelectProcess.ResultParameterList[SerializeParameterIndex]
+                : null;
         }
         #endregion
 
