@@ -429,10 +429,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcProcess.PartialComposition {
                     Point2d oInterpolate = new Point2d(oFormB[i]);
                     oInterpolate.Interpolate(new Point2d(oFormB[i + 1]), Math.Abs(dCompositionDiffPointNext) / (Math.Abs(dCompositionDiffPointNext) + Math.Abs(dClickDiffPointNext)));
 
-                    double dCompositionDiffPoint = bVertical ? oFormB[i].Z : oFormB[i].X;
+                    double dCompositionDiffPoint = bVertical ? oInterpolate.Z : oInterpolate.X;
 
-                    // The band test uses point i's off-axis coordinate, not the interpolated
-                    // point.
+                    // The band test uses the interpolated point's off-axis coordinate.
                     if (InsideCursorBand(dClickDiffPoint, dCompositionDiffPoint, dCursorBand)) {
                         miCandidatePoint1 = i;
                         miCandidatePoint2 = i + 1;
