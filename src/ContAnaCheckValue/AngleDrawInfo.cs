@@ -16,7 +16,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue
         [XmlElement(ElementName = "SerializableLine1")]
         public SerializableLine2d SerializableLine1
         {
-            get { return this.moSerializableLine1; }
+            get { return this.moSerializableLine1 ?? (this.moSerializableLine1 = new SerializableLine2d()); }
             set { this.moSerializableLine1 = value; }
         }
 
@@ -32,7 +32,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue
         [XmlElement(ElementName = "SerializableLine2")]
         public SerializableLine2d SerializableLine2
         {
-            get { return this.moSerializableLine2; }
+            get { return this.moSerializableLine2 ?? (this.moSerializableLine2 = new SerializableLine2d()); }
             set { this.moSerializableLine2 = value; }
         }
 
@@ -49,7 +49,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue
         /// </summary>
         public SerializablePoint2d CrossPoint
         {
-            get { return this.moCrossPoint; }
+            get { return this.moCrossPoint ?? (this.moCrossPoint = new SerializablePoint2d()); }
         }
 
         [NonSerialized]
