@@ -27,8 +27,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Exponential
                 throw new CheckValueAbnormalException("CheckStringExponential constructor(max <= min).");
             }
 
-            // double.Parse throws on text that is not numeric, before any range check.
-            if (double.Parse(sData) < dMin || double.Parse(sData) > dMax)
+            // Text that is not numeric is left for CheckDataToDouble to report.
+            double dData;
+            if (double.TryParse(sData, out dData) && (dData < dMin || dData > dMax))
             {
                 throw new CheckValueAbnormalException("CheckStringExponential constructor(data is out of range).");
             }
