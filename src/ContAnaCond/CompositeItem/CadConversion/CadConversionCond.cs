@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ReadCircle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue.Dimension;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
@@ -37,6 +38,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CadConversion
 		public CadConversionCond()
 		{
 
+		}
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			moIsConnectReadOrder = new CheckBool(false);
 		}
 
 		[XmlElement(ElementName = "RadiusCond1")]
