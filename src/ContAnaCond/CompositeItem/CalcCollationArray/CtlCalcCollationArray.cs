@@ -21,6 +21,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CalcCollationA
             // Hidden while the rows are rebuilt, and shown again at the end.
             this.Visible = false;
 
+            for ( int i = pnlDataArray.Controls.Count - 1; 0 <= i; i-- )
+            {
+                pnlDataArray.Controls[ i ].Dispose();
+            }
             pnlDataArray.Controls.Clear();
             List<Control> oList = new List<Control>();
 
