@@ -475,6 +475,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Calculator
             // character of a new operand.
             if (mtCalcJudgFlg)
             {
+                if (mtEqualJudgFlg)
+                {
+                    msCalcOperator = "";
+                    mtEqualJudgFlg = false;
+                }
                 SetTextBox("", 0);
                 mtCalcJudgFlg = false;
             }
@@ -886,7 +891,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.Calculator
                 sTextData = "0";
             }
 
-            flg = Double.TryParse(sTextData, NumberStyles.Any, DecimalSeparator.NumberFormat, out dCalc);
+            flg = Double.TryParse(sTextData, NumberStyles.Float | NumberStyles.AllowThousands, DecimalSeparator.NumberFormat, out dCalc);
 
             if (flg == false)
             {
