@@ -45,10 +45,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DimensionLineD
             this.tlpDimensionLineCondTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 108F));
             this.tlpDimensionLineCondTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tlpDimensionLineCondTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
-            this.tlpDimensionLineCondTitle.Controls.Add(this.lblDimensionLineType, 0, 0);
+            this.tlpDimensionLineCondTitle.Controls.Add(this.lblDimensionLineType, 1, 0);
             this.tlpDimensionLineCondTitle.Controls.Add(this.lblSymbol, 0, 0);
-            this.tlpDimensionLineCondTitle.Controls.Add(this.lblAdditionMarkFront, 1, 0);
-            this.tlpDimensionLineCondTitle.Controls.Add(this.lblAdditionMarkBack, 2, 0);
+            this.tlpDimensionLineCondTitle.Controls.Add(this.lblAdditionMarkFront, 2, 0);
+            this.tlpDimensionLineCondTitle.Controls.Add(this.lblAdditionMarkBack, 3, 0);
             this.tlpDimensionLineCondTitle.Location = new System.Drawing.Point(0, 0);
             this.tlpDimensionLineCondTitle.Name = "tlpDimensionLineCondTitle";
             this.tlpDimensionLineCondTitle.RowCount = 1;

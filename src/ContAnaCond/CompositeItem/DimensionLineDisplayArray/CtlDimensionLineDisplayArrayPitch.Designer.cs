@@ -144,10 +144,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DimensionLineD
             this.tlpDimensionLineCondTitleElement.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 108F));
             this.tlpDimensionLineCondTitleElement.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tlpDimensionLineCondTitleElement.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
-            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblDimensionLineDisplayElement, 0, 0);
+            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblDimensionLineDisplayElement, 1, 0);
             this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblSymbolElement, 0, 0);
-            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblAdditionMarkFrontElement, 1, 0);
-            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblAdditionMarkBackElement, 2, 0);
+            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblAdditionMarkFrontElement, 2, 0);
+            this.tlpDimensionLineCondTitleElement.Controls.Add(this.lblAdditionMarkBackElement, 3, 0);
             this.tlpDimensionLineCondTitleElement.Location = new System.Drawing.Point(0, 146);
             this.tlpDimensionLineCondTitleElement.Name = "tlpDimensionLineCondTitleElement";
             this.tlpDimensionLineCondTitleElement.RowCount = 1;
@@ -230,10 +230,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DimensionLineD
             this.tlpDimensionLineCondTitlePitch.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 108F));
             this.tlpDimensionLineCondTitlePitch.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tlpDimensionLineCondTitlePitch.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
-            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblDimensionLineDisplayPitch, 0, 0);
+            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblDimensionLineDisplayPitch, 1, 0);
             this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblSymbolPitch, 0, 0);
-            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblAdditionMarkFrontPitch, 1, 0);
-            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblAdditionMarkBackPitch, 2, 0);
+            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblAdditionMarkFrontPitch, 2, 0);
+            this.tlpDimensionLineCondTitlePitch.Controls.Add(this.lblAdditionMarkBackPitch, 3, 0);
             this.tlpDimensionLineCondTitlePitch.Location = new System.Drawing.Point(0, 15);
             this.tlpDimensionLineCondTitlePitch.Name = "tlpDimensionLineCondTitlePitch";
             this.tlpDimensionLineCondTitlePitch.RowCount = 1;
