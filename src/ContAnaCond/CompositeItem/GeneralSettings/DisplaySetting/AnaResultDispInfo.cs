@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
@@ -16,6 +17,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.GeneralSetting
         /// </summary>
         [NonSerialized]
         private Brasanor.Selrazo.Tims.SysCond.CheckValue.CheckColor moCheckDispNgColor = new SysCond.CheckValue.CheckColor(Color.Black);
+
+        [OnDeserialized]
+        private void OnDeserializedDispInfo(StreamingContext context)
+        {
+            this.moCheckDispNgColor = new SysCond.CheckValue.CheckColor(Color.Black);
+        }
 
         /// <summary>
         /// NG检查项目显示颜色
