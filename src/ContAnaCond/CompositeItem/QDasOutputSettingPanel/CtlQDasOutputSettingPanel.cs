@@ -238,9 +238,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.QDasOutputSett
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void dgvQDasOutputSetting_CellEnter(object sender, DataGridViewCellEventArgs e) {
-            // Entering a combo box cell starts editing at once and opens its list, so the user
+            // Entering an editable combo box cell starts editing at once and opens its list, so the user
             // does not need a second click. The cursor is then set back to the default.
-            if (dgvQDasOutputSetting[e.ColumnIndex, e.RowIndex].GetType().Equals(typeof(DataGridViewComboBoxCell))) {
+            if (dgvQDasOutputSetting[e.ColumnIndex, e.RowIndex].GetType().Equals(typeof(DataGridViewComboBoxCell))
+                && !dgvQDasOutputSetting[e.ColumnIndex, e.RowIndex].ReadOnly) {
                 dgvQDasOutputSetting.BeginEdit(false);
                 ((DataGridViewComboBoxEditingControl)dgvQDasOutputSetting.EditingControl).DroppedDown = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
