@@ -44,9 +44,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid
         /// <param name="e"></param>
         private void rdbGridStandard_Changed(object sender, EventArgs e)
         {
-            // Only the rectangular grid control follows the selected standard. The polar grid
-            // control keeps the WorkStandard type it was given in InitData.
+            // Both the rectangular and the polar grid controls follow the selected standard.
             ctlRectTypeGridCond.SetGridStandardType(ctlGridStandardTypeRadioButton.SelectValue);
+            ctlPolarTypeGridCond.SetGridStandardType(ctlGridStandardTypeRadioButton.SelectValue);
         }
 
         #endregion
