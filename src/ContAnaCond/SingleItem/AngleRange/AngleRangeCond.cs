@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
@@ -54,13 +55,20 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AngleRange
         /// the Type and OptionAngle properties instead.
         /// </summary>
         [NonSerialized]
-        readonly CheckEnum<E_AngleRangeType> moCheckType = new CheckEnum<E_AngleRangeType>(E_AngleRangeType.AngleRangeAuto);
+        CheckEnum<E_AngleRangeType> moCheckType = new CheckEnum<E_AngleRangeType>(E_AngleRangeType.AngleRangeAuto);
 
         /// <summary>
         /// Checker for the option angle, starting at 0. Range checking is left to the checker type.
         /// </summary>
         [NonSerialized]
-        readonly CheckDoubleContAna moCheckOptionAngle = new CheckDoubleAngleMinus360ToPlus360(0);
+        CheckDoubleContAna moCheckOptionAngle = new CheckDoubleAngleMinus360ToPlus360(0);
+
+        [OnDeserialized]
+        private void OnDeserializedMethod(StreamingContext context)
+        {
+            moCheckType = new CheckEnum<E_AngleRangeType>(E_AngleRangeType.AngleRangeAuto);
+            moCheckOptionAngle = new CheckDoubleAngleMinus360ToPlus360(0);
+        }
 
         //--作成したものをデフォルトとして保存式
         static readonly AngleRangeCond Default = new AngleRangeCond();
