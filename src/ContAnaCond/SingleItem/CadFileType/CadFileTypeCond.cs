@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.DrawItem;
@@ -43,7 +44,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CadFileType
         /// the Type property instead.
         /// </summary>
         [NonSerialized()]
-        readonly CheckEnum<E_CadFileType> moCheckType = new CheckEnum<E_CadFileType>(E_CadFileType.Dxf);
+        CheckEnum<E_CadFileType> moCheckType = new CheckEnum<E_CadFileType>(E_CadFileType.Dxf);
+
+        [OnDeserialized]
+        private void OnDeserializedCond(StreamingContext context)
+        {
+            this.moCheckType = new CheckEnum<E_CadFileType>(E_CadFileType.Dxf);
+        }
 
 
         /// <summary>
