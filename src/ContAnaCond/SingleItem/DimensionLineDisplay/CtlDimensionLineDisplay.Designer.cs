@@ -44,9 +44,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DimensionLineDisp
             this.tlpDimensionLineCondSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 108F));
             this.tlpDimensionLineCondSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tlpDimensionLineCondSingle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
-            this.tlpDimensionLineCondSingle.Controls.Add(this.chkDimensionLineVisibled, 0, 0);
-            this.tlpDimensionLineCondSingle.Controls.Add(this.txtAdditionFront, 1, 0);
-            this.tlpDimensionLineCondSingle.Controls.Add(this.txtAdditionBack, 2, 0);
+            this.tlpDimensionLineCondSingle.Controls.Add(this.chkDimensionLineVisibled, 1, 0);
+            this.tlpDimensionLineCondSingle.Controls.Add(this.txtAdditionFront, 2, 0);
+            this.tlpDimensionLineCondSingle.Controls.Add(this.txtAdditionBack, 3, 0);
             this.tlpDimensionLineCondSingle.Controls.Add(this.lblSymbol, 0, 0);
             this.tlpDimensionLineCondSingle.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpDimensionLineCondSingle.Location = new System.Drawing.Point(0, 0);
