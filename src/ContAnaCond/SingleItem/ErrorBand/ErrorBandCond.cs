@@ -409,8 +409,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
         /// <param name="obj">コピー対象オブジェクト</param>
         public void Copy(ErrorBandCond obj)
         {
-            // The mode is copied first but plays no part in RecalcCondCheck, so a mode change
-            // alone does not ask for a new calculation.
+            // The mode is copied first; RecalcCondCheck compares it as well, so a mode change
+            // alone asks for a new calculation.
             this.ErrorBandMode = obj.ErrorBandMode;
             // Each value goes through its property setter, so the target's own check object
             // receives it rather than sharing the source's check object.
@@ -506,6 +506,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
         /// <returns>再計算するならば真を返す</returns>
         public bool RecalcCondCheck(ErrorBandCond obj)
         {
+            if (this.ErrorBandMode != obj.ErrorBandMode)
+            {
+                return true;
+            }
+
             #region データの確認 - Double型
 
             // The values are compared through JudgeConstant.IsEqual rather than ==, so differences
@@ -555,7 +560,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.ErrorBand
 
             #endregion
 
-            // Reaching this line means all ten doubles matched; ErrorBandMode is never compared.
+            // Reaching this line means ErrorBandMode and all ten doubles matched.
             return false;
         }
 
