@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CadData;
@@ -28,7 +29,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>ﾌｧｲﾙﾀｲﾌﾟ</summary>
 		[NonSerialized]
-		private readonly CheckValue.CheckEnum<E_CreateFileType> moCheckFileType = new CheckValue.CheckEnum<E_CreateFileType>(E_CreateFileType.Extnc);
+		private CheckValue.CheckEnum<E_CreateFileType> moCheckFileType = new CheckValue.CheckEnum<E_CreateFileType>(E_CreateFileType.Extnc);
 		/// <summary>
 		/// ﾌｧｲﾙﾀｲﾌﾟ
 		/// </summary>
@@ -42,7 +43,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>NCﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		private readonly  CheckValue.CheckFile moNcFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moNcFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		/// NCﾌｧｲﾙ指定
 		/// </summary>
@@ -70,7 +71,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>Prnﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		private readonly CheckValue.CheckFile moPrnFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moPrnFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		/// prnﾌｧｲﾙ指定
 		/// </summary>
@@ -94,7 +95,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>ﾘｽﾄALLﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		private readonly CheckValue.CheckFile moAllLstFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moAllLstFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		/// ﾘｽﾄALLﾌｧｲﾙ指定
 		/// </summary>
@@ -118,7 +119,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>ﾘｽﾄNGﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		private readonly CheckValue.CheckFile moNGLstFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moNGLstFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		/// ﾘｽﾄNGﾌｧｲﾙ指定
 		/// </summary>
@@ -142,7 +143,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>ﾘｽﾄINFOﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		private readonly CheckValue.CheckFile moInfoLstFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moInfoLstFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		///ﾘｽﾄINFOﾌｧｲﾙ指定
 		/// </summary>
@@ -166,7 +167,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
 
 		/// <summary>CADﾌｧｲﾙ指定</summary>
 		[NonSerialized]
-		readonly private CheckValue.CheckFile moCadFileDesignation = new CheckValue.CheckFile();
+		private CheckValue.CheckFile moCadFileDesignation = new CheckValue.CheckFile();
 		/// <summary>
 		///CADﾌｧｲﾙ指定
 		/// </summary>
@@ -287,6 +288,23 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect
         private void Init()
         {
 			InitCheckFile(FileType);
+		}
+		/// <summary>
+		/// ﾊﾞｲﾅﾘ復元後の初期化
+		/// </summary>
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			moCheckFileType = new CheckValue.CheckEnum<E_CreateFileType>(E_CreateFileType.Extnc);
+			moNcFileDesignation = new CheckValue.CheckFile();
+			moPrnFileDesignation = new CheckValue.CheckFile();
+			moAllLstFileDesignation = new CheckValue.CheckFile();
+			moNGLstFileDesignation = new CheckValue.CheckFile();
+			moInfoLstFileDesignation = new CheckValue.CheckFile();
+			moCadFileDesignation = new CheckValue.CheckFile();
+			moFileOverWrite = new CheckValue.CheckBool(false);
+			moFileOverWriteOnCalcCondChange = new CheckValue.CheckBool(false);
+			Init();
 		}
 		/// <summary>
 		/// 初期化ｸﾞﾙｰﾌﾟﾎﾞｯｸｽ
