@@ -83,7 +83,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
             // 以上はMacroで生成したソースのため触らないこと
             // =====================================================================
 
-            this.GridType = eGridType;
+            this.SetGridStandardType(eGridType);
         }
 
         /// <summary>

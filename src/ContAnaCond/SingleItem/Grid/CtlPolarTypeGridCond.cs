@@ -96,7 +96,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
             chkSeparatorDisplay_EnabledChanged(null, null);
 
             // Check at last 
-            GridType = eGridType;
+            SetGridStandardType(eGridType);
         }
 
 

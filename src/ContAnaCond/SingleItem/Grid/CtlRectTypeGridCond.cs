@@ -91,9 +91,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
 			// section-count fields with Enabled and Checked combined.
 			chkSeparatorDisplay_EnabledChanged(null, null);
 
-            // Assigned only after the handlers above, so their work-standard branches see the grid
-            // type held before this call.
-            this.GridType = eGridType;
+            this.SetGridStandardType(eGridType);
         }
 
 		/// <summary>
