@@ -126,9 +126,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
                     txtGridPitchVertical.Enabled = chkGridDisplay.Checked || chkScaleDisplay.Checked;
                 }
 
-                // Outside emission the scale checkbox stays enabled here; in emission it follows
-                // the grid checkbox.
-                chkScaleDisplay.Enabled = chkGridDisplay.Checked || mtIsEmission == false;
+                // Outside emission the scale checkbox stays enabled here; in emission it stays
+                // disabled.
+                chkScaleDisplay.Enabled = mtIsEmission == false;
             }
 
             if (mtIsEmission)
@@ -263,10 +263,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
             txtSectionCountHorizontal.Enabled = IsGridTypeWorkStandard && chkSeparatorDisplay.Checked && chkSeparatorDisplay.Enabled;
             txtSectionCountVertical.Enabled = IsGridTypeWorkStandard && chkSeparatorDisplay.Checked && chkSeparatorDisplay.Enabled;
             // Scale pitch and decimal places do not depend on the grid type.
-            txtDecimalPlaceHorizontal.Enabled = chkScaleDisplay.Checked;
-            txtDecimalPlaceVertical.Enabled = chkScaleDisplay.Checked;
-            txtScalePitchHorizontal.Enabled = chkScaleDisplay.Checked;
-            txtScalePitchVertical.Enabled = chkScaleDisplay.Checked;
+            txtDecimalPlaceHorizontal.Enabled = chkScaleDisplay.Checked && chkScaleDisplay.Enabled;
+            txtDecimalPlaceVertical.Enabled = chkScaleDisplay.Checked && chkScaleDisplay.Enabled;
+            txtScalePitchHorizontal.Enabled = chkScaleDisplay.Checked && chkScaleDisplay.Enabled;
+            txtScalePitchVertical.Enabled = chkScaleDisplay.Checked && chkScaleDisplay.Enabled;
         }
     }
 }
