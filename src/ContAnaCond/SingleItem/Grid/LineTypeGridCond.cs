@@ -378,12 +378,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.Grid
 			GridDisplayFlag = obj.GridDisplayFlag;                      // グリッド表示有無
 			SeparatorDisplayFlag = obj.SeparatorDisplayFlag;            // セパレータ表示有無
 			ScaleDisplayFlag = obj.ScaleDisplayFlag;                    // 目盛表示有無
-			// Unlike the polar and rectangular Copy, this assigns the reference. After the copy,
-			// both conditions hold the same style instance, and an edit to one's style shows in
-			// the other.
-			GridLineStyle = obj.GridLineStyle;                          // グリッド線スタイル
-			// The same applies here: the separator style instance becomes shared with obj.
-			SeparatorStyle = obj.SeparatorStyle;                        // セパレータスタイル
+			GridLineStyle.Copy(obj.GridLineStyle);                        // グリッド線スタイル
+			SeparatorStyle.Copy(obj.SeparatorStyle);                      // セパレータスタイル
 			// Only Data values are copied. The check objects themselves, with their limits, stay
 			// those of this instance.
 			VerticalGridPitch = obj.VerticalGridPitch;                     // グリッドピッチ（角度）
