@@ -228,6 +228,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData.Data
                 moCdtFileData.XScaleCorrect = oReader.ReadDouble();
                 moCdtFileData.PinRadiusCorrect = oReader.ReadDouble();
 
+                moCdtFileData.PinRadius.Clear();
                 moCdtFileData.PinRadius.Add(oReader.ReadDouble());
                 moCdtFileData.PinRadius.Add(oReader.ReadDouble());
                 moCdtFileData.PinRadius.Add(oReader.ReadDouble());
@@ -366,6 +367,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFile.CdtData.Data
                 // V100 files have no discontinuity block.
                 if (moCdtFileData.Version != E_FileVersion.V100)
                 {
+                    moCdtFileData.Discontinius.Clear();
                     for (int iLoop = 0; iLoop < moCdtFileData.Discontinius.Capacity; iLoop++)
                     {
                         moCdtFileData.Discontinius.Add(oReader.ReadInt32());
