@@ -4247,7 +4247,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
 					return E_DtpResult.NG;
 
 				case E_DataCondition.MasterError:
-					return E_DtpResult.OK;
+					return E_DtpResult.NG;
 
 				case E_DataCondition.MasterNC:
 					return E_DtpResult.NG;
