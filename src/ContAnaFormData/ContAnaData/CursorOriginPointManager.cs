@@ -70,8 +70,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         /// </summary>
         public void RegistCursorOriginPoint(IRTuple2d oArbitraryPoint, FrameContAna oFrameContAna)
         {
-            // The coordinates are written into the existing point object. A manager that shares
-            // this data through Copy sees the same change.
+            // The coordinates are written into the existing point object.
             moCursorOriginPointData.CursorOriginPoint.X = oArbitraryPoint.X;
             moCursorOriginPointData.CursorOriginPoint.Z = oArbitraryPoint.Z;
             CursorOriginPointData.Active = true;
@@ -107,9 +106,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         public void Copy(CursorOriginPointManager oCursorOriginPointManager)
 		{
             moContAnaManager = oCursorOriginPointManager.ContAnaManager;
-            // The CursorOriginPointData reference is shared, not copied, so a clone and its source
-            // read and write the same cursor origin.
-            CursorOriginPointData = oCursorOriginPointManager.CursorOriginPointData;
+            // The cursor origin values are copied into a new data object, so a clone and its source
+            // keep separate cursor origins.
+            CursorOriginPointData = oCursorOriginPointManager.CursorOriginPointData.Clone();
 		}
 
         /// <summary>クローンを作成する</summary>
