@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
@@ -15,7 +16,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         #region 】プロパティ:表示するフォームデータ番号
         // メンバ変数
         [NonSerialized]
-        private readonly CheckInt moCheckFormDataNumber = new CheckInt(0, 0, 10, "");
+        private CheckInt moCheckFormDataNumber = new CheckInt(0, 0, 10, "");
 
         /// <summary>
         /// 表示するフォームデータ番号のプロパティです。
@@ -45,7 +46,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         #region 】プロパティ:表示するフォームデータ
         // メンバ変数
         [NonSerialized]
-        private readonly CheckEnum<E_FormData> moCheckFormData = new CheckEnum<E_FormData>(E_FormData.None);
+        private CheckEnum<E_FormData> moCheckFormData = new CheckEnum<E_FormData>(E_FormData.None);
 
         /// <summary>
         /// 表示するフォームデータのプロパティです
@@ -71,7 +72,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         #region 】プロパティ:フォームデータの状態
         // メンバ変数
         [NonSerialized]
-        private readonly CheckEnum<E_DataCondition> moCheckDataCondition = new CheckEnum<E_DataCondition>(E_DataCondition.Error);
+        private CheckEnum<E_DataCondition> moCheckDataCondition = new CheckEnum<E_DataCondition>(E_DataCondition.Error);
 
         /// <summary>
         /// フォームデータの状態を設定、取得するプロパティです。
@@ -141,6 +142,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
             this.FormDataNumber = oFormDataErrorInfo.FormDataNumber;
             this.FormData = oFormDataErrorInfo.FormData;
             this.DataCondition = oFormDataErrorInfo.DataCondition;
+        }
+        #endregion
+        #region 】バイナリシリアライズ
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            this.moCheckFormDataNumber = new CheckInt(0, 0, 10, "");
+            this.moCheckFormData = new CheckEnum<E_FormData>(E_FormData.None);
+            this.moCheckDataCondition = new CheckEnum<E_DataCondition>(E_DataCondition.Error);
         }
         #endregion
         #endregion
