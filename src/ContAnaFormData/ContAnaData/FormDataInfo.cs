@@ -318,6 +318,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         /// </summary>
         public void PolarUnlink()
         {
+            IsNeedRelink = false;
             PolarDisplayFlag = false;
             // A new instance breaks the shared reference instead of clearing data that another
             // object still uses.
