@@ -1015,7 +1015,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
 
       // Passing false runs the automatic coordinate calculation instead of reusing stored
       // settings.
+      this.PointList = CalcStylusRadius.Calc(this.moMeasureData);
       this.AutoCoordSysSettingExecute(false);
+      this.Calculation();
     }
 
     /// <summary>
