@@ -551,7 +551,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData
 			//アプリ起動時、dsdファイルから読む時はインスペクトをしない
 			// OR
 			// 自動再計算モードならインスペクト写す
-			if ( tReadDocument == false || DocumentManager.ActiveDocument.RecalcMode == E_RecalcMode.ManualRecalcMode )
+			if ( tReadDocument == false || DocumentManager.ActiveDocument.RecalcMode != E_RecalcMode.ManualRecalcMode )
 			{
                 ResultCutSurface3dfData.UpdateCond();
 			}
