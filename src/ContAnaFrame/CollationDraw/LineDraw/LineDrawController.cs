@@ -371,10 +371,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.LineDraw {
 			if (FrameContAna.ContAnaManager.FormDataManager.LineDrawControl.ResultData == null) {
 				return null;
 			}
-			// Despite the variable name, this is the iteration point. Unlike the other calc-point
-			// methods, it is not null-checked, so an index with no iteration point fails when X is
-			// read.
+			// Despite the variable name, this is the iteration point. As in the other calc-point
+			// methods, an index with no iteration point draws nothing.
 			var loDesignPoint = FrameContAna.ContAnaManager.FormDataManager.LineDrawControl.IteractionPoint(iIndex);
+			if (loDesignPoint == null) {
+				return null;
+			}
 			var loLinePoint = new Point2d(loDesignPoint.X + oOffsetPoint.X
 				, loDesignPoint.Z + oOffsetPoint.Z);
 			return DrawDLineFixedPosition(eLayer, loLinePoint, loDesignPoint, sText, oColor, oTextColor, fLineWidth, oFont);
