@@ -421,6 +421,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.SubstantialDr
 			}
 
 			IRPoint2d calcPoint = this.FrameContAna.ContAnaManager.FormDataManager.SubstantialDrawControl.IteractionPoint(iIndex);
+			if (calcPoint == null) {
+				return null;
+			}
 			// The leader start point is the interpolated point shifted by the offset in X and Z.
 			Point2d dLinePoint = new Point2d(calcPoint.X + oOffsetPoint.X, calcPoint.Z + oOffsetPoint.Z);
 			return DrawDLineFixedPosition(eLayer, dLinePoint, calcPoint, sText, oColor, oTextColor, fLineWidth, oFont);
