@@ -172,7 +172,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
                     // the arrows point inward from outside.
                     if (!IsInnerLines(oStartAdjustPoint, oAssistWireBaseCrossPointStart, oAssistWireBaseCrossPointEnd))
                     {
-                        if (Math.Abs(oStartAdjustPoint.X - oStartPoint.Z) < Math.Abs(oStartAdjustPoint.X - oEndPoint.Z))
+                        if (Math.Abs(oStartAdjustPoint.Z - oStartPoint.Z) < Math.Abs(oStartAdjustPoint.Z - oEndPoint.Z))
                         {
                             oLayer.DrawLine(oStartAdjustPoint, oAssistWireBaseCrossPointStart, oColor, fLineWidth, DashStyle.Solid, ArrowCup.ROUNDED_LINE);
                         }
