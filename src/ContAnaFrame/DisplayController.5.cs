@@ -518,9 +518,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
                 // of 360 applies to lines around the whole circle.
                 dAnglePitch = AdjustGridLine(Math.PI * 2, dAnglePitch);
 
-                // The minus one drops the final step at PI, which would overlap the line already
-                // drawn at 0.
-                nElements = (int)((dDrawRengeEnd - dDrawRengeStart) / dAnglePitch) - 1;
+                // Rounding up and taking one off keeps every step below PI; a step at PI would
+                // overlap the line already drawn at 0.
+                nElements = (int)Math.Ceiling((dDrawRengeEnd - dDrawRengeStart) / dAnglePitch) - 1;
+                if (JudgeConstant.IsGreaterEqual(dAnglePitch * nElements + dDrawRengeStart, dDrawRengeEnd))
+                {
+                    nElements--;
+                }
 
                 if (360d < nElements * 2 * oRectGridCond.PolarTypeGridCond.AngleSectionCount)
                 {
