@@ -496,7 +496,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame {
 			Point2d oModStartPoint = new Point2d(oStartPoint.X, oStartPoint.Z);
 			Point2d oModEndPoint = new Point2d(oEndPoint.X, oEndPoint.Z);
 			
-			Vector2d oVector = new Vector2d(oStartPoint.X - oEndPoint.X, oStartPoint.Z - oEndPoint.Z);
+			Vector2d oVector = new Vector2d(oEndPoint.X - oStartPoint.X, oEndPoint.Z - oStartPoint.Z);
 			
 			if (dStartShift != 0.0d) {
 				oVector.Scale(dStartShift);
