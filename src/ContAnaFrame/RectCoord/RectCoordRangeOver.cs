@@ -257,7 +257,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord
             {
                 // Assumes the scopes and the contour X values both ascend. Scopes already passed
                 // are removed from the caller's list, and once none remain the result is complete.
-                while (JudgeConstant.IsGreaterEqual(dContFirstCoordPointData[iDataIdx].X, oRangeOverScopeList[0].End))
+                while (!oRangeOverScopeList[0].IsLastPoint &&
+                    JudgeConstant.IsGreaterEqual(dContFirstCoordPointData[iDataIdx].X, oRangeOverScopeList[0].End))
                 {
                     oRangeOverScopeList.RemoveAt(0);
                     if (oRangeOverScopeList.Count == 0)
