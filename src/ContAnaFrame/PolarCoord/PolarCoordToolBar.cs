@@ -164,6 +164,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord
                     oFrmPolarGridCond.GetData(oPolarGridCond);
                     CommandChangePolarGridCond oCommand = new CommandChangePolarGridCond(this.moController, oPolarGridCond);
                     this.moFrameContAnaToolBar.SetFireCommandEvent(oCommand);
+
+                    this.ToolBarEnable();
+                    this.SetGridDisplayIcon();
+                    this.SetGridScaleDisplayIcon();
                 }
             }
             

@@ -274,6 +274,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord
                     // touched, so it still holds the values from before the dialog opened.
                     CommandChangeRectGridCond oCommand = new CommandChangeRectGridCond(moFrameContAna, moController, moController.Clone(), oRectGridCond);
                     moFrameContAnaToolBar.SetFireCommandEvent(oCommand);
+
+                    this.ToolBarEnable();
+                    this.SetGridDisplayIcon();
+                    this.SetGridScaleDisplayIcon();
+                    this.SetRadialDisplayIcon();
+                    this.SetRadialScaleDisplayIcon();
                 }
             }
             

@@ -196,6 +196,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.LineDraw
 
                     CommandChangeLineGridCond oCommand = new CommandChangeLineGridCond(this.moController, oCond);
                     moFrameContAnaToolBar.SetFireCommandEvent(oCommand);
+
+                    ToolBarEnable();
+                    SetGridDisplayIcon();
+                    SetGridScaleDisplayIcon();
                 }
             }
         }
