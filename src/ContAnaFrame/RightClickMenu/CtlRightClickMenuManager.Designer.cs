@@ -564,6 +564,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RightClickMenu
             this.cmdInputSegment.Name = "cmdInputSegment";
             this.cmdInputSegment.ShortcutText = "";
             this.cmdInputSegment.Text = "セグメント入力";
+            this.cmdInputSegment.Click += new C1.Win.C1Command.ClickEventHandler(this.RightClick_InputTypeMenu);
             // 
             // cmdSelectFormMenu
             // 
