@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
 
@@ -209,6 +210,21 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.ZoomControl
                 return (false);
             }
             return (true);
+        }
+
+        ///--------------------------------------------------
+        /// <summary>
+        /// 逆シリアル化後に値保持オブジェクトを再生成する
+        /// </summary>
+        /// <param name="context">ストリームコンテキスト</param>
+        ///--------------------------------------------------
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            moCheckProportional = new CheckBool(false);
+            moVZoom = new CheckDouble(1, ZoomSettings.MinZoom, ZoomSettings.MaxZoom, 2, UnitManager.E_ValueType.Magnification);
+            moHZoom = new CheckDouble(1, ZoomSettings.MinZoom, ZoomSettings.MaxZoom, 2, UnitManager.E_ValueType.Magnification);
+            moZoom = new CheckDouble(1, ZoomSettings.MinZoom, ZoomSettings.MaxZoom, 2, UnitManager.E_ValueType.Magnification);
         }
 
         #endregion
