@@ -477,7 +477,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common
         /// </summary>
         public CheckInt CheckDisplayLinePosition
         {
-            get { return moDisplayLinePosition; }
+            get { return moDisplayLinePosition ?? (moDisplayLinePosition = new CheckInt(0, 0, int.MaxValue, "")); }
         }
 
         /// <summary>
