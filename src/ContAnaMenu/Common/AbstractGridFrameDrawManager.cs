@@ -289,6 +289,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common
             else
             {
                 //データ画像を作成し、描画
+                if (moDataGridViewImage != null) moDataGridViewImage.Dispose();
                 moDataGridViewImage = new Bitmap(ContAnaDrawTool.ConvertResolution(oCanvas.DpiX, DataGridView.Size.Width, true), ContAnaDrawTool.ConvertResolution(oCanvas.DpiY, DataGridView.Size.Height, true));
                 ((Bitmap)moDataGridViewImage).SetResolution(oCanvas.DpiX, oCanvas.DpiY);
                 using (Graphics oImageCanvas = Graphics.FromImage(moDataGridViewImage))
@@ -322,6 +323,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.Common
 
             Size oInnerSize = AbstractGridFrame.InnerSizePixelGraphics(oCanvas);
             //値・グリッド付画像作成
+            if (moFrameImage != null) moFrameImage.Dispose();
             moFrameImage = new Bitmap(oInnerSize.Width, oInnerSize.Height);
             (moFrameImage as Bitmap).SetResolution(oCanvas.DpiX, oCanvas.DpiY);
             using (Graphics oTarget = Graphics.FromImage(moFrameImage))
