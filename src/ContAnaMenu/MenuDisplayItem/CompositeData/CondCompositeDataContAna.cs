@@ -172,7 +172,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CompositeDat
             // Runs after Copy so the index read from the archive is the one used; if the document
             // no longer holds an analysis result at that slot, the cast yields null and FormData
             // becomes null.
-            FormData = oDocument.FormDataList[FormDataIndex] as IAnalysisResultData; // 計算結果が消えていればnull
+            moFormData = oDocument.FormDataList[FormDataIndex] as ContAnaManager; // 計算結果が消えていればnull
         }
 
         /// <summary>
