@@ -770,6 +770,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameC
         {
             // Each line is an independent assignment, so their order does not matter. A null oData
             // throws NullReferenceException here.
+            this.ParameterCondition = oData.ParameterCondition;
             this.CollationType = oData.CollationType;
             this.Status = oData.Status;
             this.Symbol = oData.Symbol;
