@@ -713,6 +713,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameC
 			this.ValueType = oData.ValueType;
 			this.LowerToleranceType = oData.LowerToleranceType;
 			this.UpperToleranceType = oData.UpperToleranceType;
+			this.ParameterCondition = oData.ParameterCondition;
 			// QDasParamItem has no setter, so the source's settings are copied into the instance
 			// this row already owns. The two rows never share one QDasParamItem object.
 			this.QDasParamItem.Copy(oData.QDasParamItem);
