@@ -708,6 +708,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 // Drawing stays suspended while commands are cleared and re-enabled, so the
                 // intermediate states are never painted. Refresh follows the resume because
                 // re-enabling redraw does not repaint by itself.
+                try
+                {
                 NativeMethods.SuspendDrawing(this.Handle);
 
                 this.MenuEnableCheckAllClear();
@@ -730,10 +732,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 moFrameContAna.ActiveController.SetCalcPointInputProcess(moActiveInputType, true);
 
                 ContAnaMenuTool.SetCandidateSelectMode = true;
+                }
+                finally
+                {
+                    NativeMethods.ResumeDrawing(this.Handle);
 
-                NativeMethods.ResumeDrawing(this.Handle);
-
-                this.Refresh();
+                    this.Refresh();
+                }
             }
         }
 
