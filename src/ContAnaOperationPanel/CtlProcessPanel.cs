@@ -30,6 +30,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
         private IContainer components;
         private CtlProcessPage ctlProcessPage;
         private CtlManualPage ctlManualPage;
+        private bool mbProcessPageInit;
+        private bool mbManualPageInit;
         
         #endregion
 
@@ -51,14 +53,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
         {
             this.moFrameContAna = obj;
 
-            // Only the page that is shown gets InitSettings, so only that page registers frame
-            // events.
+            // Only the page that is shown gets InitSettings here; the other page gets it when it
+            // is next shown.
             if (this.moFrameContAna.ContAnaManager.IsAvailableManual)
             {
                 // 手動ページを表示する。
                 this.VisiblePageSetting(E_PageType.ManualPage);
 
                 this.ctlManualPage.InitSettings(this.moFrameContAna);
+                this.mbManualPageInit = true;
+                this.mbProcessPageInit = false;
             }
             else
             {
@@ -66,6 +70,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 this.VisiblePageSetting(E_PageType.ProcessPage);
 
                 this.ctlProcessPage.InitSettings(this.moFrameContAna);
+                this.mbProcessPageInit = true;
+                this.mbManualPageInit = false;
             }
         }
 
@@ -82,12 +88,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel
                 // 手動ページを表示する。
                 this.VisiblePageSetting(E_PageType.ManualPage);
 
+                if (!this.mbManualPageInit)
+                {
+                    this.ctlManualPage.InitSettings(this.moFrameContAna);
+                    this.mbManualPageInit = true;
+                }
+
                 this.ctlManualPage.ChangeDisplayMode();
             }
             else
             {
                 // 処理ページを表示する。
                 this.VisiblePageSetting(E_PageType.ProcessPage);
+
+                if (!this.mbProcessPageInit)
+                {
+                    this.ctlProcessPage.InitSettings(this.moFrameContAna);
+                    this.mbProcessPageInit = true;
+                }
 
                 this.ctlProcessPage.ChangeDisplayMode();
             }
