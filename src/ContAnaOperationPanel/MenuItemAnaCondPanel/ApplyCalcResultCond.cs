@@ -2,6 +2,7 @@ using System;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel
 {
@@ -74,14 +75,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPan
         /// </summary>
         /// <remarks>xmlシリアライズ化の際は無視される</remarks>
         [NonSerialized]
-        private readonly CheckBool moCheckApplyCalcResult = new CheckBool(true);
+        private CheckBool moCheckApplyCalcResult = new CheckBool(true);
 
         /// <summary>
         /// 解析ウィンドウに解析対象のパラメータ表示フラグ
         /// </summary>
         /// <remarks>xmlシリアライズ化の際は無視される</remarks>
         [NonSerialized]
-        private readonly CheckBool moCheckParameterDisplay = new CheckBool(true);
+        private CheckBool moCheckParameterDisplay = new CheckBool(true);
+
+        /// <summary>
+        /// バイナリ逆シリアル化後にフィールドを初期化
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized( StreamingContext context )
+        {
+            moCheckApplyCalcResult = new CheckBool(true);
+            moCheckParameterDisplay = new CheckBool(true);
+        }
 
         /// <summary>
         /// デフォルトの設定値
