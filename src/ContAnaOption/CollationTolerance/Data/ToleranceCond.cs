@@ -393,15 +393,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data
             {
                 if (File.Exists(sFilePath) == true)
                 {
-                    // The current list is replaced before validation, so a file that fails
-                    // CheckData leaves the imported tables in place while the error is raised.
-                    this.moCustomToleranceTablesList =
+                    // The current list is replaced only after validation, so a file that fails
+                    // CheckData leaves the previous tables in place while the error is raised.
+                    SerializableCollection<ToleranceTable> oImportedList =
                         (SerializableCollection<ToleranceTable>)TimsXmlSerializer.DeserializeObject(sFilePath, typeof(SerializableCollection<ToleranceTable>));
 
-                    foreach (ToleranceTable oToleranceTable in this.CustomToleranceTablesList)
+                    foreach (ToleranceTable oToleranceTable in oImportedList)
                     {
                         oToleranceTable.CheckData();
                     }
+
+                    this.moCustomToleranceTablesList = oImportedList;
                 }
                 else
                 {
