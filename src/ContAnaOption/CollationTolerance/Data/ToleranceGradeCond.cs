@@ -5,6 +5,7 @@ using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Log;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data
@@ -108,6 +109,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.CollationTolerance.Data
         {
             // There is nothing to check, since both values are enums with a default value.
             return;
+        }
+
+        [OnDeserialized()]
+        private void OnDeserialized( StreamingContext oContext )
+        {
+            this.moToleranceGrade = new CheckEnum<E_ToleranceGrade>( E_ToleranceGrade.Grade_fH );
+            this.moToleranceChamferLength = new CheckEnum<E_ToleranceChamferLength>( E_ToleranceChamferLength.Disable );
         }
         // End LogicSub ////
     }
