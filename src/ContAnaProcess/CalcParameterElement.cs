@@ -136,9 +136,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
                 //Keyがなかったら
                 if (!this.ParameterList.ContainsKey(oKey2))
                 {       
-                    // New keys take the source's ParameterValue instance itself, not a copy, so
-                    // both steps share that object afterwards.
-                    this.ParameterList.Add(oKey2, oCalcParameterElement.ParameterList[oKey2]);
+                    // New keys get their own ParameterValue filled from the source's values, so
+                    // the two steps do not share that object afterwards.
+                    ParameterValue oNewValue = (ParameterValue)Activator.CreateInstance(oCalcParameterElement.ParameterList[oKey2].GetType());
+                    oNewValue.Copy(oCalcParameterElement.ParameterList[oKey2]);
+                    this.ParameterList.Add(oKey2, oNewValue);
                 }
             }
 
