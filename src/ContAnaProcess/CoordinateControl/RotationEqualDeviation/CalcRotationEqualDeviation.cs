@@ -357,9 +357,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.Rotatio
             double deviationZ
                 = RotationEqualDeviationXZValueSetCond.ZValue;
 
-            // If either value is zero the step is refused, even when the other one is set.
+            // If both values are zero the step is refused.
             if (JudgeConstant.IsZero(deviationX)
-                || JudgeConstant.IsZero(deviationZ))
+                && JudgeConstant.IsZero(deviationZ))
             {
                 throw new TimsErrorException(
                     "E0117400");
