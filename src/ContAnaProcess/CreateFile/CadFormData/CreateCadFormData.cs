@@ -216,7 +216,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData
             catch (Brasanor.Selrazo.Calc2d.Exception.TimsCalcException ex)
             {
                 // Only ParameterError and CalcError are converted; a TimsCalcException with any
-                // other code is swallowed, and execution continues to write the file.
+                // other code is passed on, so no file is written.
                 if (ex.ErrorCode == Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.ParameterError)
                 {
                     throw new TimsErrorException("E0117901", ex);
@@ -224,6 +224,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.CadFormData
                 else if (ex.ErrorCode == Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.CalcError)
                 {
                     throw new TimsErrorException("E0117902", ex);
+                }
+                else
+                {
+                    throw;
                 }
             }
             catch (Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation.InterpolationCancelException ex)

@@ -197,7 +197,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData
                     catch (Calc2d.Exception.TimsCalcException ex)
                     {
                         // Only the two known error codes are changed to messages; any other
-                        // calculation error is swallowed and the loop goes on.
+                        // calculation error is passed on to the outer handler.
                         if (ex.ErrorCode == Interpolation_PointArray2dErrorCode.ParameterError)
                         {
                             //計算エラー
@@ -207,6 +207,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormData
                         {
                             //計算エラー
                             throw new TimsErrorException("E0117802", ex);
+                        }
+                        else
+                        {
+                            throw;
                         }
                     }
                     catch (Calc2d.Calc.PointArrayData.Interpolation.InterpolationCancelException ex)

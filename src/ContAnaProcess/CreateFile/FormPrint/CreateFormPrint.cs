@@ -227,7 +227,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint
            catch (TimsCalcException exc)
            {
              // Only parameter and calculation errors are mapped to messages; any other calc error
-             // code is swallowed here and the next section still runs.
+             // code is passed on to the outer handler.
              if (exc.ErrorCode == Interpolation_PointArray2dErrorCode.ParameterError)
             {
               throw new TimsErrorException("E0117701", exc);  //パラメータ異常
@@ -235,6 +235,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFile.FormPrint
             else if (exc.ErrorCode == Interpolation_PointArray2dErrorCode.CalcError)
             {
               throw new TimsErrorException("E0117702", exc);  //計算に失敗
+            }
+            else
+            {
+              throw;
             }
           }
           catch (InterpolationCancelException exc)

@@ -257,6 +257,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.CadFormDa
                     //極座標補完計算時に計算異常。
                     throw new TimsErrorException("E0120002", CalcException);
                 }
+                else
+                {
+                    throw;
+                }
             }
             catch (InterpolationCancelException CancelException)
             {

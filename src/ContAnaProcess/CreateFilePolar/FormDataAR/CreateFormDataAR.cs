@@ -224,8 +224,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormDataA
 					}
 					catch (Calc2d.Exception.TimsCalcException ex1)
 					{
-						// Calculation error codes other than these two fall through without a
-						// rethrow, and the loop goes on to the next section.
+						// Calculation error codes other than these two are passed on to the outer
+						// handler.
 						if (ex1.ErrorCode == Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.ParameterError)
 						{
 							throw new SysCond.TimsExceptions.TimsErrorException("E0119901", ex1);
@@ -233,6 +233,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormDataA
 						else if (ex1.ErrorCode == Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.CalcError)
 						{
 							throw new SysCond.TimsExceptions.TimsErrorException("E0119902", ex1);
+						}
+						else
+						{
+							throw;
 						}
 					}
 					catch (Calc2d.Calc.PointArrayData.Interpolation.InterpolationCancelException ex2)

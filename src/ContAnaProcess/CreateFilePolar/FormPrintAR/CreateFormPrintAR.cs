@@ -227,8 +227,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormPrint
 					}
 					catch (Calc2d.Exception.TimsCalcException ex1)
 					{
-						// Other calculation error codes are swallowed here and the loop continues
-						// with the next section.
+						// Other calculation error codes are passed on to the outer handler.
 						if (ex1.ErrorCode == Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.ParameterError)
 						{
 							throw new SysCond.TimsExceptions.TimsErrorException("E0119801", ex1);
@@ -236,6 +235,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar.FormPrint
 						else if (ex1.ErrorCode == Calc2d.Calc.PointArrayData.Interpolation.Interpolation_PointArray2dErrorCode.CalcError)
 						{
 							throw new SysCond.TimsExceptions.TimsErrorException("E0119802", ex1);
+						}
+						else
+						{
+							throw;
 						}
 					}
 					catch (Calc2d.Calc.PointArrayData.Interpolation.InterpolationCancelException ex2)
