@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPanel.ElementLabelName;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FileOutputSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFile.LstData;
@@ -29,7 +30,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFileCollation.Infor
         /// 目標フォーム番号
         /// </summary>
         [NonSerialized]
-        private readonly CheckInt moCheckTargetFormNumber = new CheckInt(1, 1, 10, "");
+        private CheckInt moCheckTargetFormNumber = new CheckInt(1, 1, 10, "");
+
+        [OnDeserialized]
+        private void OnDeserializedTargetFormNumber(StreamingContext oContext)
+        {
+            moCheckTargetFormNumber = new CheckInt(1, 1, 10, "");
+        }
         #endregion
 
         #region プロパティ
@@ -115,8 +122,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFileCollation.Infor
             get
             {
                 // The value lives inside the CheckInt (initial 1, range 1 to 10 by its arguments),
-                // so XML load and the UI share one store. Because the field is NonSerialized,
-                // binary serialization does not carry it.
+                // so XML load and the UI share one store. The field is NonSerialized, so
+                // binary serialization does not carry it; it is re-created after deserialization.
                 return moCheckTargetFormNumber.Data;
             }
             set
