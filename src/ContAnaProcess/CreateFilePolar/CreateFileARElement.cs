@@ -428,12 +428,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar
                     if (CalcPointBuffer.CalcPointList[nCalcPointCnt] is IFormScopeResult)
                     {
                         IFormScopeResult calcResult = (IFormScopeResult)CalcPointBuffer.CalcPointList[nCalcPointCnt];
-                        if (calcResult.StartIndex == StartIndex[nIndex])
+                        if (calcResult.StartIndex == StartIndex[nIndex] && !MakeCalcPointList.Contains(CalcPointBuffer.CalcPointList[nCalcPointCnt]))
                         {
                             MakeCalcPointList.Add(CalcPointBuffer.CalcPointList[nCalcPointCnt]);
-                            // Stops at the first area with a matching start index. Two areas with
-                            // the same start index therefore yield that first area twice, and the
-                            // second is never returned.
+                            // Stops at the first area with a matching start index that has not
+                            // already been returned, so areas sharing a start index each appear once.
                             break;
                         }
                     }
