@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.SmoothingPolar;
@@ -43,10 +44,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar
         #region Member
         /// <summary>
         /// Excluded from binary serialization. The filter type is persisted through the FilterType
-        /// property.
+        /// property; after binary deserialization it is re-created with its default.
         /// </summary>
         [NonSerialized]
-        readonly CheckEnum<E_FilterType> moCheckFilterType = new CheckEnum<E_FilterType>(E_FilterType.None);
+        CheckEnum<E_FilterType> moCheckFilterType = new CheckEnum<E_FilterType>(E_FilterType.None);
         SmoothingPolarCond moSmoothingPolarCond = new SmoothingPolarCond();
         LambdaSFilterCond moLambdaSFilterCond = new LambdaSFilterCond();
         #endregion
@@ -97,6 +98,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar
         /// </summary>
         public CreatePolarCond()
         {
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            moCheckFilterType = new CheckEnum<E_FilterType>(E_FilterType.None);
         }
 
         /// <summary>
