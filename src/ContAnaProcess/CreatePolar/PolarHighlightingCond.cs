@@ -4,18 +4,17 @@ using System.Xml.Serialization;
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreatePolar
 {
     /// <summary>
-    /// Start and end indexes are serialized through the XML properties, not through the fields
-    /// marked NonSerialized.
+    /// Start and end indexes are serialized through the XML properties and, for binary
+    /// serialization, through the fields.
     /// </summary>
+    [Serializable]
     public class PolarHighlightingCond
     {
 
         #region フィールド
 
-        [NonSerialized]
         private int miStartIndex = 0;
 
-        [NonSerialized]
         private int miEndIndex = 0;
 
         #endregion
