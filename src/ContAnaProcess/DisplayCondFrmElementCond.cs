@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
 namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
@@ -13,7 +14,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
         #region "フィールド"
         /// <summary>表示条件の次の行へ移るフラグを保持するクラス</summary>
         [NonSerialized()]
-        private readonly CheckBool moCheckDisplayCondFlag = new CheckBool(true);
+        private CheckBool moCheckDisplayCondFlag = new CheckBool(true);
         #endregion
 
         #region "プロパティ"
@@ -21,8 +22,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
         public CheckBool CheckDisplayCondFlag
         {
             // The CheckBool wrapper is NonSerialized; its value is persisted only through
-            // DisplayCondFlag for XML. After binary deserialization this readonly field is not
-            // re-created by the initializer, so it may be null.
+            // DisplayCondFlag for XML. After binary deserialization this field is re-created
+            // with its default.
             get { return this.moCheckDisplayCondFlag; }
         }
 
@@ -66,6 +67,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
             // Only the flag value is copied; the CheckBool instance itself stays the one created
             // with this object.
             this.DisplayCondFlag = obj.DisplayCondFlag;
+        }
+
+        [OnDeserialized]
+        private void OnDeserializedMethod(StreamingContext context)
+        {
+            this.moCheckDisplayCondFlag = new CheckBool(true);
         }
         #endregion
     }
