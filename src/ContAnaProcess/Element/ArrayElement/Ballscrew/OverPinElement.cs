@@ -183,6 +183,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ball
       OverPinElement uOverPinElement = (OverPinElement)obj;
       if (this.BallscrewCalcCond.RecalcCondCheck(uOverPinElement.BallscrewCalcCond))
         return true;
+      if (!this.BSCircleRadiusCond.SampleCircleRadius.Equals(uOverPinElement.BSCircleRadiusCond.SampleCircleRadius))
+        return true;
 
       return false;
     }

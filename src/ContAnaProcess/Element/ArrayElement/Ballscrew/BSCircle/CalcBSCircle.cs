@@ -353,9 +353,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ball
     /// <returns>再演算が可能の場合trueを返す。</returns>
     public override bool RecalcCondCheck(BaseContAnaProcess obj)
     {
-      // The radius condition is not compared here, so only the base check decides whether a
-      // recalculation is possible.
-      return base.RecalcCondCheck(obj);
+      // A change to the sample circle radius also counts as a recalculation-relevant change.
+      return base.RecalcCondCheck(obj)
+        || !this.BSCircleRadiusCond.SampleCircleRadius.Equals(((CalcBSCircle)obj).BSCircleRadiusCond.SampleCircleRadius);
     }
     #endregion
     #region InfoLogId

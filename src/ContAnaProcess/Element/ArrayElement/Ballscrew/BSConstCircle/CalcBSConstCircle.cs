@@ -319,9 +319,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Ball
         /// <returns>true:演算再実行可能な条件が変更された false 演算再実行可能な条件が変更されていない</returns>
         public override bool RecalcCondCheck(BaseContAnaProcess obj)
         {
-            // The radius condition is not compared here, so a change to it alone does not count as
-            // a recalculation-relevant change.
+            // A change to the sample circle radius or arc radius also counts as a
+            // recalculation-relevant change.
             if (base.RecalcCondCheck(obj) == true)
+            {
+                return true;
+            }
+            CalcBSConstCircle oCalcBSConstCircle = (CalcBSConstCircle)obj;
+            if (!this.BSConstCircleArcRadiusCond.SampleCircleRadius.Equals(oCalcBSConstCircle.BSConstCircleArcRadiusCond.SampleCircleRadius)
+                || !this.BSConstCircleArcRadiusCond.ArcRadius.Equals(oCalcBSConstCircle.BSConstCircleArcRadiusCond.ArcRadius))
             {
                 return true;
             }
