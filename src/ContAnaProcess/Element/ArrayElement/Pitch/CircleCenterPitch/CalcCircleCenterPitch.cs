@@ -536,6 +536,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
             if (this.CalcEnd == false)
             {
                 //-----<解析要素リストに領域外の要素を削除する(固定要素型)>-----
+                this.ResultElementCount = lCircle2dList.Count;
                 this.CalcElementList.RemoveRange(this.ResultElementCount, 101 - this.ResultElementCount);
 
                 // This saved count is what later runs are compared against once CalcEnd is true.

@@ -464,6 +464,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
             if (CalcEnd == false)
             {
                 //要素数は削りんだ場合
+                ResultElementCount = listLine.Count / 2;
                 CalcElementList.RemoveRange(ResultElementCount, 101 - ResultElementCount);
                 //過去繰返数を更新
                 SaveResultElementCount = ResultElementCount;
