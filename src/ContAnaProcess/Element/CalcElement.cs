@@ -221,10 +221,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element
         public override void Draw(IResultDrawControl obj, E_TargetLayer eLayer,
             CalcElementDisplayCond oCalcElementDisplayCond)
         {
-            if (DisplayCondArray.GeometricElementPoint.DisplayFlag)
+            if (DisplayCondArray.GeometricElementPoint.DisplayFlag && Coord2GeometricElementPoint != null)
             {
-                // Unlike the preview path, this passes Coord2GeometricElementPoint without a null
-                // check, even though it is null for elements with no element point.
+                // As in the preview path, Coord2GeometricElementPoint is null for elements with no
+                // element point, and such elements draw no point.
                 obj.DrawFigurePoint(eLayer, Coord2GeometricElementPoint,
                     oCalcElementDisplayCond.ElementPointColor(Status),
                     (float)oCalcElementDisplayCond.ElementStyleCond.ElementPointStyle.PointSize);
