@@ -400,7 +400,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle
 			ParameterList[E_ParameterType.A].DimensionLineDraw.DrawInfoCopy(new DimensionLineDrawAngle(oBasePoint, Coord1XAxisCosine,
                 (IRVector2d)SerializableVector2d.CreateErrorZeroVector2d(oBasePoint, Coord1Circle.CenterPoint), true));
 			ParameterList[E_ParameterType.R].DimensionLineDraw.DrawInfoCopy(new DimensionLineDrawDistance(oBasePoint, Coord1Circle.CenterPoint,
-                (IRVector2d)SerializableVector2d.CreateErrorZeroVector2d(Coord1OriginPoint, Coord1Circle.CenterPoint)));
+                (IRVector2d)SerializableVector2d.CreateErrorZeroVector2d(oBasePoint, Coord1Circle.CenterPoint)));
 		}
 
 		protected override void DrawGeometricFigureElement(IResultDrawControl obj, E_TargetLayer eLayer, System.Drawing.Color oColor)
