@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.Serialization;
 
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.DisplayArray;
@@ -56,6 +57,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.VirtualCir
         /// </summary>
         [NonSerialized]
         private CircleRadiusCond moVirtualCircleRadiusCond = CircleRadiusCond.NewDefault();
+
+        /// <summary>
+        /// 逆ｼﾘｱﾙ化後は半径条件に既定値を設定
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserializedVirtualCircle(StreamingContext context)
+        {
+            this.moVirtualCircleRadiusCond = CircleRadiusCond.NewDefault();
+        }
         #endregion
 
         #region method
