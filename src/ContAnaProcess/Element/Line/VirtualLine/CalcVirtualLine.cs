@@ -184,7 +184,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.VirtualLine
                     }
                 }
 
-                return true;
+                return this.ElementList.Contains(obj.ElementRecallType);
             }
         }
         #endregion
@@ -360,6 +360,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.VirtualLine
             }
             catch (Selrazo.Calc2d.Exception.TimsCalcException tce)
             {
+                //演算処理中にエラーが発生しました。
+                throw new SysCond.TimsExceptions.TimsErrorException(string.Empty, tce);
             }
             catch (Selrazo.Calc2d.Element.Exception.ElementException ee)
             {
