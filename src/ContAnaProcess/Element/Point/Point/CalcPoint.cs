@@ -205,10 +205,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point
                 PointDirectionCalcCond.E_DirectionType eDeviationDirection = PointCalcCond.PointDirectionCalcCond.Type;
 
                 // One point has no spread, so the deviation is 0 with min and max both set to the
-                // point's X. For example, a single point (3, 5) gives (0.0, 3, 3).
+                // point's coordinate on the deviation axis (X for X, otherwise Z). For example, a
+                // single point (3, 5) gives (0.0, 3, 3) for X and (0.0, 5, 5) for Z.
                 if (cPointArray.Length() == 1)
                 {
-                    cDeviation = new Mzi.Calc2d.Calc.StandardDeviation.Deviation(0.0, cPointArray[0].X, cPointArray[0].X);
+                    double dValue = (eDeviationDirection == PointDirectionCalcCond.E_DirectionType.X) ? cPointArray[0].X : cPointArray[0].Z;
+                    cDeviation = new Mzi.Calc2d.Calc.StandardDeviation.Deviation(0.0, dValue, dValue);
                 }
                 else
                 {
