@@ -197,9 +197,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint
                 ParameterList[E_ParameterType.PolarParallelism].Actual = oDeviation.Max - oDeviation.Min;
                 ParameterList[E_ParameterType.StandardDeviation].Actual = oDeviation.StandardDeviation;
             }
-            // Runs for any eType, but PolarParallelism exists only for Average elements, so other
-            // types throw KeyNotFoundException here.
-            ParameterList[E_ParameterType.PolarParallelism].DimensionLineDraw.DrawInfoCopy(new DimensionLineDrawFixedPositionAR(Coord1GeometricElementPoint));
+            // PolarParallelism exists only for Average elements.
+            if (ParameterList.ContainsKey(E_ParameterType.PolarParallelism))
+                ParameterList[E_ParameterType.PolarParallelism].DimensionLineDraw.DrawInfoCopy(new DimensionLineDrawFixedPositionAR(Coord1GeometricElementPoint));
         }
 
         /// <summary>
@@ -216,9 +216,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.PolarPoint
             {
                 ParameterList[E_ParameterType.PolarPP].Actual = dPPValue;
             }
-            // Runs for any eType, but PolarPP exists only for MaxMin elements, so other types
-            // throw KeyNotFoundException here.
-            ParameterList[E_ParameterType.PolarPP].DimensionLineDraw.Copy(new DimensionLineDrawFixedPositionAR(Coord1GeometricElementPoint));
+            // PolarPP exists only for MaxMin elements.
+            if (ParameterList.ContainsKey(E_ParameterType.PolarPP))
+                ParameterList[E_ParameterType.PolarPP].DimensionLineDraw.Copy(new DimensionLineDrawFixedPositionAR(Coord1GeometricElementPoint));
         }
 
         /// <summary>
