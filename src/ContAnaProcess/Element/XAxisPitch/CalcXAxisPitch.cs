@@ -519,6 +519,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch
         protected override void Execute()
         {
             List<PeakValleyInfo> rCalcResult = CalcExecute();
+            if (rCalcResult.Count < 2)
+            {
+                throw (new SysCond.TimsExceptions.TimsErrorException("E0130003", null));
+            }
 
             //パラメータ値のコピー
             Dictionary<Parameter.E_ParameterType, Parameter.ParameterValue> oParameterTemp = CondEditParameterList();
