@@ -180,6 +180,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Asp
             var oTargetPoints = CalcPointBuffer.GetCalcPoint();
             //再調整用暫定オブジェクト
             moStopResult = null;
+            moResult = new PeakBestFitResult();
 
             //ExcuteOnShown時にsCondの値を参照するため、ここでクローンを作る。
             var oCond = new AsphereBestFitCond();
@@ -240,7 +241,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Asp
                             moResult = moStopResult;
                         }
                         // NoError and ManualCancel both reach this point; on a manual stop with no
-                        // progress the last moResult is used.
+                        // progress the empty moResult set at the start of Execute is used.
                         CoordinateTransform(new Point2d(moResult.MoveParalell), moResult.MoveAngle);
                         break;
                 }
