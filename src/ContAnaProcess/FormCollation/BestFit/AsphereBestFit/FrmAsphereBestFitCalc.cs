@@ -275,7 +275,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Asp
                 Image img = new System.Drawing.Bitmap(moParallelBase.Image);
                 using (Graphics g = Graphics.FromImage(img))
                     g.DrawImage(moParallelData.Image, new Rectangle(0, 0, img.Width, img.Height), 0, 0, moParallelData.Image.Width, moParallelData.Image.Height, GraphicsUnit.Pixel, imgAtr);
+                Image oOldParallel = pbParallelMove.Image;
                 pbParallelMove.Image = img;
+                if (oOldParallel != null) oOldParallel.Dispose();
                 pbParallelMove.Invalidate();
             }
 
@@ -284,7 +286,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Asp
                 Image img = new System.Drawing.Bitmap(moRotationBase.Image);
                 using (Graphics g = Graphics.FromImage(img))
                     g.DrawImage(moRotationData.Image, new Rectangle(0, 0, img.Width, img.Height), 0, 0, moRotationData.Image.Width, moRotationData.Image.Height, GraphicsUnit.Pixel, imgAtr);
+                Image oOldRotation = pbRotationMove.Image;
                 pbRotationMove.Image = img;
+                if (oOldRotation != null) oOldRotation.Dispose();
                 pbRotationMove.Invalidate();
             }
 

@@ -397,7 +397,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Bes
 
                 }
 
+                var oOldParallel = this.pbParallelMove.Image;
                 this.pbParallelMove.Image = layer;
+                if (oOldParallel != null) oOldParallel.Dispose();
                 this.pbParallelMove.Invalidate();
             }
 
@@ -414,7 +416,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Bes
 
                 }
 
+                var oOldRotation = this.pbRotationMove.Image;
                 this.pbRotationMove.Image = layer;
+                if (oOldRotation != null) oOldRotation.Dispose();
                 this.pbRotationMove.Invalidate();
             }
             imAtt.Dispose();
