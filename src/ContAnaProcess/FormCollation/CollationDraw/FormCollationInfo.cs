@@ -115,11 +115,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDr
             bool graph = false;
 
             // 偏差がMaxValueだった場合
-            if (index < 0 && index > count || deviation > double.MaxValue)
+            if (index < 0 && index > count || deviation >= double.MaxValue)
             {
-                // The condition index < 0 && index > count can never be true, and no finite double
-                // exceeds MaxValue, so this branch is reached only when the deviation is positive
-                // infinity.
+                // The condition index < 0 && index > count can never be true, so this branch is
+                // reached only when the deviation is MaxValue or positive infinity.
                 per = 0.0;
             }
             // 範囲外
@@ -145,8 +144,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDr
                 // 範囲の幅に対する偏差の割合を出す。
                 double width = upper - lower;
                 // Inside the limits, the ratio runs from 0 at the lower limit to 1 at the upper
-                // limit. If upper equals lower, the width is 0 and the ratio becomes NaN (0/0).
-                per = (deviation - lower) / width;
+                // limit. If upper equals lower, the width is 0 and the ratio is taken as 0.
+                per = (width == 0.0) ? 0.0 : (deviation - lower) / width;
                 graph = true;
             }
 
@@ -158,7 +157,6 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDr
                 // clamped to 9.
                 int graphPoint = (int)(per * 10);
                 if (graphPoint >= 10) graphPoint = 9;
-                // A NaN ratio casts to an unspecified int, so Insert can throw here.
                 return graphLine.Insert(graphPoint, "*");
             }
             else
