@@ -453,11 +453,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDr
             // Handlers are detached before the dialog is disposed, so no progress or stop event
             // reaches a disposed object.
             DesignedDataComparison.ProgressController().OnProgressPerform -= this.UpdateProgressDialog;
+            if (moProgressDialog == null) return;
 
             moProgressDialog.StopButtonPressedEventHandler -= this.StopProgressDialog;
             moProgressDialog.Stop();
 
             moProgressDialog.Dispose();
+            moProgressDialog = null;
         }
 
         /// <summary>

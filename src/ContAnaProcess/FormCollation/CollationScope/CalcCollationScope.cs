@@ -262,7 +262,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationSc
 
                     // The dialog starts only after the profile data has been gathered. If
                     // gathering throws, the finally still calls StopProgressDialog while
-                    // moProgressDialog may be null or may still hold an earlier dialog.
+                    // moProgressDialog is null, and StopProgressDialog skips the dialog then.
                     StartProgressDialog();
 
                     // ｴﾘｱ全体選択
@@ -359,10 +359,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationSc
             // The handler is detached through a new delegate instance. Removal matches on target
             // and method, so the one added in StartProgressDialog is the one removed.
             DesignedDataComparison.ProgressController().OnProgressPerform -= new EventHandler<ProgressDialogEventArgs>(UpdateProgressDialog);
+            if (moProgressDialog == null) return;
             moProgressDialog.StopButtonPressedEventHandler -= new EventHandler(StopProgressDialog);
             // The dialog is stopped before it is disposed. A later run creates a new one.
             moProgressDialog.Stop();
             moProgressDialog.Dispose();
+            moProgressDialog = null;
         }
 
         /// <summary>
