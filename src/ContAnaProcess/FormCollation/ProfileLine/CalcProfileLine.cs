@@ -167,7 +167,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.ProfileLine
       // the shared defaults.
       this.RecalcCond.Copy(defaultCond.RecalcCond);
       this.ErrorBandCond.Copy(defaultCond.ErrorBandCond);
-      defaultCond.DisplayCondFrmElementCond.Copy(this.DisplayCondFrmElementCond);
+      this.DisplayCondFrmElementCond.Copy(defaultCond.DisplayCondFrmElementCond);
       this.DisplayCondArray.Copy(defaultCond.DisplayCondArray);
       ValueProfileLine defaultParam = new ValueProfileLine();
       defaultParam.Copy(defaultCond.ParameterList[E_ParameterType.ProfileLine]);
