@@ -82,9 +82,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPackageCo
         public void Copy(FormPackageCompositionCond obj)
         {
             FormPackageCompositionCond oProj = obj;
-            // Copy transfers only the pattern. FormCompositionList is not copied, so a Clone
-            // starts with an empty list.
+            // Copy transfers the pattern and the form numbers of FormCompositionList.
             this.FormPackageCompositionPatternCond.Copy(oProj.FormPackageCompositionPatternCond);
+            this.FormCompositionList = new SerializableCollection<int>();
+            if (oProj.FormCompositionList != null)
+            {
+                foreach (int iFormNo in oProj.FormCompositionList)
+                {
+                    this.FormCompositionList.Add(iFormNo);
+                }
+            }
         }
 
         /// <summary>
