@@ -379,9 +379,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDe
         /// <returns>チェック結果</returns>
         public override bool RecalcCondCheck(BaseContAnaProcess obj)
         {
-            // This process has no condition of its own to compare; only the base check decides
-            // whether a rerun is needed.
+            // The base check and the delete pattern together decide whether a rerun is needed.
             if (base.RecalcCondCheck(obj))
+            {
+                return true;
+            }
+
+            if (PatternCond.PatternType != ((CalcFormPartialDelete)obj).PatternCond.PatternType)
             {
                 return true;
             }
