@@ -363,9 +363,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LeadAngleProj
 					oTargetFormData.MeasureData.MeasDataInfo.MeasPitch,
 					oNeedleDataList);
 
-				// The check is made on the input data after the projection has already been stored
+				// The check is made on the projected data after it has been stored
 				// in the result form.
-				if (!FormDataContAna.CheckEffectivePointList(data))
+				if (!FormDataContAna.CheckEffectivePointList(ResultFormDataContAna.MeasureData.Point2d))
 				{
 					throw new TimsErrorException("E0121811");
 				}
