@@ -258,9 +258,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                // && binds tighter than ||, so when the type is GeneralTolerance this branch is
-                // entered even if CalcCollationCond is null.
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                // The limit is read only when CalcCollationCond is set and the type is
+                // UpperLower or GeneralTolerance.
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return this.CalcCollationCond.CheckUpper.ToSystemString();
 
@@ -309,7 +309,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return this.CalcCollationCond.CheckUpper.Data;
                 }
@@ -325,7 +325,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return this.CalcCollationCond.CheckLower.ToSystemString();
 
@@ -374,7 +374,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return this.CalcCollationCond.CheckLower.Data;
                 }
@@ -390,7 +390,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     var oUntc = UnitManager.UnitChange(this.ValueType);
                     // The displayed limit is the absolute value, nominal plus offset. Example:
@@ -410,7 +410,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     var oUntc = UnitManager.UnitChange(this.ValueType);
                     return oUntc.ToSystemString(this.CalcCollationCond.Nominal + this.CalcCollationCond.Lower);
@@ -826,7 +826,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return ContAnaUnitTool.ValueTypeToStandardValue(ValueType, this.CalcCollationCond.Upper);
                 }
@@ -842,7 +842,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter
         {
             get
             {
-                if (this.CalcCollationCond != null && this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance)
+                if (this.CalcCollationCond != null && (this.OutputCond.SummarizedCollationType == E_CollationType.UpperLower || this.OutputCond.SummarizedCollationType == E_CollationType.GeneralTolerance))
                 {
                     return ContAnaUnitTool.ValueTypeToStandardValue(ValueType, this.CalcCollationCond.Lower);
                 }
