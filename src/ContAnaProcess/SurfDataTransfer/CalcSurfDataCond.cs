@@ -276,6 +276,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer
 				return true;
 			}
 
+			if (this.UseCalcScope != obj.UseCalcScope)
+			{
+				return true;
+			}
+
 			// The range and arc are compared even when they are switched off, so editing an unused
 			// value still forces a recalculation.
 			if (!JudgeConstant.IsEqual(this.CalcScope, obj.CalcScope))
