@@ -33,9 +33,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer
             // Runs after the checkboxes are loaded, so their enabled state comes from the
             // installed measure option, not from the stored condition.
             SetEnabled();
-            // Resizes the panel to the three stacked controls; with the designer sizes this is 127
-            // + 21 + 21 = 169.
-            Height = ctlCalcSurfDataCond.Height + chkUseCorrectedData.Height + chkMeasDirection.Height;
+            // Resizes the panel to the bottom of the condition control, which
+            // InitDataCalcScopeVisible has just sized to its range field.
+            Height = ctlCalcSurfDataCond.Bottom;
         }
 
         /// <summary>
