@@ -221,6 +221,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual
             this.cboTravelLength.Name = "cboTravelLength";
             this.cboTravelLength.Size = new Size(176, 20);
             this.cboTravelLength.TabIndex = 1;
+            this.cboTravelLength.SelectionChangeCommitted += new EventHandler(this.CondChange);
             // 
             // chkCalcRangeSetLengthArc
             // 
