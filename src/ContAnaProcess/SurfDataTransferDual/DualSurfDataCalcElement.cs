@@ -201,6 +201,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual
             this.SerializableFirstPoint.Copy(o.SerializableFirstPoint);
             this.SerializableLastPoint.Copy(o.SerializableLastPoint);
             this.IsSelectedAllPoint = o.IsSelectedAllPoint;
+            this.TravelLengthTypeAna = o.TravelLengthTypeAna;
             this.IsInSide = o.IsInSide;
             this.IsInputFormPoint = o.IsInputFormPoint;
             this.CalcScope = o.CalcScope;
