@@ -253,6 +253,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransferDual
 				return true;
 			}
 
+			if (this.UseCalcScope != obj.UseCalcScope)
+			{
+				return true;
+			}
+
 			if (this.TravelLengthTypeAna != obj.TravelLengthTypeAna)
 			{
 				return true;
