@@ -558,16 +558,23 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
 
             if (iMenuItemCmdFrame != null)
             {
-                // キャンセルチェック
-                ContAnaMenuItemBase contAnaMenu = iMenuItemCmdFrame as ContAnaMenuItemBase;
-                this.moFrameContAna.CancelCheck(contAnaMenu);
-                moTimsLog.Info(contAnaMenu.InfoLogId);
-                // A null command means there is nothing to undo. Commands created in manual mode
-                // are never added to the undo history.
-                IUndoCommand oUndoCommand = iMenuItemCmdFrame.GetCommand(this.moFrameContAna);
-                if (oUndoCommand != null &&  !moFrameContAna.ContAnaManager.IsAvailableManual)
+                try
                 {
-                    DocumentManager.ActiveDocument.AddUndoCommand(oUndoCommand);
+                    // キャンセルチェック
+                    ContAnaMenuItemBase contAnaMenu = iMenuItemCmdFrame as ContAnaMenuItemBase;
+                    this.moFrameContAna.CancelCheck(contAnaMenu);
+                    moTimsLog.Info(contAnaMenu.InfoLogId);
+                    // A null command means there is nothing to undo. Commands created in manual mode
+                    // are never added to the undo history.
+                    IUndoCommand oUndoCommand = iMenuItemCmdFrame.GetCommand(this.moFrameContAna);
+                    if (oUndoCommand != null &&  !moFrameContAna.ContAnaManager.IsAvailableManual)
+                    {
+                        DocumentManager.ActiveDocument.AddUndoCommand(oUndoCommand);
+                    }
+                }
+                catch (TimsException exception)
+                {
+                    exception.ShowMessage();
                 }
             }
         }
@@ -626,17 +633,24 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
             ContAnaMenuItemBase contAnaMenu = oC1Command.UserData as ContAnaMenuItemBase;
             if (iMenuItemCmdFrameParameterResult != null)
             {
-                // キャンセルチェック
-                this.moFrameContAna.CancelCheck(contAnaMenu);
-                moTimsLog.Info(iMenuItemCmdFrameParameterResult.InfoLogId);
-                // 結果パラメータを結果計算データから検索
-                int iIndex = this.moResultCalcData.ResultParameterList.IndexOf(this.moResultParamData);
-
-                IUndoCommand oUndoCommand = iMenuItemCmdFrameParameterResult.GetCommand(this.moFrameContAna, 
-                        this.moResultCalcData, iIndex);
-                if (oUndoCommand != null && !moFrameContAna.ContAnaManager.IsAvailableManual)
+                try
                 {
-                    DocumentManager.ActiveDocument.AddUndoCommand(oUndoCommand);
+                    // キャンセルチェック
+                    this.moFrameContAna.CancelCheck(contAnaMenu);
+                    moTimsLog.Info(iMenuItemCmdFrameParameterResult.InfoLogId);
+                    // 結果パラメータを結果計算データから検索
+                    int iIndex = this.moResultCalcData.ResultParameterList.IndexOf(this.moResultParamData);
+
+                    IUndoCommand oUndoCommand = iMenuItemCmdFrameParameterResult.GetCommand(this.moFrameContAna, 
+                            this.moResultCalcData, iIndex);
+                    if (oUndoCommand != null && !moFrameContAna.ContAnaManager.IsAvailableManual)
+                    {
+                        DocumentManager.ActiveDocument.AddUndoCommand(oUndoCommand);
+                    }
+                }
+                catch (TimsException exception)
+                {
+                    exception.ShowMessage();
                 }
             }
         }
