@@ -726,6 +726,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.ResultGroupE
             moNodeMultiSelectManager.MouseDown(ModifierKeys, oSelectedNode);
             TreeNodeSelected(moNodeMultiSelectManager.SelectedTreeNode, false);
             EnableSetting();
+            this.ResumeLayout();
         }
 
         /// <summary>リセットボタンクリック</summary>
