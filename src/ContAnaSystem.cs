@@ -1008,10 +1008,10 @@ namespace Brasanor.Selrazo.Tims.ContAna
         private void ContAnaDoubleClickMode(RefrectTarget oRefrectTarget, bool tDualType)
         {
             //Doubleクリック実行のみ
-            if (GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis == false)
+            if ((tDualType ? GeneralSettingCond.GetInstance.DualDisplayItemCond.IsAutoRunContAnalysis : ContAnaSystemCond.GetInstance.GeneralSettingCond.IsAutoContAna) == false)
             {
-                // This path is gated only by the dual auto-run setting, even when tDualType is
-                // false; the tDualType argument is never read.
+                // A dual target is gated by the dual auto-run setting, and a normal target by
+                // the contour general setting.
                 return;
             }
 
