@@ -49,6 +49,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// </summary>
         public void InitData(CheckEnum<HatchStyle> oCheckEnum)
         {
+            moCheckEnum = null;
             Items.Clear();
 
             mtEventStop = true;
