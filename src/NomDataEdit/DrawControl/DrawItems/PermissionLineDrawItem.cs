@@ -138,10 +138,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.DrawItems
         {
             if (mtLastVisible != moCondRef.PermissionLineCond.IsPermissionLineVisible)
             {
+                // 表示する必要がある時だけ作っておく
+                RecreateDrawData();
+
                 return true;
             }
 
-            // Only a change of zoom alters the point positions, so only that case rebuilds the
+            // A change of zoom alters the point positions, so that case also rebuilds the
             // data before the redraw.
             if (mdLastZoom != moCondRef.PermissionLineCond.PermissionLineZoom)
             {
