@@ -194,7 +194,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
                 // A target before the current cell is treated as backward movement, so the search
                 // steps to the previous column, then to the end of the previous row, and wraps
                 // around.
-                if (CurrentCell.ColumnIndex > columnIndex || CurrentCell.RowIndex > rowIndex)
+                if (CurrentCell != null && (CurrentCell.ColumnIndex > columnIndex || CurrentCell.RowIndex > rowIndex))
                 {
                     if (columnIndex > 0)
                     {
@@ -203,14 +203,20 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
                     if (rowIndex > 0)
                     {
                         Rows[rowIndex - 1].Selected = true;
-                        return SetCurrentCellAddressCore(0, rowIndex - 1, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                        return SetCurrentCellAddressCore(Columns.Count - 1, rowIndex - 1, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
                     }
                     if (columnIndex == 0 && rowIndex == 0)
                     {
-                        // At the very first cell, backward movement wraps to the last cell with
-                        // validation and anchor turned off; if every column were mouse-only this
-                        // would keep recursing.
-                        return SetCurrentCellAddressCore(Columns.Count - 1, Rows.Count - 1, false, false, false);
+                        // At the very first cell, backward movement wraps to the last keyboard
+                        // accessible cell of the last row with validation and anchor turned off.
+                        for (int i = Columns.Count - 1; i >= 0; i--)
+                        {
+                            DataGridViewColumnMLang oLastColumn = Columns[i] as DataGridViewColumnMLang;
+                            if (oLastColumn == null || !oLastColumn.MouseAccessOnly)
+                            {
+                                return SetCurrentCellAddressCore(i, Rows.Count - 1, false, false, false);
+                            }
+                        }
                     }
                 }
                 else
@@ -226,10 +232,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
                     }
                     if (columnIndex == Columns.Count - 1 && rowIndex == Rows.Count - 1)
                     {
-                        // At the very last cell, forward movement wraps to the first cell and
-                        // selects row 0.
+                        // At the very last cell, forward movement wraps to the first keyboard
+                        // accessible cell and selects row 0.
                         Rows[0].Selected = true;
-                        return SetCurrentCellAddressCore(0, 0, false, false, false);
+                        for (int i = 0; i < Columns.Count; i++)
+                        {
+                            DataGridViewColumnMLang oFirstColumn = Columns[i] as DataGridViewColumnMLang;
+                            if (oFirstColumn == null || !oFirstColumn.MouseAccessOnly)
+                            {
+                                return SetCurrentCellAddressCore(i, 0, false, false, false);
+                            }
+                        }
                     }
                 }
 
