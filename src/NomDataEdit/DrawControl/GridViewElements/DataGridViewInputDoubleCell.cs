@@ -121,6 +121,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
             // The current cell value is read and changed in place, so the value returned is the
             // same object the row already holds.
             var oData = this.GetValue(this.iRow) as ICheckDouble;
+            if (null == oData)
+            {
+                return null;
+            }
             var oUnit = UnitManager.UnitChange(oData.ValueType);
             var iDigit = oUnit.CalcDigit(oData.Digit);
 
