@@ -161,9 +161,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
                 {
                     // Slot 1 holds the main value in this branch, matching the setup above.
                     double dResultTarget = FormCalculator2.Value1;
-                    // The main value is converted with the base converter but with the extra
-                    // value's digit count iAddLength.
-                    dResultTarget = UnitChange.FromSystem(dResultTarget, iAddLength); // 変換処理
+                    // The main value is converted with the base converter and its own digit
+                    // count.
+                    dResultTarget = UnitChange.FromSystem(dResultTarget, cccTarget.Digit); // 変換処理
                     this.CheckDouble.Data = dResultTarget;
                     // 追加値
                     double dResultAdd = FormCalculator2.Value2;
@@ -177,7 +177,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl.GridViewElements
                     // Mirrored branch: the main value comes from slot 2 and the extra value from
                     // slot 1.
                     double dResultTarget = FormCalculator2.Value2;
-                    dResultTarget = UnitChange.FromSystem(dResultTarget, iAddLength); // 変換処理
+                    dResultTarget = UnitChange.FromSystem(dResultTarget, cccTarget.Digit); // 変換処理
                     this.CheckDouble.Data = dResultTarget;
                     // 追加値
                     double dResultAdd = FormCalculator2.Value1;
