@@ -7,6 +7,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.FormCompositionPatter
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.PartialDeletePattern;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormComposition;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialComposition;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.FormPartialDelete;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.MirrorInverse;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
@@ -59,6 +60,30 @@ namespace ContAna.Tests.FormProcess
             loCond.FormCompositionPatternCond.PatternType = FormCompositionPatternCond.E_FormCompositionPatternType.Pattern1;
             // 11 + 6 points (form 1 joined to itself gave 22).
             Assert.Equal(17, loDoc.Execute<CalcFormComposition>().ResultFormDataContAna.MeasureData.Point2d.Length());
+        }
+
+        [Fact]
+        public void PartialCompositionFindsTheOtherFormWhereItCrossesThePickedPointBetweenTwoOfItsPoints()
+        {
+            var loDoc = new FormDoc(x => 0.0, 21);
+            var loImport = new ImportData { ReaderName = "test" };
+            // Steep through (100, 0): its points at x = 95 and 105 lie 5 mm off the pick, only its crossing within the 1 mm band.
+            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, 21).Select(i => (IRPoint2d)new Point2d(5.0 + i * 10.0, (i * 10.0 - 95.0) * 1000.0)));
+            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
+            var loSecond = TestData.OpenCud(loImport);
+            loDoc.Doc.AddFormData(loSecond);
+            loDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loProcess = loDoc.Activate(new CalcFormPartialComposition());
+            loProcess.FormPartialCompositionCond.FormDataNumberCond.CompositionFormNumber = 2;
+            loProcess.FormPartialCompositionCond.CursorBandCond.VerticalCursor = 1000.0;
+            loProcess.AddCalcPoint(new InputFormPointResult(loDoc.Frame, E_CursorVerticalHorizontal.Vertical, new Point2d(100.0, 0.0), 10));
+
+            var loPoints = loDoc.Execute<CalcFormPartialComposition>().ResultFormDataContAna.MeasureData.Point2d;
+            // This form up to the pick, then the other one from its next point on.
+            Assert.Equal(100.0, loPoints[10].X, 9);
+            Assert.Equal(105.0, loPoints[11].X, 9);
+            Assert.Equal(5000.0, loPoints[11].Z, 9);
         }
 
         [Theory]
