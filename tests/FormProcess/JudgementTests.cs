@@ -59,5 +59,14 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(0.0146, UnitChangeFunction.RadianToDegree(loAngle.Deviation), 4);
             Assert.Equal(E_ParameterCondition.Ok, loAngle.Status);
         }
+
+        /// <summary>An analysis whose linked master data failed is judged NG, not OK.</summary>
+        [Fact]
+        public void AnAnalysisWithAFailedMasterIsJudgedNG()
+        {
+            var loDoc = new FormDoc(x => 0.0, 21);
+            loDoc.Manager.DataCondition = E_DataCondition.MasterError;
+            Assert.Equal(E_DtpResult.NG, loDoc.Frame.JudgeValue());
+        }
     }
 }
