@@ -1,7 +1,9 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LineGrid;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.LineDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.CollationDraw.SubstantialDraw;
@@ -56,6 +58,22 @@ namespace ContAna.Tests.FormProcess
             loController.CollationDisplayCond.NGOnlyDisplay = true;
             loController.UpdateDrawData();
             Assert.Equal(2 * 20, loDoc.Manager.FormDataManager.LineDrawControl.DiffLines().Length);
+        }
+
+        /// <summary>The line view's grid dialog edits a clone: its line colours reach the view only when applied.</summary>
+        [Fact]
+        public void LineViewGridDialogEditsLeaveTheViewAsItWas()
+        {
+            var loDoc = Collated();
+            new CommandChangeCollationViewMode(loDoc.Frame, E_CollationMode.LineDraw).Execute();
+            LineGridCond loLive = ((LineDrawController)loDoc.Frame.ActiveController).LineGridCond;
+            int lnGrid = loLive.LineTypeGridCond.GridLineStyle.LineColor.ToArgb();
+            int lnSeparator = loLive.LineTypeGridCond.SeparatorStyle.LineColor.ToArgb();
+            LineGridCond loEdit = loLive.Clone();
+            loEdit.LineTypeGridCond.GridLineStyle.LineColor = Color.Red;
+            loEdit.LineTypeGridCond.SeparatorStyle.LineColor = Color.Red;
+            Assert.Equal(lnGrid, loLive.LineTypeGridCond.GridLineStyle.LineColor.ToArgb());
+            Assert.Equal(lnSeparator, loLive.LineTypeGridCond.SeparatorStyle.LineColor.ToArgb());
         }
 
         /// <summary>A thinning typed into the collation toolbar is applied to the view when it is entered.</summary>
