@@ -156,6 +156,37 @@ namespace ContAna.Tests.Frame
             }
         }
 
+        /// <summary>After the grid dialog turns the grid off, the grid button reads off, so its next click turns it on again.</summary>
+        [Fact]
+        public void J28_GridButtonFollowsTheGridDialog()
+        {
+            FrameFixture f = new FrameFixture();
+            f.Frame.FrameContAnaToolBar.FireCommandEvent += (o, e) => e.Command.Execute();
+            var loBar = new RectCoordToolBar();
+            loBar.InitSettings(f.Frame);
+            RectGridCond loLive = f.Frame.FrameDisplayManager.RectCoordController.RectGridCond;
+            Assert.True(loLive.RectTypeGridCond.GridDisplayFlag);
+            using (Timer loUser = new Timer { Interval = 300 })
+            {
+                // The user clears the rectangular grid's display box and confirms.
+                loUser.Tick += (o, e) => Application.OpenForms.OfType<FrmRectGridCond>().ToList().ForEach(x =>
+                {
+                    ((CheckBox)x.Controls.Find("chkGridDisplay", true).Single(c => c.Parent.GetType().Name == "CtlRectTypeGridCond")).Checked = false;
+                    x.DialogResult = DialogResult.OK;
+                });
+                loUser.Start();
+                Command(loBar, "cmdRectCoordGridCond").PerformClick();
+            }
+            Assert.False(loLive.RectTypeGridCond.GridDisplayFlag);
+            Command(loBar, "cmdGridDisplayOnOff").PerformClick();
+            Assert.True(loLive.RectTypeGridCond.GridDisplayFlag);
+        }
+
+        private static C1.Win.C1Command.C1Command Command(object oBar, string sName)
+        {
+            return (C1.Win.C1Command.C1Command)oBar.GetType().GetField(sName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oBar);
+        }
+
         [Fact]
         public void J29_BackColoursAndParameterStyleApplyAndUndo()
         {
