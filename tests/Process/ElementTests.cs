@@ -61,6 +61,20 @@ namespace ContAna.Tests.Process
         }
 
         [Fact]
+        public void CopyingIntoAStepWithoutAParameterGivesItItsOwnValue()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+            CalcCircle loCopy = (CalcCircle)loCircle.Clone();
+            loCopy.ParameterList.Remove(E_ParameterType.Radius);
+
+            loCopy.Copy(loCircle);
+            loCopy.ParameterList[E_ParameterType.Radius].Actual = 1.0;
+
+            Assert.Equal(ProcessDoc.R, P(loCircle, E_ParameterType.Radius), 3);
+        }
+
+        [Fact]
         public void CircleOverAFlatPartAndAnArcIsTheLeastSquaresCircle()
         {
             // A flat from x = 7000 to the half circle r 2000 about (10000, 881.6), at a 10 µm pitch; the range ends at x = 11725.
