@@ -6,6 +6,7 @@ using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitch.CircleCenterPitch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
+using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
 
 namespace ContAna.Tests.Process
@@ -46,6 +47,18 @@ namespace ContAna.Tests.Process
             Assert.Equal(6.0, loPitch.ParameterList[E_ParameterType.SumPitch].Actual);
             Assert.Equal(500.0, loPitch.ParameterList[E_ParameterType.Width1].Actual, 6);
             Assert.Equal(200.0, loPitch.ParameterList[E_ParameterType.PP1].Actual, 6);
+        }
+
+        /// <summary>One period of a cosine from peak to peak: a single valley lies below the X axis, so only one pitch is found.</summary>
+        [Fact]
+        public void XAxisPitchOfASingleValleyFindsNoPitch()
+        {
+            ProcessDoc loDoc = new ProcessDoc(o => { for (int x = 0; x <= 1000; x += 50) o.Add(x, 100.0 * Math.Cos(x * Math.PI / 500.0)); });
+            loDoc.Activate(new CalcXAxisPitch());
+            loDoc.Range(0, 20);
+
+            TimsErrorException loEx = Assert.Throws<TimsErrorException>(() => loDoc.Manager.ExecuteProcess(loDoc.Frame.ActiveController));
+            Assert.Equal("E0130003", loEx.ErrorId);
         }
     }
 }
