@@ -47,26 +47,33 @@ namespace ContAna.Tests.Lifecycle
             Assert.Same(tAutoRun ? loFrame : null, loDoc.DblClickFrame);
         }
 
-        /// <summary>The hook run after a layout reflection skips the data that are not analyses and activates the analysis's top frame.</summary>
-        [Fact]
-        public void LayoutHookSkipsDataThatAreNotAnalyses()
+        /// <summary>The hook run after a layout reflection of measured (not dual) data skips the data that are not analyses and
+        /// activates the analysis's top frame when the contour auto-run is set; the dual setting plays no part.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void LayoutHookSkipsDataThatAreNotAnalyses(bool tAutoRun)
         {
             var loDoc = AnaDoc.NewDocument();
             AnaDoc.CreateAnalysis(loDoc);
             loDoc.NonActiveDblClickFrame();
             var loTarget = new RefrectTarget();
             loTarget.FormDataList.AddRange(loDoc.Document.FormDataList);
+            var loCond = ContAnaSystemCond.GetInstance.GeneralSettingCond;
             var loDual = GeneralSettingCond.GetInstance.DualDisplayItemCond;
-            loDual.IsAutoRunContAnalysis = true;
+            bool ltOld = loCond.IsAutoContAna;
+            loCond.IsAutoContAna = tAutoRun;
+            loDual.IsAutoRunContAnalysis = !tAutoRun;
             try
             {
                 typeof(ContAnaSystem).GetMethod("ContAnaDoubleClickMode", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TestData.System, new object[] { loTarget, false });
             }
             finally
             {
+                loCond.IsAutoContAna = ltOld;
                 loDual.IsAutoRunContAnalysis = false;
             }
-            Assert.Same(loDoc.Document.FrameList.OfType<FrameContAna>().Single(), loDoc.DblClickFrame);
+            Assert.Same(tAutoRun ? loDoc.Document.FrameList.OfType<FrameContAna>().Single() : null, loDoc.DblClickFrame);
         }
     }
 }
