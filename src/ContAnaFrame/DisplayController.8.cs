@@ -47,7 +47,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
         private PointD moDispZoom = new PointD(1.0, 1.0);
 
         [NonSerialized]
-        private EventHandler<EventArgs> bf;
+        private EventHandler<EventArgs> moChangeImageUpdateEvent;
 
         public event EventHandler<EventArgs> ChangeImageUpdateEvent
         {
@@ -56,13 +56,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
                 // This is a lock-free add: the combined delegate is stored only if the field still
                 // holds the value that was read. If another thread changed it in between, the loop
                 // retries, so no concurrent subscription is lost.
-                EventHandler<EventArgs> oCurrent = this.bf;
+                EventHandler<EventArgs> oCurrent = this.moChangeImageUpdateEvent;
                 EventHandler<EventArgs> oExpected;
                 do
                 {
                     oExpected = oCurrent;
                     EventHandler<EventArgs> oCombined = (EventHandler<EventArgs>) Delegate.Combine(oExpected, value);
-                    oCurrent = Interlocked.CompareExchange(ref this.bf, oCombined, oExpected);
+                    oCurrent = Interlocked.CompareExchange(ref this.moChangeImageUpdateEvent, oCombined, oExpected);
                 }
                 while (oCurrent != oExpected);
             }
@@ -70,13 +70,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
             {
                 // This is the lock-free removal that matches the add accessor above, with the same
                 // compare-and-retry loop.
-                EventHandler<EventArgs> oCurrent = this.bf;
+                EventHandler<EventArgs> oCurrent = this.moChangeImageUpdateEvent;
                 EventHandler<EventArgs> oExpected;
                 do
                 {
                     oExpected = oCurrent;
                     EventHandler<EventArgs> oRemaining = (EventHandler<EventArgs>) Delegate.Remove(oExpected, value);
-                    oCurrent = Interlocked.CompareExchange(ref this.bf, oRemaining, oExpected);
+                    oCurrent = Interlocked.CompareExchange(ref this.moChangeImageUpdateEvent, oRemaining, oExpected);
                 }
                 while (oCurrent != oExpected);
             }
@@ -129,9 +129,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame
 
         private void ChangeImageUpdate()
         {
-            if (this.bf != null)
+            if (this.moChangeImageUpdateEvent != null)
             {
-                this.bf(this, EventArgs.Empty);
+                this.moChangeImageUpdateEvent(this, EventArgs.Empty);
             }
         }
 

@@ -583,7 +583,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.Drawing
         /// Clamps a zoom factor to [0.01, 10000000] scaled by image DPI over 96; at 192 DPI the
         /// range is [0.02, 20000000].
         /// </summary>
-        private double TruthZoomValue(double dTargetValue)
+        private double ClampZoomValue(double dTargetValue)
         {
             double tMaxMag = 10000000.0 * this.DataView.ImageDpi / 96.0;    //Max
             double tMinMag = 0.01 * this.DataView.ImageDpi / 96.0;     //Min
@@ -604,7 +604,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.Drawing
         {
             // Zoom is clamped, the view is pulled back into DataArea, and only then listeners are
             // notified.
-            this.DataView.ZoomData(TruthZoomValue(dsx), TruthZoomValue(dsy));
+            this.DataView.ZoomData(ClampZoomValue(dsx), ClampZoomValue(dsy));
             AdjustViewPoint();
             OnCurrentViewAreaChanged();
         }
@@ -614,25 +614,25 @@ namespace Brasanor.Selrazo.Tims.ContAna.Drawing
             // The view's own zoom-to-rectangle runs first; its resulting factors are then
             // re-applied through ZoomData so they are clamped and the view is adjusted.
             this.DataView.ZoomInDataRect(oDataRect, tKeepRatio);
-            ZoomData(TruthZoomValue(this.DataView.XZoom), TruthZoomValue(this.DataView.YZoom));
+            ZoomData(ClampZoomValue(this.DataView.XZoom), ClampZoomValue(this.DataView.YZoom));
         }
 
         public void ZoomInViewRect(System.Drawing.Rectangle oViewRect, bool tKeepRatio)
         {
             this.DataView.ZoomInViewRect(oViewRect, tKeepRatio);
-            ZoomData(TruthZoomValue(this.DataView.XZoom), TruthZoomValue(this.DataView.YZoom));
+            ZoomData(ClampZoomValue(this.DataView.XZoom), ClampZoomValue(this.DataView.YZoom));
         }
 
         public void ZoomOutDataRect(RectangleD oDataRect, bool tKeepRatio)
         {
             this.DataView.ZoomOutDataRect(oDataRect, tKeepRatio);
-            ZoomData(TruthZoomValue(this.DataView.XZoom), TruthZoomValue(this.DataView.YZoom));
+            ZoomData(ClampZoomValue(this.DataView.XZoom), ClampZoomValue(this.DataView.YZoom));
         }
 
         public void ZoomOutViewRect(System.Drawing.Rectangle oViewRect, bool tKeepRatio)
         {
             this.DataView.ZoomOutViewRect(oViewRect, tKeepRatio);
-            ZoomData(TruthZoomValue(this.DataView.XZoom), TruthZoomValue(this.DataView.YZoom));
+            ZoomData(ClampZoomValue(this.DataView.XZoom), ClampZoomValue(this.DataView.YZoom));
         }
 
         public double XDataZoom

@@ -720,7 +720,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
         /// 有効数値内にする
         /// </summary>
         /// <param name="dTargetValue">対象値</param>
-        private double TruthZoomValue(double dTargetValue)
+        private double ClampZoomValue(double dTargetValue)
         {
             // Values outside MinZoomValue..MaxZoomValue are clamped rather than rejected. Example:
             // 0.001 becomes 0.01.
@@ -745,7 +745,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
         virtual internal void ZoomData(double dsx, double dsy)
         {
             // ズーム
-            NativeZoomData(TruthZoomValue(dsx), TruthZoomValue(dsy));
+            NativeZoomData(ClampZoomValue(dsx), ClampZoomValue(dsy));
 
             // 拡大倍率調整
             AdjustZoomValue();
@@ -773,7 +773,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
 
             // Zoom values computed by the view control may be outside MinZoomValue..MaxZoomValue;
             // they are clamped before being applied to all three views.
-            ZoomData(TruthZoomValue(DataViewControl.XZoom), TruthZoomValue(DataViewControl.YZoom));
+            ZoomData(ClampZoomValue(DataViewControl.XZoom), ClampZoomValue(DataViewControl.YZoom));
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
             NativeScrollXTo(CurrentViewPoint.X);
             NativeScrollYTo(CurrentViewPoint.Y);
 
-            ZoomData(TruthZoomValue(DataViewControl.XZoom), TruthZoomValue(DataViewControl.YZoom));
+            ZoomData(ClampZoomValue(DataViewControl.XZoom), ClampZoomValue(DataViewControl.YZoom));
         }
 
         /// <summary>
@@ -865,8 +865,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
             // The fitted zoom is reduced by 5% so the data bounds keep a small margin, then
             // rounded through the toolbar's step table and clamped. Example: a fitted XZoom of 2.0
             // is passed as 1.9.
-            double zoomvalue = TruthZoomValue(NomDataEditToolBar.AutoZoomValue(DataViewControl.XZoom * 0.95));
-            double yzoomvalue = TruthZoomValue(NomDataEditToolBar.AutoZoomValue(DataViewControl.YZoom * 0.95));
+            double zoomvalue = ClampZoomValue(NomDataEditToolBar.AutoZoomValue(DataViewControl.XZoom * 0.95));
+            double yzoomvalue = ClampZoomValue(NomDataEditToolBar.AutoZoomValue(DataViewControl.YZoom * 0.95));
             ZoomData(zoomvalue, yzoomvalue);
         }
         #endregion
