@@ -86,8 +86,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
                 this.Add(DataDetailTypeCont.ScanMethod, ResManager.GetString("Res_ScanMethod"), ResManager.GetString(oData.MeasureData.MeasDataInfo.ScanMethodResKey));
 
                 // 倍率 (この場合 倍率ではないが・・・)
-                CheckDoubleNominalData lengthMagnification = new CheckDoubleNominalData(oData.MeasureData.MeasDataInfo.PointRate, 3, UnitManager.E_ValueType.MeasPitchIndexMode);
-                this.Add(DataDetailTypeCont.IndexMode_PointRate, ResManager.GetString("Res_PointRate"), this.CD2DDV(lengthMagnification));
+                CheckDoubleNominalData pointRateCheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasDataInfo.PointRate, 3, UnitManager.E_ValueType.MeasPitchIndexMode);
+                this.Add(DataDetailTypeCont.IndexMode_PointRate, ResManager.GetString("Res_PointRate"), this.CD2DDV(pointRateCheckDoubleNominalData));
             }
 
             // 測定ﾋﾟｯﾁ
@@ -195,48 +195,48 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData
                     this.Add(DataDetailTypeCont.StylusAvgWidth, ResManager.GetString("Res_MeanValue"), this.CD2DDV(avgWidthCheckDoubleNominalData));
 
                     // 触針先端曲率半径R1
-                    CheckDoubleNominalData checkDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR1, ResManager.GetString("Res_StylusRadiusR1"), this.CD2DDV(checkDoubleNominalData));
+                    CheckDoubleNominalData stylusRadiusR1CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR1, ResManager.GetString("Res_StylusRadiusR1"), this.CD2DDV(stylusRadiusR1CheckDoubleNominalData));
 
                     // 触針先端曲率半径R2
-                    CheckDoubleNominalData armAngleCheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR2, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR2, ResManager.GetString("Res_StylusRadiusR2"), this.CD2DDV(armAngleCheckDoubleNominalData));
+                    CheckDoubleNominalData stylusRadiusR2CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR2, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR2, ResManager.GetString("Res_StylusRadiusR2"), this.CD2DDV(stylusRadiusR2CheckDoubleNominalData));
 
                     // 触針先端曲率半径R3
-                    CheckDoubleNominalData bottomAngleCheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR3, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR3, ResManager.GetString("Res_StylusRadiusR3"), this.CD2DDV(bottomAngleCheckDoubleNominalData));
+                    CheckDoubleNominalData stylusRadiusR3CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR3, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR3, ResManager.GetString("Res_StylusRadiusR3"), this.CD2DDV(stylusRadiusR3CheckDoubleNominalData));
 
                     // 触針先端曲率半径R4
-                    CheckDoubleNominalData boTuYuanJinCheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR4, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR4, ResManager.GetString("Res_StylusRadiusR4"), this.CD2DDV(boTuYuanJinCheckDoubleNominalData));
+                    CheckDoubleNominalData stylusRadiusR4CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR4, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR4, ResManager.GetString("Res_StylusRadiusR4"), this.CD2DDV(stylusRadiusR4CheckDoubleNominalData));
 
                     // 触針先端曲率半径R5
-                    CheckDoubleNominalData checkDoubleNominalData12 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR5, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR5, ResManager.GetString("Res_StylusRadiusR5"), this.CD2DDV(checkDoubleNominalData12));
+                    CheckDoubleNominalData stylusRadiusR5CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR5, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR5, ResManager.GetString("Res_StylusRadiusR5"), this.CD2DDV(stylusRadiusR5CheckDoubleNominalData));
 
                     // 触針先端曲率半径R6
-                    CheckDoubleNominalData checkDoubleNominalData2 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR6, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR6, ResManager.GetString("Res_StylusRadiusR6"), this.CD2DDV(checkDoubleNominalData2));
+                    CheckDoubleNominalData stylusRadiusR6CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR6, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR6, ResManager.GetString("Res_StylusRadiusR6"), this.CD2DDV(stylusRadiusR6CheckDoubleNominalData));
 
                     // 触針先端曲率半径R7
-                    CheckDoubleNominalData checkDoubleNominalData3 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR7, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR7, ResManager.GetString("Res_StylusRadiusR7"), this.CD2DDV(checkDoubleNominalData3));
+                    CheckDoubleNominalData stylusRadiusR7CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR7, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR7, ResManager.GetString("Res_StylusRadiusR7"), this.CD2DDV(stylusRadiusR7CheckDoubleNominalData));
 
                     // 触針先端曲率半径R8
-                    CheckDoubleNominalData checkDoubleNominalData4 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR8, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR8, ResManager.GetString("Res_StylusRadiusR8"), this.CD2DDV(checkDoubleNominalData4));
+                    CheckDoubleNominalData stylusRadiusR8CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR8, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR8, ResManager.GetString("Res_StylusRadiusR8"), this.CD2DDV(stylusRadiusR8CheckDoubleNominalData));
 
                     // 触針先端曲率半径R9
-                    CheckDoubleNominalData checkDoubleNominalData5 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR9, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR9, ResManager.GetString("Res_StylusRadiusR9"), this.CD2DDV(checkDoubleNominalData5));
+                    CheckDoubleNominalData stylusRadiusR9CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR9, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR9, ResManager.GetString("Res_StylusRadiusR9"), this.CD2DDV(stylusRadiusR9CheckDoubleNominalData));
 
                     // 触針先端曲率半径R10
-                    CheckDoubleNominalData checkDoubleNominalData6 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR10, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR10, ResManager.GetString("Res_StylusRadiusR10"), this.CD2DDV(checkDoubleNominalData6));
+                    CheckDoubleNominalData stylusRadiusR10CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR10, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR10, ResManager.GetString("Res_StylusRadiusR10"), this.CD2DDV(stylusRadiusR10CheckDoubleNominalData));
 
                     // 触針先端曲率半径R11
-                    CheckDoubleNominalData checkDoubleNominalData7 = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR11, 3, UnitManager.E_ValueType.Position);
-                    this.Add(DataDetailTypeCont.StylusRadiusR11, ResManager.GetString("Res_StylusRadiusR11"), this.CD2DDV(checkDoubleNominalData7));
+                    CheckDoubleNominalData stylusRadiusR11CheckDoubleNominalData = new CheckDoubleNominalData(oData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR11, 3, UnitManager.E_ValueType.Position);
+                    this.Add(DataDetailTypeCont.StylusRadiusR11, ResManager.GetString("Res_StylusRadiusR11"), this.CD2DDV(stylusRadiusR11CheckDoubleNominalData));
                     // The laser detector below gets only the optional Z coefficient, with no arm
                     // or radius rows.
                     break;

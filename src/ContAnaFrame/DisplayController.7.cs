@@ -483,10 +483,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame {
         /// <param name="e">イベントを要求するFrameインスタンスを渡すために使う
         /// FrameLocationSizeChangeEventArgs</param>
         private void OnFrameSizeLocationChanged(object sender, FrameEventArgs e) {
-            FrameLocationSizeChangeEventArgs lypFLSChange = e as FrameLocationSizeChangeEventArgs;
+            FrameLocationSizeChangeEventArgs loLocationSizeChangeArgs = e as FrameLocationSizeChangeEventArgs;
             // Only a size change resizes the draw manager and marks the layers. A move alone
             // changes nothing here. The layers are only flagged, not refreshed.
-            if (lypFLSChange.IsSizeChanged == true) {
+            if (loLocationSizeChangeArgs.IsSizeChanged == true) {
                 this.DrawManager.SetSize(this.FrameContAna.InnerSizePixel, AllAreaDisplay);
                 UpdateLayerFlag(E_LayerDrawFlag.AllLayer);
             }

@@ -1201,19 +1201,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess
             }
 
             bool flag = false;
-            InputAngleCursorResult icar;
+            InputAngleCursorResult oAngleCursorResult;
             double dtemp;
 
             foreach (var calcPointResult in CalcPointBuffer.CalcPointList)
             {
-                icar = calcPointResult as InputAngleCursorResult;
-                if (icar == null)
+                oAngleCursorResult = calcPointResult as InputAngleCursorResult;
+                if (oAngleCursorResult == null)
                 {
                     continue;
                 }
 
                 // 角度カーソルの角度の絶対値の最大値をテーマにあてる
-                dtemp = icar.AngleCursorImproveUpdateVersion();
+                dtemp = oAngleCursorResult.AngleCursorImproveUpdateVersion();
                 // Only the first angle-cursor input whose value is nonzero and larger than
                 // AngleRadius updates AngleTheta; the flag blocks every later one.
                 if (!JudgeConstant.IsZero(dtemp) && flag == false)

@@ -421,7 +421,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
                 // status is. It is set only for MinDeviationOutput, MaxDeviationOutput and
                 // DeviationPoint results in CollationError. Results with any status other than Ok,
                 // CollationOk or CollationError add no rows, so the list stays empty.
-                bool negationFlag = false;
+                bool collationErrorFlag = false;
 
                 // 教示点の比較解析処理が行われている可能性がある制御条件と、反転解析の No を除く
                 if (e.ResultCalcData.Status == E_ProcessCondition.Ok
@@ -433,7 +433,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
                     {
                         if (e.ResultCalcData.Status == E_ProcessCondition.CollationError)
                         {
-                            negationFlag = true;
+                            collationErrorFlag = true;
                         }
                     }
 
@@ -441,7 +441,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
                     {
                         if (e.ResultCalcData.Status == E_ProcessCondition.CollationError)
                         {
-                            negationFlag = true;
+                            collationErrorFlag = true;
                         }
                     }
 
@@ -455,7 +455,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel
 
                             // Count - 1 below refers to the item added just above. The colour is
                             // read from the general settings for each coloured row.
-                            if (oParamData.Status == E_ParameterCondition.Error || negationFlag)
+                            if (oParamData.Status == E_ParameterCondition.Error || collationErrorFlag)
                             {
                                 AnaResultDispInfo oResultAnaInstance = ContAnaSystemCond.GetInstance.GeneralSettingAnaResultSettingCond;
                                 lsvParamArea.Items[lsvParamArea.Items.Count - 1].ForeColor = oResultAnaInstance.DispNgColor;

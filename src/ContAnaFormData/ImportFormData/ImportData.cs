@@ -181,7 +181,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData
         {
             // Both values are read before any change is made, so the AvgWidthSurf copy below uses
             // the value as loaded from the file.
-            double tdArmLenghth = this.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.ArmLength;
+            double tdArmLength = this.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.ArmLength;
             double tdAvgWidth = this.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.AvgWidth;
 
             // バージョンが 1.90より先なら何もしない
@@ -195,7 +195,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData
                 }
 
                 // CDTファイルの場合かつ、腕長と平均幅が正の場合
-                if ((msCdtExt == this.FileExtension) && (JudgeConstant.IsGreaterThanZero(tdArmLenghth) && JudgeConstant.IsGreaterThanZero(tdAvgWidth)))
+                if ((msCdtExt == this.FileExtension) && (JudgeConstant.IsGreaterThanZero(tdArmLength) && JudgeConstant.IsGreaterThanZero(tdAvgWidth)))
                 {
                     //データから読み取らない。
                     this.IsChangeStylusParameter = true;

@@ -334,8 +334,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.RectCoord
 		{
 			base.Copy(obj);
 			// Throws InvalidCastException if obj is not a RectCoordController.
-			RectCoordController ccac = (RectCoordController)obj;
-			RectGridCond.Copy(ccac.RectGridCond);
+			RectCoordController oController = (RectCoordController)obj;
+			RectGridCond.Copy(oController.RectGridCond);
 		}
 
 		/// <summary>

@@ -128,9 +128,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOperationPanel.MenuItemAnaCondPan
         {
             // Clone starts from fresh CheckBool(true) fields and then overwrites both flags from
             // this object, so the initial true values never leak into the copy.
-            ApplyCalcResultCond APC = new ApplyCalcResultCond();
-            APC.Copy( this );
-            return APC;
+            ApplyCalcResultCond oClone = new ApplyCalcResultCond();
+            oClone.Copy( this );
+            return oClone;
         }
 
         /// <summary>

@@ -56,10 +56,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.LeadAngleProjection
             {
                 MakePanel = () =>
                             {
-                                CtlLeadAngleProjectionOptionCond decays = new CtlLeadAngleProjectionOptionCond();
-                                decays.InitData(this, oFrm);
+                                CtlLeadAngleProjectionOptionCond oPanel = new CtlLeadAngleProjectionOptionCond();
+                                oPanel.InitData(this, oFrm);
                                 oFrm.MapId = MapInformation.M1613140000;
-                                return decays;
+                                return oPanel;
                             },
                 ResKey = "Res_LeadAngleProjection"
             };
@@ -81,9 +81,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaOption.LeadAngleProjection
         /// <returns>LeadAngleProjectionOptionCond</returns>
         internal LeadAngleProjectionOptionCond Clone()
         {
-            var clonedd = new LeadAngleProjectionOptionCond();
-            clonedd.Copy(this);
-            return clonedd;
+            var oClone = new LeadAngleProjectionOptionCond();
+            oClone.Copy(this);
+            return oClone;
         }
 
         #endregion

@@ -93,10 +93,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.PolarGrid
         {
             // The new instance starts from field defaults, which Copy then overwrites part by
             // part.
-            var mycClone = new PolarGridCond();
-            mycClone.Copy(this);
+            var oClone = new PolarGridCond();
+            oClone.Copy(this);
 
-            return mycClone;
+            return oClone;
         }
         #endregion
     }

@@ -87,10 +87,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ProjectionLeng
         ///--------------------------------------------------------------------
         public ProjectionLengthUnitCond Clone()
         {
-            var mycClone = new ProjectionLengthUnitCond();
-            mycClone.Copy(this);
+            var oClone = new ProjectionLengthUnitCond();
+            oClone.Copy(this);
 
-            return mycClone;
+            return oClone;
         }
 
         /// <summary>

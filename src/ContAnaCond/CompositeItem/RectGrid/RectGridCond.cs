@@ -112,10 +112,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.RectGrid
         {
             // The constructor's DisplayStandard setting is overwritten by Copy, so the clone ends
             // up with the source's grid standard type.
-            var mycClone = new RectGridCond();
-            mycClone.Copy(this);
+            var oClone = new RectGridCond();
+            oClone.Copy(this);
 
-            return mycClone;
+            return oClone;
         }
         #endregion
     }

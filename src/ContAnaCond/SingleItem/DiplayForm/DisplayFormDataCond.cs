@@ -78,19 +78,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.DiplayForm
 
                     // The view is created at 10 x 10 and then resized to the thumbnail size before
                     // drawing.
-                    using (ViewControl oAnime = new ViewControl(new Size(10, 10), moBackColor,
-                                                                new Margins(0, 0, 0, 0),
-                                                                new AxisSettings(default(E_DataUnit), new Range(), false, E_AxisZeroOffsetType.CenterOffset, 0.5f, 0.0f),
-                                                                new AxisSettings(default(E_DataUnit), new Range(), true, E_AxisZeroOffsetType.CenterOffset, 0.5f, 0.0f),
-                                                                1))
+                    using (ViewControl oViewControl = new ViewControl(new Size(10, 10), moBackColor,
+                                                                      new Margins(0, 0, 0, 0),
+                                                                      new AxisSettings(default(E_DataUnit), new Range(), false, E_AxisZeroOffsetType.CenterOffset, 0.5f, 0.0f),
+                                                                      new AxisSettings(default(E_DataUnit), new Range(), true, E_AxisZeroOffsetType.CenterOffset, 0.5f, 0.0f),
+                                                                      1))
                     {
-                        IDrawControl oLayer = oAnime.GetLayers()[0];
-                        oAnime.SetSize(new Size(ImageWidth, ImageHeight));
+                        IDrawControl oLayer = oViewControl.GetLayers()[0];
+                        oViewControl.SetSize(new Size(ImageWidth, ImageHeight));
                         oLayer.SetHightQuality();
                         oLayer.Clear();
 
                         // Fits the whole profile into the thumbnail.
-                        oAnime.ZoomInDataRect(DataBounds, true);
+                        oViewControl.ZoomInDataRect(DataBounds, true);
 
                         oLayer.DrawCurve(((IConnectFormData)moData).PointList, moDataColor, 2.0f, DashStyle.Solid);
 

@@ -34,9 +34,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuAnalysis.ApplyContAna
             // so an incompatible selection fails with nothing created.
             CheckCalcKind(moSelectContAnaManager, oDocumentControl.SelectFormData);
 
-            ContAnaManager calobj = ApplyContAnaData(oDocumentControl);
+            ContAnaManager oContAnaManager = ApplyContAnaData(oDocumentControl);
 
-            return calobj;
+            return oContAnaManager;
         }
 
         /// <summary>

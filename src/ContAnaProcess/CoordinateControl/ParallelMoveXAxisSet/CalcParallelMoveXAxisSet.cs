@@ -232,12 +232,12 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.Paralle
         protected override void Execute()
         {
             // A copy is made so that clearing X does not change the point held in the buffer.
-            Point2d tarem = new Point2d( CalcPointBuffer.GetCalcPoint()[0]);
+            Point2d oTargetPoint = new Point2d( CalcPointBuffer.GetCalcPoint()[0]);
             // With X cleared, the origin moves only along Z to the picked point's height; for
             // example, a pick at (12.5, 3.0) becomes (0, 3.0).
-            tarem.X = 0;
+            oTargetPoint.X = 0;
             
-            ParallelOriginTransfer(tarem);
+            ParallelOriginTransfer(oTargetPoint);
         }
 
         /// <summary>
@@ -282,10 +282,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.Paralle
             {
                 // This repeats the X clearing done in Execute, so the manual input screen shows
                 // the same point that the transform used.
-                Point2d tarem = new Point2d(CalcPointBuffer.GetCalcPoint()[0]);
-                tarem.X = 0;
+                Point2d oTargetPoint = new Point2d(CalcPointBuffer.GetCalcPoint()[0]);
+                oTargetPoint.X = 0;
 
-                return tarem;
+                return oTargetPoint;
             }
         }
 

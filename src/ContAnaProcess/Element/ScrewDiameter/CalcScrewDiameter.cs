@@ -1294,8 +1294,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ScrewDiameter
                 stAngleA.Normal180();
                 stAngleB.Normal180();
 
-                Line2d stElderOld = null;
-                Line2d stFresh = null;
+                Line2d stSmallerAngleLine = null;
+                Line2d stLargerAngleLine = null;
 
                 // Parallel neighbours have no crossing, so the calculation stops with E0130025
                 // instead of dividing by a zero determinant.
@@ -1305,16 +1305,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ScrewDiameter
                 }
                 else if (JudgeConstant.IsLessThan(stAngleA.Angle, stAngleB.Angle))
                 {
-                    stElderOld = oListLine[i];
-                    stFresh = oListLine[i + 1];
+                    stSmallerAngleLine = oListLine[i];
+                    stLargerAngleLine = oListLine[i + 1];
                 }
                 else
                 {
-                    stFresh = oListLine[i];
-                    stElderOld = oListLine[i + 1];
+                    stLargerAngleLine = oListLine[i];
+                    stSmallerAngleLine = oListLine[i + 1];
                 }
 
-                Point2d stSeg = CrossPoint.CrossPoint_LineLine.Calc(stElderOld, stFresh);
+                Point2d stSeg = CrossPoint.CrossPoint_LineLine.Calc(stSmallerAngleLine, stLargerAngleLine);
 
                 lisSeg.Add(stSeg);
             }

@@ -64,9 +64,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.SurfDataTransfer.NormalCa
 
 			// Only UseArc and Arc are reset to their defaults before the condition saves itself as
 			// the default.
-			CalcSurfDataCond tCondTse = CalcSurfDataCond.NewDefault();
-			this.CalcNormalSurfDataCond.UseArc = tCondTse.UseArc;
-			this.CalcNormalSurfDataCond.Arc = tCondTse.Arc;
+			CalcSurfDataCond oDefaultCond = CalcSurfDataCond.NewDefault();
+			this.CalcNormalSurfDataCond.UseArc = oDefaultCond.UseArc;
+			this.CalcNormalSurfDataCond.Arc = oDefaultCond.Arc;
 			this.CalcNormalSurfDataCond.SaveDefault();
 		}
 

@@ -385,16 +385,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.ParallelLine
         {
             get
             {
-                int fobCalcPointCount = 0;
+                int nNeedCalcPointCount = 0;
                 switch (ParallelLineCond.ParallelLineCalcType)
                 {
                     case E_ParallelLineCalcType.Element:
                     case E_ParallelLineCalcType.ArbitraryPoint:
-                        fobCalcPointCount = 2;
+                        nNeedCalcPointCount = 2;
                         break;
 
                     case E_ParallelLineCalcType.Offset:
-                        fobCalcPointCount = 1;
+                        nNeedCalcPointCount = 1;
                         break;
 
                     default:
@@ -404,7 +404,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.ParallelLine
 
                 // Execution is enabled only when the buffer holds exactly the count this type
                 // needs: two for Element and ArbitraryPoint, one for Offset.
-                if (CalcPointBuffer.Count == fobCalcPointCount)
+                if (CalcPointBuffer.Count == nNeedCalcPointCount)
                 {
                     return true;
                 }

@@ -278,7 +278,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
                 double ldLn = lPoints[lIndexHusenList[0]].Z;
 
                 // 条件①
-                double ldZkijo = 0;
+                double ldZReference = 0;
 
                 // 条件①
                 double ldZnext = 0;
@@ -298,14 +298,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
                 // 初期位置が中間Zより上の場合
                 if (JudgeConstant.IsGreaterThan(ldLn,dStep))
                 {
-                    ldZkijo = lBottomValue;
+                    ldZReference = lBottomValue;
                     nSt = lIndexHusenList[0];
                     lenumState = E_StateSelecting.Selecting;
                 }
                 // 中間Zより下の場合
                 else if (JudgeConstant.IsLessThan(ldLn,dStep))
                 {
-                    ldZkijo = lTopValue;
+                    ldZReference = lTopValue;
                     nSt = lIndexHusenList[0];
                     lenumState = E_StateSelecting.Selecting;
                 }
@@ -328,7 +328,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
                             ldZnext = lPoints[lIndexHusenList[i]].Z;
 
                             //  差が小さい場合
-                            if (JudgeConstant.IsLessThan(Math.Abs(ldZnext - ldZkijo), Math.Abs(ldZnext - dStep)))
+                            if (JudgeConstant.IsLessThan(Math.Abs(ldZnext - ldZReference), Math.Abs(ldZnext - dStep)))
                             {
                                  nEd = lIndexHusenList[i];
                             
@@ -340,7 +340,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
                                 lInputFormScopeResult.StartPoint.Copy(lPoints[nSt]);//---[F#14344]始点の座標情報を格納
                                 lInputFormScopeResult.StartIndex = nSt;//---[F#14344]始点のフォーム上のインデックスを格納
                                 // Worked example of the run-splitting below: Top 0, Bottom 10, so
-                                // dStep is 5. A boundary at Z 2 is below 5, so ldZkijo becomes Top
+                                // dStep is 5. A boundary at Z 2 is below 5, so ldZReference becomes Top
                                 // (0). If the next boundary is at Z 1, then |1-0| = 1 is less than
                                 // |1-5| = 4, so the run from nSt to that index is closed and kept.
                                 // A next boundary at Z 4 gives 4 against 1, so the run is dropped.
@@ -368,13 +368,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 
                             if (JudgeConstant.IsGreaterThan(ldZnext,dStep))
                             {
-                                ldZkijo = lBottomValue;
+                                ldZReference = lBottomValue;
                                 nSt = lIndexHusenList[i];
                                 lenumState = E_StateSelecting.Selecting;
                             }
                             else if (JudgeConstant.IsLessThan(ldZnext,dStep))
                             {
-                                ldZkijo = lTopValue;
+                                ldZReference = lTopValue;
                                 nSt = lIndexHusenList[i];
                                 lenumState = E_StateSelecting.Selecting;
                             }
