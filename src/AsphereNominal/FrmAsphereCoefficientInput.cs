@@ -85,7 +85,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.AsphereNominal
             this.moInputControlList.Add(this.ctlAsphereCoefficientInput40);
 
             // nを設定
-            this.ctlAsphereCoefficientInput01.LabelText = ((int)1).ToString();
+            this.ctlAsphereCoefficientInput01.LabelText = 1.ToString();
             // 40 - 2 + 1 = 39 iterations, one per list entry, labelling them "2" through "40".
             for (int i = 0; i < ItemMax - ItemMin + 1; i++)
             {

@@ -342,13 +342,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.RecallC
             var rotAngle = new Angle2d(tareCoordInfo.Vector.Angle() - this.FormCoordinateInfo.CoordinateInfoList[tareFormCorrectNo].XAxisCosine.Vector2d().Angle());
 
             // The new origin is drawn in red and the new X axis in pink.
-            oResultDrawControl.DrawFigurePoint(E_TargetLayer.Selection, originPoint, Color.Red, (float)5);
-            oResultDrawControl.DrawFigureInfiniteLine(eLayer, originPoint, rotAngle, Color.Pink, (float)2, DashStyle.DashDot);
+            oResultDrawControl.DrawFigurePoint(E_TargetLayer.Selection, originPoint, Color.Red, 5.0f);
+            oResultDrawControl.DrawFigureInfiniteLine(eLayer, originPoint, rotAngle, Color.Pink, 2.0f, DashStyle.DashDot);
 
             // The new Z axis is drawn 90 degrees (pi/2) from the X axis. The Angle2d here is
             // local, so changing it affects only this drawing.
             rotAngle.Angle += Math.PI / 2;
-            oResultDrawControl.DrawFigureInfiniteLine(eLayer, originPoint, rotAngle, Color.Aqua, (float)2, DashStyle.DashDot);
+            oResultDrawControl.DrawFigureInfiniteLine(eLayer, originPoint, rotAngle, Color.Aqua, 2.0f, DashStyle.DashDot);
         }
 
         /// <summary>

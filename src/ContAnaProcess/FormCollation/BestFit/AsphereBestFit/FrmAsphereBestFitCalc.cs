@@ -23,9 +23,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.Asp
         /// </summary>
         public ExecuteOnShown ExecuteOnShown { get; set; }
 
-        private readonly AxisSettings moHAxis = new AxisSettings(E_DataUnit.None, new Range(), false, E_AxisZeroOffsetType.None, (float)0, (float)0);
-        private readonly AxisSettings moVParallelAxis = new AxisSettings(E_DataUnit.Milli, new Range(), true, E_AxisZeroOffsetType.HalfLabelNum, (float)0.5, (float)0);
-        private readonly AxisSettings moVRotationAxis = new AxisSettings(E_DataUnit.Minute, new Range(), true, E_AxisZeroOffsetType.HalfLabelNum, (float)0.5, (float)0);
+        private readonly AxisSettings moHAxis = new AxisSettings(E_DataUnit.None, new Range(), false, E_AxisZeroOffsetType.None, 0.0f, 0.0f);
+        private readonly AxisSettings moVParallelAxis = new AxisSettings(E_DataUnit.Milli, new Range(), true, E_AxisZeroOffsetType.HalfLabelNum, 0.5f, 0.0f);
+        private readonly AxisSettings moVRotationAxis = new AxisSettings(E_DataUnit.Minute, new Range(), true, E_AxisZeroOffsetType.HalfLabelNum, 0.5f, 0.0f);
       
         #region PictureBox
         [Tims.DisposeTool.Using()]
