@@ -116,7 +116,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J17: saves the selected node through one of its writers (none: nothing to do).
+        /// Saves the selected node through one of its writers (none: nothing to do).
         /// </summary>
         private void SaveData()
         {
@@ -128,7 +128,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J15: replaces the selected node's data from a file through one of its replace readers (none: nothing to do).
+        /// Replaces the selected node's data from a file through one of its replace readers (none: nothing to do).
         /// </summary>
         private void ReplaceData()
         {
@@ -140,7 +140,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J16 / J05: reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
+        /// Reads the contour child of a double-layout (DSD) file through the system's child replace reader and runs
         /// the reader's items with the child selected (the creation of its analysis) as one command, framed by the reader's
         /// layout steps: the dual layout is reflected over the items' commands when the reader says so, then the double-clicks
         /// that dual mode leaves queued run (dual auto-run). A file that is no zip, or has no contour entry, goes to the
@@ -203,7 +203,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J72: writes the selected frame (the one last clicked) through one of its writers.
+        /// Writes the selected frame (the one last clicked) through one of its writers.
         /// </summary>
         private void ExportFrame()
         {
@@ -214,7 +214,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J02: the general settings dialog with the system's pages and the host's Dual page (J23); OK applies every page,
+        /// The general settings dialog with the system's pages and the host's Dual page; OK applies every page,
         /// then the system.
         /// </summary>
         private void ShowGeneralSettings()
@@ -292,7 +292,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J67: the composite-data window: the records of the selected analysis (none selected: nothing to do).
+        /// The composite-data window: the records of the selected analysis (none selected: nothing to do).
         /// </summary>
         private void ShowCompositeData()
         {
@@ -308,7 +308,7 @@ namespace ContAnaHost
 
         #region ----- Document file -----
         /// <summary>
-        /// J81 / J07: saves the document (the form data through their DocSave and DocInfoSave, the frames serialized and through their DocSave) into a
+        /// Saves the document (the form data through their DocSave and DocInfoSave, the frames serialized and through their DocSave) into a
         /// zip file, after reporting the options that the licence lacks. oVersion: the older version to save for, null for this one.
         /// </summary>
         internal void SaveDocument(VersionInfo oVersion)
@@ -335,7 +335,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J80: saves a copy of the document for the version the user chooses, with each node's version-down steps applied.
+        /// Saves a copy of the document for the version the user chooses, with each node's version-down steps applied.
         /// </summary>
         private void SaveDocumentOlder()
         {
@@ -352,7 +352,7 @@ namespace ContAnaHost
         }
 
         /// <summary>
-        /// J81: opens a document file in place of the document shown, once it is read whole (a file that is no document
+        /// Opens a document file in place of the document shown, once it is read whole (a file that is no document
         /// leaves the shown one as it is).
         /// </summary>
         internal void OpenDocument()

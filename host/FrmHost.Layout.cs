@@ -17,7 +17,7 @@ namespace ContAnaHost
     {
         #region ----- Method -----
         /// <summary>
-        /// J05: saves the page's frames as a layout in the layout folder.
+        /// Saves the page's frames as a layout in the layout folder.
         /// </summary>
         private void SaveLayout()
         {
