@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J20: add and remove a measured form of an analysis, as the add/remove dialog applies the user's list on OK,
+    /// Add and remove a measured form of an analysis, as the add/remove dialog applies the user's list on OK,
     /// and through the dialog itself, opened from the condition panel's command.
     /// </summary>
     public class AddRemoveShapesTests

@@ -15,7 +15,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J21: apply an analysis to other data; J22: duplicate an analysis (deep copy through a temporary zip).
+    /// Apply an analysis to other data; duplicate an analysis (deep copy through a temporary zip).
     /// </summary>
     public class ApplyCloneTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J18: create a contour analysis from the Analysis menu on a document holding measured data.
+    /// Create a contour analysis from the Analysis menu on a document holding measured data.
     /// </summary>
     public class CreateContAnaTests
     {

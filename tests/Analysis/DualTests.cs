@@ -17,7 +17,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J23: surface + contour analysis on dual-measured data: the contour side is made on the contour child.
+    /// Surface + contour analysis on dual-measured data: the contour side is made on the contour child.
     /// </summary>
     public class DualTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J24: place a contour-analysis frame; J25: place the data-info, calc-result and collation-result frames.
+    /// Place a contour-analysis frame; place the data-info, calc-result and collation-result frames.
     /// </summary>
     public class FrameTests
     {

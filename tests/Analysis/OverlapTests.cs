@@ -7,7 +7,7 @@ using Xunit;
 namespace ContAna.Tests.Analysis
 {
     /// <summary>
-    /// J19: overlap analysis set in the general settings: every measured data of the document in one analysis, later data joins it.
+    /// Overlap analysis set in the general settings: every measured data of the document in one analysis, later data joins it.
     /// </summary>
     public class OverlapTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J14 nominal data from a DXF drawing: what runs after the conversion-condition dialog's OK (MakeData).
+    /// Nominal data from a DXF drawing: what runs after the conversion-condition dialog's OK (MakeData).
     /// </summary>
     public class CadImportTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J10 import of a legacy CDT binary, built here after CdtFileRead's layout.
+    /// Import of a legacy CDT binary, built here after CdtFileRead's layout.
     /// </summary>
     public class CdtTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J08 open a .cud file, J17 save a node as .cud: CrdWriter then the CRD reader the system hands the host.
+    /// Open a .cud file, save a node as .cud: CrdWriter then the CRD reader the system hands the host.
     /// </summary>
     public class CrdTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J16 contour data inside a DSD double-layout stream, through the child replace reader the system hands the host.
+    /// Contour data inside a DSD double-layout stream, through the child replace reader the system hands the host.
     /// </summary>
     public class DsdTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J09 read a .nom file, J17 save nominal data as .nom; the NOM text rules.
+    /// Read a .nom file, save nominal data as .nom; the NOM text rules.
     /// </summary>
     public class NomTests
     {

@@ -16,7 +16,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J15 replace the data of an existing node from a file, through the node's own replace-reader list.
+    /// Replace the data of an existing node from a file, through the node's own replace-reader list.
     /// </summary>
     public class ReplaceTests
     {

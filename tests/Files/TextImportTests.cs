@@ -18,7 +18,7 @@ using Xunit;
 namespace ContAna.Tests.Files
 {
     /// <summary>
-    /// J11 NC/Calypso XYZ import, J12 delimited text import, J13 nominal import from the same texts: what runs after
+    /// NC/Calypso XYZ import, delimited text import, nominal import from the same texts: what runs after
     /// the projection/unit dialog's OK (the saved default projection and unit, then the replacement's MakeData).
     /// </summary>
     public class TextImportTests

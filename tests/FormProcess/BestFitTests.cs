@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J54: best fit of the measured form to the design data.</summary>
+    /// <summary>Best fit of the measured form to the design data.</summary>
     public class BestFitTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J53: overlay on design data: normal deviation of every point against the tolerance band.</summary>
+    /// <summary>Overlay on design data: normal deviation of every point against the tolerance band.</summary>
     public class CollationTests
     {
         [Fact]

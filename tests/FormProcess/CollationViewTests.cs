@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J56: collation results shown as the substantial or the line view.</summary>
+    /// <summary>Collation results shown as the substantial or the line view.</summary>
     public class CollationViewTests
     {
         /// <summary>A profile collated with its nominal, shown in collation mode.</summary>

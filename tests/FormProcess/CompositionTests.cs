@@ -15,7 +15,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J46: shape composition and partial edits give a new derived form.</summary>
+    /// <summary>Shape composition and partial edits give a new derived form.</summary>
     public class CompositionTests
     {
         [Theory]

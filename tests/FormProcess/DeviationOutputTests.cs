@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J57: deviation outputs on the collation result.</summary>
+    /// <summary>Deviation outputs on the collation result.</summary>
     public class DeviationOutputTests
     {
         [Theory]

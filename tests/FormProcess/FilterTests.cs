@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J47: smoothing and λs filter of the selected form.</summary>
+    /// <summary>Smoothing and λs filter of the selected form.</summary>
     public class FilterTests
     {
         [Theory]

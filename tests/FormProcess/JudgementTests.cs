@@ -16,7 +16,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J58: tolerance judgement of a result parameter (nominal with upper and lower limits) and the frame's OK/NG.</summary>
+    /// <summary>Tolerance judgement of a result parameter (nominal with upper and lower limits) and the frame's OK/NG.</summary>
     public class JudgementTests
     {
         [Theory]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J48: lead-angle projection of a screw profile (the code behind the ShapeAnalysis gate).</summary>
+    /// <summary>Lead-angle projection of a screw profile (the code behind the ShapeAnalysis gate).</summary>
     public class LeadAngleTests
     {
         [Fact]

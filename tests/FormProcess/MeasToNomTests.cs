@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J55: measured data to nominal data (the conversion the process runs before its closing message).</summary>
+    /// <summary>Measured data to nominal data (the conversion the process runs before its closing message).</summary>
     public class MeasToNomTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J47: shape filters and transforms.</summary>
+    /// <summary>Shape filters and transforms.</summary>
     public class MirrorTests
     {
         [Fact]

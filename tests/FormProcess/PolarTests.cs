@@ -20,7 +20,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J49–J52: polar development and polar data made from a circular profile.</summary>
+    /// <summary>Polar development and polar data made from a circular profile.</summary>
     public class PolarTests
     {
         /// <summary>41 points of a circle of radius 200 µm around (100, -50), from 150° down to 30°.</summary>

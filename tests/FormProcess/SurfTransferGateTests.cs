@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J60: the hand-off to surface analysis stays off the rectangular page without the surface system and the Basic option.</summary>
+    /// <summary>The hand-off to surface analysis stays off the rectangular page without the surface system and the Basic option.</summary>
     public class SurfTransferGateTests
     {
         [Theory]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ContAna.Tests.FormProcess
 {
-    /// <summary>J59: tolerance tables exported to and imported from a .gtc file (what the option page's buttons run after the file dialog).</summary>
+    /// <summary>Tolerance tables exported to and imported from a .gtc file (what the option page's buttons run after the file dialog).</summary>
     public class ToleranceTableTests
     {
         private static void Call(ToleranceCond oCond, string sMethod, string sFile)

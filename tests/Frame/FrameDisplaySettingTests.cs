@@ -19,7 +19,7 @@ using Xunit;
 namespace ContAna.Tests.Frame
 {
     /// <summary>
-    /// J30-J33: per-form visibility, label names, label arrangement and viewing aids of a contour frame.
+    /// Per-form visibility, label names, label arrangement and viewing aids of a contour frame.
     /// </summary>
     public class FrameDisplaySettingTests
     {
@@ -29,7 +29,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J30_MeasuredDataVisibilityTogglesAndUndoes()
+        public void MeasuredDataVisibilityTogglesAndUndoes()
         {
             FrameFixture f = new FrameFixture();
             List<bool> loOld = RectFlags(f);
@@ -41,7 +41,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J31_NewLabelNameIsUsedForTheNextResult()
+        public void NewLabelNameIsUsedForTheNextResult()
         {
             FrameFixture f = new FrameFixture();
             ElementLabelNameCond loCond = f.Frame.ContAnaManager.ElementLabelNameCond.Clone();
@@ -51,7 +51,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J32_LayoutModeTogglesWithNothingSelected()
+        public void LayoutModeTogglesWithNothingSelected()
         {
             FrameFixture f = new FrameFixture();
             f.AddPoint(1000.0, 1000.0);
@@ -63,7 +63,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J32_ElementLabelTextIsDrawnBesideItsElement()
+        public void ElementLabelTextIsDrawnBesideItsElement()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loPoint = f.AddPoint(5.0, 2.0);
@@ -87,7 +87,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J33_CursorOriginIsSetAndClearedAndCursorDirectionToggles()
+        public void CursorOriginIsSetAndClearedAndCursorDirectionToggles()
         {
             FrameFixture f = new FrameFixture();
             new MenuItemCursorOriginPoint().Execute(f.Frame);
@@ -105,7 +105,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J33_CursorOriginPickedOnTheShownViewKeepsTheElementBeingEntered()
+        public void CursorOriginPickedOnTheShownViewKeepsTheElementBeingEntered()
         {
             FrameFixture f = new FrameFixture();
             Form loHost = new Form();
@@ -128,7 +128,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J33_AngleBasePointFollowsItsElementAndGoesWithIt()
+        public void AngleBasePointFollowsItsElementAndGoesWithIt()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loPoint = f.AddPoint(3000.0, 2000.0);

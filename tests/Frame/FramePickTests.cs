@@ -19,7 +19,7 @@ using Xunit;
 namespace ContAna.Tests.Frame
 {
     /// <summary>
-    /// J34/J35: on the activated frame, a range picked with the mouse (standard cursor) makes a line that Execute runs.
+    /// On the activated frame, a range picked with the mouse (standard cursor) makes a line that Execute runs.
     /// </summary>
     public class FramePickTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace ContAna.Tests.Frame
 {
     /// <summary>
-    /// Rules under J26/J29/J64: the collation-mode option gate, defaults a new frame takes, deleting with no results.
+    /// Frame rules: the collation-mode option gate, defaults a new frame takes, deleting with no results.
     /// </summary>
     public class FrameRuleTests
     {
@@ -20,7 +20,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J26_CollationModeButtonIsRefusedWithoutTheOption()
+        public void CollationModeButtonIsRefusedWithoutTheOption()
         {
             FrameFixture f = new FrameFixture();
             ModeChangeToolBar loBar = f.Frame.FrameContAnaToolBar.ModeChangeToolBar;
@@ -31,7 +31,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J29_NewFrameTakesTheSavedColourButStartsRectangular()
+        public void NewFrameTakesTheSavedColourButStartsRectangular()
         {
             FrameFixture f = new FrameFixture();
             new CommandChangeDataBackColor(f.Frame, Color.Teal).Execute();
@@ -42,7 +42,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J64_DeletingAllWithNoResultsStillDropsTheGroups()
+        public void DeletingAllWithNoResultsStillDropsTheGroups()
         {
             FrameFixture f = new FrameFixture();
             f.Frame.ContAnaManager.ResultGroupManager.ResultGroupList.Add(new ResultGroupElement("G1"));

@@ -19,12 +19,12 @@ using Xunit;
 namespace ContAna.Tests.Frame
 {
     /// <summary>
-    /// J26-J29: display mode, zoom and view area, grid and polarity, colours and parameter style of a contour frame.
+    /// Display mode, zoom and view area, grid and polarity, colours and parameter style of a contour frame.
     /// </summary>
     public class FrameViewTests
     {
         [Fact]
-        public void J24_RedrawingOnlyTheSelectionKeepsTheProfileAndScales()
+        public void RedrawingOnlyTheSelectionKeepsTheProfileAndScales()
         {
             FrameFixture f = new FrameFixture();
             DisplayController loCtl = f.Frame.ActiveController;
@@ -48,7 +48,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J26_DisplayModeSwitchesControllerAndProcessPagesAndUndoes()
+        public void DisplayModeSwitchesControllerAndProcessPagesAndUndoes()
         {
             FrameFixture f = new FrameFixture();
             f.Frame.OperationControl();
@@ -67,7 +67,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J27_ZoomValueAutoZoomAndAllAreaChangeTheViewAndUndo()
+        public void ZoomValueAutoZoomAndAllAreaChangeTheViewAndUndo()
         {
             FrameFixture f = new FrameFixture();
             DisplayController loCtl = f.Frame.ActiveController;
@@ -97,7 +97,7 @@ namespace ContAna.Tests.Frame
 
         /// <summary>A flat profile (no height) has bounds: the new frame's view shows it, not a tiny area off it.</summary>
         [Fact]
-        public void J18_FlatProfileIsInTheViewOfItsNewFrame()
+        public void FlatProfileIsInTheViewOfItsNewFrame()
         {
             FrameFixture f = new FrameFixture(0.0);
             RectangleD loView = f.Frame.ActiveController.DrawManager.CurrentViewArea;
@@ -107,7 +107,7 @@ namespace ContAna.Tests.Frame
         /// <summary>The frame's toolbar shows every button of its bars (none left in a strip's hidden overflow, as Hand and
         /// Drawing centre were) and hosts the zoom and colour inputs at their own size (20 px and more).</summary>
         [Fact]
-        public void J27_ToolbarShowsEveryButtonAndHostsInputsAtTheirSize()
+        public void ToolbarShowsEveryButtonAndHostsInputsAtTheirSize()
         {
             FrameFixture f = new FrameFixture();
             List<ToolStripItem> loItems = All(f.Frame.SmartToolBar()).OfType<ToolStrip>()
@@ -118,7 +118,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J28_GridSwitchAndPolarityCommandsChangeTheConditionsAndUndo()
+        public void GridSwitchAndPolarityCommandsChangeTheConditionsAndUndo()
         {
             FrameFixture f = new FrameFixture();
             RectGridCond loLive = f.Frame.FrameDisplayManager.RectCoordController.RectGridCond;
@@ -144,7 +144,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J28_GridDialogShowsItsCheckErrorAndStaysOpen()
+        public void GridDialogShowsItsCheckErrorAndStaysOpen()
         {
             var loCond = new RectGridCond();
             loCond.PolarTypeGridCond.AnglePitch = 0.0;
@@ -188,7 +188,7 @@ namespace ContAna.Tests.Frame
         }
 
         [Fact]
-        public void J29_BackColoursAndParameterStyleApplyAndUndo()
+        public void BackColoursAndParameterStyleApplyAndUndo()
         {
             FrameFixture f = new FrameFixture();
             Color loOld = f.Frame.DataBackColor;
@@ -214,7 +214,7 @@ namespace ContAna.Tests.Frame
 
         /// <summary>The parameter style dialog keeps its OK in view below its table, and OK confirms it.</summary>
         [Fact]
-        public void J29_ParameterStyleDialogShowsItsOkBelowTheTable()
+        public void ParameterStyleDialogShowsItsOkBelowTheTable()
         {
             CondReferenceInfoStyle loStyle = new CondReferenceInfoStyle();
             using (FrmParamStyle loForm = new FrmParamStyle())

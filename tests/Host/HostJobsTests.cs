@@ -20,7 +20,7 @@ using Xunit;
 namespace ContAna.Tests.Host
 {
     /// <summary>
-    /// The host's part in J23 (dual data), J06 (data handed over by other systems) and J05 (layout reflection).
+    /// The host's part in dual data, data handed over by other systems and layout reflection.
     /// </summary>
     public class HostJobsTests
     {

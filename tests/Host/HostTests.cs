@@ -57,7 +57,7 @@ namespace ContAna.Tests.Host
             Assert.Equal("E0125400", Answer(null, () => loHost.RunCommand(new MenuItemApplyContAna())));
         }
 
-        /// <summary>J16: contour data read from a DSD file gets its analysis.</summary>
+        /// <summary>Contour data read from a DSD file gets its analysis.</summary>
         [Fact]
         public void DsdContourDataGetsItsAnalysis()
         {
@@ -68,7 +68,7 @@ namespace ContAna.Tests.Host
             Assert.IsType<ImportDataChild>(loDoc.Document.FormDataList.OfType<ContAnaManager>().Single().ParentDataList.Single());
         }
 
-        /// <summary>J05 / J23: with the dual layout chosen and dual auto-run, a DSD's contour analysis gets its frame where the
+        /// <summary>With the dual layout chosen and dual auto-run, a DSD's contour analysis gets its frame where the
         /// layout says and is run (its frame activated).</summary>
         [Fact]
         public void DsdContourDataGetsTheDualLayoutAndRuns()
@@ -81,7 +81,7 @@ namespace ContAna.Tests.Host
             Assert.Same(loFrame, loDoc.DblClickFrame);
         }
 
-        /// <summary>J23: the data-info frame of a DSD's contour data draws the data's measurement info (the data is its own
+        /// <summary>The data-info frame of a DSD's contour data draws the data's measurement info (the data is its own
         /// origin, not the dual container above it).</summary>
         [Fact]
         public void DsdContourDataInfoFrameDraws()
@@ -106,7 +106,7 @@ namespace ContAna.Tests.Host
             }
         }
 
-        /// <summary>J80: data an older version can't hold is left out with its analysis and frames; the document reopens.</summary>
+        /// <summary>Data an older version can't hold is left out with its analysis and frames; the document reopens.</summary>
         [Fact]
         public void DocumentForAnOlderVersionReopens()
         {
@@ -128,7 +128,7 @@ namespace ContAna.Tests.Host
             Assert.Same(loDoc.Document.FormDataList[1], loDoc.Document.FrameList.Single().FormDataList.Single());
         }
 
-        /// <summary>J78: the stylus parameters the dialog returns are applied at once and taken back by Undo.</summary>
+        /// <summary>The stylus parameters the dialog returns are applied at once and taken back by Undo.</summary>
         [Fact]
         public void StylusParametersAreAppliedAndUndone()
         {
@@ -144,7 +144,7 @@ namespace ContAna.Tests.Host
             Assert.Equal(0, loData.MeasureData.MeasStylusInfoData.MeasStylusRadiusInfo.StylusRadiusR1);
         }
 
-        /// <summary>J09: File > Import offers the nominal reader, which opens a .nom as nominal data without the option.</summary>
+        /// <summary>File > Import offers the nominal reader, which opens a .nom as nominal data without the option.</summary>
         [Fact]
         public void FileImportOpensANomFileAsNominalData()
         {
@@ -157,7 +157,7 @@ namespace ContAna.Tests.Host
             Assert.Equal(5, loDoc.Document.FormDataList.OfType<NominalData>().Single().PointData.Length());
         }
 
-        /// <summary>J12: the readers are made when File opens, so an import after a ZY/inch one offers ZY/inch.</summary>
+        /// <summary>The readers are made when File opens, so an import after a ZY/inch one offers ZY/inch.</summary>
         [Fact]
         public void ASecondImportOffersTheLastProjectionAndUnit()
         {

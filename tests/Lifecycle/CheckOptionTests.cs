@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J07: the options a document with a contour analysis needs, reported while the licence lacks them.
+    /// The options a document with a contour analysis needs, reported while the licence lacks them.
     /// </summary>
     public class CheckOptionTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J01: start and stop of the module as the host does it.
+    /// Start and stop of the module as the host does it.
     /// </summary>
     public class ContAnaSystemTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J04: a double click on an analysis activates its top contour frame when auto-run is set
+    /// A double click on an analysis activates its top contour frame when auto-run is set
     /// (the contour setting for measured data, the dual setting for the contour child of dual data).
     /// </summary>
     public class DoubleClickTests

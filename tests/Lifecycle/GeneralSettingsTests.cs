@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J02: the "Contour" pages of the host's General-Settings dialog.
+    /// The "Contour" pages of the host's General-Settings dialog.
     /// </summary>
     public class GeneralSettingsTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J06: data another analysis system hands over to contour analysis.
+    /// Data another analysis system hands over to contour analysis.
     /// </summary>
     public class HandOverTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J05: layout reflection: the judge registered at start and a new analysis built from a saved page layout.
+    /// Layout reflection: the judge registered at start and a new analysis built from a saved page layout.
     /// </summary>
     public class LayoutReflectionTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Lifecycle
 {
     /// <summary>
-    /// J03: the pages of the contour option dialog, built as the dialog builds them when shown.
+    /// The pages of the contour option dialog, built as the dialog builds them when shown.
     /// </summary>
     public class OptionDialogTests
     {

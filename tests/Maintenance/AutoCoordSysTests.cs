@@ -14,7 +14,7 @@ using Xunit;
 namespace ContAna.Tests.Maintenance
 {
     /// <summary>
-    /// J77: the automatic coordinate setup kept with measured data (AutoCoordSysInfo.xml and the basis data in the document)
+    /// The automatic coordinate setup kept with measured data (AutoCoordSysInfo.xml and the basis data in the document)
     /// moves newly calculated data onto the basis.
     /// </summary>
     public class AutoCoordSysTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace ContAna.Tests.Maintenance
 {
     /// <summary>
-    /// J76: the host starts the external CAD nominal converter through the system.
+    /// The host starts the external CAD nominal converter through the system.
     /// </summary>
     public class CadConverterTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace ContAna.Tests.Maintenance
 {
     /// <summary>
-    /// J79: measurement conditions and re-measure of measured data, through the host's measurement command.
+    /// Measurement conditions and re-measure of measured data, through the host's measurement command.
     /// </summary>
     public class MeasureCondTests
     {

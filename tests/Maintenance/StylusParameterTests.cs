@@ -11,7 +11,7 @@ using Xunit;
 namespace ContAna.Tests.Maintenance
 {
     /// <summary>
-    /// J78: changing the stylus parameters of measured data (what runs after the dialog's OK).
+    /// Changing the stylus parameters of measured data (what runs after the dialog's OK).
     /// </summary>
     public class StylusParameterTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace ContAna.Tests.Maintenance
 {
     /// <summary>
-    /// J80: the steps the host runs when measured data is saved for an older version.
+    /// The steps the host runs when measured data is saved for an older version.
     /// </summary>
     public class VersionDownTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Nominal
 {
     /// <summary>
-    /// J75: asphere nominal points computed from the asphere condition the dialog fills.
+    /// Asphere nominal points computed from the asphere condition the dialog fills.
     /// </summary>
     public class AsphereNominalTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Nominal
 {
     /// <summary>
-    /// J73: the nominal-data editor behind the edit window (segments, mirror, scale, normals, thinning).
+    /// The nominal-data editor behind the edit window (segments, mirror, scale, normals, thinning).
     /// </summary>
     public class NomDataEditTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Nominal
 {
     /// <summary>
-    /// J74: nominal (standard-shape) data made from the opened measured data.
+    /// Nominal (standard-shape) data made from the opened measured data.
     /// </summary>
     public class NominalProcessTests
     {

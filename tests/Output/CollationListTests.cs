@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Output
 {
     /// <summary>
-    /// J71: collation lists (.lst) written from a collation of measured data against design data.
+    /// Collation lists (.lst) written from a collation of measured data against design data.
     /// </summary>
     public class CollationListTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Output
 {
     /// <summary>
-    /// J81: analyses stored in the document (DocSave / DocLoad through the zip stream) and old documents upgraded.
+    /// Analyses stored in the document (DocSave / DocLoad through the zip stream) and old documents upgraded.
     /// </summary>
     public class DocumentTests
     {

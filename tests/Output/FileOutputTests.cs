@@ -28,7 +28,7 @@ using Xunit;
 namespace ContAna.Tests.Output
 {
     /// <summary>
-    /// J68-J70: the file-output processes of a contour analysis (what the file-creation command runs).
+    /// The file-output processes of a contour analysis (what the file-creation command runs).
     /// </summary>
     public class FileOutputTests
     {
@@ -40,7 +40,7 @@ namespace ContAna.Tests.Output
             return lsFile;
         }
 
-        /// <summary>J68: the print table, written to its default file in the user data folder, has the info header, the interpolation count and one numbered X/Z/A/R row per point in mm and degrees.</summary>
+        /// <summary>The print table, written to its default file in the user data folder, has the info header, the interpolation count and one numbered X/Z/A/R row per point in mm and degrees.</summary>
         [Fact]
         public void PrintTableListsEveryPointInMillimetres()
         {
@@ -81,7 +81,7 @@ namespace ContAna.Tests.Output
             Assert.DoesNotContain(sNotPitch, lsText);
         }
 
-        /// <summary>J68 polar: each row of polar data gives the point's X and Z about the polar centre beside its A and R.</summary>
+        /// <summary>Print table, polar: each row of polar data gives the point's X and Z about the polar centre beside its A and R.</summary>
         [Fact]
         public void PolarPrintTableGivesRectangularXZBesideAR()
         {
@@ -100,7 +100,7 @@ namespace ContAna.Tests.Output
             Assert.Equal(new[] { "-0.1732051", "0.1000000", "150.0000", "0.2000000" }, lsRow.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).Take(4));
         }
 
-        /// <summary>J69: NC lines X…Y0.0000000Z… in mm, or in inch when the length unit is inch.</summary>
+        /// <summary>NC lines X…Y0.0000000Z… in mm, or in inch when the length unit is inch.</summary>
         [Theory]
         [InlineData(E_LengthUnitType.MM, "X0.1000000Y0.0000000Z0.0479426")]
         [InlineData(E_LengthUnitType.Inch, "X0.0039370Y0.0000000Z0.0018875")]
@@ -128,7 +128,7 @@ namespace ContAna.Tests.Output
             Assert.Equal(sLast, lsLines[10]);
         }
 
-        /// <summary>J70: DXF, IGES string (106) and IGES B-spline (126) files carry the analysed points in mm.</summary>
+        /// <summary>DXF, IGES string (106) and IGES B-spline (126) files carry the analysed points in mm.</summary>
         [Theory]
         [InlineData(CadFileTypeCond.E_CadFileType.Dxf, "ENTITIES\n0\nLINE")]
         [InlineData(CadFileTypeCond.E_CadFileType.Iges_String, "106,1,11,")]
@@ -148,7 +148,7 @@ namespace ContAna.Tests.Output
             Assert.Contains("0.0479425538604203", lsText);
         }
 
-        /// <summary>J70 polar: a DXF at a fixed angle pitch holds one line per pitch, its ends X, Z about the polar centre in mm.</summary>
+        /// <summary>DXF, polar: a DXF at a fixed angle pitch holds one line per pitch, its ends X, Z about the polar centre in mm.</summary>
         [Fact]
         public void PolarCadFileAtAFixedAngleHasOneLinePerPitch()
         {
@@ -170,7 +170,7 @@ namespace ContAna.Tests.Output
             Assert.Equal(-0.1732051, double.Parse(lsLines[lnX], System.Globalization.CultureInfo.InvariantCulture), 6);
         }
 
-        /// <summary>J70: IGES chosen on the condition panel names the file with the filter's first extension (a name already
+        /// <summary>IGES chosen on the condition panel names the file with the filter's first extension (a name already
         /// IGES stays as it is), and the CAD import reads the file back.</summary>
         [Fact]
         public void IgesOutputIsNamedIgsAndReadBackByTheCadImport()
@@ -212,7 +212,7 @@ namespace ContAna.Tests.Output
             Assert.False(File.Exists(lsFile));
         }
 
-        /// <summary>J68: the print condition page's file panel shows both overwrite check boxes within the height the page gives it.</summary>
+        /// <summary>The print condition page's file panel shows both overwrite check boxes within the height the page gives it.</summary>
         [Fact]
         public void FilePanelShowsBothOverwriteChecksWithinItsPage()
         {

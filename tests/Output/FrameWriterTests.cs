@@ -14,7 +14,7 @@ using Xunit;
 namespace ContAna.Tests.Output
 {
     /// <summary>
-    /// J72: the host's "save frame" through the frame's own writers (txt with tabs, csv with commas).
+    /// The host's "save frame" through the frame's own writers (txt with tabs, csv with commas).
     /// </summary>
     public class FrameWriterTests
     {

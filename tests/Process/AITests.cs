@@ -10,7 +10,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J42 automatic element recognition from one picked region.
+    /// Automatic element recognition from one picked region.
     /// </summary>
     public class AITests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J43 favourite ("Custom") page: the list the add/remove dialog fills, as the frame's page list gives it.
+    /// Favourite ("Custom") page: the list the add/remove dialog fills, as the frame's page list gives it.
     /// </summary>
     public class CustomPageTests
     {

@@ -16,7 +16,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J34 calculation points, J35 choose and execute an element, J36 points, J37 lines, J38 circles, J40 angles.
+    /// Calculation points, choose and execute an element, points, lines, circles, angles.
     /// </summary>
     public class ElementTests
     {

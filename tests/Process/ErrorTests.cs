@@ -5,7 +5,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J35/J38 calculation errors: the execute path refuses and registers nothing.
+    /// Calculation errors: the execute path refuses and registers nothing.
     /// </summary>
     public class ErrorTests
     {

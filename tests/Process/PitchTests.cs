@@ -12,7 +12,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J39 pitch.
+    /// Pitch.
     /// </summary>
     public class PitchTests
     {

@@ -19,7 +19,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J40 distances, J44 numeric operations, J45 coordinate-system control.
+    /// Distances, numeric operations, coordinate-system control.
     /// </summary>
     public class ResultTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J41 screw specials: distance and ratio, BS circle, the over-pin information panel.
+    /// Screw specials: distance and ratio, BS circle, the over-pin information panel.
     /// </summary>
     public class SpecialTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace ContAna.Tests.Process
 {
     /// <summary>
-    /// J60: a normal section handed to the surface analysis system ends in a new data node of that system.
+    /// A normal section handed to the surface analysis system ends in a new data node of that system.
     /// </summary>
     public class SurfTransferTests
     {

@@ -18,12 +18,12 @@ using Xunit;
 namespace ContAna.Tests.ResultPanel
 {
     /// <summary>
-    /// J66-J67: grouping results, and the results handed to the host's composite-data window.
+    /// Grouping results, and the results handed to the host's composite-data window.
     /// </summary>
     public class GroupAndCompositeTests
     {
         [Fact]
-        public void J66_TwoResultsAreGroupedAndUndoSplitsThemAgain()
+        public void TwoResultsAreGroupedAndUndoSplitsThemAgain()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loFirst = f.AddPoint(1000.0, 0.0);
@@ -47,7 +47,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J67_CompositeDataListsEachParameterOfTheResults()
+        public void CompositeDataListsEachParameterOfTheResults()
         {
             FrameFixture f = new FrameFixture();
             f.AddPoint(3000.0, 2000.0);
@@ -60,7 +60,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J67_QDasSettingPanelListsTheKFieldsOfTheFirstParameter()
+        public void QDasSettingPanelListsTheKFieldsOfTheFirstParameter()
         {
             FrameFixture f = new FrameFixture();
             CalcParameterElement loPoint = (CalcParameterElement)f.AddPoint(3000.0, 2000.0);
@@ -75,7 +75,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J67_QDasDialogOfTheElementDisplayPageShowsTheWholeItemGrid()
+        public void QDasDialogOfTheElementDisplayPageShowsTheWholeItemGrid()
         {
             FrameFixture f = new FrameFixture();
             CondTreeNodeList loList = new CondTreeNodeList();

@@ -18,7 +18,7 @@ using Xunit;
 namespace ContAna.Tests.ResultPanel
 {
     /// <summary>
-    /// J61-J65: results of a contour frame: browse, change the condition, recalculate, delete, hide labels.
+    /// Results of a contour frame: browse, change the condition, recalculate, delete, hide labels.
     /// </summary>
     public class ResultTests
     {
@@ -28,7 +28,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J61_PointResultIsListedWithItsCoordinates()
+        public void PointResultIsListedWithItsCoordinates()
         {
             FrameFixture f = new FrameFixture();
             f.Frame.ResultControl();
@@ -41,7 +41,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J62_J63_ChangedConditionIsKeptAndRecalculatedAndUndone()
+        public void ChangedConditionIsKeptAndRecalculatedAndUndone()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loTarget = f.AddPoint(3000.0, 2000.0);
@@ -59,7 +59,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J63_PanelLetGoWithASelectedResultClearsItsTree()
+        public void PanelLetGoWithASelectedResultClearsItsTree()
         {
             FrameFixture f = new FrameFixture();
             f.AddPoint(1000.0, 0.0);
@@ -78,7 +78,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J61_RefilledParameterListKeepsNoHotRow()
+        public void RefilledParameterListKeepsNoHotRow()
         {
             FrameFixture f = new FrameFixture();
             f.AddPoint(1000.0, 0.0);
@@ -100,7 +100,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J66_GroupButtonsBeyondANarrowResultToolbarAreInItsOverflow()
+        public void GroupButtonsBeyondANarrowResultToolbarAreInItsOverflow()
         {
             FrameFixture f = new FrameFixture();
             f.AddPoint(1000.0, 0.0);
@@ -120,7 +120,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J63_RecalculationWithManualReEntryGivesTheEnteredResult()
+        public void RecalculationWithManualReEntryGivesTheEnteredResult()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loTarget = f.AddPoint(3000.0, 2000.0);
@@ -145,7 +145,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J64_SelectedAndAllResultsAreDeleted()
+        public void SelectedAndAllResultsAreDeleted()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loFirst = f.AddPoint(1000.0, 0.0);
@@ -160,7 +160,7 @@ namespace ContAna.Tests.ResultPanel
         }
 
         [Fact]
-        public void J65_AllLabelsAreHiddenAndUndoShowsThemAgain()
+        public void AllLabelsAreHiddenAndUndoShowsThemAgain()
         {
             FrameFixture f = new FrameFixture();
             BaseContAnaProcess loResult = f.AddPoint(3000.0, 2000.0);
