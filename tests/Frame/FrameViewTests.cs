@@ -158,7 +158,7 @@ namespace ContAna.Tests.Frame
 
         /// <summary>After the grid dialog turns the grid off, the grid button reads off, so its next click turns it on again.</summary>
         [Fact]
-        public void J28_GridButtonFollowsTheGridDialog()
+        public void GridButtonFollowsTheGridDialog()
         {
             FrameFixture f = new FrameFixture();
             f.Frame.FrameContAnaToolBar.FireCommandEvent += (o, e) => e.Command.Execute();
