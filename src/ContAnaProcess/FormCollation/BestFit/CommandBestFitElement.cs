@@ -101,9 +101,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit
         /// </summary>
         private void UpdateCoord2dInfo(FormCoordinateInfo oFormCoordinateInfo)
         {
-            // Copies entries 0 through 10, eleven forms in all, so both lists must hold at least
+            // Copies entries 0 through FormDataLinkMax (10), eleven forms in all, so both lists must hold at least
             // eleven entries or indexing throws.
-            for (int t = 0; t <= 10; t++)
+            for (int t = 0; t <= ContAnaFormData.ContAnaData.FormDataManager.FormDataLinkMax; t++)
                 ContAnaManager.FormDataManager.FormDataInfoList[t].CoordinateInfo.Copy(oFormCoordinateInfo.CoordinateInfoList[t]);
 
             // Bounds are recalculated only after every form has its new coordinates, so the
