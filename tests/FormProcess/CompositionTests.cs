@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
@@ -18,6 +19,19 @@ namespace ContAna.Tests.FormProcess
     /// <summary>Shape composition and partial edits give a new derived form.</summary>
     public class CompositionTests
     {
+        /// <summary>Links measured data of the given points (pitch 10) as form 2 and selects form 1.</summary>
+        private static FormDoc WithSecondForm(FormDoc oDoc, IEnumerable<IRPoint2d> oPoints)
+        {
+            var loImport = new ImportData { ReaderName = "test" };
+            loImport.MeasureData.Point2d = new PointArray2d(oPoints);
+            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
+            var loSecond = TestData.OpenCud(loImport);
+            oDoc.Doc.AddFormData(loSecond);
+            oDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
+            oDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            return oDoc;
+        }
+
         [Theory]
         [InlineData(FormCompositionPatternCond.E_FormCompositionPatternType.Pattern1, 0.0, -100.0)]
         [InlineData(FormCompositionPatternCond.E_FormCompositionPatternType.Pattern4, 100.0, 0.0)]
@@ -41,14 +55,7 @@ namespace ContAna.Tests.FormProcess
         [Fact]
         public void WithFormOneSelectedThePanelTakesTheSecondFormAndCompositionJoinsIt()
         {
-            var loDoc = new FormDoc(x => x * 0.5, 11);
-            var loImport = new ImportData { ReaderName = "test" };
-            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(10, 6).Select(i => (IRPoint2d)new Point2d(i * 10.0, 50.0)));
-            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
-            var loSecond = TestData.OpenCud(loImport);
-            loDoc.Doc.AddFormData(loSecond);
-            loDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
-            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loDoc = WithSecondForm(new FormDoc(x => x * 0.5, 11), Enumerable.Range(10, 6).Select(i => (IRPoint2d)new Point2d(i * 10.0, 50.0)));
             var loProcess = loDoc.Activate(new CalcFormComposition());
             var loCond = loProcess.FormCompositionCond;
             // Held: form 1, the default (a composition run before may have saved another).
@@ -65,15 +72,8 @@ namespace ContAna.Tests.FormProcess
         [Fact]
         public void PartialCompositionFindsTheOtherFormWhereItCrossesThePickedPointBetweenTwoOfItsPoints()
         {
-            var loDoc = new FormDoc(x => 0.0, 21);
-            var loImport = new ImportData { ReaderName = "test" };
             // Steep through (100, 0): its points at x = 95 and 105 lie 5 mm off the pick, only its crossing within the 1 mm band.
-            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, 21).Select(i => (IRPoint2d)new Point2d(5.0 + i * 10.0, (i * 10.0 - 95.0) * 1000.0)));
-            loImport.MeasureData.MeasDataInfo.MeasPitch = 10.0;
-            var loSecond = TestData.OpenCud(loImport);
-            loDoc.Doc.AddFormData(loSecond);
-            loDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
-            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            var loDoc = WithSecondForm(new FormDoc(x => 0.0, 21), Enumerable.Range(0, 21).Select(i => (IRPoint2d)new Point2d(5.0 + i * 10.0, (i * 10.0 - 95.0) * 1000.0)));
             var loProcess = loDoc.Activate(new CalcFormPartialComposition());
             loProcess.FormPartialCompositionCond.FormDataNumberCond.CompositionFormNumber = 2;
             loProcess.FormPartialCompositionCond.CursorBandCond.VerticalCursor = 1000.0;
