@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputResultSelect;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Angle.CrossAngle;
@@ -9,6 +13,7 @@ using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Area.LineDataArea;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.CrossPoint;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.ZMaxPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Xunit;
@@ -201,6 +206,44 @@ namespace ContAna.Tests.Process
 
             Assert.False(loDoc.Manager.ActiveProcess.IsExecute);
             Assert.Equal(lnBefore, loDoc.Manager.ContAnaProcessResultList.Count);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AutoExpansionOfARangePickedFromTheHighEndKeepsEachMarkerAtItsOwnEnd(bool tElementScope)
+        {
+            // Points 10..89 lie on z = 0 (+-1 in turn), the rest far above; the range is picked from point 70 down to point 30.
+            ProcessDoc loDoc = new ProcessDoc(o => { for (int i = 0; i < 100; i++) o.Add(i * 10.0, i < 10 || i >= 90 ? 500.0 : (i % 2 == 0 ? 1.0 : -1.0)); });
+            Func<int, IRPoint2d> loAt = n => loDoc.Manager.FormDataManager.FormPoint(E_ContAnaCoordinateMode.RectCoord, loDoc.FormNumber, n);
+            CalcPoint loHigh = null, loLow = null;
+            if (tElementScope)
+            {
+                loDoc.Activate(new CalcPoint());
+                loDoc.Point(70);
+                loHigh = loDoc.Execute<CalcPoint>();
+                loDoc.Activate(new CalcPoint());
+                loDoc.Point(30);
+                loLow = loDoc.Execute<CalcPoint>();
+            }
+            CalcLine loLine = loDoc.Activate(new CalcLine());
+            loLine.LineCalcCond.AutoExpansionCond.AutoExpansionFlag = true;
+            loLine.LineCalcCond.AutoExpansionCond.EffectiveDataRange = 3;
+            if (tElementScope)
+            {
+                loDoc.Add(new InputElementScopeResult(loDoc.Frame, E_CursorVerticalHorizontal.Vertical, E_CursorVerticalHorizontal.Vertical, loAt(70), loAt(30), 70, 30, loHigh, loLow));
+            }
+            else
+            {
+                loDoc.Range(70, 30);
+            }
+
+            // The line takes in 10..89; the start marker (at 70) goes out to 89, the end marker (at 30) to 10.
+            var loRange = loDoc.Execute<CalcLine>().CalcPointBuffer.CalcPointList[0];
+            var loElementRange = loRange as InputElementScopeResult;
+            var loFormRange = loRange as InputFormScopeResult;
+            Assert.Equal(890.0, (loElementRange?.Coord2DrawStartPoint ?? loFormRange.Coord2DrawStartPoint).X, 3);
+            Assert.Equal(100.0, (loElementRange?.Coord2DrawEndPoint ?? loFormRange.Coord2DrawEndPoint).X, 3);
         }
     }
 }

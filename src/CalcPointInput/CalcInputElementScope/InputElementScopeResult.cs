@@ -600,7 +600,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
                 }
                 oObj.AddPoint(FormNumber, index);
                 //描画点更新
-                Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                if (StartIndex <= EndIndex)
+                {
+                    Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                }
+                else
+                {
+                    Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                }
             }
             //終了位置を増やす
             for (int index = MaxIndex + 1; index <= BelongFormLastIndexNumber; index++)
@@ -611,7 +618,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputElementScope
                 }
                 oObj.AddPoint(FormNumber, index);
                 //描画点更新
-                Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                if (StartIndex <= EndIndex)
+                {
+                    Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                }
+                else
+                {
+                    Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, index);
+                }
             }
         }
         /// <summary>

@@ -451,12 +451,19 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 		public override void ExpandPointsRange(ISigmaValueCheck oSigmaObj, CalcPointBitArrayInfo oObj)
 		{
 			// Walks outward from just below MinIndex until the first point that fails the
-			// judgement or index 0; each accepted point becomes the new drawn start.
+			// judgement or index 0; each accepted point becomes the drawn mark of that low end.
 			for (int i = MinIndex - 1; i >= 0; --i)
 			{
 				if (!oSigmaObj.IsInJudge(ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i).X, ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i).Z)) { break; }
 				oObj.AddPoint(FormNumber, i);
-				Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				if (StartIndex <= EndIndex)
+				{
+					Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				}
+				else
+				{
+					Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				}
 			}
 			// Same outward walk above MaxIndex up to the form's last index; StartIndex and
 			// EndIndex are not updated, only the drawn points.
@@ -464,7 +471,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope
 			{
 				if (!oSigmaObj.IsInJudge(ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i).X, ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i).Z)) { break; }
 				oObj.AddPoint(FormNumber, i);
-				Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				if (StartIndex <= EndIndex)
+				{
+					Coord2DrawEndPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				}
+				else
+				{
+					Coord2DrawStartPoint = ContAnaManager.FormDataManager.FormPoint(BaseContAnaProcess.CoordinateMode, FormNumber, i);
+				}
 			}
 		}
 		/// <summary>

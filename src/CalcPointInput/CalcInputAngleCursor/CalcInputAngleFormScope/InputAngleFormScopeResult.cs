@@ -591,9 +591,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
                 // Only the calculation data and the drawn point grow; StartIndex keeps its value.
                 oObj.AddPoint(this.FormNumber, i);
 
-                // 描画する始点をサーチした始点に変更
-                this.Coord2DrawStartPoint = ContAnaManager.FormDataManager.
-                    FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                // 低い側の描画点（通常は始点）をサーチした点に変更
+                if (this.StartIndex <= this.EndIndex)
+                {
+                    this.Coord2DrawStartPoint = ContAnaManager.FormDataManager.
+                        FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                }
+                else
+                {
+                    this.Coord2DrawEndPoint = ContAnaManager.FormDataManager.
+                        FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                }
             }
 
             // 終点
@@ -611,9 +619,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputAngleCursor.Calc
 
                 oObj.AddPoint(this.FormNumber, i);
 
-                // 描画する終点をサーチした終点に変更
-                this.Coord2DrawEndPoint = ContAnaManager.FormDataManager.
-                    FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                // 高い側の描画点（通常は終点）をサーチした点に変更
+                if (this.StartIndex <= this.EndIndex)
+                {
+                    this.Coord2DrawEndPoint = ContAnaManager.FormDataManager.
+                        FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                }
+                else
+                {
+                    this.Coord2DrawStartPoint = ContAnaManager.FormDataManager.
+                        FormPoint(this.BaseContAnaProcess.CoordinateMode, this.FormNumber, i);
+                }
             }
         }
 
