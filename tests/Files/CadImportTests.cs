@@ -63,5 +63,16 @@ namespace ContAna.Tests.Files
             TextImportTests.SetDefault(ProjectionMethodCond.E_ProjectionType.XY, LengthUnitCond.E_LengthUnitType.MM);
             Assert.Equal("E0118505", Assert.Throws<TimsErrorException>(() => Read(Dxf(Line(0, 0, 3, 0)))).ErrorId);
         }
+
+        /// <summary>The dialog's working copy (a clone) is edited apart from the conditions it came from and from the default.</summary>
+        [Fact]
+        public void AnEditedCloneLeavesItsSourceAndTheDefault()
+        {
+            CadConversionCond loCond = CadConversionCond.NewDefault();
+            int lnPoints = loCond.LineCond1.NominalPointFixed;
+            loCond.Clone().LineCond1.NominalPointFixed = lnPoints + 1;
+            Assert.Equal(lnPoints, loCond.LineCond1.NominalPointFixed);
+            Assert.Equal(lnPoints, CadConversionCond.NewDefault().LineCond1.NominalPointFixed);
+        }
     }
 }

@@ -178,12 +178,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.CadConversion
 
 		public void Copy(CadConversionCond obj)
 		{
-			this.RadiusCond1 = obj.RadiusCond1;
-			this.RadiusCond2 = obj.RadiusCond2;
-			this.RadiusCond3 = obj.RadiusCond3;
-			this.LineCond1 = obj.LineCond1;
-			this.LineCond2 = obj.LineCond2;
-			this.LineCond3 = obj.LineCond3;
+			// Each range condition is copied by value, so the copy keeps its own objects. Their Min
+			// and Max need the limit checks that InitData builds on both sides.
+			obj.InitData();
+			InitData();
+			this.moRadiusCond1.Copy(obj.RadiusCond1);
+			this.moRadiusCond2.Copy(obj.RadiusCond2);
+			this.moRadiusCond3.Copy(obj.RadiusCond3);
+			this.moLineCond1.Copy(obj.LineCond1);
+			this.moLineCond2.Copy(obj.LineCond2);
+			this.moLineCond3.Copy(obj.LineCond3);
 			this.IsConnectReadOrder = obj.IsConnectReadOrder;
 			this.RadiusCond2MinValue = obj.RadiusCond2MinValue;
 			this.RadiusCond2MaxValue = obj.RadiusCond2MaxValue;
