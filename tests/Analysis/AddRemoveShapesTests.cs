@@ -36,7 +36,7 @@ namespace ContAna.Tests.Analysis
         }
 
         [Fact]
-        public void TheAddRemoveCommandIsEnabledAndItsDialogShowsIconsAndAddsTheSecondForm()
+        public void TheAddRemoveCommandIsEnabledAndItsDialogShowsIconsAddsTheSecondFormAndOffersNoDeleteWithoutASlot()
         {
             var loDoc = AnaDoc.NewDocument(AnaDoc.Measured());
             var loManager = AnaDoc.CreateAnalysis(loDoc);
@@ -52,13 +52,21 @@ namespace ContAna.Tests.Analysis
                 loForm.Init(loFrame);
                 var loSlots = (DataGridView)loForm.Controls.Find("dgvManagerData", true).Single();
                 var loPool = (DataGridView)loForm.Controls.Find("dgvPoolItems", true).Single();
+                var loDelete = (Button)loForm.Controls.Find("btnDelete", true).Single();
+                bool ltDeleteOff = false;
                 loForm.Shown += (o, e) =>
                 {
                     loPool.Rows.Cast<DataGridViewRow>().Single(r => r.Visible).Selected = true;
                     ((Button)loForm.Controls.Find("btnAdd", true).Single()).PerformClick();
+                    DataGridViewRow loAdded = loSlots.SelectedRows[0];
+                    loSlots.ClearSelection();
+                    loAdded.Selected = true;
+                    loAdded.Selected = false;
+                    ltDeleteOff = !loDelete.Enabled;
                     loForm.AcceptButton.PerformClick();
                 };
                 Assert.Equal(DialogResult.OK, loForm.ShowDialog());
+                Assert.True(ltDeleteOff);
                 Assert.All(loSlots.Rows.Cast<DataGridViewRow>(), r => Assert.IsAssignableFrom<Image>(r.Cells[2].Value));
             }
             Assert.Equal(loSecond, loManager.ParentDataList.Last());

@@ -327,10 +327,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.FormDataAddRem
 		/// <param name="e">イベントオブジェクト</param>
 		void dgvManagerData_SelectionChanged( object sender, System.EventArgs e )
 		{
-			// Empty or locked slots cannot be deleted. The change that Mono raises while the grid is
-			// built, before a row is selected, waits for the selection.
+			// Empty or locked slots cannot be deleted, nor can anything while no slot is selected
+			// (the change that Mono raises while the grid is built, or a row deselected by the user).
 			if( dgvManagerData.SelectedRows.Count == 0 )
 			{
+				btnDelete.Enabled = false;
 				return;
 			}
 			btnDelete.Enabled =	! moManagerControl.Items[ dgvManagerData.SelectedRows[0].Index ].IsEmpty &&
