@@ -73,6 +73,22 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(SmoothingTypeCond.E_SmoothingType.Median, loCond.SmoothingTypeCond.Type);
         }
 
+        /// <summary>The smoothing panel shows the 100 µm pitch as 0.1000 mm and takes a typed 0.03 mm as 30 µm.</summary>
+        [Fact]
+        public void SmoothingPitchIsShownAndTypedInMm()
+        {
+            var loCond = new SmoothingCond();
+            using (var loPanel = new CtlElementSmoothingCond())
+            {
+                loPanel.InitData(loCond);
+                TextBox loBox = loPanel.Controls.Find("ctlCheckDoublePitch", true).Single().Controls.OfType<TextBox>().Single();
+                Assert.Equal("0.1000", loBox.Text);
+                loBox.Text = "0.03";
+                loPanel.ValidateChildren();
+            }
+            Assert.Equal(30.0, loCond.CutLevelPitchCond.Pitch, 9);
+        }
+
         /// <summary>The λs panel shows the 80 µm cut-off as 0.080 mm and takes a typed 0.025 mm as 25 µm.</summary>
         [Fact]
         public void LambdaSCutOffIsShownAndTypedInMm()

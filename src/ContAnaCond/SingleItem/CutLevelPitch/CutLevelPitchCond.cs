@@ -45,11 +45,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.CutLevelPitch
         /// <summary>条件の値を保持するオブジェクト生成</summary>
         [field: NonSerialized]
         readonly CheckDoubleContAna moCheckCutLevel = new CheckDoubleContAna(0.0, 0.0, 100000.0,
-            4, APS.RADIAN);
+            4, APS.Length);
         /// <summary>条件の値を保持するオブジェクト生成</summary>
         [field: NonSerialized]
         readonly CheckDoubleContAna moCheckPitch = new CheckDoubleContAna(100.0, 0.1, 100000.0, 4,
-            APS.RADIAN);
+            APS.Length);
 
         /// <summary>コンストラクタ</summary>
         public CutLevelPitchCond()
