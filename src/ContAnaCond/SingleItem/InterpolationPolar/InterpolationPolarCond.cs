@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Attributes;
 using Brasanor.Selrazo.Tims.SysCond;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
@@ -121,20 +122,33 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.InterpolationPola
 
         /// <summary>極座標補間条件チェッククラス</summary>
         [NonSerialized]
-        private readonly CheckValue.CheckEnum<E_InterpolationPolarType> moCheckType
+        private CheckValue.CheckEnum<E_InterpolationPolarType> moCheckType
                                           = new CheckValue.CheckEnum<E_InterpolationPolarType>(E_InterpolationPolarType.Afixed);
         /// <summary>極座標補間Aチェッククラス</summary>
         [NonSerialized]
-        private readonly Tims.ContAna.ContAnaCheckValue.CheckDoubleContAna moCheckA
+        private Tims.ContAna.ContAnaCheckValue.CheckDoubleContAna moCheckA
                                           = new Tims.ContAna.ContAnaCheckValue.Angle.CheckDoubleAngle0ToPlus180(UnitChangeFunction.DegreeToRadian(1.0d));
         /// <summary>極座標補間Rチェッククラス</summary>
         [NonSerialized]
-        private readonly Tims.ContAna.ContAnaCheckValue.CheckDoubleContAna moCheckR
+        private Tims.ContAna.ContAnaCheckValue.CheckDoubleContAna moCheckR
                                           = new Tims.ContAna.ContAnaCheckValue.Dimension.CheckDoubleDimensionGreater0ToPlusLimit(1000);
         /// <summary>極座標補間間引き数チェッククラス</summary>
         [NonSerialized]
-        private readonly CheckValue.CheckInt moCheckThinOut
+        private CheckValue.CheckInt moCheckThinOut
                                           = new CheckValue.CheckInt(2, 2, 100, null);
+
+        /// <summary>
+        /// The checkers are not serialized; after binary deserialization they are built again with
+        /// their starting values.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserializedMethod(StreamingContext context)
+        {
+            moCheckType = new CheckValue.CheckEnum<E_InterpolationPolarType>(E_InterpolationPolarType.Afixed);
+            moCheckA = new Tims.ContAna.ContAnaCheckValue.Angle.CheckDoubleAngle0ToPlus180(UnitChangeFunction.DegreeToRadian(1.0d));
+            moCheckR = new Tims.ContAna.ContAnaCheckValue.Dimension.CheckDoubleDimensionGreater0ToPlusLimit(1000);
+            moCheckThinOut = new CheckValue.CheckInt(2, 2, 100, null);
+        }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="InterpolationPolarCond"/> class.
