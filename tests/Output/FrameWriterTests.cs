@@ -2,13 +2,20 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Brasanor.Selrazo.Tims.ContAna;
+using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCollationResult;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCollationResult.FileWrite;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Output.DeviationInfo;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.FileWrite;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.Document.File.FrameWriter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using ContAna.Tests.Frame;
+using ContAna.Tests.FormProcess;
 using Xunit;
 
 namespace ContAna.Tests.Output
@@ -57,6 +64,30 @@ namespace ContAna.Tests.Output
             string[] lsLines = File.ReadAllLines(lsFile);
             Assert.Equal("Res_Point (Res_Point) [Point_1]\t", lsLines[1]);
             Assert.Contains("\t\tRes_X\t3.0000mm", lsLines);
+        }
+
+        /// <summary>A collation-result frame with the kind column hidden writes each body row's cells under their headings.</summary>
+        [Fact]
+        public void CollationResultFrameWithoutKindKeepsTheBodyUnderItsHeadings()
+        {
+            var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
+            loDoc.AddNominal(x => 0.5 * x, 0.01);
+            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
+            loDoc.Execute<CalcCollationDraw>();
+            loDoc.Activate(new DeviationInfoOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
+            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            loDoc.Execute<DeviationInfoOutput>();
+            loDoc.Doc.SelectFormData = loDoc.Manager;
+            new MenuItemCreateFrameCollationResult().GetCommand(loDoc.Doc);
+            var loFrame = loDoc.Doc.Document.FrameList.OfType<FrameCollationResult>().Single();
+            loFrame.CondDrawCollationResult.ColumnCollationResult.IsCalcKind = false;
+            string lsFile = TestData.NewFile("txt");
+
+            new CollationResultTxtFileWrite("\t", "", "txt").Write(lsFile, loFrame);
+
+            string[] lsLines = File.ReadAllLines(lsFile);
+            Assert.Equal(new[] { "Res_JudgeItemValue", "Res_Symbol", "Res_MeasureValue", "Res_Deviation", "Res_OverAmount" }, lsLines[0].Split('\t'));
+            Assert.Equal(new[] { "", "Res_P-P", "0.0000mm", "", "" }, lsLines[2].Split('\t'));
         }
     }
 }

@@ -121,9 +121,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameC
                 foreach (var oResultBody in oResult.LstCollationResultBody)
                 {
                     // The leading empty cell sits under the kind heading, so body values line up
-                    // with the heading line when kind is shown. Kind has no flag check here, so
-                    // when kind is hidden the body cells shift one column right of their headings.
-                    oWriter.Add(string.Empty);
+                    // with the heading line; like that heading, it is left out when kind is hidden.
+                    if (oFrame.CondDrawCollationResult.ColumnCollationResult.IsCalcKind)
+                    {
+                        oWriter.Add(string.Empty);
+                    }
                     if (oFrame.CondDrawCollationResult.ColumnCollationResult.IsStatusDisplay)
                     {
                         oWriter.Add(oResultBody.Status);
