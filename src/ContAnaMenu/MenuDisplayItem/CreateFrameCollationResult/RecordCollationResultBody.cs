@@ -681,13 +681,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameC
 		/// <param name="oData">コピー元オブジェクト。</param>
 		public void Copy(RecordCollationResultBody oData)
 		{
-			// Copies every field except Deviation, so after Copy or Clone the target keeps its own
-			// Deviation value rather than the source's. All other values are plain strings, ints
-			// or enums, assigned by reference or value.
+			// Copies every field. The values are plain strings, ints or enums, assigned by
+			// reference or value.
 			this.Status = oData.Status;
 			this.Symbol = oData.Symbol;
 			this.Actual = oData.Actual;
 			this.Nominal = oData.Nominal;
+			this.Deviation = oData.Deviation;
 			this.UpperToSystemString = oData.UpperToSystemString;
 			this.LowerToSystemString = oData.LowerToSystemString;
 			this.UpperToSystemStringUnit = oData.UpperToSystemStringUnit;
@@ -725,8 +725,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameC
 		/// <returns>自身と同じ内容を持った、新たなオブジェクト。</returns>
 		public RecordCollationResultBody Clone()
 		{
-			// Clone rests entirely on Copy, so any field that Copy skips, such as Deviation, comes
-			// back empty in the clone.
+			// Clone rests entirely on Copy, so the clone holds every value of this row.
 			RecordCollationResultBody other = new RecordCollationResultBody();
 			other.Copy(this);
 			return other;
