@@ -1,9 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitch.CircleCenterPitch;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitch.LinePitch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.XAxisPitch;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
@@ -59,6 +62,21 @@ namespace ContAna.Tests.Process
 
             TimsErrorException loEx = Assert.Throws<TimsErrorException>(() => loDoc.Manager.ExecuteProcess(loDoc.Frame.ActiveController));
             Assert.Equal("E0130003", loEx.ErrorId);
+        }
+
+        /// <summary>The line-pitch condition (marked serializable) after a binary round trip: its condition holders are there again, with their defaults.</summary>
+        [Fact]
+        public void LinePitchConditionComesBackFromABinaryRoundTrip()
+        {
+            BinaryFormatter loFormatter = new BinaryFormatter();
+            using (MemoryStream loStream = new MemoryStream())
+            {
+                loFormatter.Serialize(loStream, new LinePitchCalcCond());
+                loStream.Position = 0;
+                LinePitchCalcCond loBack = (LinePitchCalcCond)loFormatter.Deserialize(loStream);
+
+                Assert.False(loBack.RecalcCondCheck(new LinePitchCalcCond()));
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using System.Xml.Serialization;
 
@@ -58,13 +59,20 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbnormalRemove
         /// 異常点除去を行うか
         /// </summary>
         [NonSerialized]
-        readonly CheckBool m_CheckAbnormalRemoveFlag = new CheckBool(false);
+        CheckBool m_CheckAbnormalRemoveFlag = new CheckBool(false);
 
         /// <summary>
         /// 有効データ範囲（σ倍数）
         /// </summary>
         [NonSerialized]
-        readonly CheckInt m_CheckEffectiveDataRange = new CheckInt(1, 1, 10, "Res_Sigma");
+        CheckInt m_CheckEffectiveDataRange = new CheckInt(1, 1, 10, "Res_Sigma");
+
+        [OnDeserialized]
+        private void OnDeserializedAbnormalRemoveCond(StreamingContext context)
+        {
+            m_CheckAbnormalRemoveFlag = new CheckBool(false);
+            m_CheckEffectiveDataRange = new CheckInt(1, 1, 10, "Res_Sigma");
+        }
 
         /// <summary>
         /// AbnormalRemoveCondのコンストラクタ

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 
@@ -37,7 +38,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbsoluteDisplay
         /// 絶対値表示フラグ
         /// </summary>
         [NonSerialized]
-        readonly CheckBool m_CheckAbsoluteFlag = new CheckBool(false);
+        CheckBool m_CheckAbsoluteFlag = new CheckBool(false);
+
+        [OnDeserialized]
+        private void OnDeserializedAbsoluteDisplayCond(StreamingContext context)
+        {
+            m_CheckAbsoluteFlag = new CheckBool(false);
+        }
 
         /// <summary>
         /// AbsoluteDisplayCondのコンストラクタ

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbnormalRemove;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.AbsoluteDisplay;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.SingleItem.LineCalcMethod;
@@ -16,10 +17,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.ArrayElement.Pitc
 
         /// <summary>
         /// NonSerialized applies only to binary serialization; XML serialization still writes the
-        /// public property.
+        /// public property. After binary deserialization it is re-created with its default.
         /// </summary>
         [NonSerialized]
         private LineCalcMethodCond moLineCalcMethodCond = new LineCalcMethodCond();
+
+        [OnDeserialized]
+        private void OnDeserializedLinePitchCalcCond(StreamingContext context)
+        {
+            moLineCalcMethodCond = new LineCalcMethodCond();
+        }
+
         /// <summary>
         /// 直線計算方法
         /// </summary>
