@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.Dtp;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
@@ -439,10 +440,16 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle
 
 		/// <summary>
 		/// Skipped by binary serialization only. The CircleCalcCond property is still written to
-		/// XML.
+		/// XML. After binary deserialization it is re-created with its default.
 		/// </summary>
 		[NonSerialized]
 		private CircleCalcCond moCircleCalcCond = new CircleCalcCond();
+
+		[OnDeserialized]
+		private void OnDeserializedCircleElement(StreamingContext context)
+		{
+			this.moCircleCalcCond = new CircleCalcCond();
+		}
 		
 		#endregion
 	}
