@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using C1.Win.C1Command;
 using System.Windows.Forms;
@@ -69,10 +70,17 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.LambdaSFilter
         }
         /// <summary>
         /// The backing field is excluded from binary serialization; the condition is persisted only
-        /// through the XmlElement property.
+        /// through the XmlElement property. After binary deserialization it is re-created with its
+        /// default.
         /// </summary>
         [NonSerialized]
         private LambdaSFilterCond moLambdaSFilterCond = LambdaSFilterCond.NewDefault();
+
+        [OnDeserialized]
+        private void OnDeserializedLambdaSFilter(StreamingContext context)
+        {
+            moLambdaSFilterCond = LambdaSFilterCond.NewDefault();
+        }
 
         
         #region ログ
