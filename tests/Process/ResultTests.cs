@@ -4,11 +4,13 @@ using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel.MenuItem.DimensionLineChangeDisplay;
 using Brasanor.Selrazo.Tims.Drawing;
+using Brasanor.Selrazo.Tims.SysCond.FileVersion;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormScope;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputParameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CoordinateControl.OriginPointSettings;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.Circle;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Circle.VirtualCircle;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Distance.DistanceCenter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Point.Point;
@@ -52,6 +54,26 @@ namespace ContAna.Tests.Process
             loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loCircle, loCircle.ParameterList[E_ParameterType.X]));
             // Operations work on the values as shown (mm).
             Assert.Equal((ProcessDoc.R + ProcessDoc.CX) / 1000.0, P(loDoc.Execute<CalcPlusOperation>(), E_ParameterType.OperationResult), 6);
+        }
+
+        /// <summary>An operation of an old document on a circle without a profile-line parameter (a virtual circle): the version update leaves its pick on the parameter it named.</summary>
+        [Fact]
+        public void VersionUpdateKeepsAnOperationsPickOnACircleWithoutProfileLine()
+        {
+            ProcessDoc loDoc = new ProcessDoc();
+            CalcCircle loCircle = loDoc.Run(new CalcCircle(), 55, 145);
+            loDoc.Activate(new CalcVirtualCircle());
+            loDoc.Recall(loCircle, ProcessDoc.CX, ProcessDoc.CZ + ProcessDoc.R);
+            CalcVirtualCircle loVirtual = loDoc.Execute<CalcVirtualCircle>();
+
+            loDoc.Activate(new CalcPlusOperation());
+            loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loVirtual, loVirtual.ParameterList[E_ParameterType.X]));
+            loDoc.Manager.CalcPointAdd(new InputParameterResult(loDoc.Frame, loVirtual, loVirtual.ParameterList[E_ParameterType.X]));
+            CalcPlusOperation loPlus = loDoc.Execute<CalcPlusOperation>();
+            loPlus.SerializePreProcess();
+
+            loPlus.UpdateVersion(new VersionInfo("1.0"));
+            Assert.Same(loVirtual.ParameterList[E_ParameterType.X], ((InputParameterResult)loPlus.CalcPointBuffer.CalcPointList[0]).SelectParameter);
         }
 
         [Fact]

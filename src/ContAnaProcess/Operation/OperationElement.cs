@@ -702,8 +702,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation
         {
             ///初期処理
             int iCount = 0;
-            // Stays -1 when no ValueProfileLine is found, and then the check below depends only on
-            // SerializeParameterIndex being -1 or more.
+            // Stays -1 when no ValueProfileLine is found, and then the check below leaves the index
+            // as it is.
             int iProfileLineIndex = -1;
 
             ///シンプルまたは円切り取りの結果情報
@@ -725,7 +725,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Operation
             }
 
             ///前VerでProfileが途中でない場合（ｖ３．１．０．６以上アップ対象）
-            if (-1 <= iProfileLineIndex && iProfileLineIndex <= oInputParam.SerializeParameterIndex)
+            if (-1 < iProfileLineIndex && iProfileLineIndex <= oInputParam.SerializeParameterIndex)
             {
                 ///indexの再セット
                 oInputParam.SerializeParameterIndex += 1;
