@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 using Brasanor.Selrazo.Tims.SysCond.CheckValue;
@@ -30,7 +31,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// is persisted through the Style property instead.
         /// </summary>
         [NonSerialized]
-        readonly CheckEnum<HatchStyle> moCheckStyle = new CheckEnum<HatchStyle>(HatchStyle.Horizontal);
+        CheckEnum<HatchStyle> moCheckStyle = new CheckEnum<HatchStyle>(HatchStyle.Horizontal);
 
         /// <summary>hatch style</summary>
         [XmlElement(Namespace = "ContAnaAreaStyle", ElementName = "Style")]
@@ -49,7 +50,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// because Color itself is ignored by the XML serializer here.
         /// </summary>
         [NonSerialized]
-        readonly CheckColor moCheckDisplayColor = new CheckColor(Color.Blue);
+        CheckColor moCheckDisplayColor = new CheckColor(Color.Blue);
 
         /// <summary>display color</summary>
         [XmlIgnore]
@@ -60,6 +61,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         [XmlElement(ElementName = "DisplayArgb")]
         public int DisplayArgb { get { return moCheckDisplayColor.Argb; } set { moCheckDisplayColor.Argb = value; } }
         
+        /// <summary>After deserialization the checkers get their initial defaults.</summary>
+        [OnDeserialized]
+        private void OnDeserializedStyle(StreamingContext context)
+        {
+            moCheckStyle = new CheckEnum<HatchStyle>(HatchStyle.Horizontal);
+            moCheckDisplayColor = new CheckColor(Color.Blue);
+        }
 
         #region Function(Method)
 
@@ -99,7 +107,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// checker.
         /// </summary>
         [NonSerialized]
-        readonly CheckEnumLineType moCheckLineType = new CheckEnumLineType(DashStyle.Solid);
+        CheckEnumLineType moCheckLineType = new CheckEnumLineType(DashStyle.Solid);
 
         /// <summary>line style</summary>
         [XmlElement(Namespace = "ContAnaLineStyle", ElementName = "LineType")]
@@ -118,7 +126,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// LineWidth, not by serializing this object.
         /// </summary>
         [NonSerialized]
-        readonly CheckEnumLineWidth moCheckLineWidth = new CheckEnumLineWidth(PenWidth.Width_Middle, PenWidth.Width_Thick);
+        CheckEnumLineWidth moCheckLineWidth = new CheckEnumLineWidth(PenWidth.Width_Middle, PenWidth.Width_Thick);
 
         /// <summary>Line width</summary>
         [XmlElement(ElementName = "LineWidth")]
@@ -137,7 +145,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// carries XmlIgnore.
         /// </summary>
         [NonSerialized]
-        readonly CheckColor moCheckLineColor = new CheckColor(Color.Black);
+        CheckColor moCheckLineColor = new CheckColor(Color.Black);
 
         /// <summary>line color</summary>
         [XmlIgnore]
@@ -147,6 +155,15 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// <remarks>color transition property of XML</remarks>
         [XmlElement(ElementName = "LineArgb")]
         public int LineArgb { get { return moCheckLineColor.Argb; } set { moCheckLineColor.Argb = value; } }
+
+        /// <summary>After deserialization the checkers get their initial defaults.</summary>
+        [OnDeserialized]
+        private void OnDeserializedStyle(StreamingContext context)
+        {
+            moCheckLineType = new CheckEnumLineType(DashStyle.Solid);
+            moCheckLineWidth = new CheckEnumLineWidth(PenWidth.Width_Middle, PenWidth.Width_Thick);
+            moCheckLineColor = new CheckColor(Color.Black);
+        }
 
 
         /// <summary>constructor</summary>
@@ -200,7 +217,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// through PointSize, so a loaded size passes the same checks.
         /// </summary>
         [NonSerialized]
-        readonly CheckDoubleContAna moCheckPointSize = new CheckDoubleContAna(5.0, 5.0, 15.0, 0, UnitManager.E_ValueType.E_500);
+        CheckDoubleContAna moCheckPointSize = new CheckDoubleContAna(5.0, 5.0, 15.0, 0, UnitManager.E_ValueType.E_500);
 
         /// <summary>point size</summary>
         [XmlElement(ElementName = "PointSize")]
@@ -218,7 +235,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// Not serialized; the color is saved as an ARGB integer through DisplayArgb.
         /// </summary>
         [NonSerialized]
-        readonly CheckColor moCheckDisplayColor = new CheckColor(Color.Blue);
+        CheckColor moCheckDisplayColor = new CheckColor(Color.Blue);
 
         /// <summary>display color</summary>
         [XmlIgnore]
@@ -228,6 +245,14 @@ namespace Brasanor.Selrazo.Tims.ContAna.DrawItem
         /// <remarks>color transition property of XML</remarks>
         [XmlElement(ElementName = "DisplayArgb")]
         public int DisplayArgb { get { return moCheckDisplayColor.Argb; } set { moCheckDisplayColor.Argb = value; } }
+
+        /// <summary>After deserialization the checkers get their initial defaults.</summary>
+        [OnDeserialized]
+        private void OnDeserializedStyle(StreamingContext context)
+        {
+            moCheckPointSize = new CheckDoubleContAna(5.0, 5.0, 15.0, 0, UnitManager.E_ValueType.E_500);
+            moCheckDisplayColor = new CheckColor(Color.Blue);
+        }
 
 
         #region Function(Method)

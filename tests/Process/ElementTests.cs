@@ -149,6 +149,29 @@ namespace ContAna.Tests.Process
         }
 
         [Fact]
+        public void DrawStylesReadTheirDefaultsAfterABinaryRoundTrip()
+        {
+            var loArea = RoundTrip(new Brasanor.Selrazo.Tims.ContAna.DrawItem.ContAnaAreaStyle());
+            var loLine = RoundTrip(new Brasanor.Selrazo.Tims.ContAna.DrawItem.ContAnaLineStyle());
+            var loPoint = RoundTrip(new Brasanor.Selrazo.Tims.ContAna.DrawItem.ContAnaPointStyle());
+
+            Assert.Equal(System.Drawing.Drawing2D.HatchStyle.Horizontal, loArea.Style);
+            Assert.Equal(System.Drawing.Color.Black.ToArgb(), loLine.LineArgb);
+            Assert.Equal(5.0, loPoint.PointSize);
+        }
+
+        private static T RoundTrip<T>(T o)
+        {
+            var loFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var loStream = new System.IO.MemoryStream())
+            {
+                loFormatter.Serialize(loStream, o);
+                loStream.Position = 0;
+                return (T)loFormatter.Deserialize(loStream);
+            }
+        }
+
+        [Fact]
         public void CircleAreaCandidateIsStoredByAClickInIt()
         {
             // The line z = 100: a click inside the circle below it chooses the circle less its cap above the line.
