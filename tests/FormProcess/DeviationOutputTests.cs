@@ -54,17 +54,22 @@ namespace ContAna.Tests.FormProcess
         [Fact]
         public void DeviationInformationOfAnOffsetProfileHasItsMeanAndNoSpread()
         {
-            var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
-            loDoc.AddNominal(x => 0.5 * x, 0.01);
-            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
-            loDoc.Execute<CalcCollationDraw>();
-
-            loDoc.Activate(new DeviationInfoOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
-            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
-            var loList = loDoc.Execute<DeviationInfoOutput>().ParameterList;
+            var loList = DeviationInfoOfAnOffsetProfile(new FormDoc(x => 0.5 * x + 2.0, 21)).ParameterList;
             Assert.Equal(2.0 / Math.Sqrt(1.25), ((CollationDeviationAverage)loList[E_ParameterCollationType.DeviationAverage]).Actual, 6);
             Assert.Equal(0.0, ((CollationPP)loList[E_ParameterCollationType.PP]).Actual, 6);
             Assert.Equal(0.0, ((CollationStandardDeviation)loList[E_ParameterCollationType.StandardDeviation]).Actual, 6);
+        }
+
+        /// <summary>Collates the document's profile with the nominal z = x / 2 and runs the deviation information over form 1.</summary>
+        internal static DeviationInfoOutput DeviationInfoOfAnOffsetProfile(FormDoc oDoc)
+        {
+            oDoc.AddNominal(x => 0.5 * x, 0.01);
+            oDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
+            oDoc.Execute<CalcCollationDraw>();
+
+            oDoc.Activate(new DeviationInfoOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(oDoc.Frame) { FormNumber = 1 });
+            oDoc.Manager.FormDataManager.SelectFormNumber = 1;
+            return oDoc.Execute<DeviationInfoOutput>();
         }
     }
 }

@@ -2,13 +2,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Brasanor.Selrazo.Tims.ContAna;
-using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCalcResult;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCollationResult;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameCollationResult.FileWrite;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.DeviationOutput.Output.DeviationInfo;
-using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.CollationDraw;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaMenu.MenuDisplayItem.CreateFrameMeasureInfo.FileWrite;
 using Brasanor.Selrazo.Tims.Document.Elements;
@@ -71,12 +67,7 @@ namespace ContAna.Tests.Output
         public void CollationResultFrameWithoutKindKeepsTheBodyUnderItsHeadings()
         {
             var loDoc = new FormDoc(x => 0.5 * x + 2.0, 21);
-            loDoc.AddNominal(x => 0.5 * x, 0.01);
-            loDoc.Activate(new CalcCollationDraw()).TargetFormNumber = 1;
-            loDoc.Execute<CalcCollationDraw>();
-            loDoc.Activate(new DeviationInfoOutput(), E_ContAnaCoordinateMode.Collation).AddCalcPoint(new InputFormAllSelectResult(loDoc.Frame) { FormNumber = 1 });
-            loDoc.Manager.FormDataManager.SelectFormNumber = 1;
-            loDoc.Execute<DeviationInfoOutput>();
+            DeviationOutputTests.DeviationInfoOfAnOffsetProfile(loDoc);
             loDoc.Doc.SelectFormData = loDoc.Manager;
             new MenuItemCreateFrameCollationResult().GetCommand(loDoc.Doc);
             var loFrame = loDoc.Doc.Document.FrameList.OfType<FrameCollationResult>().Single();

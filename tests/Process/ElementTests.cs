@@ -160,7 +160,7 @@ namespace ContAna.Tests.Process
             Assert.Equal(5.0, loPoint.PointSize);
         }
 
-        private static T RoundTrip<T>(T o)
+        internal static T RoundTrip<T>(T o)
         {
             var loFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             using (var loStream = new System.IO.MemoryStream())

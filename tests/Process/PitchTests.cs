@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.Drawing;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputRectangleScope;
@@ -68,15 +66,7 @@ namespace ContAna.Tests.Process
         [Fact]
         public void LinePitchConditionComesBackFromABinaryRoundTrip()
         {
-            BinaryFormatter loFormatter = new BinaryFormatter();
-            using (MemoryStream loStream = new MemoryStream())
-            {
-                loFormatter.Serialize(loStream, new LinePitchCalcCond());
-                loStream.Position = 0;
-                LinePitchCalcCond loBack = (LinePitchCalcCond)loFormatter.Deserialize(loStream);
-
-                Assert.False(loBack.RecalcCondCheck(new LinePitchCalcCond()));
-            }
+            Assert.False(ElementTests.RoundTrip(new LinePitchCalcCond()).RecalcCondCheck(new LinePitchCalcCond()));
         }
     }
 }
