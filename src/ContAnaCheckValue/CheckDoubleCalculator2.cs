@@ -140,8 +140,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue
         public DialogResult DisplayCalculator(E_FocusControl eFocusControl)
         {
             CalculatorCond2 obCond;
-            // Only E_NoRelation and E_GreaterEqual build a condition; any other value leaves
-            // obCond null and the property sets below throw.
+            // E_NoRelation, E_GreaterEqual and E_GreaterThan build a condition; any other value
+            // leaves obCond null and the property sets below throw.
             switch (meCompare)
             {
                 case E_Compare.E_NoRelation:
@@ -153,6 +153,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue
                     obCond = new CalculatorCond2GE();
                     break;
                 case E_Compare.E_GreaterThan:
+                    obCond = new CalculatorCond2GT();
+                    break;
                 default:
                     obCond = null;
                     break;

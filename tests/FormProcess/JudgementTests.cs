@@ -1,9 +1,11 @@
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputFormAllSelect;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaCheckValue;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormCollation.BestFit.BestFit;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaResultPanel;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.ElementCollation;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Element.Line.Line;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.Parameter.Length.XAxis;
 using Brasanor.Selrazo.Tims.Document.Elements;
 using Brasanor.Selrazo.Tims.SysCond.MultiLanguage.Component;
 using Brasanor.Selrazo.Tims.SysCond.UnitChange;
@@ -58,6 +60,34 @@ namespace ContAna.Tests.FormProcess
             loAngle.CalcCollationCond.Lower = -loAngle.CalcCollationCond.Upper;
             Assert.Equal(0.0146, UnitChangeFunction.RadianToDegree(loAngle.Deviation), 4);
             Assert.Equal(E_ParameterCondition.Ok, loAngle.Status);
+        }
+
+        /// <summary>Upper and lower limits typed together in the two-value calculator that keeps the upper above the lower are taken.</summary>
+        [Fact]
+        public void LimitsTypedInTheCalculatorThatKeepsTheUpperAboveTheLowerAreTaken()
+        {
+            var loCond = new CalcCollationCondX();
+            var loUpBox = new MLangInputDoubleBase();
+            var loDownBox = new MLangInputDoubleBase();
+            var loCalculator = new CheckDoubleCalculator2();
+            loCalculator.InitData(loUpBox, loCond.CheckUpper, loDownBox, loCond.CheckLower, CheckDoubleCalculator2.E_Compare.E_GreaterThan, "Res_UpperLower", "Res_Upper", "Res_Lower");
+            DialogResult leResult;
+            using (Timer loUser = new Timer { Interval = 300 })
+            {
+                // The user types 0.02 above and -0.01 below and confirms.
+                loUser.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(x => x.Text == "Res_UpperLower").ToList().ForEach(x =>
+                {
+                    Func<string, TextBox> loBox = t => x.Controls.OfType<TableLayoutPanel>().Single(r => r.Controls.OfType<Label>().Any(l => l.Text == t)).Controls.OfType<TextBox>().Single();
+                    loBox("Res_Upper").Text = "0.02";
+                    loBox("Res_Lower").Text = "-0.01";
+                    ((Button)x.AcceptButton).PerformClick();
+                });
+                loUser.Start();
+                leResult = loCalculator.DisplayCalculator(CheckDoubleCalculator2.E_FocusControl.E_Up);
+            }
+            Assert.Equal(DialogResult.OK, leResult);
+            Assert.Equal(20.0, loCond.Upper, 6);
+            Assert.Equal(-10.0, loCond.Lower, 6);
         }
 
         /// <summary>An analysis whose linked master data failed is judged NG, not OK.</summary>
