@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Calc2d.Calc.PointArrayData.Interpolation;
 using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
@@ -74,6 +75,20 @@ namespace ContAna.Tests.Nominal
             double dZ = loNormal.Z;
             loEditor.InvertNormalVectors();
             Assert.Equal(-dZ, loEditor.RowData.PointData[10].EvalDirection.Z, 9);
+        }
+
+        /// <summary>An interpolation refused for its total count (a 60 µm X pitch gives 4 points) leaves the segments with the points.</summary>
+        [Fact]
+        public void RefusedInterpolationKeepsTheSegments()
+        {
+            var loEditor = new NomDataEditor();
+            loEditor.SetData(Parabola());
+
+            var loError = Assert.Throws<TimsErrorException>(() => loEditor.InterpolateData(60.0, 60.0, E_InterpolationType.XFixed));
+
+            Assert.Equal("E0118505", loError.ErrorId);
+            Assert.Equal(21, loEditor.RowData.PointData.Length());
+            Assert.Equal(20, loEditor.RowData.Segments[0].EndIndex);
         }
 
         /// <summary>The editor refuses what would break the data, each with its own error.</summary>

@@ -638,10 +638,6 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
                 }
             }
 
-            // The segments are replaced before the points, so a later failure can leave new
-            // segments beside old points.
-            moData.SetSegments(oNewSegmentList);
-
             PointArray2d oPoints = oReceiver.ToPointArray();
 
             PFEvalPointArray2d oPFEARTPoints = new PFEvalPointArray2d(oPoints.Length());
@@ -675,6 +671,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
             {
                 throw new TimsErrorException("E0118504");
             }
+            // The segments are replaced only once the count is accepted, together with the points.
+            moData.SetSegments(oNewSegmentList);
             moData.PointData = oPFEARTPoints;
             // Normals are rebuilt per range, using the first point's kept direction as the
             // reference.
