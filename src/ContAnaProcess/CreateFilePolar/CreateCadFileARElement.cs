@@ -413,9 +413,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar
             switch (eValue)
             {
                 case InterpolationFileOutputPolarCond.E_PolarType.Afixed:
-                    // Only the sign of the converted value matters. A positive system value gives
-                    // counterclockwise, and anything else, including 0, gives clockwise.
-                    double dRadianF = UnitManager.UnitChange(UnitManager.E_ValueType.AngleMm).ToSystem(3.241592653589793);
+                    // Only the sign of the configured angle A (stored in radians) matters. A
+                    // positive value gives counterclockwise, and anything else, including 0, gives
+                    // clockwise.
+                    double dRadianF = this.CreateCadFileCondPolar.InterpolationFileOutputPolarCond.A;
                     if (dRadianF > 0)
                     {
                         return E_InterpolationType.FixSectionCCW;

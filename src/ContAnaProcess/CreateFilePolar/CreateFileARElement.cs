@@ -359,10 +359,10 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.CreateFilePolar
             switch (eValue)
             {
                 case InterpolationFileOutputPolarCond.E_PolarType.Afixed:
-                    // Interpolation direction comes from the sign of a fixed angle after
-                    // conversion from display units to system units. A positive value gives the
-                    // increasing-angle type, and any other value gives the reversed type.
-                    double curAngle = UnitManager.UnitChange(UnitManager.E_ValueType.T_Angle).ToSystem(3.241592653589793);
+                    // Interpolation direction comes from the sign of the configured angle A
+                    // (stored in radians). A positive value gives the increasing-angle type, and
+                    // any other value gives the reversed type.
+                    double curAngle = this.CreateFileCondPolar.InterpolationFileOutputPolarCond.A;
                     if (curAngle > 0)
                     {
                         return E_InterpolationType.Polar_Aing;
