@@ -35,6 +35,28 @@ namespace ContAna.Tests.Analysis
             Assert.Equal(new[] { loFirst }, loManager.ParentDataList);
         }
 
+        /// <summary>With all ten measured slots in use, a further form is not linked and the analysis stays as it was.</summary>
+        [Fact]
+        public void AFullAnalysisLinksNoFurtherForm()
+        {
+            var loDoc = AnaDoc.NewDocument(AnaDoc.Measured());
+            var loManager = AnaDoc.CreateAnalysis(loDoc);
+            for (int i = 2; i <= 10; i++)
+            {
+                var loData = AnaDoc.Measured(30 + i);
+                loDoc.AddFormData(loData);
+                loManager.FormDataManager.AddFormParentDataLink(i, loData);
+            }
+            var loParents = loManager.ParentDataList.ToList();
+            var loEleventh = AnaDoc.Measured(30);
+            loDoc.AddFormData(loEleventh);
+
+            loManager.FormDataManager.AddFormParentDataLink(loEleventh);
+            loManager.FormDataManager.AddFormNoPoolDataLink(AnaDoc.Measured(30));
+            Assert.Equal(loParents, loManager.ParentDataList);
+            Assert.Equal(10, loManager.FormDataManager.RectSelectFormNumber);
+        }
+
         [Fact]
         public void TheAddRemoveCommandIsEnabledAndItsDialogShowsIconsAddsTheSecondFormAndOffersNoDeleteWithoutASlot()
         {

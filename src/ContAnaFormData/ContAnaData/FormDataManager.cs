@@ -452,7 +452,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
             int index;
 
             // Nominal data always takes slot 0; any other data takes the first free measured slot,
-            // and -1 comes back when all ten are in use.
+            // and -1 comes back when all ten are in use: then nothing is linked.
             if(oFormData is AbstractNominalData)
             {
                 index = NominalIndex;
@@ -460,6 +460,11 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
             else
             {    
                 index = EmptyInfoIndexNumber();
+            }
+
+            if (index < 0)
+            {
+                return;
             }
 
             AddFormParentDataLink(index, oFormData);
@@ -495,8 +500,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         /// <summary>行トレース用フォームデータのデータリンクを追加(プールスペースにリンクしない)する</summary>
         public void AddFormNoPoolDataLink(FormDataContAna oFormData)
         {
-            // The slot is chosen and stored as the selection first, and the later steps index
-            // through that selection.
+            // With all ten measured slots in use nothing is linked; otherwise the slot is chosen and
+            // stored as the selection first, and the later steps index through that selection.
+            if (EmptyInfoIndexNumber() < 0)
+            {
+                return;
+            }
+
             RectSelectFormNumber = EmptyInfoIndexNumber();
 
             // データリンクをinfoにリンク
