@@ -12,6 +12,7 @@ using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaProcess.FormProcess.PolarDevelop;
 using Brasanor.Selrazo.Tims.ContAna.CalcPointInput.CalcInputArbitraryPoint;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ProcessFormData;
+using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ImportFormData;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame.PolarCoord.Polarity;
@@ -135,6 +136,25 @@ namespace ContAna.Tests.FormProcess
             Assert.Equal(150.0 * Math.PI / 180.0 * 200.0, loPoints[0].X, 4);
             Assert.Equal(30.0 * Math.PI / 180.0 * 200.0, loPoints[40].X, 4);
             Assert.All(Enumerable.Range(0, 41), i => Assert.Equal(200.0, loPoints[i].Z, 6));
+        }
+
+        /// <summary>With the arc's polar data made (polar mode active), a second form is linked and so becomes the
+        /// rectangular selection: a rectangular point is read from that form, not from the polar selection.</summary>
+        [Fact]
+        public void ARectangularPointComesFromTheRectangularSelectionWhilePolarModeIsActive()
+        {
+            var loDoc = ArcDoc();
+            loDoc.Activate(new CalcCreatePolarAutomatic()).AddCalcPoint(Scope(loDoc, 0, 40));
+            loDoc.Execute<CalcCreatePolarAutomatic>();
+            var loImport = new ImportData { ReaderName = "test" };
+            loImport.MeasureData.Point2d = new PointArray2d(Enumerable.Range(0, 11).Select(i => (IRPoint2d)new Point2d(i * 10.0, 0.0)));
+            var loSecond = TestData.OpenCud(loImport);
+            loDoc.Doc.AddFormData(loSecond);
+            loDoc.Manager.FormDataManager.AddFormParentDataLink(loSecond);
+
+            IRPoint2d loPoint = loDoc.Manager.FormDataManager.SelectFormPoint(E_ContAnaCoordinateMode.RectCoord, 10);
+            Assert.Equal(100.0, loPoint.X, 6);
+            Assert.Equal(0.0, loPoint.Z, 6);
         }
     }
 }

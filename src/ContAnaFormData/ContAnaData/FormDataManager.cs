@@ -226,7 +226,8 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
         /// <summary>指定した座標モードで選択中のフォームデータの指定インデックスの座標データを返す</summary>
         public IRPoint2d SelectFormPoint(E_ContAnaCoordinateMode eCoordinateMode, int index)
         {
-            return FormPoint(eCoordinateMode, SelectFormNumber, index);
+            // The selection of the given mode, as ActiveProcessCoordinateMode binds it.
+            return FormPoint(eCoordinateMode, eCoordinateMode == E_ContAnaCoordinateMode.RectCoord ? RectSelectFormNumber : (eCoordinateMode == E_ContAnaCoordinateMode.PolarCoord ? PolarSelectFormNumber : CollationSelectFormNumber), index);
         }
 
         /// <summary>現在アクティブな座標モードで指定インデックスのフォームデータの指定インデックスの座標データを返す</summary>
