@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Brasanor.Selrazo.Calc2d.Element;
 using Brasanor.Selrazo.Tims.ContAna;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaCond.CompositeItem.LineGrid;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFrame;
@@ -25,6 +26,18 @@ namespace ContAna.Tests.FormProcess
             loDoc.Execute<CalcCollationDraw>();
             new CommandChangeDisplayMode(loDoc.Frame, E_ContAnaCoordinateMode.Collation).Execute();
             return loDoc;
+        }
+
+        /// <summary>In collation mode a point of the selected form is the design point that the view draws at that index.</summary>
+        [Fact]
+        public void ACollationModePointIsTheDrawnDesignPoint()
+        {
+            var loDoc = Collated();
+            var loForms = loDoc.Manager.FormDataManager;
+            IRPoint2d loDrawn = loForms.SubstantialDrawControl.DesignData[20];
+            IRPoint2d loPoint = loForms.SelectFormPoint(20);
+            Assert.Equal(loDrawn.X, loPoint.X, 9);
+            Assert.Equal(loDrawn.Z, loPoint.Z, 9);
         }
 
         [Fact]

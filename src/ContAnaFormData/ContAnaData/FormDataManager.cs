@@ -245,9 +245,9 @@ namespace Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.ContAnaData
                     return PointArray_PointArray.CalcCreateC1toC2(FormDataInfoList[iFormNumber].CoordinateInfo.Coord2dInfo(), FormDataInfoList[iFormNumber].Coord1PointList[index]);
 
                 case E_ContAnaCoordinateMode.Collation:
-                    // Comparison mode maps the raw points through the shared comparison coordinate
-                    // frame, not through the set's own frame.
-                    return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.CollationCoordinateInfo.Coord2dInfo(), FormDataInfoList[iFormNumber].Coord1PointList[index]);
+                    // Comparison mode returns the nominal's point in the comparison frame, whatever form
+                    // number is passed, matching FormPointList and FormPointLength.
+                    return PointArray_PointArray.CalcCreateC1toC2(ContAnaManager.CollationCoordinateInfo.Coord2dInfo(), FormDataInfoList[NominalIndex].Coord1PointList[index]);
 
                 case E_ContAnaCoordinateMode.PolarCoord:
                     return FormDataInfoList[iFormNumber].PolarPointList[index];
