@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using Brasanor.Selrazo.Calc2d.PFEval.Element;
 using Brasanor.Selrazo.Tims.ContAna.ContAnaFormData.NominalFormData;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit;
 using Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl;
+using Brasanor.Selrazo.Tims.SysCond.CheckValue;
 using Brasanor.Selrazo.Tims.SysCond.TimsExceptions;
 using Xunit;
 
@@ -59,6 +61,42 @@ namespace ContAna.Tests.Nominal
                 Control loOperations = loPanel.Controls.Find("tlbOperations", true).Single();
                 Assert.InRange(loOperations.Bottom, 1, loOperations.Parent.ClientSize.Height);
             }
+        }
+
+        /// <summary>The segment grid shows a continuous segment as continuous, and the user's choice of discontinuous comes back as such.</summary>
+        [Fact]
+        public void ContinuityColumnShowsAndStoresTheSegmentsContinuity()
+        {
+            using (var loForm = new FrmNomDataEdit())
+            {
+                loForm.InitData(Parabola());
+                var loGrid = (DataGridView)loForm.Controls.Find("dgvSegment", true).Single();
+
+                var loValue = (ICheckEnum)loGrid.Rows[0].Cells[1].Value;
+                Assert.Equal("Continuous", loValue.DataObject.ToString());
+                // the combo box sets its value, the grid commits it
+                loValue.DataObject = Enum.Parse(loValue.DataObject.GetType(), "Discontinuous");
+                loGrid.Rows[0].Cells[1].Value = loValue;
+                var loResult = new NominalData();
+                loForm.ApplyNominalData(loResult);
+
+                Assert.False(loResult.Segments[0].IsContinuous);
+            }
+        }
+
+        /// <summary>Normals are recalculated across the border of two continuous segments as along one segment.</summary>
+        [Fact]
+        public void NormalsRunOnAcrossAContinuousSegment()
+        {
+            var loEditor = new NomDataEditor();
+            loEditor.SetData(Parabola());
+            loEditor.CreateSegment(10);
+
+            loEditor.CalcNormalVectors();
+            IRVector2d loNormal = loEditor.RowData.PointData[10].EvalDirection;
+
+            // slope of z = x² / 100 at x = 100 is 2
+            Assert.Equal(0.0, loNormal.X * 1.0 + loNormal.Z * 2.0, 6);
         }
 
         /// <summary>Recalculated normals stand square to the profile; inverting turns them round.</summary>

@@ -368,13 +368,13 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
 
             try
             {
-                // Adjacent segments are joined into one range until a continuous segment starts a
-                // new range. A non-continuous segment only extends the end of the current range.
+                // Adjacent segments are joined into one range until a discontinuous segment starts
+                // a new range. A continuous segment only extends the end of the current range.
                 for (int i = 1; i < moData.Segments.Count; i++)
                 {
                     NominalDataSegment oSegment = moData.Segments[i];
 
-                    if (!oSegment.IsContinuous)
+                    if (oSegment.IsContinuous)
                     {
                         iEnd = oSegment.EndIndex;
                         continue;

@@ -333,7 +333,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
         /// </summary>
         private ICheckEnum GetContinuousValue(int iIndex)
         {
-            if (this.moData[iIndex].IsContinuous == false)
+            if (this.moData[iIndex].IsContinuous)
             {
                 return new SysCond.CheckValue.CheckEnum<E_Continuity>(E_Continuity.Continuous);
             }
@@ -345,7 +345,7 @@ namespace Brasanor.Selrazo.Tims.ContAna.NomDataEdit.DrawControl
 
         private void SetContinuousValue(int iIndex, ICheckEnum oValue)
         {
-            if (oValue.DataObject.Equals(E_Continuity.Discontinuous))
+            if (oValue.DataObject.Equals(E_Continuity.Continuous))
             {
                 this.moData[iIndex].IsContinuous = true;
             }
